@@ -1,0 +1,10 @@
+namespace Ixledor.Common.BusinessObjects
+{
+    using System;
+
+    using Ixledor.Common.Interfaces.BusinessObjects;
+
+    [Serializable]
+    public class BasicBusinessObject : CommonBusinessObject, IBasicBusinessObject
+    {}
+}

@@ -1,0 +1,14 @@
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Values are implicit, with Normal at 0, so a default-initialised field reads as Normal.
+  /// </summary>
+  public enum CommonObjectState
+  {
+    Normal,
+    New,
+    Updating,
+    Dirty,
+    Deleting
+  }
+}

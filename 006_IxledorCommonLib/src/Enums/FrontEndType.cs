@@ -1,0 +1,11 @@
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Browser follows on implicitly as 2.
+  /// </summary>
+  public enum FrontEndType
+  {
+    Desktop = 1,
+    Browser
+  }
+}

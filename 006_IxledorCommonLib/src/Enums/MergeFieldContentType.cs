@@ -1,0 +1,12 @@
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Selects the content format of a merge field.
+  /// </summary>
+  public enum MergeFieldContentType
+  {
+    PlainText,
+    HtmlText,
+    WordDocx
+  }
+}

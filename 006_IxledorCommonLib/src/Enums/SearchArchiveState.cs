@@ -1,0 +1,17 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Any at 0 applies no archive filter.
+  /// </summary>
+  [Serializable]
+  public enum SearchArchiveState
+  {
+    Any,
+    Archived,
+    NotArchived,
+    NotAssigned
+  }
+}

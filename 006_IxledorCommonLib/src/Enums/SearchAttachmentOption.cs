@@ -1,0 +1,12 @@
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Any at 0 applies no attachment filter.
+  /// </summary>
+  public enum SearchAttachmentOption
+  {
+    Any,
+    HasAttachment,
+    NoAttachment
+  }
+}

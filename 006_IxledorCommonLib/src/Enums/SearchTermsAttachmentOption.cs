@@ -1,0 +1,12 @@
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Same members as SearchAttachmentOption, declared separately.
+  /// </summary>
+  public enum SearchTermsAttachmentOption
+  {
+    Any,
+    HasAttachment,
+    NoAttachment
+  }
+}

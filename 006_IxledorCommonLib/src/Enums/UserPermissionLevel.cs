@@ -1,0 +1,16 @@
+namespace Ixledor.Common.Lib.Enums
+{
+  /// <summary>
+  /// Ordered by increasing access, ending with Delete.
+  /// </summary>
+  public enum UserPermissionLevel
+  {
+    None,
+    View,
+    Edit,
+    Add,
+    Archive,
+    MarkForDelete,
+    Delete
+  }
+}

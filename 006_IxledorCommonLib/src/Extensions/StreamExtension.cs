@@ -1,0 +1,52 @@
+using System.IO;
+
+namespace Ixledor.Common.Lib.Extensions
+{
+    /// <summary>
+    /// StreamExtension provies useful extension for Streams.
+    /// </summary>
+    public static class StreamExtension
+    {
+        /// <summary>
+        /// Returns a copy of all bytes in the byte array or BLOB.
+        /// </summary>
+        /// <returns></returns>
+        public static byte[] ToBytes(this Stream target)
+        {
+            // The stream is rewound first, so it must support seeking, and the read starts at the
+            // beginning whatever the current position.
+            target.Position = 0L;
+            var buffer = new byte[target.Length];
+            // A single Read call may return fewer bytes than asked, leaving the rest of the buffer
+            // zero.
+            target.Read(buffer, 0, buffer.Length);
+            return buffer;
+        }
+
+        /// <summary>
+        /// Returns a copy of the contents that can be translated into a native byte[]. These can be used to easily store in SQL BLOB structures or convert to streams.
+        /// </summary>
+        /// <returns></returns>
+        public static byte[] ToBytes(this Stream target, int offset, int count)
+        {
+            target.Position = 0L;
+            var buffer = new byte[count];
+            // Offset is a position in the buffer, not in the stream; reading always begins at
+            // stream position 0.
+            target.Read(buffer, offset, count);
+            return buffer;
+        }
+
+        /// <summary>
+        /// Returns the entire contents of the StreamExtension as a string.
+        /// </summary>
+        /// <returns></returns>
+        public static string ReadToEnd(this Stream target)
+        {
+            target.Position = 0L;
+            // The reader is not disposed, so the stream stays open.
+            var reader = new StreamReader(target);
+            return reader.ReadToEnd();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ixledor.Common.Lib.Infrastructure.DependencyResolver
+{
+    /// <summary>
+    /// Interface for creating a <see cref="IDependencyResolver" />
+    /// </summary>
+    public interface IDependencyResolverFactory
+    {
+        IDependencyResolver CreateInstance();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixledor.Common.Lib.Infrastructure.Mediator
+{
+    public enum NotificationMessageType
+    {
+        Warning,
+        Information,
+        Error
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Common.Lib.Infrastructure.Mediator
+{
+    public enum PreferenceChangeType
+    {
+        JobActivityRecordCardSize
+    }
+}

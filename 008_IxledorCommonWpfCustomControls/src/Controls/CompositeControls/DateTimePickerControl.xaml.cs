@@ -1,0 +1,109 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
+{
+    /// <summary>
+    /// Interaction logic for DateTimePickerControl.xaml
+    /// </summary>
+    public partial class DateTimePickerControl : UserControl
+    {
+        public DateTimePickerControl()
+        {
+            InitializeComponent();
+            TheDatePicker.SelectedDateChanged += OnSelectedDateChanged;
+            TheTimeCombo.SelectionChanged += OnTimeChanged;
+
+        }
+
+        #region Dependency Properties
+
+        /// <summary>
+        /// Registered without two-way binding by default, so a binding must ask for TwoWay mode
+        /// itself.
+        /// </summary>
+        public static readonly DependencyProperty DateTimeProperty = DependencyProperty.Register("DateTime", typeof(DateTime?),
+            typeof(DateTimePickerControl), new FrameworkPropertyMetadata(OnDateTimeChanged));
+
+        #endregion
+
+        public DateTime? DateTime
+        {
+            get { return (DateTime?)GetValue(DateTimeProperty); }
+            set
+            {
+                // SetValue sets a local value, which replaces any one-way binding placed on this
+                // property.
+                SetValue(DateTimeProperty, value);
+                SetFromDateTime();
+            }
+        }
+
+        private static void OnDateTimeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((DateTimePickerControl) d).DateTime = (DateTime?) e.NewValue;
+        }
+
+        public static readonly DependencyProperty IsValidProperty = DependencyProperty.Register("IsValid", typeof(bool),
+            typeof(DateTimePickerControl), new FrameworkPropertyMetadata(OnIsValidChanged));
+        public bool IsValid
+        {
+            get { return (bool)GetValue(IsValidProperty); }
+            private set { SetValue(IsValidProperty, value); }
+        }
+
+        private static void OnIsValidChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((DateTimePickerControl) d).IsValid = (bool) e.NewValue;
+        }
+
+        /// <summary>
+        /// Null when the combo text is not a valid TimeSpan.
+        /// </summary>
+        private TimeSpan? Time {
+            get
+            {
+                TimeSpan time;
+                if (!TimeSpan.TryParse(TheTimeCombo.Text, out time))
+                    return null;
+                return time;
+            }
+        }
+
+        private DateTime? Date
+        {
+            get { return TheDatePicker.SelectedDate; }
+        }
+
+        private void OnTimeChanged(object sender, SelectionChangedEventArgs e)
+        {
+            SetFromDateTime();
+        }
+
+        private void OnSelectedDateChanged(object sender, SelectionChangedEventArgs e)
+        {
+            SetFromDateTime();
+        }
+
+        /// <summary>
+        /// Only the time text is written from a non-null DateTime; the picker's date is set only
+        /// when DateTime is null.
+        /// </summary>
+        private void SetFromDateTime()
+        {
+            if (DateTime == null)
+            {
+                TheDatePicker.SelectedDate = null;
+                TheTimeCombo.Text = null;
+            }
+            else
+            {
+                DateTime dt = DateTime.Value;
+                // Hours and minutes are zero-padded to two digits, e.g. 9:05 shows as "09:05";
+                // seconds are dropped.
+                TheTimeCombo.Text = $"{dt.Hour:00}:{dt.Minute:00}";
+            }
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+
+namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
+{
+    public static class SlideAnimationHelper
+    {
+        /// <summary>
+        /// Slides in from the right by the control's own width, relative to its visual parent,
+        /// which must exist. This replaces the control's RenderTransform.
+        /// </summary>
+        public static void SlideInFromRight(FrameworkElement control, double durationSeconds, bool show)
+        {
+            TranslateTransform trans = new TranslateTransform();
+            control.RenderTransform = trans;
+
+            if (show)
+            {
+                control.Visibility = Visibility.Visible;
+            }
+
+            UIElement parent = VisualTreeHelper.GetParent(control) as UIElement;
+            var point = control.TransformToAncestor(parent as Visual).Transform(new Point(0, 0));
+
+            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth + point.X, point.X,
+                                                         new Duration(
+                                                             TimeSpan.FromSeconds(durationSeconds)));
+
+            anim12.EasingFunction = new BounceEase() { Bounces = 1 };
+            anim12.EasingFunction = new PowerEase()
+            {
+                EasingMode = EasingMode.EaseInOut,
+                Power = 2
+            };
+
+            // Clock-driven, so there is no completion callback.
+            AnimationClock clock = anim12.CreateClock();
+            trans.ApplyAnimationClock(TranslateTransform.XProperty, clock);
+        }
+
+        /// <summary>
+        /// Vertical counterpart of SlideInFromRight, without a Visibility change. Example: height
+        /// 200 at Y 0 runs from 200 to 0.
+        /// </summary>
+        public static void SlideInFromBottom(FrameworkElement control, double durationSeconds)
+        {
+            TranslateTransform trans = new TranslateTransform();
+            control.RenderTransform = trans;
+
+            UIElement parent = VisualTreeHelper.GetParent(control) as UIElement;
+            var point = control.TransformToAncestor(parent as Visual).Transform(new Point(0, 0));
+
+            DoubleAnimation anim12 = new DoubleAnimation(control.ActualHeight + point.Y, point.Y,
+                                                         new Duration(
+                                                             TimeSpan.FromSeconds(durationSeconds)));
+            AnimationClock clock = anim12.CreateClock();
+            trans.ApplyAnimationClock(TranslateTransform.YProperty, clock);
+        }
+
+        /// <summary>
+        /// Animates whichever double property is passed, not only opacity. The duration is fixed at
+        /// 0.8 s.
+        /// </summary>
+        public static void StartOpacityFadeIn(FrameworkElement control, double durationSeconds, DependencyProperty property, double fromOpacity = 0, double toOpacity = 1)
+        {
+            DoubleAnimation animation = new DoubleAnimation();
+            animation.From = fromOpacity;
+            animation.To = toOpacity;
+            animation.Duration = new Duration(TimeSpan.FromSeconds(0.8));
+            control.BeginAnimation(property, animation);
+        }
+    }
+}

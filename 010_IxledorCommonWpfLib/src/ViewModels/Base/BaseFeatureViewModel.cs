@@ -1,0 +1,29 @@
+using System;
+
+namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
+{
+    /// <summary>
+    /// Base for feature screens that track their open and close times.
+    /// </summary>
+    public abstract class BaseFeatureViewModel : BaseClosableViewModel
+    {
+        protected BaseFeatureViewModel()
+        {
+        }
+
+        public DateTime LastOpened { get; set; }
+
+        public DateTime LastClosed { get; set; }
+
+        /// <summary>
+        /// True only when the last close is later than the last open, despite the name.
+        /// </summary>
+        public bool IsActive
+        {
+            get
+            {
+                return this.LastOpened < this.LastClosed;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces;
+
+
+namespace Ixledor.Integrations.Microsoft.Outlook.Helpers
+{
+    public static class AppointmentHelper
+    {
+        #region Constants
+
+        public const string ItrisAppointmentIdPropertyName = "ItrisAppointmentId";
+
+        #endregion
+
+        #region Methods
+
+        public static int? GetItrisAppointmentId(IAppointmentItem appointmentItem)
+        {
+            return appointmentItem.GetUserPropertyIntegerValue(ItrisAppointmentIdPropertyName);
+        }
+
+        /// <summary>
+        /// Returns false on any failure, whether setting the value or saving, so callers get no
+        /// exception detail.
+        /// </summary>
+        public static bool SetItrisAppointmentId(IAppointmentItem appointmentItem, int id)
+        {
+            try
+            {
+                appointmentItem.SetUserPropertyIntegerValue(ItrisAppointmentIdPropertyName, id);
+
+                // Saved at once so the id persists on the item.
+                appointmentItem.Save(false);
+
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,23 @@
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Itris.Interfaces.Applicants.DataAccessObjects;
+using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+
+namespace Ixledor.Itris.DataAccessObjects
+{
+    /// <summary>
+    ///     Data Access Object to interface with ApplicantCV table
+    /// </summary>
+    public class ApplicantCvDao : BaseDataAccessObject<IApplicantCvDto, DataTransferObjects.ApplicantCvDto>, IApplicantCvDao
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Adds no methods of its own; data access comes from the generic base typed to
+        /// ApplicantCvDto.
+        /// </summary>
+        public ApplicantCvDao(IDataProxy dataProxy) : base(dataProxy) { }
+
+        #endregion
+    }
+}

@@ -1,0 +1,23 @@
+using Ixledor.Common.DataTransferObjects;
+using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <summary>
+    ///      Data transfer object for the Applicant Cv entity
+    /// </summary>
+    [DataContract]
+    public class ApplicantCvDto : CommonDataTransferObject, IApplicantCvDto
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Declares no members of its own; all of its data comes from CommonDataTransferObject.
+        /// </summary>
+        public ApplicantCvDto() : base() { }
+
+        #endregion
+    }
+}

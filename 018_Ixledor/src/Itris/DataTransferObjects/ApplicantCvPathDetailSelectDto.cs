@@ -1,0 +1,21 @@
+using Ixledor.Common.DataTransferObjects;
+using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using System.Runtime.Serialization;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <summary>
+    /// An empty namespace keeps the serialized element names free of a contract namespace.
+    /// </summary>
+    [DataContract(Namespace = "")]
+    public class ApplicantCvPathDetailSelectDto : CommonDataTransferObject, IApplicantCvPathDetailSelectDto
+    {
+        #region Constructor
+        /// <summary>
+        /// Filled from the first row of the CV path detail procedure.
+        /// </summary>
+        public ApplicantCvPathDetailSelectDto() : base() { }
+
+        #endregion
+    }
+}

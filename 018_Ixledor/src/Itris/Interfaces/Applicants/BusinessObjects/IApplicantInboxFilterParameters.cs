@@ -1,0 +1,26 @@
+using System;
+using Ixledor.Itris.Interfaces.BusinessLogic;
+using Newtonsoft.Json;
+
+namespace Ixledor.Itris.Interfaces.Applicants.BusinessObjects
+{
+	/// <summary>
+	/// Interface for applicant Inbox search parameters
+	/// </summary>
+	public interface IApplicantInboxFilterParameters : IBaseSelectParameters
+	{
+		DateTime? FromDate { get; set; }
+		DateTime? ToDate { get; set; }
+		bool IsJustMine { get; set; }
+		bool IncludeProcessed { get; set; }
+
+		/// <summary>
+		/// Newtonsoft.Json looks for ShouldSerialize methods by name on the concrete type. Listing
+		/// them here lets callers holding the interface ask the same question.
+		/// </summary>
+		bool ShouldSerializeFromDate();
+        bool ShouldSerializeToDate();
+        bool ShouldSerializeIsJustMine();
+		bool ShouldSerializeIncludeProcessed();
+	}
+}

@@ -1,0 +1,24 @@
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+    /// <summary>
+    /// Represent a Business Recruit Type link entity.
+    /// </summary>
+    public class BusinessRecruitTypeLink : CommonBusinessObject, IBusinessRecruitTypeLink
+    {
+        #region Public Methods
+
+        /// <summary>
+        /// TableId together with RecordId identifies the linked record in whichever table TableId
+        /// names.
+        /// </summary>
+        public ItrisTableId TableId { get; set; }
+        public int RecordId { get; set; }
+        public int ApplicantTypeListItemId { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,32 @@
+using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
+using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Itris.Lib.Companies;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Interfaces.Validators;
+using Ixledor.Common.Interfaces.Validators.Engines;
+
+namespace Ixledor.Itris.Validators
+{
+    /// <summary>
+    /// Validates Agency Applicant Submissions information.
+    /// </summary>
+    public class AgencyApplicantSubmissionValidator
+        : BaseDataValidator<IAgencyApplicantSubmission>
+    {
+        #region Constructor.
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        /// <param name="manager">The agency applicant submission manager.</param>
+        public AgencyApplicantSubmissionValidator(IAgencyApplicantSubmissionManager manager)
+            : base(manager)
+        {
+            // Add mandatory checks.
+            Add(new RequiredValidator("AgencyCompanyId"));
+        }
+
+        #endregion
+    }
+}

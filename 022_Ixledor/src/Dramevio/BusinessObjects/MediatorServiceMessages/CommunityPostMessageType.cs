@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
+{
+    public enum CommunityPostMessageType
+    {
+        PostCreated
+    }
+}

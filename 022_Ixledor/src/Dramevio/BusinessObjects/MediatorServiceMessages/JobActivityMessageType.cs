@@ -1,0 +1,9 @@
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
+{
+    public enum JobActivityMessageType
+    {
+        OpenRecordCardView,
+        PhotoVisibilityChanged,
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
+{
+    public enum QuickCommentMediatorActionType
+    {
+        AddComment,
+        ManageComments
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
+{
+    public enum RecordGroupMessageAction
+    {
+        None,
+        NewShare,
+        GroupsAssigned,
+        FavoriteAssigned
+
+    }
+}

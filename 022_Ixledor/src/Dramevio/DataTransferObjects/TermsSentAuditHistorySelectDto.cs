@@ -1,0 +1,8 @@
+namespace Ixledor.Dramevio.DataTransferObjects
+{
+    using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+
+    public partial class TermsSentAuditHistorySelectDto : TermsSentAuditHistoryDto, ITermsSentAuditHistorySelectDto
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Ixledor.Dramevio.DataTransferObjects
+{
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+
+    public partial class TextTriggerActionLogSelectDto : TextTriggerActionLogDto, ITextTriggerActionLogSelectDto
+    {
+        /// <summary>
+        /// Adds user names for display.
+        /// </summary>
+        public string UserFirstName { get; set; }
+
+        public string UserLastName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ixledor.Dramevio.DataTransferObjects
+{
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+
+    public partial class TextTriggerSelectDto : TextTriggerDto, ITextTriggerSelectDto
+    {
+    }
+}

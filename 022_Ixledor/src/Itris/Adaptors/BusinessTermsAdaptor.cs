@@ -1,0 +1,141 @@
+using Ixledor.Common.Adaptors;
+using Ixledor.Common.Interfaces.Adaptors;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.Adaptors
+{
+    /// <summary>
+    /// Maps business terms between the select row, the save DTO and the business object; only the
+    /// select row carries display names, status details and the XML child collections.
+    /// </summary>
+    public class BusinessTermsAdaptor : CommonWorkspaceAdaptor<IBusinessTerms, IBusinessTermsSelectDto, IBusinessTermsDto>
+    {
+		#region ICustomAdaptor
+		#region CreateBusinessObject
+
+        /// <summary>
+        /// Builds the full read model from a select row, including joined status and negotiator
+        /// names and the rebate stages, placement fees and documents unpacked from their XML
+        /// columns.
+        /// </summary>
+        public override IBusinessTerms CreateBusinessObject(IBusinessTermsSelectDto item)
+		{
+            IBusinessTerms businessTerms = new BusinessTerms
+            {
+				ParentBusinessTermsId = item.ParentBusinessTermsId,
+				Name = item.Name,
+				BrandUserGroupId = item.BrandUserGroupId,
+				TableId = (ItrisTableId)item.TableId,
+				RecordId = item.RecordId,
+				EffectiveDate = item.EffectiveDate,
+				RenewalDate = item.RenewalDate,
+				StatusListItemId = item.StatusListItemId,
+				StatusListItemName = item.StatusListItemName,
+				StatusListItemSystemType = item.StatusListItemSystemType.HasValue ? (BusinessTermsStatus?)item.StatusListItemSystemType : null,
+				StatusListItemColour = item.StatusListItemColour,
+				NegotiatingCompanyContactId = item.NegotiatingCompanyContactId,
+				NegotiatingContactJobTitle = item.NegotiatingContactJobTitle,
+				NegotiatingUserId = item.NegotiatingUserId,
+				NegotiatingContactTitle = item.NegotiatingContactTitle,
+				NegotiatingContactFirstName = item.NegotiatingContactFirstName,
+				NegotiatingContactMiddleName = item.NegotiatingContactMiddleName,
+				NegotiatingContactLastName = item.NegotiatingContactLastName,
+				NegotiatingUserFirstName = item.NegotiatingUserFirstName,
+				NegotiatingUserLastName = item.NegotiatingUserLastName,
+				AgreedDateTime = item.AgreedDateTime,
+				Notes = item.Notes,
+				CurrencyId = item.CurrencyId,
+				ProposedDate = item.ProposedDate,
+				IsTemporary = item.IsTemporary,
+				IsContract = item.IsContract,
+				IsPermanent = item.IsPermanent,
+				SingleFeeType = item.SingleFeeType.HasValue ? (PlacementFeeType?)item.SingleFeeType.Value : null,
+				RebateStages = XmlDataHelper.MapXmlData<IRebateStage>(item.RebateStageData),
+				PlacementFees = XmlDataHelper.MapXmlData<IPlacementFee>(item.PlacementFeeData),
+				Documents = XmlDataHelper.MapXmlData<Interfaces.Documents.BusinessObjects.IDocument>(item.DocumentData),
+            };
+
+            return businessTerms;
+		}
+
+        /// <summary>
+        /// Copies only the stored columns; status names, negotiator names and child collections
+        /// stay unset because the save DTO carries none of them.
+        /// </summary>
+        public override IBusinessTerms CreateBusinessObjectFromDto(IBusinessTermsDto item)
+        {
+            IBusinessTerms businessTerms = new BusinessTerms
+            {
+				ParentBusinessTermsId = item.ParentBusinessTermsId,
+				Name = item.Name,
+				BrandUserGroupId = item.BrandUserGroupId,
+				TableId = (ItrisTableId)item.TableId,
+				RecordId = item.RecordId,
+				EffectiveDate = item.EffectiveDate,
+				RenewalDate = item.RenewalDate,
+				StatusListItemId = item.StatusListItemId,
+				NegotiatingCompanyContactId = item.NegotiatingCompanyContactId,
+				NegotiatingUserId = item.NegotiatingUserId,
+				AgreedDateTime = item.AgreedDateTime,
+				Notes = item.Notes,
+                CurrencyId = item.CurrencyId,
+                ProposedDate = item.ProposedDate,
+				IsTemporary = item.IsTemporary,
+				IsContract = item.IsContract,
+				IsPermanent = item.IsPermanent,
+				SingleFeeType = item.SingleFeeType.HasValue ? (PlacementFeeType?)item.SingleFeeType.Value : null,
+            };
+
+            return businessTerms;
+        }
+
+		#endregion
+
+		#region CreateDataTransferObject
+
+		/// <summary>
+		/// Child rows are not sent as collections but as the Insert XML fields, together with the
+		/// compression and encryption versions passed as ints.
+		/// </summary>
+		public override IBusinessTermsDto CreateDataTransferObject(IBusinessTerms item)
+		{
+			IBusinessTermsDto businessTermsDto = new DataTransferObjects.BusinessTermsDto
+			{
+				ParentBusinessTermsId = item.ParentBusinessTermsId,
+				Name = item.Name,
+				BrandUserGroupId = item.BrandUserGroupId,
+				TableId = (int)item.TableId,
+				RecordId = item.RecordId,
+				EffectiveDate = item.EffectiveDate,
+				RenewalDate = item.RenewalDate,
+				StatusListItemId = item.StatusListItemId,
+				NegotiatingCompanyContactId = item.NegotiatingCompanyContactId,
+				NegotiatingUserId = item.NegotiatingUserId,
+				AgreedDateTime = item.AgreedDateTime,
+				Notes = item.Notes,
+                CurrencyId = item.CurrencyId,
+				ProposedDate = item.ProposedDate,
+				IsTemporary = item.IsTemporary,
+				IsContract = item.IsContract,
+				IsPermanent = item.IsPermanent,
+				SingleFeeType = item.SingleFeeType.HasValue ? (byte?)item.SingleFeeType.Value : null,
+				DocumentCompressionVersion = (int)item.DocumentCompressionVersion,
+				InsertDocumentEncryptionVersion = (int)item.InsertDocumentEncryptionVersion,
+				InsertDocumentXmlData = item.InsertDocumentXmlData,
+				InsertPlacementFeeXmlData = item.InsertPlacementFeeXmlData,
+				InsertRebateStageXmlData = item.InsertRebateStageXmlData,
+			};
+
+			return businessTermsDto;
+		}
+
+		#endregion
+
+		#endregion
+	}
+}

@@ -1,0 +1,93 @@
+using Ixledor.Common.Adaptors;
+using Ixledor.Common.Interfaces.Adaptors;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Itris.Interfaces.Emails.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.Adaptors
+{
+    /// <summary>
+    /// Maps change tracking log entries; the select row and the save DTO carry the same fields, so
+    /// both directions copy the same set.
+    /// </summary>
+    public class ChangeTrackingLogAdaptor : CommonWorkspaceAdaptor<IChangeTrackingLog, IChangeTrackingLogSelectDto, IChangeTrackingLogDto>
+    {
+		#region CreateBusinessObject
+
+        /// <summary>
+        /// Builds a log entry from a select row; table id and change type arrive as integers and
+        /// are cast straight to their enums without a range check.
+        /// </summary>
+        public override IChangeTrackingLog CreateBusinessObject(IChangeTrackingLogSelectDto item)
+		{
+            IChangeTrackingLog changeTrackingLog = new ChangeTrackingLog
+            {
+				TableId = (ItrisTableId)item.TableId,
+				RecordId = item.RecordId,
+				ChangeType = (ChangeTrackingLogChangeType)item.ChangeType,
+				OriginalRecordId = item.OriginalRecordId,
+				NewRecordId = item.NewRecordId,
+				OriginalValue = item.OriginalValue,
+				NewValue = item.NewValue,
+				SourceComputerName = item.SourceComputerName,
+			};
+
+            return changeTrackingLog;
+		}
+
+		#endregion
+
+		#region CreateBusinessObjectFromDto
+
+        /// <summary>
+        /// Same field set as the select mapping, so an entry read back from a save DTO matches one
+        /// loaded from a row.
+        /// </summary>
+        public override IChangeTrackingLog CreateBusinessObjectFromDto(IChangeTrackingLogDto item)
+        {
+            IChangeTrackingLog changeTrackingLog = new ChangeTrackingLog
+            {
+				TableId = (ItrisTableId)item.TableId,
+				RecordId = item.RecordId,
+				ChangeType = (ChangeTrackingLogChangeType)item.ChangeType,
+				OriginalRecordId = item.OriginalRecordId,
+				NewRecordId = item.NewRecordId,
+				OriginalValue = item.OriginalValue,
+				NewValue = item.NewValue,
+				SourceComputerName = item.SourceComputerName,
+			};            
+            return changeTrackingLog;
+        }
+
+		#endregion
+
+		#region CreateDataTransferObject
+
+		/// <summary>
+		/// Enums are written back as ints, the reverse of the casts used on read.
+		/// </summary>
+		public override IChangeTrackingLogDto CreateDataTransferObject(IChangeTrackingLog item)
+		{
+			IChangeTrackingLogDto changeTrackingLogDto = new DataTransferObjects.ChangeTrackingLogDto
+			{
+				TableId = (int)item.TableId,
+				RecordId = item.RecordId,
+				ChangeType = (int)item.ChangeType,
+				OriginalRecordId = item.OriginalRecordId,
+				NewRecordId = item.NewRecordId,
+				OriginalValue = item.OriginalValue,
+				NewValue = item.NewValue,
+				SourceComputerName = item.SourceComputerName,
+			};
+
+			return changeTrackingLogDto;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,87 @@
+using Ixledor.Common.Adaptors;
+using Ixledor.Common.Interfaces.Adaptors;
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.Adaptors
+{
+    /// <summary>
+    /// Maps communication method definitions, whose record and system types are byte-backed enums
+    /// in the DTOs.
+    /// </summary>
+    public class CommunicationMethodAdaptor : CommonWorkspaceAdaptor<ICommunicationMethod, ICommunicationMethodSelectDto, ICommunicationMethodDto>
+    {
+		#region CreateBusinessObject
+
+        /// <summary>
+        /// Creator and modifier names come only from the select row's joins.
+        /// </summary>
+        public override ICommunicationMethod CreateBusinessObject(ICommunicationMethodSelectDto item)
+		{
+            ICommunicationMethod communicationMethod = new CommunicationMethod
+            {
+				Name = item.Name,
+				Description = item.Description,
+				RecordType = (Lib.Communications.CommunicationMethodRecordType)item.RecordType,
+				SystemType = (Lib.Communications.CommunicationMethodSystemType)item.SystemType,
+				CompareText = item.CompareText,
+				CanReceiveSms = item.CanReceiveSms,
+				CreatedUserFirstName = item.CreatedUserFirstName,
+				CreatedUserLastName = item.CreatedUserLastName,
+				ModifiedUserFirstName = item.ModifiedUserFirstName,
+				ModifiedUserLastName = item.ModifiedUserLastName
+            };
+
+            return communicationMethod;
+		}
+
+		#endregion
+
+		#region CreateBusinessObjectFromDto
+
+        /// <summary>
+        /// Audit names are left unset because the save DTO has no such fields.
+        /// </summary>
+        public override ICommunicationMethod CreateBusinessObjectFromDto(ICommunicationMethodDto item)
+        {
+            ICommunicationMethod communicationMethod = new CommunicationMethod
+            {
+				Name = item.Name,
+				Description = item.Description,
+				RecordType = (Lib.Communications.CommunicationMethodRecordType)item.RecordType,
+				SystemType = (Lib.Communications.CommunicationMethodSystemType)item.SystemType,
+				CompareText = item.CompareText,
+				CanReceiveSms = item.CanReceiveSms
+            };
+            return communicationMethod;
+        }
+
+		#endregion
+
+		#region CreateDataTransferObject
+
+		/// <summary>
+		/// Record and system types are narrowed to byte, so enum values above 255 would not
+		/// round-trip.
+		/// </summary>
+		public override ICommunicationMethodDto CreateDataTransferObject(ICommunicationMethod item)
+		{
+			ICommunicationMethodDto communicationMethodDto = new DataTransferObjects.CommunicationMethodDto
+			{
+				Name = item.Name,
+				Description = item.Description,
+				RecordType = (byte)item.RecordType,
+				SystemType = (byte)item.SystemType,
+				CompareText = item.CompareText,
+				CanReceiveSms = item.CanReceiveSms
+			};
+
+			return communicationMethodDto;
+		}
+
+		#endregion
+	}
+}

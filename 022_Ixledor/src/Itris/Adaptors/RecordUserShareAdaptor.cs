@@ -1,0 +1,60 @@
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Itris.Adaptors
+{
+    public class RecordUserShareAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordUserShare, IRecordUserShareSelectDto, IRecordUserShareDto>
+    {
+        /// <summary>
+        /// Person id and names appear only on select rows; the DTO paths carry just the share
+        /// itself.
+        /// </summary>
+        public override IRecordUserShare CreateBusinessObject(IRecordUserShareSelectDto item)
+        {
+            return new Ixledor.Itris.BusinessObjects.RecordUserShare
+            {
+            	TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+            	RecordId = item.RecordId,
+            	UserId = item.UserId,
+            	AccessLevel = (Ixledor.Common.Lib.Enums.UserPermissionLevel)item.AccessLevel,
+            	PersonId = item.PersonId,
+            	FirstName = item.FirstName,
+            	LastName = item.LastName,
+            	Notes = item.Notes,
+            	ShareSystemType = (Ixledor.Itris.Lib.Common.RecordUserShareSystemType)item.ShareSystemType,
+            	ShareListItemId = item.ShareListItemId
+            };
+        }
+
+        /// <summary>
+        /// Builds a share from caller data; PersonId, FirstName and LastName stay unset.
+        /// </summary>
+        public override IRecordUserShare CreateBusinessObjectFromDto(IRecordUserShareDto item)
+        {
+            return new Ixledor.Itris.BusinessObjects.RecordUserShare
+            {
+            	TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+            	RecordId = item.RecordId,
+            	UserId = item.UserId,
+            	AccessLevel = (Ixledor.Common.Lib.Enums.UserPermissionLevel)item.AccessLevel,
+            	Notes = item.Notes,
+            	ShareSystemType = (Ixledor.Itris.Lib.Common.RecordUserShareSystemType)item.ShareSystemType,
+            	ShareListItemId = item.ShareListItemId
+            };
+        }
+
+        public override IRecordUserShareDto CreateDataTransferObject(IRecordUserShare item)
+        {
+            return new Ixledor.Itris.DataTransferObjects.RecordUserShareDto
+            {
+            	TableId = (int)item.TableId,
+            	RecordId = item.RecordId,
+            	UserId = item.UserId,
+            	AccessLevel = (byte)item.AccessLevel,
+            	Notes = item.Notes,
+            	ShareSystemType = (byte)item.ShareSystemType,
+            	ShareListItemId = item.ShareListItemId
+            };
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Interfaces.DataAccessObjects;
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.Adaptors
+{
+  /// <summary>
+  /// Maps per-user, per-feature usage counts. FeatureId is stored as an int and exposed as
+  /// ItrisFeature.
+  /// </summary>
+  public class UserFeatureAccessLogAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IUserFeatureAccessLog, IUserFeatureAccessLogSelectDto, IUserFeatureAccessLogDto>
+  {
+    #region Methods
+    /// <summary>
+    /// The cast to ItrisFeature is unchecked, so an unknown stored id becomes an unnamed enum value
+    /// rather than an error.
+    /// </summary>
+    public override IUserFeatureAccessLog CreateBusinessObject(IUserFeatureAccessLogSelectDto item)
+    {
+      // CreateBusinessObject: convert from SelectDto to BO
+      var businessObject = new UserFeatureAccessLog
+      {
+        UserId = item.UserId,
+        FeatureId = (ItrisFeature)item.FeatureId,
+        RecordId = item.RecordId,
+        AccessCount = item.AccessCount
+      };
+      return businessObject;
+    }
+
+    /// <summary>
+    /// A null DTO gives a null business object instead of throwing.
+    /// </summary>
+    public override IUserFeatureAccessLog CreateBusinessObjectFromDto(IUserFeatureAccessLogDto item)
+    {
+      if (item == null)
+        return null;
+      var businessObject = new UserFeatureAccessLog
+      {
+        UserId = item.UserId,
+        FeatureId = (ItrisFeature)item.FeatureId,
+        RecordId = item.RecordId,
+        AccessCount = item.AccessCount
+      };
+      return businessObject;
+    }
+
+    /// <summary>
+    /// A null business object gives a null DTO. FeatureId is written back as its underlying int
+    /// value.
+    /// </summary>
+    public override IUserFeatureAccessLogDto CreateDataTransferObject(IUserFeatureAccessLog item)
+    {
+      if (item == null)
+        return null;
+      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserFeatureAccessLogDto
+      {
+        UserId = item.UserId,
+        FeatureId = (int)item.FeatureId,
+        RecordId = item.RecordId,
+        AccessCount = item.AccessCount
+      };
+      return dataTransferObject;
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,62 @@
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.Adaptors
+{
+  /// <summary>
+  /// Links a user group to a record in any table, with the target given by TableId and RecordId.
+  /// </summary>
+  public class UserGroupDataLinkAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IUserGroupDataLink, IUserGroupDataLinkSelectDto, IUserGroupDataLinkDto>
+  {
+    #region Methods
+    /// <summary>
+    /// The group name, type, status and audit names come from joins and are for display only.
+    /// TableId is cast to ItrisTableId without a check.
+    /// </summary>
+    public override IUserGroupDataLink CreateBusinessObject(IUserGroupDataLinkSelectDto item)
+    {
+      var businessObject = new UserGroupDataLink
+      {
+        UserGroupId = item.UserGroupId,
+        TableId = (ItrisTableId)item.TableId,
+        RecordId = item.RecordId,
+        UserGroupRecordStatus = item.UserGroupRecordStatus,
+        UserGroupName = item.UserGroupName,
+        UserGroupRecordType = item.UserGroupRecordType,
+        CreatedUserFirstName = item.CreatedUserFirstName,
+        CreatedUserLastName = item.CreatedUserLastName,
+        ModifiedUserFirstName = item.ModifiedUserFirstName,
+        ModifiedUserLastName = item.ModifiedUserLastName,
+      };
+      return businessObject;
+    }
+
+    public override IUserGroupDataLink CreateBusinessObjectFromDto(IUserGroupDataLinkDto item)
+    {
+      var businessObject = new UserGroupDataLink
+      {
+        UserGroupId = item.UserGroupId,
+        TableId = (ItrisTableId)item.TableId,
+        RecordId = item.RecordId
+      };
+      return businessObject;
+    }
+
+    /// <summary>
+    /// Only the three key fields are saved, and TableId goes back to its int value.
+    /// </summary>
+    public override IUserGroupDataLinkDto CreateDataTransferObject(IUserGroupDataLink item)
+    {
+      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserGroupDataLinkDto
+      {
+        UserGroupId = item.UserGroupId,
+        TableId = (int)item.TableId,
+        RecordId = item.RecordId,
+      };
+      return dataTransferObject;
+    }
+    #endregion
+  }
+}

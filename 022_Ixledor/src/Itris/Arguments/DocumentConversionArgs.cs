@@ -1,0 +1,22 @@
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using System.Collections.Generic;
+
+namespace Ixledor.Itris.Arguments;
+
+/// <summary>
+/// Both file name lists start empty and cannot be replaced, only filled.
+/// </summary>
+public class DocumentConversionArgs : IDocumentConversionArgs
+{
+
+	public DocumentConversionArgs()
+	{
+		SourceFileNames = new List<string>();
+		OutputFileNames = new List<string>();
+	}
+
+	public List<string> SourceFileNames { get; }
+	public List<string> OutputFileNames { get; }
+	public string ErrorMessage { get; set; }
+
+}

@@ -1,0 +1,16 @@
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Lib.Licensing;
+
+namespace Ixledor.Itris.Arguments;
+
+/// <summary>
+/// Carries licence data together with where it came from.
+/// </summary>
+public class LicenseArgs : ILicenseArgs
+{
+
+	public LicenseSource Source { get; set; }
+	public string Filename { get; set; }
+	public string LicenseData { get; set; }
+
+}

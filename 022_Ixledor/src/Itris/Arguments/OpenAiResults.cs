@@ -1,0 +1,14 @@
+using Ixledor.Itris.Enums;
+
+namespace Ixledor.Itris.Arguments
+{
+	/// <summary>
+	/// Holds a result string or an error state with its message.
+	/// </summary>
+	public class OpenAiResults
+	{
+		public string ResultString { get; set; }
+		public OpenAiErrorState Error { get; set; }
+		public string ErrorString { get; set; }
+	}
+}

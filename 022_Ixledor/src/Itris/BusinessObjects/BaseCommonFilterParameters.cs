@@ -1,0 +1,21 @@
+using System;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+    public abstract class BaseCommonFilterParameters : IBaseCommonFilterParameters
+    {
+        protected BaseCommonFilterParameters(Guid id)
+        {
+            Id = id;
+        }
+        /// <summary>
+        /// Set only by the constructor; get-only, so it cannot change after construction.
+        /// </summary>
+        public Guid Id { get; }
+        /// <summary>
+        /// Settable by any caller; nothing here sets it, so it starts false.
+        /// </summary>
+        public bool IsLoaded { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using Ixledor.Itris.Interfaces.Reports.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+    /// <summary>
+    /// Three dashboard rows taken together as the average, maximum and minimum for one statistic.
+    /// </summary>
+    public class BaseDashboardStatistic : IBaseDashboardStatistic
+    {
+        public IBaseDashboard Average { get; set; }
+
+        public IBaseDashboard Maximum { get; set; }
+
+        public IBaseDashboard Minimum { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+    /// <summary>
+    /// Data Group Link.
+    /// </summary>
+    public class DataGroupLink : CommonBusinessObject, IDataGroupLink
+    {
+        /// <summary>
+        /// Data Group Id.
+        /// </summary>
+        public int DataGroupId { get; set; }
+
+        /// <summary>
+        /// Record Type.
+        /// </summary>
+        public DataGroupRecordType RecordType { get; set; }
+
+        /// <summary>
+        /// Record Id.
+        /// </summary>
+        public int RecordId { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
+using System;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+    /// <summary>
+    /// DateTime Range.
+    /// </summary>
+    public class DateTimeRange : IDateTimeRange
+    {
+        /// <summary>
+        /// StartDateTime
+        /// </summary>
+        public DateTime StartDateTime { get; set; }
+
+        /// <summary>
+        /// EndDateTime
+        /// </summary>
+        public DateTime EndDateTime { get; set; }
+    }
+}

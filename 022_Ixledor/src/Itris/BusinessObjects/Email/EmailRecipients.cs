@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Collections.ObjectModel;
+using Ixledor.Common.Lib.Extensions;
+using System.Linq;
+using Ixledor.Itris.Lib.Email;
+
+namespace Ixledor.Itris.BusinessObjects.Email
+{
+    [DataContract]
+    public class EmailRecipients
+    {
+        #region Constructors
+
+        public EmailRecipients()
+        {
+            // The three lists start empty rather than null, so Any, AllRecipients and the
+            // ShouldSerialize methods can enumerate them without a null check.
+            BccRecipients = new ObservableCollection<ItrisEmailRecipient>();
+            CcRecipients = new ObservableCollection<ItrisEmailRecipient>();
+            ToRecipients = new ObservableCollection<ItrisEmailRecipient>();
+        }
+        
+        public EmailRecipients(EmailRecipients item)
+        {
+            // Copies each list into a new collection, so adding or removing recipients here leaves
+            // the source unchanged; the recipient objects themselves are shared.
+            BccRecipients = new ObservableCollection<ItrisEmailRecipient>(item.BccRecipients);
+            CcRecipients = new ObservableCollection<ItrisEmailRecipient>(item.CcRecipients);
+            ToRecipients = new ObservableCollection<ItrisEmailRecipient>(item.ToRecipients);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Builds a new list on every read in To, Cc, Bcc order; changes to the returned list do
+        /// not reach the recipient collections.
+        /// </summary>
+        public IList<ItrisEmailRecipient> AllRecipients
+        {
+            get
+            {
+                var result = new List<ItrisEmailRecipient>();
+
+                result.AddRange(ToRecipients);
+                result.AddRange(CcRecipients);
+                result.AddRange(BccRecipients);
+
+                return result;
+            }
+        }
+
+        public bool Any()
+        {
+            return ToRecipients.Any() || CcRecipients.Any() || BccRecipients.Any();
+        }
+
+        /// <summary>
+        /// Serialized as "Bcc", written third after To and Cc.
+        /// </summary>
+        [DataMember(Name = "Bcc", Order = 3)]
+        public ObservableCollection<ItrisEmailRecipient> BccRecipients { get; set; }
+
+        [DataMember(Name = "Cc", Order = 2)]
+        public ObservableCollection<ItrisEmailRecipient> CcRecipients { get; set; }
+
+        [DataMember(Name = "To", Order = 1)]
+        public ObservableCollection<ItrisEmailRecipient> ToRecipients { get; set; }
+
+        public void RemoveInvalidRecipients(ObservableCollection<ItrisEmailRecipient> recipients)
+        {
+            // The matches are copied to a list first, so the collection is not changed while it is
+            // still being enumerated.
+            var list = recipients.Where(i => !i.EmailAddress.IsEmail()).ToList();
+            recipients.RemoveRange(list);
+        }
+
+        public bool AnyValidEmailRecipients()
+        {
+            return AllRecipients.Any(i => i.EmailAddress.IsEmail());
+        }
+
+        public bool AnyInvalidEmailRecipients()
+        {
+            return AllRecipients.Any(i => !i.EmailAddress.IsEmail());
+        }
+
+        public void RemoveInvalidRecipients()
+        {
+            RemoveInvalidRecipients(BccRecipients);
+            RemoveInvalidRecipients(CcRecipients);
+            RemoveInvalidRecipients(ToRecipients);
+        }
+
+        /// <summary>
+        /// Lets a serializer that honours the ShouldSerialize pattern leave empty lists out of the
+        /// output.
+        /// </summary>
+        public bool ShouldSerializeBccRecipients()
+        {
+            return BccRecipients.Any();
+        }
+
+        public bool ShouldSerializeCcRecipients()
+        {
+            return CcRecipients.Any();
+        }
+
+        public bool ShouldSerializeToRecipients()
+        {
+            return ToRecipients.Any();
+        }
+    }
+}

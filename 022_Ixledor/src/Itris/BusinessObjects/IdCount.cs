@@ -1,0 +1,20 @@
+using Ixledor.Itris.Interfaces.Common;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+	/// <summary>
+	/// Combination of an Id and a count
+	/// </summary>
+	public class IdCount : IIdCount
+	{
+		/// <summary>
+		/// An Id for an object
+		/// </summary>
+		public int Id { get; set; }
+
+		/// <summary>
+		/// A count
+		/// </summary>
+		public int Count { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Common.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+{
+    /// <summary>
+    /// Empty; it inherits change notification and implements the interface only.
+    /// </summary>
+    public class IntegrationSettingBroadBean : BasePropertyChangedObject, IIntegrationSettingBroadBean
+    {
+
+    }
+}

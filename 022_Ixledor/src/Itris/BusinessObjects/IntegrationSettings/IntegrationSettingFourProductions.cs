@@ -1,0 +1,35 @@
+using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Common.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+{
+    /// <summary>
+    /// Not marked as a data contract, unlike the Cube19 settings. Each setter raises a notification
+    /// even when the value does not change.
+    /// </summary>
+    public class IntegrationSettingFourProductions : BasePropertyChangedObject, IIntegrationSettingFourProductions
+    {
+        private string _userName;
+        private string _password;
+
+        public string UserName
+        {
+            get { return _userName; }
+            set
+            {
+                _userName = value;
+                OnChanged();
+            }
+        }
+
+        public string Password
+        {
+            get { return _password; }
+            set
+            {
+                _password = value;
+                OnChanged();
+            }
+        }
+    }
+}

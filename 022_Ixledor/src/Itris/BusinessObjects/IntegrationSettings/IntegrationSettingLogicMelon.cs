@@ -1,0 +1,12 @@
+using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Common.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+{
+    /// <summary>
+    /// Holds no settings of its own here; it only raises change notifications.
+    /// </summary>
+    public class IntegrationSettingLogicMelon : BasePropertyChangedObject, IIntegrationSettingLogicMelon
+    {
+    }
+}

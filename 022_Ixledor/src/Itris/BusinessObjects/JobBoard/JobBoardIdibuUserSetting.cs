@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+
+namespace Ixledor.Itris.BusinessObjects.JobBoard
+{
+    /// <summary>
+    /// Idibu per-user settings hold only the inherited UserName.
+    /// </summary>
+    public class JobBoardIdibuUserSetting : BaseJobBoardUserSetting, IJobBoardIdibuUserSetting
+    {
+        public const string Name = "Idibu";
+
+        public JobBoardIdibuUserSetting()
+        {
+
+        }
+
+    }
+}

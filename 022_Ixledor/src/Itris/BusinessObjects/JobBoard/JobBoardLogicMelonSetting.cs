@@ -1,0 +1,21 @@
+using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+using System.Xml.Serialization;
+
+namespace Ixledor.Itris.BusinessObjects.JobBoard
+{
+    /// <summary>
+    /// LogicMelon company settings carry only the inherited UserName.
+    /// </summary>
+    public class JobBoardLogicMelonSetting : BaseJobBoardSetting, IJobBoardLogicMelonSetting
+    {
+        /// <summary>
+        /// Serves as the XML element name for this type in the JobBoards array.
+        /// </summary>
+        public const string Name = "LogicMelon";
+
+        public JobBoardLogicMelonSetting()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+	public class Language : CommonBusinessObject, ILanguage
+	{
+		/// <summary>
+		/// Name of the language
+		/// </summary>
+		public string Name { get; set; }
+
+		/// <summary>
+		/// Language type (Business or Support language)
+		/// </summary>
+		public LanguageType LanguageType { get; set; }
+
+		/// <summary>
+		/// Culture Name
+		/// </summary>
+		public string Code { get; set; }
+
+		/// <summary>
+		/// Is language enabled 
+		/// </summary>
+		public bool IsEnabled { get; set; }
+	}
+}

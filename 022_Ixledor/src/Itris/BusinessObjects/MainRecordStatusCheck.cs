@@ -1,0 +1,35 @@
+namespace Ixledor.Itris.BusinessObjects
+{
+    using Ixledor.Common.Lib.Enums;
+    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+    using Ixledor.Itris.Lib.Common;
+
+    /// <summary>
+    /// Result of checking a main record's status and the user's access group.
+    /// </summary>
+    public class MainRecordStatusCheck : IMainRecordStatusCheck
+    {
+        public int Id { get; set; }
+
+        public ItrisTableId TableId { get; set; }
+
+        public RecordStatus? RecordStatus { get; set; }
+
+        public bool IsAccessGroupOk { get; set; }
+
+        public string UserGroupName { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string JobTitle { get; set; }
+
+        public string CompanyName { get; set; }
+
+        /// <summary>
+        /// A null RecordStatus is read as the record no longer existing.
+        /// </summary>
+        public bool IsRecordDeleted => !this.RecordStatus.HasValue;
+    }
+}

@@ -1,0 +1,20 @@
+using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
+
+namespace Ixledor.Itris.BusinessObjects.MandatoryFields {
+    /// <summary>
+    /// How many keywords must be chosen from one category; CategoryId may be null.
+    /// </summary>
+    public class KeywordMandatoryFieldRequiredLevel : IKeywordMandatoryFieldRequiredLevel {
+        public int? CategoryId {
+            get; set;
+        }
+
+        public string CategoryName {
+            get; set;
+        }
+
+        public int MinimumRequired {
+            get; set;
+        }
+    } 
+}

@@ -1,0 +1,19 @@
+namespace Ixledor.Itris.BusinessObjects
+{
+    using Ixledor.Common.BusinessObjects;
+    using Ixledor.Itris.Interfaces.BusinessObjects;
+
+    /// <summary>
+    /// Link between a media item and a media channel list item.
+    /// </summary>
+    public class MediaChannelLink : CommonBusinessObject, IMediaChannelLink
+    {
+        public int MediaId { get; set; }
+
+        public int MediaChannelListItemId { get; set; }
+
+        public string MediaName { get; set; }
+
+        public string MediaChannelName { get; set; }
+    }
+}

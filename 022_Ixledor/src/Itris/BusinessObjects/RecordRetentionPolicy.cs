@@ -1,0 +1,23 @@
+using System;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+  /// <summary>
+  /// Retention choice for one record, with its source, start date and optional document.
+  /// </summary>
+  public class RecordRetentionPolicy : CommonBusinessObject, IRecordRetentionPolicy
+  {
+    public ItrisTableId TableId { get; set; }
+    public int RecordId { get; set; }
+    public PersonConsentRecordSource PolicySource { get; set; }
+    public PersonConsentOption RetentionPolicy { get; set; }
+    public DateTime PolicyStartDate { get; set; }
+    public string Details { get; set; }
+    public int? DocumentId { get; set; }
+    public string DocumentName { get; set; }
+  }
+}

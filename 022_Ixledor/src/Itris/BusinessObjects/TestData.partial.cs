@@ -1,0 +1,26 @@
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Common.Lib.Attributes;
+using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Itris.BusinessObjects
+{
+    /// <summary>
+    /// Three untyped string slots with no rules applied to their content.
+    /// </summary>
+    public class TestData : CommonBusinessObject, ITestData
+    {
+        #region Properties
+
+        public string Data1 { get; set; }
+
+        public string Data2 { get; set; }
+
+        public string Data3 { get; set; }
+
+        #endregion
+    }
+}

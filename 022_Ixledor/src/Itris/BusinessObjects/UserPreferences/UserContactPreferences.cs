@@ -1,0 +1,16 @@
+using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using System.Runtime.Serialization;
+
+namespace Ixledor.Itris.BusinessObjects.UserPreferences
+{
+    [DataContract]
+    public class UserContactPreferences : BaseUserPreferences, IUserContactPreferences
+    {
+        /// <summary>
+        /// Carries no settings of its own; anything it has comes from BaseUserPreferences.
+        /// </summary>
+        public UserContactPreferences()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <summary>
+    /// Read shape of a communication method; it currently adds nothing to the base.
+    /// </summary>
+    public class CommunicationMethodSelectDto : CommunicationMethodDto, ICommunicationMethodSelectDto
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <summary>
+    /// Adds display data for the linked record, such as its name, image and status colour.
+    /// </summary>
+    public class CommunityPostLinkSelectDto : CommunityPostLinkDto, ICommunityPostLinkSelectDto
+    {
+        #region Public Properties
+
+        public string CompanyName { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string IndustryListItemName { get; set; }
+        public string JobTitle { get; set; }
+        public DateTime? ImageDateTime { get; set; }
+        public int? ImageDocumentFileId { get; set; }
+        public int? ImageDocumentId { get; set; }
+        public int? ImageRecordId { get; set; }
+        public int? ImageTableId { get; set; }
+        public int? ImagePermissionGroupId { get; set; }
+
+        public int? StatusColour { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <summary>
+    /// Read shape of a data group link; it adds nothing to the base.
+    /// </summary>
+    public class DataGroupLinkSelectDto : DataGroupLinkDto, IDataGroupLinkSelectDto {}
+    
+}

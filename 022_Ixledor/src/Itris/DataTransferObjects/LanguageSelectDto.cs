@@ -1,0 +1,9 @@
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <inheritdoc cref="ILanguageSelectDto" />
+    public class LanguageSelectDto : LanguageDto, ILanguageSelectDto
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using Ixledor.Common.DataTransferObjects;
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <inheritdoc cref="IMailshotActivityDto" />
+    public class MailshotActivityDto : CommonDataTransferObject, IMailshotActivityDto
+    {
+        #region Properties
+
+        /// <inheritdoc />
+        public string Name { get; set; }
+
+        /// <inheritdoc />
+        public MailshotSource MailshotSource { get; set; }
+
+        /// <inheritdoc />
+        public byte MailshotRecordType { get; set; }
+
+        /// <inheritdoc />
+        public string Description { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,27 @@
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <inheritdoc />
+    public class MainRecordsExistSelectDto : IMainRecordsExistSelectDto
+    {
+        #region Properties
+
+        /// <inheritdoc />
+        public bool HasApplicants { get; set; }
+
+        /// <inheritdoc />
+        public bool HasCompanies { get; set; }
+
+        /// <inheritdoc />
+        public bool HasContacts { get; set; }
+
+        /// <inheritdoc />
+        public bool HasJobs { get; set; }
+
+        /// <inheritdoc />
+        public bool HasPlacements { get; set; }
+
+        #endregion
+    }
+}

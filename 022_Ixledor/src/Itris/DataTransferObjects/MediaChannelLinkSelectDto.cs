@@ -1,0 +1,18 @@
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <inheritdoc cref="IMediaChannelLinkSelectDto" />
+    public class MediaChannelLinkSelectDto : MediaChannelLinkDto, IMediaChannelLinkSelectDto
+    {
+        #region Properties
+
+        /// <inheritdoc />
+        public string MediaName { get; set; }
+
+        /// <inheritdoc />
+        public string MediaChannelName { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using Ixledor.Common.DataTransferObjects;
+using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <inheritdoc cref="IMetaTableUpdateDto" />
+    public class MetaTableUpdateDto : CommonDataTransferObject, IMetaTableUpdateDto
+    {
+        #region Properties
+
+        /// <inheritdoc />
+        public int TableId { get; set; }
+
+        /// <inheritdoc />
+        public int? UserId { get; set; }
+
+        /// <inheritdoc />
+        public DateTime LastUpdateDateTime { get; set; }
+
+        /// <inheritdoc />
+        public int? SystemType { get; set; }
+
+        #endregion
+    }
+}

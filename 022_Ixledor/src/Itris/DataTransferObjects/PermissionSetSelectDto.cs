@@ -1,0 +1,21 @@
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+    /// <inheritdoc cref="IPermissionSetSelectDto" />
+    public class PermissionSetSelectDto : PermissionSetDto, IPermissionSetSelectDto
+    {
+        #region Properties
+
+        /// <inheritdoc />
+        public string PermissionGroupName { get; set; }
+
+        /// <inheritdoc />
+        public string SourceName1 { get; set; }
+
+        /// <inheritdoc />
+        public string SourceName2 { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace Ixledor.Itris.DataTransferObjects
+{
+    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+    /// <summary>
+    /// Aggregate row giving the number of delete requests for one table id.
+    /// </summary>
+    public class RecordDeleteRequestCountByTableIdDto : IRecordDeleteRequestCountByTableIdDto
+    {
+        public int TableId { get; set; }
+
+        public int RecordCount { get; set; }
+    }
+}

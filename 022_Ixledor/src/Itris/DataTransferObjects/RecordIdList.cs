@@ -1,0 +1,12 @@
+namespace Ixledor.Itris.DataTransferObjects
+{
+    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+    /// <summary>
+    /// Wraps a single id so lists of ids can be passed as rows.
+    /// </summary>
+    public class RecordIdList : IRecordIdList
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Ixledor.Itris.DataTransferObjects
+{
+    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+    /// <summary>
+    /// Adds the optional document backing the policy.
+    /// </summary>
+    public class RecordRetentionPolicySelectDto : RecordRetentionPolicyDto, IRecordRetentionPolicySelectDto
+    {
+        public int? DocumentId { get; set; }
+
+        public string DocumentName { get; set; }
+    }
+}

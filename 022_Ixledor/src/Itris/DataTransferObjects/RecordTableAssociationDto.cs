@@ -1,0 +1,19 @@
+namespace Ixledor.Itris.DataTransferObjects
+{
+    using Ixledor.Common.DataTransferObjects;
+    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+
+    /// <summary>
+    /// Associates a record with another table; ExtendedType is nullable.
+    /// </summary>
+    public class RecordTableAssociationDto : CommonDataTransferObject, IRecordTableAssociationDto
+    {
+        public int RecordId { get; set; }
+
+        public int TableId { get; set; }
+
+        public int AssociatedTableId { get; set; }
+
+        public byte? ExtendedType { get; set; }
+    }
+}

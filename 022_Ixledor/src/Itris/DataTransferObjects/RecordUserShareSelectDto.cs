@@ -1,0 +1,16 @@
+namespace Ixledor.Itris.DataTransferObjects
+{
+    using Ixledor.Itris.Interfaces.DataTransferObjects;
+
+    /// <summary>
+    /// Adds the person and name of the user shared with.
+    /// </summary>
+    public class RecordUserShareSelectDto : RecordUserShareDto, IRecordUserShareSelectDto
+    {
+        public int PersonId { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+    }
+}

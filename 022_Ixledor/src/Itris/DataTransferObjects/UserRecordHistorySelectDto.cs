@@ -1,0 +1,13 @@
+using Ixledor.Itris.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects {
+    /// <summary>
+    /// Adds RecordOrder, the entry's position within the returned history.
+    /// </summary>
+    public class UserRecordHistorySelectDto : UserRecordHistoryDto, IUserRecordHistorySelectDto {
+        /// <summary>
+        /// The order of the record within the history
+        /// </summary>
+        public int RecordOrder { get; set; }
+    }
+}

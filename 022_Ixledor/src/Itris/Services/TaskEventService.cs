@@ -1,0 +1,24 @@
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Itris.Lib.Jobs;
+
+namespace Ixledor.Itris.Services
+{
+  public class TaskEventService : ITaskEventService
+  {
+    private ITaskSuperManager _taskSuperManager;
+
+    public void CreateTaskEventFromTrigger(ItrisTableId  triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType, int? companyId)
+    {
+      // Resolved once and kept. If resolution gives null the call is skipped, and the next call
+      // tries to resolve again.
+      if (_taskSuperManager == null)
+      {
+        _taskSuperManager = IoC.Resolve<ITaskSuperManager>();
+      }
+
+      _taskSuperManager?.CreateTaskEventFromTrigger(triggerTableId, triggerRecordId, actionType, workType, companyId);
+    }
+  }
+}

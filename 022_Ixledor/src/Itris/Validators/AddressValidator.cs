@@ -1,0 +1,19 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+
+namespace Ixledor.Itris.Validators
+{
+    // This validator ensures that the item is safe to be committed to the repository
+    // It should ideally have no dependencies on the user session
+    public class AddressValidator : BaseDataValidator<IAddress>
+    {
+        /// <summary>
+        /// Adds no rules of its own, so only what the base validator checks applies to an address.
+        /// </summary>
+        public AddressValidator(IAddressManager manager)
+            : base(manager)
+        {
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Itris.Interfaces.BusinessLogic;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+
+namespace Ixledor.Itris.Validators
+{
+    // This validator ensures that the item is safe to be committed to the repository
+    // It should ideally have no dependencies on the user session
+    public class BusinessTermsValidator : BaseDataValidator<IBusinessTerms>
+    {
+        public BusinessTermsValidator(IBusinessTermsManager manager)
+            : base(manager)
+        {
+            // Name must hold between 1 and 200 characters, which also makes an empty name invalid.
+            this.Add(new StringLengthValidator("Name", 1, 200));
+        }
+
+        protected override bool ValidateGroup(IBusinessTerms item, WorkspaceAction mode, bool validateAllErrors, bool isCommit)
+        {
+            var isValid = true;
+            // The extra fields are required only for terms on opportunities; terms on any other
+            // table pass this group check.
+            if (item.TableId == ItrisTableId.Opportunity)
+            {
+                if (!item.StatusListItemId.HasValue)
+                {
+                    // Each missing field is reported with the DuplicateOnCommit type, not
+                    // Required, so callers see that type for these errors.
+                    AddCustomExceptionMessage("StatusListItemId", ValidationType.DuplicateOnCommit);
+                    isValid = false;
+                }
+
+                if (!item.NegotiatingUserId.HasValue)
+                {
+                    AddCustomExceptionMessage("NegotiatingUserId", ValidationType.DuplicateOnCommit);
+                    isValid = false;
+                }
+
+                // Agreed terms need the agreed date; terms not yet agreed need the proposed date
+                // instead, never both.
+                if (item.IsStatusAgreed)
+                {
+                    if (!item.AgreedDateTime.HasValue)
+                    {
+                        AddCustomExceptionMessage("AgreedDateTime", ValidationType.DuplicateOnCommit);
+                        isValid = false;
+                    }
+                }
+                else
+                {
+                    if (!item.ProposedDate.HasValue)
+                    {
+                        AddCustomExceptionMessage("ProposedDate", ValidationType.DuplicateOnCommit);
+                        isValid = false;
+                    }
+                }
+            }
+
+            return isValid;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Ixledor.Itris.Validators
+{
+    using Ixledor.Common.BusinessObjects.Validators;
+    using Ixledor.Common.Lib.Enums;
+    using Ixledor.Itris.Interfaces.BusinessLogic;
+    using Ixledor.Itris.Interfaces.BusinessObjects;
+
+    /// <summary>
+    /// Validator for e-mail process log entries; every entry must carry a message id.
+    /// </summary>
+    public class EmailItemProcessLogValidator : BaseDataValidator<IEmailItemProcessLog>
+    {
+        public EmailItemProcessLogValidator(IEmailItemProcessLogManager manager)
+            : base(manager)
+        {
+            this.Add(new RequiredValidator("MessageId", null, ValidationAction.Save | ValidationAction.Goto));
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace Ixledor.Itris.Validators
+{
+    using Ixledor.Common.BusinessObjects.Validators;
+    using Ixledor.Common.Lib.Enums;
+    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+
+    /// <summary>
+    /// Validator for mailshot activities; the name is optional but capped at 200 characters.
+    /// </summary>
+    public class MailshotActivityValidator : BaseDataValidator<IMailshotActivity>
+    {
+        public MailshotActivityValidator(IMailshotActivityManager manager)
+            : base(manager)
+        {
+            this.Add(new StringLengthValidator("Name", ValidationAction.Save | ValidationAction.Goto, 0, 200));
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Ixledor.Itris.Validators
+{
+	using Ixledor.Common.BusinessObjects.Validators;
+	using Ixledor.Common.Interfaces.Managers;
+	using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+
+	/// <summary>
+	/// Validator for marketing preferences; it only uses the base validation, with no field rules.
+	/// </summary>
+	public class MarketingPreferenceValidator : BaseDataValidator<IMarketingPreference>
+	{
+		public MarketingPreferenceValidator(IBaseBusinessObjectManager<IMarketingPreference> manager)
+			: base(manager)
+		{
+		}
+	}
+}

@@ -1,0 +1,28 @@
+namespace Ixledor.Itris.Validators
+{
+    using Ixledor.Common.BusinessObjects.Validators;
+    using Ixledor.Common.Lib.Enums;
+    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+
+    /// <summary>
+    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.Nationality"/>.
+    /// </summary>
+    public class NationalityValidator : BaseDataValidator<INationality>
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="NationalityValidator"/> class.
+        /// </summary>
+        /// <param name="manager">The manager used for business object validation.</param>
+        public NationalityValidator(INationalityManager manager)
+            : base(manager)
+        {
+            // Name must be between 2 and 200 characters on both create and update, so a one-letter
+            // name fails just as an over-long one does.
+            this.Add(new StringLengthValidator("Name", ValidationAction.ValidateBoth, 2, 200));
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,70 @@
+namespace Ixledor.Itris.Validators
+{
+    using Ixledor.Common.BusinessObjects.Validators;
+    using Ixledor.Common.Lib.Enums;
+    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+    using Ixledor.Itris.Lib.Common;
+
+    /// <summary>
+    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.RebateStage"/>.
+    /// </summary>
+    public class RebateStageValidator : BaseDataValidator<IRebateStage>
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RebateStageValidator"/> class.
+        /// </summary>
+        /// <param name="manager">The manager used for business object validation.</param>
+        public RebateStageValidator(IRebateStageManager manager)
+            : base(manager)
+        {
+            // TableId and RebateValueType are checked against their NotDefined values with the
+            // AreEquals option.
+            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            this.Add(new RequiredValidator("RecordId", null, ValidationAction.ValidateBoth, false, true));
+            this.Add(new RequiredValidator("RebateValue", null, ValidationAction.ValidateBoth, true, false));
+            this.Add(new EqualsValidator("RebateValueType", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisValuePercentageType.NotDefined));
+            // RebateIncrement is required with both flags false, unlike RecordId and RebateValue.
+            this.Add(new RequiredValidator("RebateIncrement", null, ValidationAction.ValidateBoth, false, false));
+        }
+        #endregion
+
+        #region Override Methods
+
+        /// <summary>
+        /// The checks stop at the first failure and add no custom message, so only false comes
+        /// back.
+        /// </summary>
+        protected override bool ValidateGroup(IRebateStage item, WorkspaceAction mode, bool validateAllErrors, bool isCommit)
+        {
+            if (item.RebateIncrement < 0)
+            {
+                return false;
+            }
+
+            if (item.RebateValue < 0M)
+            {
+                return false;
+            }
+
+            // Only the Percentage value type is accepted, which is why the 0–100 range check comes
+            // after it.
+            if (item.RebateValueType != ItrisValuePercentageType.Percentage)
+            {
+                return false;
+            }
+
+            // For example a RebateValue of 100 passes and 100.01 fails.
+            if (item.RebateValue > 100M)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,32 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Itris.Interfaces.BusinessLogic;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Itris.Properties;
+
+namespace Ixledor.Itris.Validators
+{
+	/// <summary>
+	/// Represent the RecordUserShare validator
+	/// </summary>
+	public class RecordUserShareValidator:BaseDataValidator<IRecordUserShare>
+	{
+		#region -------------------------------------------------- Constructors --------------------------------------------------
+		/// <summary>
+		/// Initializes a new instance of the <see cref="RecordUserShareValidator" /> class.
+		/// </summary>
+		/// <param name="manager">The manager.</param>
+		public RecordUserShareValidator(IRecordUserShareManager manager)
+			: base(manager)
+		{
+			// A share needs a record, a user, a real access level and a table; None is not
+			// accepted for either enum.
+			Add(new RequiredValidator("RecordId"));
+			Add(new RequiredValidator("UserId"));
+			Add(new EqualsValidator("AccessLevel", UserPermissionLevel.None));
+			Add(new EqualsValidator("TableId", ItrisTableId.None));
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,30 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Itris.Lib.Search;
+using Ixledor.Itris.Properties;
+
+namespace Ixledor.Itris.Validators
+{
+	/// <summary>
+	/// Represent the Search validator
+	/// </summary>
+	public class SearchValidator : BaseDataValidator<ISearch>
+	{
+		#region -------------------------------------------------- Constructors --------------------------------------------------
+		/// <summary>
+		/// Initializes a new instance of the <see cref="SearchValidator" /> class.
+		/// </summary>
+		/// <param name="manager">The manager.</param>
+		public SearchValidator(IBaseBusinessObjectManager<ISearch> manager)
+			: base(manager)
+		{
+			// A saved search needs a name and a table other than None.
+			Add(new RequiredValidator("Name"));
+			Add(new EqualsValidator("TableId", ItrisTableId.None));
+		}
+		#endregion
+	}
+}

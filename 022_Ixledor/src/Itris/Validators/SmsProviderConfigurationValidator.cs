@@ -1,0 +1,28 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Itris.Interfaces.Sms.BusinessLogic;
+using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Itris.Properties;
+
+namespace Ixledor.Itris.Validators
+{
+	/// <summary>
+	/// Represent the sms message provider configuration validator
+	/// </summary>
+	public class SmsProviderConfigurationValidator: BaseDataValidator<ISmsProviderConfiguration>
+	{
+		#region -------------------------------------------------- Constructors --------------------------------------------------
+		/// <summary>
+		/// Initializes a new instance of the <see cref="SmsProviderConfigurationValidator" /> class.
+		/// </summary>
+		/// <param name="manager">The manager.</param>
+		public SmsProviderConfigurationValidator(ISmsProviderConfigurationManager manager): base(manager)
+		{
+			// A provider setup needs a provider, a name and its configuration.
+			Add(new RequiredValidator("SmsProvider"));
+			Add(new RequiredValidator("Name"));
+			Add(new RequiredValidator("Configuration"));
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,21 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Itris.Properties;
+
+namespace Ixledor.Itris.Validators
+{
+	/// <summary>
+	/// Represent the TaskLog validator
+	/// </summary>
+	public class TaskLogValidator : BaseDataValidator<ITaskLog>
+	{
+		#region -------------------------------------------------- Constructors --------------------------------------------------
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TaskLogValidator" /> class.
+		/// </summary>
+		/// <param name="manager">The manager.</param>
+		public TaskLogValidator(ITaskLogManager manager) : base(manager) { }
+		#endregion
+	}
+}

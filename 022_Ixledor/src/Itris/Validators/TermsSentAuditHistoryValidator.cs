@@ -1,0 +1,29 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Itris.Interfaces.BusinessLogic;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using Ixledor.Itris.Properties;
+
+namespace Ixledor.Itris.Validators
+{
+	/// <summary>
+	/// Represent the TermsSentAuditHistory validator
+	/// </summary>
+	public class TermsSentAuditHistoryValidator : BaseDataValidator<ITermsSentAuditHistory>
+	{
+
+		#region -------------------------------------------------- Constructors --------------------------------------------------
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TermsSentAuditHistoryValidator" /> class.
+		/// </summary>
+		/// <param name="manager">The manager.</param>
+		public TermsSentAuditHistoryValidator(ITermsSentAuditHistoryManager manager)
+			: base(manager)
+		{
+			// An audit entry must point to a source record in a table other than None.
+			Add(new RequiredValidator("SourceRecordId"));
+			Add(new EqualsValidator("SourceTableId", ItrisTableId.None));
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,25 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Itris.Interfaces.BusinessLogic;
+using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Itris.Lib.Common;
+using System.Collections.Generic;
+
+namespace Ixledor.Itris.Validators
+{
+	/// <summary>
+	/// A history entry needs a record id and real TableId and UserRecordHistoryType values. None
+	/// acts as the unset sentinel for both and is rejected.
+	/// </summary>
+	public class UserRecordHistoryValidator: BaseDataValidator<IUserRecordHistory>
+	{
+		public UserRecordHistoryValidator(IUserRecordHistoryManager manager): base(manager)
+		{
+			Add(new EqualsValidator("TableId", ValidationAction.Update | ValidationAction.Delete,
+			                        EqualValidationOption.NotEqual, new List<object> { ItrisTableId.None }, false, false));
+			Add(new RequiredValidator("RecordId", null, ValidationAction.Update | ValidationAction.Delete, false, false));
+			Add(new EqualsValidator("UserRecordHistoryType", ValidationAction.Update | ValidationAction.Delete,
+			                        EqualValidationOption.NotEqual, new List<object> { UserRecordHistoryType.None }, false, false));
+		}
+	}
+}

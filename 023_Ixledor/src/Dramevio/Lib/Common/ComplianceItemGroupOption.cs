@@ -1,0 +1,11 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum ComplianceItemGroupOption
+	{
+		/// <summary>
+		/// Starts at 1; 0 names no member.
+		/// </summary>
+		All = 1,
+		MinimumNumber = 2
+	}
+}

@@ -1,0 +1,12 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum HighestLevelStatusIndicator
+	{
+		/// <summary>
+		/// None is 0, neither Active nor Inactive.
+		/// </summary>
+		None = 0,
+		Active = 1,
+		Inactive = 2
+	}
+}

@@ -1,0 +1,12 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum IndustryRecordLinkType
+	{
+		/// <summary>
+		/// Included is 0, so an unset link reads as Included.
+		/// </summary>
+		Included = 0,
+		Favourite = 1,
+		Exclude = 2
+	}
+}

@@ -1,0 +1,15 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+    public enum InterviewEmailSendResult
+    {
+        /// <summary>
+        /// Implicit values 0 to 5; Ok is 0 and the default.
+        /// </summary>
+        Ok,
+        ApplicantNoEmail,
+        ApplicantInvalidEmail,
+        SomeContactInvalidEmail,
+        AllContactInvalidEmail,
+        NoContactRecipients
+    }
+}

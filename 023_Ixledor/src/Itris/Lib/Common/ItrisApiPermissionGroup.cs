@@ -1,0 +1,20 @@
+namespace Ixledor.Itris.Lib.Common
+{
+	/// <summary>
+	/// Values are explicit so that stored or transmitted numbers keep their meaning; add new groups
+	/// at the end.
+	/// </summary>
+	public enum ItrisApiPermissionGroup
+    {
+        Undefined = 0,
+        ApplicantRegistration = 1,
+        JobPosting = 2,
+        Daxtra = 3,
+        Applicant = 4,
+        Company = 5,
+        Contact = 6,
+        Job = 7,
+        ApplicantInbox = 8,
+        Placement = 9,
+    }
+}

@@ -1,0 +1,23 @@
+namespace Ixledor.Itris.Lib.Common
+{
+	/// <summary>
+	/// Serializable with a byte base, so values must stay within 0 to 255 and keep their numbers
+	/// once persisted.
+	/// </summary>
+	[System.Serializable]
+	public enum ItrisDataType : byte
+	{
+		None = 0,
+		Char = 1,
+		Decimal = 2,
+		Integer = 3,
+		Boolean = 4,
+		DateTime = 5,
+		String = 6,
+		Text = 7,
+		Date = 8,
+		Time = 9,
+		AssociatedRecord = 10,
+        DateRange = 11,
+	}
+}

@@ -1,0 +1,25 @@
+namespace Ixledor.Itris.Lib.Common
+{
+    /// <summary>
+    /// This enum has no zero member, so default(ItrisProductId) matches no product. The 100 and 200
+    /// ranges hold integrations apart from the core products.
+    /// </summary>
+    public enum ItrisProductId
+	{
+		Itris = 1,
+		ApplicantRegistration = 10,
+		JobPosting = 11,
+		BroadbeanJobPosting = 12,
+		EmailToAccounts = 13,
+		Powerboard = 14,
+        ItrisApi = 15,
+        LogicMelonJobPosting = 16,
+        SmartRouting = 17,
+        MeritExport = 18,
+
+		DaxtraDeepIntegration = 100,
+		Cube19Integration = 101,
+
+		SmsFireTextIntegration = 200
+	}
+}

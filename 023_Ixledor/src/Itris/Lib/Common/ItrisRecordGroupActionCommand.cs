@@ -1,0 +1,13 @@
+namespace Ixledor.Itris.Lib.Common
+{
+	/// <summary>
+	/// None is zero, so an unset value means no permitted action.
+	/// </summary>
+	public enum ItrisRecordGroupActionCommand
+	{
+		None = 0,
+		CanAssign = 1,
+		CanRemove = 2,
+		CanFlag = 3
+	}
+}

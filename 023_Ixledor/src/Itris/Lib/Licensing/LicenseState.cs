@@ -1,0 +1,15 @@
+namespace Ixledor.Itris.Lib.Licensing
+{
+    /// <summary>
+    /// Enumerates the different states the license can be in.
+    /// </summary>
+    public enum LicenseState
+    {
+        /// <summary>
+        /// Zero is IsValid, so a default or unset value reads as valid.
+        /// </summary>
+        IsValid = 0,
+        NoData = 1,
+        IsCorrupt = 2,
+    }
+}

@@ -1,0 +1,23 @@
+namespace Ixledor.Itris.Lib.NamedPipes
+{
+    /// <summary>
+    /// Different types of internal process communication (IPC) notifications which can be sent between ITris assemblies.
+    /// </summary>
+    public enum ItrisIpcNotificationType
+    {
+        /// <summary>
+        /// Indicates that a new email has been received.
+        /// </summary>
+        NewEmailRecieved,
+
+        /// <summary>
+        /// Indicates that a progress message has been received.
+        /// </summary>
+        LoginProgressMessageRecieved,
+
+        /// <summary>
+        /// Indicates that an application command has been received.
+        /// </summary>
+        ApplicationCommandRecieved
+    }
+}

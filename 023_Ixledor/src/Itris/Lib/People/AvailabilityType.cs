@@ -1,0 +1,31 @@
+using System;
+
+namespace Ixledor.Itris.Lib.People
+{
+    /// <summary>
+    /// Enumeration for the availability types for a person.
+    /// </summary>
+    [Serializable()]
+    public enum AvailabilityType : byte
+    {
+        /// <summary>
+        /// Unassigned.
+        /// </summary>
+        Unassigned = 0,
+
+        /// <summary>
+        /// Notice.
+        /// </summary>
+        Notice = 1,
+
+        /// <summary>
+        /// Date.
+        /// </summary>
+        Date = 2,
+
+        /// <summary>
+        /// Both.
+        /// </summary>
+        Both = 3
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace Ixledor.Itris.Lib.People
+{
+    /// <summary>
+    /// Enumeration for the notice type for a person.
+    /// </summary>
+    [Serializable()]
+    public enum NoticeType : short
+    {
+        /// <summary>
+        /// Unassigned.
+        /// </summary>
+        Unassigned = 0,
+
+        /// <summary>
+        /// Daily.
+        /// </summary>
+        Daily = 1,
+
+        /// <summary>
+        /// Weekly.
+        /// </summary>
+        Weekly = 2,
+
+        /// <summary>
+        /// Monthly.
+        /// </summary>
+        Monthly = 3
+    }
+}

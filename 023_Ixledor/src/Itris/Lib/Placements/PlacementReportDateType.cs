@@ -1,0 +1,11 @@
+namespace Ixledor.Itris.Lib.Placements
+{
+    /// <summary>
+    /// StartDate is 0, so the default report date is the start date.
+    /// </summary>
+    public enum PlacementReportDateType
+    {
+        StartDate = 0,
+        CreatedDate = 1,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Ixledor.Itris.Lib.Sage
+{
+    /// <summary>
+    /// No zero member, so a default value of this type matches none of the links.
+    /// </summary>
+    public enum SageItrisLink
+    {
+        CompanyContact = 1,
+        UmbrellaCompany = 2,
+        PersonBusiness = 3
+    }
+
+}

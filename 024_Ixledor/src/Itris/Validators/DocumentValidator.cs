@@ -1,0 +1,41 @@
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Objects;
+using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
+using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
+
+namespace Ixledor.Itris.Validators
+{
+    /// <summary>
+    /// Checks a document's name, file name, description and category. The name limits are exposed
+    /// as constants so that other code can use the same bounds.
+    /// </summary>
+    public class DocumentValidator : BaseDataValidator<IDocument>
+    {
+        public const string CategoryListItemIdTag = "CategoryListItemId";
+        /// <summary>
+        /// 260 characters is the classic Windows MAX_PATH limit.
+        /// </summary>
+        public const int FileNameMaxLength = 260;
+        public const int NameMaxLength = 260;
+ 
+        public DocumentValidator(IDocumentManager manager) : base(manager)
+        {
+            // Name
+            Add(new StringLengthValidator("Name", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minLength: 1, maxLength: NameMaxLength));
+
+            // FileName
+            Add(new StringLengthValidator("FileName", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minLength: 1, maxLength: FileNameMaxLength));
+
+            // Description
+            Add(new StringLengthValidator("Description", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minLength: 0, maxLength: (int)AppMaxCharters.DocumentDescription));
+
+            // The category rule is tagged with CategoryListItemIdTag so that callers can find this
+            // rule by its tag.
+            var rv = new RequiredValidator(CategoryListItemIdTag, null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete);
+            rv.Tag = CategoryListItemIdTag;
+            Add(rv);
+        }
+    }
+}

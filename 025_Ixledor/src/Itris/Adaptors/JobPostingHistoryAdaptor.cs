@@ -1,0 +1,62 @@
+using System.Linq;
+using Ixledor.Common.Adaptors;
+using Ixledor.Common.Lib.Exceptions;
+using Ixledor.Common.Lib.Services;
+using Ixledor.DataTransferObjects;
+using Ixledor.Itris.Documents;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+
+namespace Ixledor.Itris.Adaptors
+{
+	/// <summary>
+	/// Adapter for objects that want to use the Ixledor framework
+	/// </summary>
+	public class JobPostingHistoryAdaptor : CommonWorkspaceAdaptor<IJobPostingHistory, IJobPostingHistorySelectDto, IJobPostingHistoryDto>
+	{
+		/// <summary>Create a DAO object from a dataview object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The DAO object</returns>
+		public override IJobPostingHistory CreateBusinessObject(IJobPostingHistorySelectDto item)
+		{
+			// Only JobId and the provider are mapped. PostingProvider is cast from its stored
+			// numeric value straight to the enum, so a number with no matching member is kept as
+			// an unnamed enum value.
+			var businessObject = new JobPostingHistory
+			{
+				JobId = item.JobId,
+				PostingProvider = (JobPostingProvider)item.PostingProvider,
+			};
+			return businessObject;
+		}
+		/// <summary>Create a business object from a transfer object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The business object</returns>
+		public override IJobPostingHistory CreateBusinessObjectFromDto(IJobPostingHistoryDto item)
+		{
+			var businessObject = new JobPostingHistory
+			{
+				JobId = item.JobId,
+				PostingProvider = (JobPostingProvider)item.PostingProvider,
+			};
+			return businessObject;
+		}
+		/// <summary>Create a transfer object from a business object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The dao object</returns>
+		public override IJobPostingHistoryDto CreateDataTransferObject(IJobPostingHistory item)
+		{
+			// The provider goes back to its byte form. This matches the cast on read, so a value
+			// round-trips unchanged as long as the enum fits in a byte.
+			var transferObject = new JobPostingHistoryDto
+			{
+				JobId = item.JobId,
+				PostingProvider = (byte)item.PostingProvider,
+			};
+			return transferObject;
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System.Linq;
+using Ixledor.Common.Adaptors;
+using Ixledor.Common.Lib.Exceptions;
+using Ixledor.Common.Lib.Services;
+using Ixledor.DataTransferObjects;
+using Ixledor.Itris.Documents;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+
+namespace Ixledor.Itris.Adaptors
+{
+	/// <summary>
+	/// Adapter for objects that want to use the Ixledor framework
+	/// </summary>
+	public class JobPostingWebSiteAdaptor : CommonWorkspaceAdaptor<IJobPostingWebSite, IJobPostingWebSiteSelectDto, IJobPostingWebSiteDto>
+	{
+		/// <summary>Create a DAO object from a dataview object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The DAO object</returns>
+		public override IJobPostingWebSite CreateBusinessObject(IJobPostingWebSiteSelectDto item)
+		{
+			// The select row also carries LanguageName and Code. These are filled only on this
+			// path, so objects built from a transfer object leave them at their defaults.
+			var jobPostingWebSite = new JobPostingWebSite()
+				{
+					Name = item.Name,
+					IsActive = item.IsActive,
+					Description = item.Description,
+					LanguageId = item.LanguageId,
+					LanguageName = item.LanguageName,
+					Code = item.Code
+				};
+			return jobPostingWebSite;
+		}
+		/// <summary>Create a business object from a transfer object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The business object</returns>
+		public override IJobPostingWebSite CreateBusinessObjectFromDto(IJobPostingWebSiteDto item)
+		{
+			// LanguageName and Code are not part of the transfer object, so they are not set here.
+			var jobPostingWebSite = new JobPostingWebSite()
+				{
+					Name = item.Name,
+					IsActive = item.IsActive,
+					Description = item.Description,
+					LanguageId = item.LanguageId
+				};
+			return jobPostingWebSite;
+		}
+		/// <summary>Create a transfer object from a business object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The dao object</returns>
+		public override IJobPostingWebSiteDto CreateDataTransferObject(IJobPostingWebSite item)
+		{
+
+			// Only the editable fields are sent. LanguageName and Code are display values from the
+			// select row and are left out.
+			var jobPostingWebSite = new JobPostingWebSiteDto()
+				{
+					Name = item.Name,
+					IsActive = item.IsActive,
+					Description = item.Description,
+					LanguageId = item.LanguageId
+				};
+			return jobPostingWebSite;
+		}
+	}
+}

@@ -1,0 +1,67 @@
+using System.Linq;
+using Ixledor.Common.Adaptors;
+using Ixledor.Common.Lib.Exceptions;
+using Ixledor.Common.Lib.Services;
+using Ixledor.DataTransferObjects;
+using Ixledor.Itris.Documents;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Itris.Core.Lib.BusinessRules.Jobs;
+
+namespace Ixledor.Itris.Adaptors
+{
+	/// <summary>
+	/// Adapter for objects that want to use the Ixledor framework
+	/// </summary>
+	public class JobPostingWebSiteDescriptionLinkAdaptor : CommonWorkspaceAdaptor<IJobPostingWebSiteDescriptionLink, IJobPostingWebSiteDescriptionLinkSelectDto, IJobPostingWebSiteDescriptionLinkDto>
+	{
+		/// <summary>Create a DAO object from a dataview object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The DAO object</returns>
+		public override IJobPostingWebSiteDescriptionLink CreateBusinessObject(IJobPostingWebSiteDescriptionLinkSelectDto item)
+		{
+			// Links one posting website to one job description. The same three fields are copied
+			// unchanged on every path, so a link round-trips through all three conversions without
+			// loss.
+			var jobPostingWebSiteDescriptionLink = new JobPostingWebSiteDescriptionLink()
+				{
+					JobPostingWebSiteId = item.JobPostingWebSiteId,
+					JobDescriptionId = item.JobDescriptionId,
+					IsActive = item.IsActive
+				};
+			return jobPostingWebSiteDescriptionLink;
+		}
+		/// <summary>Create a business object from a transfer object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The business object</returns>
+		public override IJobPostingWebSiteDescriptionLink CreateBusinessObjectFromDto(IJobPostingWebSiteDescriptionLinkDto item)
+		{
+			var jobPostingWebSiteDescriptionLink = new JobPostingWebSiteDescriptionLink()
+				{
+					JobPostingWebSiteId = item.JobPostingWebSiteId,
+					JobDescriptionId = item.JobDescriptionId,
+					IsActive = item.IsActive
+				};
+			return jobPostingWebSiteDescriptionLink;
+		}
+		/// <summary>Create a transfer object from a business object.</summary>
+		/// <param name="item"></param>
+		/// <returns>The dao object</returns>
+		public override IJobPostingWebSiteDescriptionLinkDto CreateDataTransferObject(IJobPostingWebSiteDescriptionLink item)
+		{
+			// IsActive travels with the link, so a link can be turned off without removing the
+			// row.
+			var jobPostingWebSiteDescriptionLink = new JobPostingWebSiteDescriptionLinkDto()
+				{
+					JobPostingWebSiteId = item.JobPostingWebSiteId,
+					JobDescriptionId = item.JobDescriptionId,
+					IsActive = item.IsActive
+				};
+			return jobPostingWebSiteDescriptionLink;
+		}
+	}
+}

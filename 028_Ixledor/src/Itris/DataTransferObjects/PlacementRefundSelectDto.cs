@@ -1,0 +1,13 @@
+using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+
+namespace Ixledor.Itris.DataTransferObjects
+{
+	/// <summary>
+	/// Refund row as read back for display, adding the currency of its value to the stored refund
+	/// fields.
+	/// </summary>
+	public class PlacementRefundSelectDto : PlacementRefundDto, IPlacementRefundSelectDto
+	{
+		public string Currency { get; set; }
+	}
+}

@@ -1,0 +1,19 @@
+using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
+
+namespace Ixledor.Itris.ProductReleaseManagement.DataTransferObjects
+{
+    /// <summary>
+    /// File row as returned by the select procedure, which adds the size.
+    /// </summary>
+    public class ProductReleaseFileSelectDto : ProductReleaseFileDto, IProductReleaseFileSelectDto
+    {
+        #region IProductReleaseFileSelectDto Members
+
+        /// <summary>
+        /// Nullable; it is filled only by the select procedure.
+        /// </summary>
+        public int? FileSize { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
+
+namespace Ixledor.Itris.ProductReleaseManagement.DataTransferObjects
+{
+    /// <summary>
+    /// Release row as returned by the select procedures; it adds no fields.
+    /// </summary>
+    public class ProductReleaseSelectDto : ProductReleaseDto, IProductReleaseSelectDto
+    {
+    }
+}

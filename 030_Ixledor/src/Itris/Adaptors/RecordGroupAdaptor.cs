@@ -1,0 +1,77 @@
+using Ixledor.Common.Adaptors;
+using Ixledor.Itris.Adaptors.Concrete_Classes;
+using Ixledor.Itris.BusinessObjects;
+using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
+
+using Ixledor.Itris.Lib.Common;
+namespace Ixledor.Itris.Adaptors
+{
+	/// <summary>
+	/// Converts record groups between the select form, the write form and the business object.
+	/// Casts on TableId and RecordType assume the stored numbers match the enum values.
+	/// </summary>
+	public class RecordGroupAdaptor : CommonWorkspaceAdaptor<IRecordGroup, IRecordGroupSelectDto, IRecordGroupDto>
+	{
+		public override IRecordGroup CreateBusinessObject(IRecordGroupSelectDto item)
+		{
+			var bo = new RecordGroup
+			{
+				Name = item.Name,
+				TableId = (ItrisTableId)item.TableId,
+				OwnerUserId = item.OwnerUserId,
+				RecordType = (RecordGroupRecordType)item.RecordType,
+				IsShared = item.IsShared,
+				IsPersonal = item.IsPersonal,
+				IsGlobal = item.IsGlobal,
+				CanAssign = item.CanAssign,
+				CanRemove = item.CanRemove,
+				CanFlag = item.CanFlag,
+				IsHidden = item.IsHidden,
+				SharedCount = item.SharedCount,
+				RecordGroupLinkId = item.RecordGroupLinkId,
+				OwnerUserFirstName = item.OwnerUserFirstName,
+				OwnerUserLastName = item.OwnerUserLastName,
+				RowNumber = item.RowNumber,
+				RecordCount = item.RecordCount,
+			    OwnerUserJobTitle = item.OwnerUserJobTitle
+			};
+			return bo;
+		}
+
+		/// <summary>
+		/// Only the four writable fields are carried over. Sharing, permission and count fields
+		/// keep their defaults on objects built from a write DTO.
+		/// </summary>
+		public override IRecordGroup CreateBusinessObjectFromDto(IRecordGroupDto item)
+		{
+			var bo = new RecordGroup
+			{
+				Name = item.Name,
+				TableId = (ItrisTableId)item.TableId,
+				OwnerUserId = item.OwnerUserId,
+				RecordType = (RecordGroupRecordType)item.RecordType,
+               
+			};
+			return bo;
+		}
+
+		/// <summary>
+		/// RecordType is narrowed to a byte, so enum values must fit in 0 to 255.
+		/// </summary>
+		public override IRecordGroupDto CreateDataTransferObject(IRecordGroup item)
+		{
+			var dto = new RecordGroupDto
+			{
+				Name = item.Name,
+				TableId = (int)item.TableId,
+				OwnerUserId = item.OwnerUserId,
+				RecordType = (byte)item.RecordType
+			};
+			return dto;
+		}
+
+
+	}
+}

@@ -1,0 +1,150 @@
+using Ixledor.Common.Adaptors;
+using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Itris.Searching.BusinessObjects;
+
+namespace Ixledor.Itris.Searching.Adaptors
+{
+    /// <summary>
+    /// Maps a job search row into an ISearchResultJob. Codes become Lib enums, and the flat picture
+    /// columns are grouped into a RecordImagePermissionGroup.
+    /// </summary>
+    public class SearchResultJobAdaptor
+        : BaseAdaptor<ISearchResultJob, ISearchResultJobSelectDto>
+    {
+        /// <summary>
+        /// Nullable codes such as WorkLocationArrangement, PrimaryAddressType, TermsStatus and
+        /// ImageTableId go through a null test and then a nullable enum cast, so a missing value
+        /// stays null and does not turn into the enum's zero member. Codes that are never null use
+        /// a direct cast.
+        /// </summary>
+        public override ISearchResultJob CreateBusinessObject( ISearchResultJobSelectDto item )
+        {
+            // The RecordImagePermissionGroup and its RecordImage are always created, even when
+            // every image column is null. Callers must therefore check the image ids to tell
+            // whether a picture exists, not test the group for null.
+            return new SearchResultJob
+            {
+                WorkType = (Ixledor.Itris.Lib.Jobs.WorkType)item.WorkType,
+                WorkCapacity = (Ixledor.Itris.Lib.Common.WorkCapacity)item.WorkCapacity,
+                WorkLocationArrangement = item.WorkLocationArrangement == null 
+                    ? (Ixledor.Itris.Lib.Common.WorkLocationArrangement?)null 
+                    : (Ixledor.Itris.Lib.Common.WorkLocationArrangement?)item.WorkLocationArrangement.GetValueOrDefault(),
+                CompanyId = item.CompanyId,
+                CompanyName = item.CompanyName,
+                CompanyContactId = item.CompanyContactId,
+                ContactTitle = item.ContactTitle,
+                ContactFirstName = item.ContactFirstName,
+                ContactMiddleName = item.ContactMiddleName,
+                ContactLastName = item.ContactLastName,
+                DefaultTelephone = item.DefaultTelephone,
+                DefaultEmail = item.DefaultEmail,
+                DefaultUrl = item.DefaultUrl,
+                WorkingForCompanyContactId = item.WorkingForCompanyContactId,
+                WorkingForContactTitle = item.WorkingForContactTitle,
+                WorkingForContactFirstName = item.WorkingForContactFirstName,
+                WorkingForContactMiddleName = item.WorkingForContactMiddleName,
+                WorkingForContactLastName = item.WorkingForContactLastName,
+                WorkingForCompanyDepartmentId = item.WorkingForCompanyDepartmentId,
+                WorkingForCompanyDepartmentName = item.WorkingForCompanyDepartmentName,
+                BrandUserGroupId = item.BrandUserGroupId,
+                StartDate = item.StartDate,
+                EndDate = item.EndDate,
+                ClosedDate = item.ClosedDate,
+                IsOpen = item.IsOpen,
+                JobTitle = item.JobTitle,
+                StatusListItemId = item.StatusListItemId,
+                StatusName = item.StatusName,
+                CompanyStatusColour = item.CompanyStatusColour,
+                JobReference = item.JobReference,
+                CustomerReference = item.CustomerReference,
+                NumberRequired = item.NumberRequired,
+                CvSubmissionCount = item.CvSubmissionCount,
+                InterviewCount = item.InterviewCount,
+                JobOfferCount = item.JobOfferCount,
+                PlacementCount = item.PlacementCount,
+                WorkLocation = item.WorkLocation,
+                JobType = (Ixledor.Itris.Lib.Jobs.JobType)item.JobType,
+                PrePlacementCharges = item.PrePlacementCharges,
+                IsHotJob = item.IsHotJob,
+                CurrentPayment = item.CurrentPayment,
+                PaymentInterval = (Ixledor.Itris.Lib.Placements.ChargePaymentInterval)item.PaymentInterval,
+                PaymentCurrency = item.PaymentCurrency,
+                PaymentCurrencyCode = item.PaymentCurrencyCode,
+                PaymentCurrencyId = item.PaymentCurrencyId,
+                UpperPayment = item.UpperPayment,
+                CurrentCharge = item.CurrentCharge,
+                ChargeInterval = (Ixledor.Itris.Lib.Placements.ChargePaymentInterval)item.ChargeInterval,
+                ChargeCurrency = item.ChargeCurrency,
+                ChargeCurrencyCode = item.ChargeCurrencyCode,
+                ChargeCurrencyId = item.ChargeCurrencyId,
+                EstimatedRoleValue = item.EstimatedRoleValue,
+                EstimatedValueCurrency = item.EstimatedValueCurrency,
+                EstimatedValueCurrencyCode = item.EstimatedValueCurrencyCode,
+                EstimatedValueCurrencyId = item.EstimatedValueCurrencyId,
+                CategoryListItemId = item.CategoryListItemId,
+                CategoryName = item.CategoryName,
+                CategoryColour = item.CategoryColour,
+                JobReasonName = item.JobReasonName,
+                ExpiryDate = item.ExpiryDate,
+                Probability = item.Probability,
+                JobFunctionName = item.JobFunctionName,
+                CareerLevelName = item.CareerLevelName,
+                PrimaryLocation = item.PrimaryLocation,
+                PrimaryAddress = item.PrimaryAddress,
+                PrimaryPostCode = item.PrimaryPostCode,
+                PrimaryAddressId = item.PrimaryAddressId,
+                PrimaryGeoLocationId = item.PrimaryGeoLocationId,
+                PrimaryAddressName = item.PrimaryAddressName,
+                PrimaryAddressType = item.PrimaryAddressType == null 
+                    ? (Ixledor.Itris.Lib.Common.AddressType?)null 
+                    : (Ixledor.Itris.Lib.Common.AddressType?)item.PrimaryAddressType.GetValueOrDefault(),
+                InvoiceContactTitle = item.InvoiceContactTitle,
+                InvoiceContactFirstName = item.InvoiceContactFirstName,
+                InvoiceContactMiddleName = item.InvoiceContactMiddleName,
+                InvoiceContactLastName = item.InvoiceContactLastName,
+                InvoiceAddress = item.InvoiceAddress,
+                InvoicePostCode = item.InvoicePostCode,
+                BusinessSector = (Ixledor.Itris.Lib.Common.BusinessSector)item.BusinessSector,
+                IndustryName = item.IndustryName,
+                BusinessType = (Ixledor.Itris.Lib.Common.BusinessType)item.BusinessType,
+                BusinessTypeName = item.BusinessTypeName,
+                OwnerFirstName = item.OwnerFirstName,
+                OwnerLastName = item.OwnerLastName,
+                TermsStatusName = item.TermsStatusName,
+                TermsStatusColour = item.TermsStatusColour,
+                TermsAgreedDateTime = item.TermsAgreedDateTime,
+                TermsStatus = item.TermsStatus == null 
+                    ? (Ixledor.Itris.Lib.Common.BusinessTermsStatus?)null 
+                    : (Ixledor.Itris.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
+                PurchaseOrderNumber = item.PurchaseOrderNumber,
+                BaseType = (Ixledor.Itris.Lib.Common.JobPlacementBaseType)item.BaseType,
+                RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup
+                {
+                    RecordImage = new Ixledor.Itris.Lib.Common.RecordImage
+                    {
+                        ImageDateTime = item.ImageDateTime,
+                        ImageDocumentFileId = item.ImageDocumentFileId,
+                        ImageDocumentId = item.ImageDocumentId,
+                        ImageRecordId = item.ImageRecordId,
+                        ImageTableId = item.ImageTableId == null 
+                            ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null 
+                            : (Ixledor.Itris.Lib.Common.ItrisTableId?)item.ImageTableId.GetValueOrDefault()
+                    },
+                    ImagePermissionGroupId = item.ImagePermissionGroupId
+                },
+                Rank = item.Rank,
+                SearchStatus = (Ixledor.Itris.Lib.Common.SearchResultStatus)item.SearchStatus,
+                SearchRecordId = item.Id,
+                TableId = item.TableId,
+                RecordId = item.RecordId,
+                Distance = item.Distance,
+                Latitude = item.Latitude,
+                Longitude = item.Longitude,
+                RowNumber = item.RowNumber,
+                FilteredCount = item.FilteredCount,
+                AccessUserGroupId = item.AccessUserGroupId
+            };
+        }
+    }
+}

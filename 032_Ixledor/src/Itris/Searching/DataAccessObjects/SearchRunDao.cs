@@ -1,0 +1,19 @@
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects;
+using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Itris.Searching.DataTransferObjects;
+
+namespace Ixledor.Itris.Searching.DataAccessObjects {
+
+  public partial class SearchRunDao : BaseDataAccessObject<ISearchRecordResultDto, SearchRecordResultDto>, ISearchRunDao {
+
+    /// <summary>
+    /// Passes null as the second base argument, so whatever that base parameter configures is left
+    /// unset for search run access.
+    /// </summary>
+    public SearchRunDao(IDataProxy dataProxy)
+      : base(dataProxy, null) {
+    }
+  }
+}

@@ -1,0 +1,47 @@
+using System;
+using Ixledor.Common.Lib.Enums.Customer;
+using Ixledor.Common.Lib.Infrastructure.Net;
+using Ixledor.Itris.Bootstrapper.Interfaces.BusinessLogic;
+using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
+using Ixledor.Itris.Mediator;
+using Ixledor.Itris.ProductReleaseManagement.BusinessLogic;
+
+namespace Ixledor.Itris.Bootstrapper.BusinessLogic
+{
+    /// <summary>
+    /// Chooses the bootstrapper for the hosting environment; forcing internet download always uses
+    /// the hosted one.
+    /// </summary>
+    public static class ItrisBootstrapperSelector
+    {
+        private static readonly object StrapperLock = new object();
+
+        public static IItrisBootstrapper GetBootstrapper(IIxledorHttpClientWrapper httpClient, IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IItrisMediatorMessageService mediatorMessageService,
+            bool forceInternetDownload)
+        {
+            // Construction happens under a shared lock so concurrent callers build bootstrappers
+            // one at a time.
+            lock (StrapperLock)
+            {
+                var hostingEnvironmentType = globalSettingManager.HostingEnvironmentType;
+                if (forceInternetDownload)
+                {
+                    hostingEnvironmentType = HostingEnvironmentType.IxledorHosted;
+                }
+                switch (hostingEnvironmentType)
+                {
+                    case HostingEnvironmentType.SelfHosted:
+                    case HostingEnvironmentType.TieHosted:
+                        return new ItrisSelfHostedBootstrapper(globalSettingManager, applicationDataManager, new ProductReleaseSuperManager(httpClient, globalSettingManager), mediatorMessageService);
+                    case HostingEnvironmentType.IxledorHosted:
+                        return new ItrisHostedBootstrapper(httpClient, globalSettingManager, applicationDataManager, mediatorMessageService);
+                    default:
+                        // Any hosting type not listed above is rejected here rather than falling
+                        // back to a default.
+                        throw new ApplicationException($"hosting environment type {hostingEnvironmentType} is not supported.");
+                }
+            }
+        }
+    }
+}

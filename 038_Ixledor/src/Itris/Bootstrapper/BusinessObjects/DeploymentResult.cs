@@ -1,0 +1,13 @@
+using Ixledor.Itris.Bootstrapper.Interfaces.BusinessObjects;
+
+namespace Ixledor.Itris.Bootstrapper.BusinessObjects
+{
+    /// <summary>
+    /// Success false means ApplicationExeName should not be used.
+    /// </summary>
+    public class DeploymentResult : IDeploymentResult
+    {
+        public bool Success { get; set; }
+        public string ApplicationExeName { get; set; }
+    }
+}
