@@ -9,7 +9,7 @@ namespace Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects
     /// DataMember and are never serialized.
     /// </summary>
     [DataContract]
-    public class ItrisLicense : IItrisLicense
+    public class DramevioLicense : IDramevioLicense
     {
         [DataMember]
         public int OrderId { get; set; }
@@ -42,7 +42,7 @@ namespace Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects
         public DateTime OrderReceivedDate { get; set; }
 
         [DataMember]
-        public decimal ItrisVersionNumber { get; set; }
+        public decimal DramevioVersionNumber { get; set; }
 
         [DataMember]
         public Guid CompanyGuid { get; set; }

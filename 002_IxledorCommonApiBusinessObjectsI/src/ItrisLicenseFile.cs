@@ -12,17 +12,17 @@ namespace Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects
     /// collection cannot be deserialized directly.
     /// </summary>
     [DataContract]
-    public class ItrisLicenseFile : IItrisLicenseFile
+    public class DramevioLicenseFile : IDramevioLicenseFile
     {
         [DataMember]
         public DateTime CreatedDateTimeUtc { get; set; }
 
         [DataMember(Name = "Licenses")]
-        public ItrisLicense[] LicenseData
+        public DramevioLicense[] LicenseData
         {
-            // Throws InvalidCastException if the collection holds an IItrisLicense that is not an
-            // ItrisLicense.
-            get { return this.Licenses.Cast<ItrisLicense>().ToArray(); }
+            // Throws InvalidCastException if the collection holds an IDramevioLicense that is not an
+            // DramevioLicense.
+            get { return this.Licenses.Cast<DramevioLicense>().ToArray(); }
             // Clearing first makes each assignment replace the list rather than append to it.
             set { this.Licenses.Clear();
                 this.Licenses.AddRange(value, false); }
@@ -32,6 +32,6 @@ namespace Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects
         /// Read-only and initialised inline, so the collection is never null once the constructor
         /// has run.
         /// </summary>
-        public ICollection<IItrisLicense> Licenses { get; } = new List<IItrisLicense>();
+        public ICollection<IDramevioLicense> Licenses { get; } = new List<IDramevioLicense>();
     }
 }

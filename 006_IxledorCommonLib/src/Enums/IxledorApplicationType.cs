@@ -7,12 +7,12 @@ namespace Ixledor.Common.Lib.Enums
   public enum IxledorApplicationType
   {
     Undefined,
-    ItrisDesktop = 10000,
-    ItrisAgent = 50000,
-    ItrisWebPortal = 60000,
-    ItrisEmailSender = 70000,
-    ItrisEmailReader = 80000,
-    ItrisSmsAgent = 90000,
-    ItrisCube19Agent = 100000
+    DramevioDesktop = 10000,
+    DramevioAgent = 50000,
+    DramevioWebPortal = 60000,
+    DramevioEmailSender = 70000,
+    DramevioEmailReader = 80000,
+    DramevioSmsAgent = 90000,
+    DramevioCube19Agent = 100000
   }
 }

@@ -1,7 +1,7 @@
 namespace Ixledor.Common.Lib.Enums
 {
   /// <summary>
-  /// Ordered roughly by severity, with ItrisApiError added last.
+  /// Ordered roughly by severity, with DramevioApiError added last.
   /// </summary>
   public enum MessageType
   {
@@ -11,6 +11,6 @@ namespace Ixledor.Common.Lib.Enums
     Warning,
     NonFatalError,
     FatalError,
-    ItrisApiError
+    DramevioApiError
   }
 }

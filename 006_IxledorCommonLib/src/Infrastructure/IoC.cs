@@ -23,7 +23,7 @@ namespace Ixledor.Common.Lib.Infrastructure
 		public static event EventHandler<IoCRegistrationRequestArgs> RequestRegistration;
 		public static event EventHandler<IoCRegistrationRequestArgs> RequestInitialisation;
 
-		public static bool IsItrisAgent { get; set; }
+		public static bool IsDramevioAgent { get; set; }
 
 		public static void InitializeWith(IDependencyResolverFactory factory)
 		{

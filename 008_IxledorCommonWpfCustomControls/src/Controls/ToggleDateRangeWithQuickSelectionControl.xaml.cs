@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 
 
 namespace Ixledor.Common.Wpf.CustomControls.Controls

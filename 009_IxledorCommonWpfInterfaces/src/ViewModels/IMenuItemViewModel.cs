@@ -1,5 +1,5 @@
 using Ixledor.Common.Interfaces.Infrastructure;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;

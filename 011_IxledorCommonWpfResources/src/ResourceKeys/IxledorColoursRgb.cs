@@ -17,7 +17,7 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys
 			/// <summary>
 			/// This has the same value as AzureBlue below. Changing one does not change the other.
 			/// </summary>
-			public const int ItrisIxledorSystems = 0x6194FD;
+			public const int DramevioIxledorSystems = 0x6194FD;
 			public const int LinkedIn = 0x0077B5;
 			public const int Monster = 0x632D8F;
 			public const int Reed = 0x1A5DAD;

@@ -494,7 +494,7 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys {
             public const string IndeedSvg = "IxledorIcon.SocialMedia.IndeedSvg";
             public const string InstagramSvg = "IxledorIcon.SocialMedia.InstagramSvg";
             public const string InVisionSvg = "IxledorIcon.SocialMedia.InVisionSvg";
-            public const string ItrisIxledorSystemsSvg = "IxledorIcon.SocialMedia.ItrisIxledorSystemsSvg";
+            public const string DramevioIxledorSystemsSvg = "IxledorIcon.SocialMedia.DramevioIxledorSystemsSvg";
             public const string JustGivingSvg = "IxledorIcon.SocialMedia.JustGivingSvg";
             public const string LinkedInSvg = "IxledorIcon.SocialMedia.LinkedInSvg";
             public const string LogicMelonSvg = "IxledorIcon.SocialMedia.LogicMelonSvg";
@@ -773,11 +773,11 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys {
             public const string InternalReportsSvg = "IxledorIcon.Svg.InternalReportsSvg";
             public const string InterviewSvg = "IxledorIcon.Svg.InterviewSvg";
             public const string InvoiceSvg = "IxledorIcon.Svg.InvoiceSvg";
-            public const string Itris9LogoWhiteSvg = "IxledorIcon.Svg.Itris9LogoWhiteSvg";
-            public const string ItrisIdSvg = "IxledorIcon.Svg.ItrisIdSvg";
-            public const string ItrisMiniSvg = "IxledorIcon.Svg.ItrisMiniSvg";
-            public const string ItrisPreferencesSvg = "IxledorIcon.Svg.ItrisPreferencesSvg";
-            public const string ItrisUpdatesSvg = "IxledorIcon.Svg.ItrisUpdatesSvg";
+            public const string Dramevio9LogoWhiteSvg = "IxledorIcon.Svg.Dramevio9LogoWhiteSvg";
+            public const string DramevioIdSvg = "IxledorIcon.Svg.DramevioIdSvg";
+            public const string DramevioMiniSvg = "IxledorIcon.Svg.DramevioMiniSvg";
+            public const string DramevioPreferencesSvg = "IxledorIcon.Svg.DramevioPreferencesSvg";
+            public const string DramevioUpdatesSvg = "IxledorIcon.Svg.DramevioUpdatesSvg";
             public const string JobAvatarSvg = "IxledorIcon.Svg.JobAvatarSvg";
             public const string JobBoardSvg = "IxledorIcon.Svg.JobBoardSvg";
             public const string JobOfferSvg = "IxledorIcon.Svg.JobOfferSvg";

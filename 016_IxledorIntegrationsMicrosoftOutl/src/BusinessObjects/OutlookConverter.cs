@@ -23,11 +23,11 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 		#region Public Methods and Operators
 
 		/// <summary>
-		///   Converts outlook appointment item to itris appointment.
+		///   Converts outlook appointment item to dramevio appointment.
 		/// </summary>
 		/// <param name="source"> The <see cref="IAppointmentItem" /> .</param>
 		/// <returns> The <see cref="IOutlookAppointment" /> . </returns>
-		public static IOutlookAppointment ConvertToItrisAppointment(IAppointmentItem source)
+		public static IOutlookAppointment ConvertToDramevioAppointment(IAppointmentItem source)
 		{
 			// Keeps a reference to the source item, so the result stays tied to the live
 			// appointment rather than being a detached copy.
@@ -41,17 +41,17 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 					IsAllDayEvent = source.AllDayEvent,
 					Subject = source.Subject,
 					AppointmentItem = source,
-					Recipients = ConvertToItrisRecipient(source.Recipients)
+					Recipients = ConvertToDramevioRecipient(source.Recipients)
 			};
 		}
 
 		/// <summary>
-		///   Converts outlook email item to itris email message.
+		///   Converts outlook email item to dramevio email message.
 		/// </summary>
 		/// <param name="outlookMailItem"> The outlook mail item. </param>
 		/// <param name="includeMailItem"> Specifies whether the outlook item is to be included in the result. </param>
 		/// <returns> The <see cref="IOutlookMailMessage" /> . </returns>
-		public static IOutlookMailMessage ConvertToItrisMailItem(IMailItem outlookMailItem, bool includeMailItem = false)
+		public static IOutlookMailMessage ConvertToDramevioMailItem(IMailItem outlookMailItem, bool includeMailItem = false)
 		{
 			// Subject is read here and split again below, so a null subject would throw before the
 			// sender is resolved.
@@ -87,7 +87,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			outlookMessage.RecipientNamesBcc = outlookMailItem.RecipientNamesBcc;
 			outlookMessage.RecipientNamesCc = outlookMailItem.RecipientNamesCc;
 			outlookMessage.RecipientNamesTo = outlookMailItem.RecipientNamesTo;
-			outlookMessage.Recipients = ConvertToItrisRecipient(outlookMailItem.Recipients);
+			outlookMessage.Recipients = ConvertToDramevioRecipient(outlookMailItem.Recipients);
 
 			var splittedSenderName = outlookMailItem.Subject.Split('|');
 
@@ -121,11 +121,11 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 		}
 
 		/// <summary>
-		///   Converts outlook recipients to itris recipients.
+		///   Converts outlook recipients to dramevio recipients.
 		/// </summary>
 		/// <param name="recipients"> The recipients </param>
 		/// <returns> The list of <see cref="IOutlookRecipient" /> . </returns>
-		public static IList<IOutlookRecipient> ConvertToItrisRecipient(IRecipients recipients)
+		public static IList<IOutlookRecipient> ConvertToDramevioRecipient(IRecipients recipients)
 		{
 			var result = new List<IOutlookRecipient>();
 
@@ -142,7 +142,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 		}
 
 		/// <summary>
-		///   Converts itris appointment to outlook appointment item.
+		///   Converts dramevio appointment to outlook appointment item.
 		/// </summary>
 		/// <param name="source"> The <see cref="IAppointmentItem" /> . </param>
 		/// <param name="target"> The <see cref="IOutlookAppointment" /> . </param>
@@ -175,7 +175,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 
 
 		/// <summary>
-		///   Converts itris email message to outlook mail item.
+		///   Converts dramevio email message to outlook mail item.
 		/// </summary>
 		/// <param name="message"> The <see cref="IOutlookMailMessage" />. </param>
 		/// <param name="oMessage"> The <see cref="IMailItem" />. </param>

@@ -7,26 +7,26 @@ namespace Ixledor.Integrations.Microsoft.Outlook.Helpers
     {
         #region Constants
 
-        public const string ItrisAppointmentIdPropertyName = "ItrisAppointmentId";
+        public const string DramevioAppointmentIdPropertyName = "DramevioAppointmentId";
 
         #endregion
 
         #region Methods
 
-        public static int? GetItrisAppointmentId(IAppointmentItem appointmentItem)
+        public static int? GetDramevioAppointmentId(IAppointmentItem appointmentItem)
         {
-            return appointmentItem.GetUserPropertyIntegerValue(ItrisAppointmentIdPropertyName);
+            return appointmentItem.GetUserPropertyIntegerValue(DramevioAppointmentIdPropertyName);
         }
 
         /// <summary>
         /// Returns false on any failure, whether setting the value or saving, so callers get no
         /// exception detail.
         /// </summary>
-        public static bool SetItrisAppointmentId(IAppointmentItem appointmentItem, int id)
+        public static bool SetDramevioAppointmentId(IAppointmentItem appointmentItem, int id)
         {
             try
             {
-                appointmentItem.SetUserPropertyIntegerValue(ItrisAppointmentIdPropertyName, id);
+                appointmentItem.SetUserPropertyIntegerValue(DramevioAppointmentIdPropertyName, id);
 
                 // Saved at once so the id persists on the item.
                 appointmentItem.Save(false);

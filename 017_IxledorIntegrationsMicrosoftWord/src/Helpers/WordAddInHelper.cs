@@ -12,9 +12,9 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
 
         private const string DescriptionEntryName = "Description";
         private const string FriendlyNameEntryName = "FriendlyName";
-        private const string Itris9WordAddInKeyName = "Itris9.WordAddIn";
-        public const string Itris9WordAddInX32RegistryPath = @"Software\Microsoft\Office\Word\Addins\Itris9.WordAddIn";
-        public const string Itris9WordAddInX64RegistryPath = @"Software\WOW6432Node\Microsoft\Office\Word\Addins\Itris9.WordAddIn";
+        private const string Dramevio9WordAddInKeyName = "Dramevio9.WordAddIn";
+        public const string Dramevio9WordAddInX32RegistryPath = @"Software\Microsoft\Office\Word\Addins\Dramevio9.WordAddIn";
+        public const string Dramevio9WordAddInX64RegistryPath = @"Software\WOW6432Node\Microsoft\Office\Word\Addins\Dramevio9.WordAddIn";
         private const string LoadBehaviorEntryName = "LoadBehavior";
         private const string ManifestEntryName = "Manifest";
         public const string WordAddInX32RegistryPath = @"Software\Microsoft\Office\Word\Addins";
@@ -55,11 +55,11 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
         {
             // The add-in path is always written. The 64-bit path is added only when Word is known
             // to be 64-bit; null counts as not 64-bit.
-            AddRegistryEntries(Itris9WordAddInX32RegistryPath, vstoManifestFilePath);
+            AddRegistryEntries(Dramevio9WordAddInX32RegistryPath, vstoManifestFilePath);
 
             if (IsWord64Bit == true)
             {
-                AddRegistryEntries(Itris9WordAddInX64RegistryPath, vstoManifestFilePath);
+                AddRegistryEntries(Dramevio9WordAddInX64RegistryPath, vstoManifestFilePath);
             }
         }
 
@@ -71,11 +71,11 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
         {
             // With 64-bit Word, the add-in counts as enabled only if both locations hold
             // LoadBehavior 3.
-            bool applied = CheckWordAddInRegistryLoadBehaviorEntry(Itris9WordAddInX32RegistryPath);
+            bool applied = CheckWordAddInRegistryLoadBehaviorEntry(Dramevio9WordAddInX32RegistryPath);
 
             if (IsWord64Bit == true)
             {
-                applied &= CheckWordAddInRegistryLoadBehaviorEntry(Itris9WordAddInX64RegistryPath);
+                applied &= CheckWordAddInRegistryLoadBehaviorEntry(Dramevio9WordAddInX64RegistryPath);
             }
 
             return applied;
@@ -86,11 +86,11 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
         /// </summary>
         public static void EnableWordAddin()
         {
-            SetLoadBehaviorEnabled(Itris9WordAddInX32RegistryPath);
+            SetLoadBehaviorEnabled(Dramevio9WordAddInX32RegistryPath);
 
             if (IsWord64Bit == true)
             {
-                SetLoadBehaviorEnabled(Itris9WordAddInX64RegistryPath);
+                SetLoadBehaviorEnabled(Dramevio9WordAddInX64RegistryPath);
             }
         }
 
@@ -100,28 +100,28 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
         /// <returns>True if the shutdown notification is enabled</returns>
         public static bool GetEnabledRequireShutdownNotification()
         {
-            bool result = GetEnabledRequireShutdownNotification(Itris9WordAddInX32RegistryPath);
+            bool result = GetEnabledRequireShutdownNotification(Dramevio9WordAddInX32RegistryPath);
 
             if (IsWord64Bit == true)
             {
-                result &= GetEnabledRequireShutdownNotification(Itris9WordAddInX64RegistryPath);
+                result &= GetEnabledRequireShutdownNotification(Dramevio9WordAddInX64RegistryPath);
             }
 
             return result;
         }
 
         /// <summary>
-        /// Remove Itris9 Word addin
+        /// Remove Dramevio9 Word addin
         /// </summary>
         public static void RemoveAddIn()
         {
             // Unlike the other operations, this takes the parent Addins path plus the key name
             // rather than the full add-in path.
-            RegistryManager.RemoveEntry(WordAddInX32RegistryPath, Itris9WordAddInKeyName);
+            RegistryManager.RemoveEntry(WordAddInX32RegistryPath, Dramevio9WordAddInKeyName);
 
             if (IsWord64Bit == true)
             {
-                RegistryManager.RemoveEntry(WordAddInX64RegistryPath, Itris9WordAddInKeyName);
+                RegistryManager.RemoveEntry(WordAddInX64RegistryPath, Dramevio9WordAddInKeyName);
             }
         }
 
@@ -130,11 +130,11 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
         /// </summary>
         public static void SetEnabledRequireShutdownNotification()
         {
-            SetEnabledRequireShutdownNotification(Itris9WordAddInX32RegistryPath);
+            SetEnabledRequireShutdownNotification(Dramevio9WordAddInX32RegistryPath);
 
             if (IsWord64Bit == true)
             {
-                SetEnabledRequireShutdownNotification(Itris9WordAddInX64RegistryPath);
+                SetEnabledRequireShutdownNotification(Dramevio9WordAddInX64RegistryPath);
             }
         }
 
@@ -142,33 +142,33 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
 
         #region private methods
 
-        private static void AddRegistryEntries(string itris9WordAddInRegistryPath, string vstoManifestFilePath)
+        private static void AddRegistryEntries(string dramevio9WordAddInRegistryPath, string vstoManifestFilePath)
         {
-            RegistryManager.SetStringValue(Registry.CurrentUser, itris9WordAddInRegistryPath, DescriptionEntryName, "itris9 Word AddIn");
-            RegistryManager.SetStringValue(Registry.CurrentUser, itris9WordAddInRegistryPath, FriendlyNameEntryName, "itris9 Word AddIn");
+            RegistryManager.SetStringValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, DescriptionEntryName, "dramevio9 Word AddIn");
+            RegistryManager.SetStringValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, FriendlyNameEntryName, "dramevio9 Word AddIn");
             // LoadBehavior 3 loads the add-in at startup. The check and enable methods use the
             // same value, so change all three together.
-            RegistryManager.SetValue(Registry.CurrentUser, itris9WordAddInRegistryPath, LoadBehaviorEntryName, 3, RegistryValueKind.DWord);
-            RegistryManager.SetStringValue(Registry.CurrentUser, itris9WordAddInRegistryPath, ManifestEntryName, "file:///" + vstoManifestFilePath + "|vstolocal");
-            RegistryManager.SetValue(Registry.CurrentUser, itris9WordAddInRegistryPath, RequireShutdownNotificationEntryName, 1, RegistryValueKind.DWord);
-            Log.Info(LogLevel.Operation, "Set registry keys for itris9 Word Addin with path " + vstoManifestFilePath);
+            RegistryManager.SetValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, LoadBehaviorEntryName, 3, RegistryValueKind.DWord);
+            RegistryManager.SetStringValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, ManifestEntryName, "file:///" + vstoManifestFilePath + "|vstolocal");
+            RegistryManager.SetValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, RequireShutdownNotificationEntryName, 1, RegistryValueKind.DWord);
+            Log.Info(LogLevel.Operation, "Set registry keys for dramevio9 Word Addin with path " + vstoManifestFilePath);
         }
 
         /// <summary>
         /// Check on registry if Word addin is applied
         /// </summary>
-        /// <param name="itris9WordAddInRegistryPath">Itris9 Word Addin registry path</param>
-        /// <returns>True if Itris9 Word Addin is applied</returns>
-        private static bool CheckWordAddInRegistryLoadBehaviorEntry(string itris9WordAddInRegistryPath)
+        /// <param name="dramevio9WordAddInRegistryPath">Dramevio9 Word Addin registry path</param>
+        /// <returns>True if Dramevio9 Word Addin is applied</returns>
+        private static bool CheckWordAddInRegistryLoadBehaviorEntry(string dramevio9WordAddInRegistryPath)
         {
             // Any value other than 3 counts as not enabled.
-            return RegistryManager.GetValue<int>(Registry.CurrentUser, itris9WordAddInRegistryPath, LoadBehaviorEntryName) == 3;
+            return RegistryManager.GetValue<int>(Registry.CurrentUser, dramevio9WordAddInRegistryPath, LoadBehaviorEntryName) == 3;
         }
 
-        private static bool GetEnabledRequireShutdownNotification(string itris9WordAddInRegistryPath)
+        private static bool GetEnabledRequireShutdownNotification(string dramevio9WordAddInRegistryPath)
         {
             // Any value other than 1 counts as not enabled.
-            return RegistryManager.GetValue<int>(Registry.CurrentUser, itris9WordAddInRegistryPath, RequireShutdownNotificationEntryName) == 1;
+            return RegistryManager.GetValue<int>(Registry.CurrentUser, dramevio9WordAddInRegistryPath, RequireShutdownNotificationEntryName) == 1;
         }
 
         private static string GetWordExeFilePath()
@@ -178,14 +178,14 @@ namespace Ixledor.Integrations.Microsoft.Word.Helpers
             return RegistryManager.GetStringValue(Registry.LocalMachine, @"Software\Microsoft\Windows\CurrentVersion\App Paths\Winword.exe");
         }
 
-        private static void SetEnabledRequireShutdownNotification(string itris9WordAddInRegistryPath)
+        private static void SetEnabledRequireShutdownNotification(string dramevio9WordAddInRegistryPath)
         {
-            RegistryManager.SetValue(Registry.CurrentUser, itris9WordAddInRegistryPath, RequireShutdownNotificationEntryName, 1, RegistryValueKind.DWord);
+            RegistryManager.SetValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, RequireShutdownNotificationEntryName, 1, RegistryValueKind.DWord);
         }
 
-        private static void SetLoadBehaviorEnabled(string itris9WordAddInRegistryPath)
+        private static void SetLoadBehaviorEnabled(string dramevio9WordAddInRegistryPath)
         {
-            RegistryManager.SetValue(Registry.CurrentUser, itris9WordAddInRegistryPath, LoadBehaviorEntryName, 3, RegistryValueKind.DWord);
+            RegistryManager.SetValue(Registry.CurrentUser, dramevio9WordAddInRegistryPath, LoadBehaviorEntryName, 3, RegistryValueKind.DWord);
         }
         #endregion private methods
     }

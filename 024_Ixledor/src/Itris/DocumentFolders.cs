@@ -1,4 +1,4 @@
-namespace Ixledor.Itris
+namespace Ixledor.Dramevio
 {
 
     /// <summary>

@@ -3,7 +3,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
     public enum FeatureNotificationMessageType
     {
         Notification,
-        ItrisNotification,
+        DramevioNotification,
         NewMail,
         Appointment,
         Agenda,

@@ -23,7 +23,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CkEditor
 
         const string RootCkEditorFolder = "ckeditor";
 
-        static string _itrisApplicationFolderPath;
+        static string _dramevioApplicationFolderPath;
 
         #endregion
 
@@ -31,7 +31,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CkEditor
 
         public static string AppDataFolder => Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-        public static string CkEditorRootPath => Path.Combine(ItrisApplicationFolderPath, RootCkEditorFolder);
+        public static string CkEditorRootPath => Path.Combine(DramevioApplicationFolderPath, RootCkEditorFolder);
 
         public static string CkEditorVersionPath => Path.Combine($@"{CkEditorRootPath}", Resources.CkEditorVersion);
 
@@ -50,7 +50,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CkEditor
         /// <summary>
         /// Resolved once and cached. Later reads never see a changed entry assembly location.
         /// </summary>
-        public static string ItrisApplicationFolderPath => _itrisApplicationFolderPath ?? (_itrisApplicationFolderPath = Path.GetDirectoryName(Ixledor.Common.Lib.Infrastructure.Assembly.AssemblyInfo.GetEntryAssemblyLocation()));
+        public static string DramevioApplicationFolderPath => _dramevioApplicationFolderPath ?? (_dramevioApplicationFolderPath = Path.GetDirectoryName(Ixledor.Common.Lib.Infrastructure.Assembly.AssemblyInfo.GetEntryAssemblyLocation()));
 
         #endregion
 

@@ -98,7 +98,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
         }
 
         /// <summary>
-        /// Handles the Changed event of the item raised outside of Itris event.
+        /// Handles the Changed event of the item raised outside of Dramevio event.
         /// </summary>
         public event EventHandler<IBaseSelectableItemViewModel<TInterface>> Changed;
 

@@ -6,7 +6,7 @@ using Ixledor.Common.Interfaces.Infrastructure;
 using Ixledor.Common.Wpf.Interfaces.ViewModels;
 using Ixledor.Common.Wpf.Lib.Commands;
 using Ixledor.Common.Wpf.Lib.ViewModels.Base;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Common.Wpf.Lib.ViewModels.Menu
 {

@@ -1,10 +1,10 @@
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.BusinessLogic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
@@ -15,7 +15,7 @@ using System.Data;
 using System.Linq;
 using Ixledor.Common.Interfaces.Managers;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Looks up where a candidate's CVs are stored. Unlike the CV and file managers, it uses the

@@ -1,12 +1,12 @@
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.BusinessLogic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
@@ -17,7 +17,7 @@ using System.Data;
 using System.Linq;
 using Ixledor.Common.Interfaces.Managers;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for files attached to a candidate. The profile file is fetched separately through

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessLogic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Inbox filter settings. The base select-parameters class keeps them as JSON, and GetJson and

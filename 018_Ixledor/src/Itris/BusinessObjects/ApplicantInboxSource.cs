@@ -1,8 +1,8 @@
 using System;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using Newtonsoft.Json;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Records where an application came from. Each member is written to JSON only when it holds a

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// A property bag of candidate search settings with no behaviour of its own. Every value is

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Details read from a CV. Every value is a string, including DateOfBirth. EmailAddresses is

@@ -1,9 +1,9 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     ///     Data Access Object to interface with ApplicantCV table

@@ -1,11 +1,11 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Uses the non-generic base and runs a named stored procedure instead of typed table access.

@@ -1,8 +1,8 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// An empty namespace keeps the serialized element names free of a contract namespace.

@@ -1,8 +1,8 @@
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     ///     The Applicant Data transfer object

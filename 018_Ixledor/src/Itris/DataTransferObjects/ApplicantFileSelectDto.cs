@@ -1,10 +1,10 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     ///     Extension of ApplicantFile Data Transfer Object including additional fields

@@ -1,10 +1,10 @@
 using Ixledor.Common.Lib.AppSetting;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     ///     Extension of Applicants Data Transfer Object including additional fields

@@ -1,9 +1,9 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.Applicants.BusinessLogic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using System.Linq;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Checks applicant file records on create and update; each rule below applies to both actions.

@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.Applicants.BusinessLogic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// No rules are added here, so inbox records get only what the base validator checks.

@@ -1,9 +1,9 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.Applicants.BusinessLogic;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     public class ApplicantValidator : BaseDataValidator<IApplicant>
     {

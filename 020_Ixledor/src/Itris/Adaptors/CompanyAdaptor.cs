@@ -1,15 +1,15 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Companies;
-using Ixledor.Itris.Lib.Compliance;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Companies;
+using Ixledor.Dramevio.Lib.Compliance;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// Maps a company between the stored select row, the saved data object and the working object.
@@ -111,7 +111,7 @@ namespace Ixledor.Itris.Adaptors
 						ImageDocumentFileId = item.ImageDocumentFileId,
 						ImageDocumentId = item.ImageDocumentId,
 						ImageRecordId = item.ImageRecordId,
-						ImageTableId = (ItrisTableId?)item.ImageTableId,
+						ImageTableId = (DramevioTableId?)item.ImageTableId,
 					},
 					ImagePermissionGroupId = item.ImagePermissionGroupId,
 				},
@@ -155,17 +155,17 @@ namespace Ixledor.Itris.Adaptors
 				HasPlacements = true,
 
 				// IBaseMainRecord
-				Communications = XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.Common.BusinessObjects.ICommunication>(
+				Communications = XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.Common.BusinessObjects.ICommunication>(
 					item.CommunicationData),
 				IsCommunicationsLoaded = true,
-				MarketingPreferences = XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.Common.BusinessObjects.IMarketingPreference>(
+				MarketingPreferences = XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IMarketingPreference>(
 					item.MarketingPreferenceData),
 
 				// ICompany
 				RecruitsForItems = XmlDataHelper.MapXmlData<IApplicantTypeLink>(item.RecruitsForData),
-				Addresses = XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.Common.BusinessObjects.IAddressLink>(
+				Addresses = XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IAddressLink>(
 					item.AddressData),
-				PlacementFees = XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.BusinessObjects.IPlacementFee>(
+				PlacementFees = XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.BusinessObjects.IPlacementFee>(
 					item.PlacementFeeData),
 			};
 			// Derived from the parsed address list rather than read from the row. A missing or

@@ -1,12 +1,12 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Companies;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Companies;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// Maps a company attribute. AwrType round-trips as a byte, while Type comes only from the

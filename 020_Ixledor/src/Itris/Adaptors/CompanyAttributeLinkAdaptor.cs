@@ -1,15 +1,15 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// Maps a link between a company attribute and a record in any table. The table is identified
-	/// by an ItrisTableId stored as an int.
+	/// by an DramevioTableId stored as an int.
 	/// </summary>
 	public class CompanyAttributeLinkAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<ICompanyAttributeLink, ICompanyAttributeLinkSelectDto, ICompanyAttributeLinkDto>
 	{
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Adaptors
 			return new CompanyAttributeLink()
 			{
 				CompanyAttributeId = item.CompanyAttributeId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId
 			};
 		}
@@ -32,7 +32,7 @@ namespace Ixledor.Itris.Adaptors
 			return new CompanyAttributeLink()
 			{
 				CompanyAttributeId = item.CompanyAttributeId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId
 			};
 		}

@@ -1,21 +1,21 @@
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     using Ixledor.Common.Adaptors;
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Lib.Search;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataProxies;
-    using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Companies.Search;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Companies;
-    using Ixledor.Itris.Lib.Jobs;
-    using Ixledor.Itris.Lib.People;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataProxies;
+    using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.Search;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Companies;
+    using Ixledor.Dramevio.Lib.Jobs;
+    using Ixledor.Dramevio.Lib.People;
 
     /// <summary>
     /// Maps a company contact between the select row read from storage, the business object used by
@@ -130,7 +130,7 @@ namespace Ixledor.Itris.Adaptors
                     ImageDocumentFileId = item.ImageDocumentFileId,
                     ImageDocumentId = item.ImageDocumentId,
                     ImageRecordId = item.ImageRecordId,
-                    ImageTableId = (ItrisTableId?)item.ImageTableId,
+                    ImageTableId = (DramevioTableId?)item.ImageTableId,
                 },
                 ImagePermissionGroupId = item.ImagePermissionGroupId
             };
@@ -161,7 +161,7 @@ namespace Ixledor.Itris.Adaptors
                     ImageDocumentFileId = item.CompanyImageDocumentFileId,
                     ImageDocumentId = item.CompanyImageDocumentId,
                     ImageRecordId = item.CompanyImageRecordId,
-                    ImageTableId = (ItrisTableId?)item.CompanyImageTableId,
+                    ImageTableId = (DramevioTableId?)item.CompanyImageTableId,
                 },
                 ImagePermissionGroupId = item.CompanyImagePermissionGroupId
             };

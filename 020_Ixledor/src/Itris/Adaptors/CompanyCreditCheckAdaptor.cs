@@ -1,15 +1,15 @@
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     using Ixledor.Common.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 
     /// <summary>
     /// Adaptor class for objects of type <see cref="CompanyCreditCheck"/>.
     /// </summary>
-    /// <seealso cref="Ixledor.Common.Adaptors.CommonWorkspaceAdaptor{Ixledor.Itris.Interfaces.Companies.BusinessObjects.ICompanyCreditCheck, Ixledor.Itris.Interfaces.Companies.DataTransferObjects.ICompanyCreditCheckSelectDto, Ixledor.Itris.Interfaces.Companies.DataTransferObjects.ICompanyCreditCheckDto}" />
+    /// <seealso cref="Ixledor.Common.Adaptors.CommonWorkspaceAdaptor{Ixledor.Dramevio.Interfaces.Companies.BusinessObjects.ICompanyCreditCheck, Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects.ICompanyCreditCheckSelectDto, Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects.ICompanyCreditCheckDto}" />
     public class CompanyCreditCheckAdaptor
         : CommonWorkspaceAdaptor<ICompanyCreditCheck, ICompanyCreditCheckSelectDto, ICompanyCreditCheckDto>
     {

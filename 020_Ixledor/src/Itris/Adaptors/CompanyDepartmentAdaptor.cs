@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     using Ixledor.Common.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 
     /// <summary>
     /// <c>CompanyDepartmentAdaptor</c>

@@ -1,15 +1,15 @@
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     using Ixledor.Common.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 
     /// <summary>
     /// Adaptor class for objects of type <see cref="CvMarketingEvent"/>.
     /// </summary>
-    /// <seealso cref="Ixledor.Common.Adaptors.CommonWorkspaceAdaptor{Ixledor.Itris.Interfaces.Companies.BusinessObjects.ICvMarketingEvent, Ixledor.Itris.Interfaces.Companies.DataTransferObjects.ICvMarketingEventSelectDto, Ixledor.Itris.Interfaces.Companies.DataTransferObjects.ICvMarketingEventDto}" />
+    /// <seealso cref="Ixledor.Common.Adaptors.CommonWorkspaceAdaptor{Ixledor.Dramevio.Interfaces.Companies.BusinessObjects.ICvMarketingEvent, Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects.ICvMarketingEventSelectDto, Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects.ICvMarketingEventDto}" />
     public class CvMarketingEventAdaptor
         : CommonWorkspaceAdaptor<ICvMarketingEvent, ICvMarketingEventSelectDto, ICvMarketingEventDto>
     {

@@ -9,18 +9,18 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Validators;
 
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
   #region class AgencyTierDetailManager
 
@@ -81,7 +81,7 @@ namespace Ixledor.Itris.BusinessLogic
       _dao = dao;
       // TableId identifies this record type to the shared base logic; it must match the
       // AgencyTierDetail entry or work is recorded against the wrong table.
-      TableId = (int)Itris.Lib.Common.ItrisTableId.AgencyTierDetail;
+      TableId = (int)Dramevio.Lib.Common.DramevioTableId.AgencyTierDetail;
     }
 
     #endregion   

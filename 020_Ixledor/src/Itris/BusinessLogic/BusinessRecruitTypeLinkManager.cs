@@ -9,18 +9,18 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Validators;
 
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
   #region class BusinessRecruitTypeLinkManager
 
@@ -92,16 +92,16 @@ namespace Ixledor.Itris.BusinessLogic
       _dao = dao;
       // TableId identifies this record type to the shared base logic; it must match the
       // BusinessRecruitTypeLink entry or work is recorded against the wrong table.
-      TableId = (int)Itris.Lib.Common.ItrisTableId.BusinessRecruitTypeLink;
+      TableId = (int)Dramevio.Lib.Common.DramevioTableId.BusinessRecruitTypeLink;
     }
 
     #endregion   
     
     /// <summary>
     /// Links are looked up by id together with the owning table and record, so one manager serves
-    /// links from any table named by ItrisTableId.
+    /// links from any table named by DramevioTableId.
     /// </summary>
-    public ICollection<IBusinessRecruitTypeLink> Select(int id, Itris.Lib.Common.ItrisTableId tableId, int recordId)
+    public ICollection<IBusinessRecruitTypeLink> Select(int id, Dramevio.Lib.Common.DramevioTableId tableId, int recordId)
     {
       return RunToListAdaptor(() =>
       {

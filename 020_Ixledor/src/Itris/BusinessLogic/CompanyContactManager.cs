@@ -12,27 +12,27 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Companies;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Companies;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class CompanyContactManager : BaseMainRecordBusinessObjectManager<ICompanyContact, CompanyContact, ICompanyContactSelectDto, ICompanyContactDto>, ICompanyContactManager
     {
@@ -69,7 +69,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             _dao = dao;
             // Tells the base class which table these records belong to.
-            TableId = (int)ItrisTableId.CompanyContact;
+            TableId = (int)DramevioTableId.CompanyContact;
         }
 
         /// <summary>
@@ -685,8 +685,8 @@ namespace Ixledor.Itris.BusinessLogic
                         contact.MaximumNumberOfCvsToSend,
                         contact.AssociatedPlacementId,
                         (byte)contact.DefaultJobWorkType,
-                        (byte)ItrisTableId.CompanyContact,
-                        (byte)ItrisTableId.Person,
+                        (byte)DramevioTableId.CompanyContact,
+                        (byte)DramevioTableId.Person,
                         ListHelper.ConvertIntListToCommaString(recordGroupIdList),
                         ListHelper.ConvertIntListToCommaString(jobFunctionIdList),
                         contact.PrimaryAddressId,
@@ -1020,7 +1020,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             IoC.Resolve<ITaskEventService>()
                 ?.CreateTaskEventFromTrigger(
-                    ItrisTableId.CompanyContact,
+                    DramevioTableId.CompanyContact,
                     LastCommittedId,
                    TaskTriggerAreaAction.RecordInsert,
                     WorkType.None,
@@ -1042,7 +1042,7 @@ namespace Ixledor.Itris.BusinessLogic
 
             IoC.Resolve<ITaskEventService>()
                 ?.CreateTaskEventFromTrigger(
-                    ItrisTableId.CompanyContact,
+                    DramevioTableId.CompanyContact,
                     id,
                     TaskTriggerAreaAction.RecordUpdate,
                     WorkType.None,
@@ -1054,7 +1054,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             IoC.Resolve<ITaskEventService>()
                 ?.CreateTaskEventFromTrigger(
-                    ItrisTableId.CompanyContact,
+                    DramevioTableId.CompanyContact,
                     LastCommittedId,
                     TaskTriggerAreaAction.RecordDelete,
                     WorkType.None,
@@ -1069,7 +1069,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             IoC.Resolve<ITaskEventService>()
                 ?.CreateTaskEventFromTrigger(
-                    ItrisTableId.CompanyContact,
+                    DramevioTableId.CompanyContact,
                     LastCommittedId,
                     TaskTriggerAreaAction.RecordUpdate,
                     WorkType.None,

@@ -4,20 +4,20 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.BusinessObjects;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class CompanyDepartmentManager : BaseBusinessObjectManager<
         ICompanyDepartment,
@@ -75,7 +75,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             _dao = dao;
             // TableId ties this manager to the department table for the shared base logic.
-            TableId = (int)ItrisTableId.CompanyDepartment;
+            TableId = (int)DramevioTableId.CompanyDepartment;
         }
 
         public ICompanyDepartment SelectFirst(int id)

@@ -2,15 +2,15 @@ using Ixledor.Common.Managers;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 using System.Transactions;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Coordinates the department manager and the communication managers so one save spans all of
@@ -87,7 +87,7 @@ namespace Ixledor.Itris.BusinessLogic
                         // Links the email to the department row; for a new department the Id is
                         // only known after the commit above.
                         email.RecordId = companyDepartment.Id;
-                        email.TableId = ItrisTableId.CompanyDepartment;
+                        email.TableId = DramevioTableId.CompanyDepartment;
                     }
                     // A null email is skipped as success, so a department can be saved without
                     // contacts.
@@ -99,7 +99,7 @@ namespace Ixledor.Itris.BusinessLogic
                     if (telephone != null)
                     {
                         telephone.RecordId = companyDepartment.Id;
-                        telephone.TableId = ItrisTableId.CompanyDepartment;
+                        telephone.TableId = DramevioTableId.CompanyDepartment;
                     }
                     // Saved after the email; if this fails the email write is rolled back with the
                     // rest of the transaction.

@@ -11,32 +11,32 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessLogic.Base;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Companies;
-using Ixledor.Itris.Lib.Compliance;
-using Ixledor.Itris.Lib.Extensions;
-using Ixledor.Itris.Lib.Extensions.Model;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessLogic.Base;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Companies;
+using Ixledor.Dramevio.Lib.Compliance;
+using Ixledor.Dramevio.Lib.Extensions;
+using Ixledor.Dramevio.Lib.Extensions.Model;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class CompanyManager : BaseMainRecordBusinessObjectManager<ICompany, Company, ICompanySelectDto, ICompanyDto>, ICompanyManager
     {
@@ -75,7 +75,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // The typed DAO is kept here so company-specific calls do not need a cast each time.
             _dao = dao;
-            TableId = (int)ItrisTableId.Companies;
+            TableId = (int)DramevioTableId.Companies;
         }
 
         #endregion
@@ -565,7 +565,7 @@ namespace Ixledor.Itris.BusinessLogic
             // Raised only after the base insert has committed, so LastCommittedId holds the new
             // company's id. The ?. lets the insert complete when no task event service is
             // registered.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Companies, LastCommittedId, TaskTriggerAreaAction.Insert);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Companies, LastCommittedId, TaskTriggerAreaAction.Insert);
             return base.AfterInsert(dto, item);
         }
         protected override bool AfterUpdate(ICompanyDto dto, ICompany item)
@@ -577,21 +577,21 @@ namespace Ixledor.Itris.BusinessLogic
             if (item != null && committedId < 1) { committedId = item.Id; }
             // The trigger is raised before the base hook runs, so it fires even when the base
             // AfterUpdate later returns false.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Companies, committedId, TaskTriggerAreaAction.Update);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Companies, committedId, TaskTriggerAreaAction.Update);
             return base.AfterUpdate(dto, item);
         }
         protected override bool AfterDelete(ICompany item)
         {
             // The delete trigger uses LastCommittedId rather than item.Id, so it relies on the
             // base delete having set it.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Companies, LastCommittedId, TaskTriggerAreaAction.Delete);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Companies, LastCommittedId, TaskTriggerAreaAction.Delete);
             return base.AfterDelete(item);
         }
         protected override bool AfterMarkForArchive(ICompany item)
         {
             // Archiving is reported to task triggers as an update, not a delete, because the
             // record stays in place.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Companies, LastCommittedId, TaskTriggerAreaAction.Update);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Companies, LastCommittedId, TaskTriggerAreaAction.Update);
             return base.AfterMarkForArchive(item);
         }
     }

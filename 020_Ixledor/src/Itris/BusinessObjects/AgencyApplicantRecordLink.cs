@@ -2,10 +2,10 @@ using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Links an applicant (PersonId) to the supplying agency company. A job, tier and supplying

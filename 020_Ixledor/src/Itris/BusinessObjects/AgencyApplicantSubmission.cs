@@ -1,12 +1,12 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Lib.Placements;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.Placements;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// A candidate submitted by an agency. PreviousAgencyApplicantSubmissionId chains a

@@ -1,12 +1,12 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Kernel.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Kernel.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Represent a Applicant Type entity.
@@ -21,7 +21,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// the DataContractSerializer writes.
         /// </summary>
         [DataMember(Name = "TableId")]
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         [DataMember(Name = "RecordId")]
         public int RecordId { get; set; }

@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Represent a Business Recruit Type link entity.
@@ -15,7 +15,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// TableId together with RecordId identifies the linked record in whichever table TableId
         /// names.
         /// </summary>
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
         public int RecordId { get; set; }
         public int ApplicantTypeListItemId { get; set; }
 

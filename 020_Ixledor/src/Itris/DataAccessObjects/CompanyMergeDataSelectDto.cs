@@ -1,7 +1,7 @@
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// This class has no members of its own. Its parameterless constructor allows it to be created

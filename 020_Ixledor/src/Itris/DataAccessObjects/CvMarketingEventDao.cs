@@ -4,12 +4,12 @@ using System.Data;
 
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Implements the ICvMarketingEventDao interface to provide data access for CvMarketingEvent records

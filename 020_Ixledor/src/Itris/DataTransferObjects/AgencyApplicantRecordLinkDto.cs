@@ -1,10 +1,10 @@
 using System;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Companies;
+using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Defines the object, used to transfer data between application and database, for Agency Applicant Record Links.

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Defines the object, used to transfer data between select for Agency Applicant Record Link data.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Enums
+namespace Ixledor.Dramevio.Enums
 {
     /// <summary>
     /// Standard list of commands relating to compliance.

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using System.Linq;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     /// <summary>
     /// Contains helper methods relating to ICompanyContact.
@@ -15,8 +15,8 @@ namespace Ixledor.Itris.Helpers
         /// <param name="contact">The contact.</param>
         /// <param name="job">The job.</param>
         public static void CopyToJob(
-            Ixledor.Itris.Interfaces.Companies.BusinessObjects.ICompanyContact contact,
-            Ixledor.Itris.Interfaces.Jobs.BusinessObjects.IJob job)
+            Ixledor.Dramevio.Interfaces.Companies.BusinessObjects.ICompanyContact contact,
+            Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects.IJob job)
         {
             // Contact details
             job.CompanyId = contact.CompanyId;
@@ -54,7 +54,7 @@ namespace Ixledor.Itris.Helpers
         /// <param name="contacts">The ordered contacts.</param>
         /// <param name="defaultContact">The default contact (will override invoice flag).</param>
         /// <returns>Ordered list of contacts for invoice contact.</returns>
-        public static List<Ixledor.Itris.Interfaces.Companies.BusinessObjects.ICompanyContact> SortForInvoiceSelection(IEnumerable<ICompanyContact> contacts,
+        public static List<Ixledor.Dramevio.Interfaces.Companies.BusinessObjects.ICompanyContact> SortForInvoiceSelection(IEnumerable<ICompanyContact> contacts,
                 ICompanyContact defaultContact)
         {
             // Invoice contact is sorted first among the contacts and using first and last names after that.

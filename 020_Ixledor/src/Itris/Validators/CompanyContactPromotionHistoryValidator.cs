@@ -1,13 +1,13 @@
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Companies.Lib;
+using Ixledor.Dramevio.Interfaces.Companies.Lib;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Interfaces.Validators.Engines;
-using Ixledor.Itris.Lib.Companies;
+using Ixledor.Dramevio.Lib.Companies;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Validates company contact promotion history information.

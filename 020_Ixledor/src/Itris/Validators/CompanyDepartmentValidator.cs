@@ -1,14 +1,14 @@
 using System;
 using System.Linq;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Interfaces.Validators.Engines;
 using Ixledor.Common.Interfaces.Managers;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Validates company department information.

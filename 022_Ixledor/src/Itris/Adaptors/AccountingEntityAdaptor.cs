@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Accounting;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Accounting;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors;
+namespace Ixledor.Dramevio.Adaptors;
 
 /// <summary>
 /// Enum values are stored as numbers: the period unit as int, the entry type and out-of-range

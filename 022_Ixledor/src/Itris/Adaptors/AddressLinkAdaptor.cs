@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors;
+namespace Ixledor.Dramevio.Adaptors;
 
 /// <summary>
 /// Joins an address to a record, identified by table id and record id.
@@ -18,7 +18,7 @@ public class AddressLinkAdaptor : CommonWorkspaceAdaptor<IAddressLink, IAddressL
 		return new AddressLink
 		{
 			AddressId = item.AddressId,
-			TableId = (ItrisTableId)item.TableId,
+			TableId = (DramevioTableId)item.TableId,
 			RecordId = item.RecordId,
 			StartDate = item.StartDate,
 			EndDate = item.EndDate,
@@ -55,7 +55,7 @@ public class AddressLinkAdaptor : CommonWorkspaceAdaptor<IAddressLink, IAddressL
 		return new AddressLink
 		{
 			AddressId = item.AddressId,
-			TableId = (ItrisTableId)item.TableId,
+			TableId = (DramevioTableId)item.TableId,
 			RecordId = item.RecordId,
 			StartDate = item.StartDate,
 			EndDate = item.EndDate,
@@ -65,7 +65,7 @@ public class AddressLinkAdaptor : CommonWorkspaceAdaptor<IAddressLink, IAddressL
 	}
 
 	/// <summary>
-	/// Table id is stored as int and cast back to ItrisTableId when read.
+	/// Table id is stored as int and cast back to DramevioTableId when read.
 	/// </summary>
 	public override IAddressLinkDto CreateDataTransferObject(IAddressLink item)
 	{

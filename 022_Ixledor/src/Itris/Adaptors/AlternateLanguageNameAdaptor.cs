@@ -1,10 +1,10 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// A name and description in another language for one record of one table.
@@ -17,7 +17,7 @@ namespace Ixledor.Itris.Adaptors
 			return new AlternateLanguageName
 			{
 				LanguageId = item.LanguageId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				Name = item.Name,
 				Description = item.Description,
@@ -33,7 +33,7 @@ namespace Ixledor.Itris.Adaptors
 			return new AlternateLanguageName
 			{
 				LanguageId = item.LanguageId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				Name = item.Name,
 				Description = item.Description

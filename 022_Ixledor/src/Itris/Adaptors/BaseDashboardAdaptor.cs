@@ -1,10 +1,10 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Reports.BusinessObjects;
-using Ixledor.Itris.Interfaces.Reports.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.DataTransferObjects;
 
 
-namespace Ixledor.Itris.Adaptors;
+namespace Ixledor.Dramevio.Adaptors;
 
 /// <summary>
 /// Read-only mapping: only the select result is turned into a business object.

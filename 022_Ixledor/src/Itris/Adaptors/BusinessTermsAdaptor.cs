@@ -1,13 +1,13 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps business terms between the select row, the save DTO and the business object; only the
@@ -30,7 +30,7 @@ namespace Ixledor.Itris.Adaptors
 				ParentBusinessTermsId = item.ParentBusinessTermsId,
 				Name = item.Name,
 				BrandUserGroupId = item.BrandUserGroupId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				EffectiveDate = item.EffectiveDate,
 				RenewalDate = item.RenewalDate,
@@ -74,7 +74,7 @@ namespace Ixledor.Itris.Adaptors
 				ParentBusinessTermsId = item.ParentBusinessTermsId,
 				Name = item.Name,
 				BrandUserGroupId = item.BrandUserGroupId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				EffectiveDate = item.EffectiveDate,
 				RenewalDate = item.RenewalDate,

@@ -1,15 +1,15 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Emails.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Emails.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps change tracking log entries; the select row and the save DTO carry the same fields, so
@@ -27,7 +27,7 @@ namespace Ixledor.Itris.Adaptors
 		{
             IChangeTrackingLog changeTrackingLog = new ChangeTrackingLog
             {
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				ChangeType = (ChangeTrackingLogChangeType)item.ChangeType,
 				OriginalRecordId = item.OriginalRecordId,
@@ -52,7 +52,7 @@ namespace Ixledor.Itris.Adaptors
         {
             IChangeTrackingLog changeTrackingLog = new ChangeTrackingLog
             {
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				ChangeType = (ChangeTrackingLogChangeType)item.ChangeType,
 				OriginalRecordId = item.OriginalRecordId,

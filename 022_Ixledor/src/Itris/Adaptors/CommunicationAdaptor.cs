@@ -1,13 +1,13 @@
 using System;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Common.Adaptors;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps a communication such as a phone number or email address, with the link and method
@@ -26,7 +26,7 @@ namespace Ixledor.Itris.Adaptors
             ICommunication communication = new Communication
             {
 				CommunicationLinkId = item.CommunicationLinkId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				CommunicationMethodId = item.CommunicationMethodId,
 				Content = item.Content,

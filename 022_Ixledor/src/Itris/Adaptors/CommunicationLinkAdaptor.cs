@@ -1,15 +1,15 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.Lib;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.Lib;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps the link between a communication and the record that owns it, with the record image and
@@ -31,7 +31,7 @@ namespace Ixledor.Itris.Adaptors
             ICommunicationLink communicationLink = new CommunicationLink
             {
 				CommunicationId = item.CommunicationId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				IsDefaultBaseType = item.IsDefaultBaseType,
 				DisplayOrder = item.DisplayOrder,
@@ -45,7 +45,7 @@ namespace Ixledor.Itris.Adaptors
 						ImageDocumentFileId = item.ImageDocumentFileId,
 						ImageDocumentId = item.ImageDocumentId,
 						ImageRecordId = item.ImageRecordId,
-						ImageTableId = item.ImageTableId.HasValue ? (ItrisTableId?)item.ImageTableId : null,
+						ImageTableId = item.ImageTableId.HasValue ? (DramevioTableId?)item.ImageTableId : null,
 					},
 					ImagePermissionGroupId = item.ImagePermissionGroupId,
 				},
@@ -67,7 +67,7 @@ namespace Ixledor.Itris.Adaptors
             ICommunicationLink communicationLink = new CommunicationLink
             {
 				CommunicationId = item.CommunicationId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				IsDefaultBaseType = item.IsDefaultBaseType,
 				DisplayOrder = item.DisplayOrder,

@@ -1,12 +1,12 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps communication method definitions, whose record and system types are byte-backed enums

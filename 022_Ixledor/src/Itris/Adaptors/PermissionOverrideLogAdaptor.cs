@@ -1,12 +1,12 @@
 using System;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Converts permission override log records between stored form, where the table, area and
@@ -23,10 +23,10 @@ namespace Ixledor.Itris.Adaptors
             return new PermissionOverrideLog
             {
                 OverrideUserId = item.OverrideUserId,
-                TableId = (ItrisTableId)item.TableId,
+                TableId = (DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
                 OverrideArea = (PermissionOverrideArea)item.OverrideArea,
-                OverrideSubmissionLevel = item.OverrideSubmissionLevel == null ? null : (Ixledor.Itris.Lib.Jobs.PersonSubmissionLevelRecordType?)(int)item.OverrideSubmissionLevel.Value,
+                OverrideSubmissionLevel = item.OverrideSubmissionLevel == null ? null : (Ixledor.Dramevio.Lib.Jobs.PersonSubmissionLevelRecordType?)(int)item.OverrideSubmissionLevel.Value,
                 AgreedDateTime = item.AgreedDateTime,
                 IsAgreed = item.IsAgreed,
                 AgreedUserFirstName = item.AgreedUserFirstName,
@@ -48,10 +48,10 @@ namespace Ixledor.Itris.Adaptors
             return new PermissionOverrideLog
             {
                 OverrideUserId = item.OverrideUserId,
-                TableId = (ItrisTableId)item.TableId,
+                TableId = (DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
                 OverrideArea = (PermissionOverrideArea)item.OverrideArea,
-                OverrideSubmissionLevel = item.OverrideSubmissionLevel == null ? null : (Ixledor.Itris.Lib.Jobs.PersonSubmissionLevelRecordType?)(int)item.OverrideSubmissionLevel.Value,
+                OverrideSubmissionLevel = item.OverrideSubmissionLevel == null ? null : (Ixledor.Dramevio.Lib.Jobs.PersonSubmissionLevelRecordType?)(int)item.OverrideSubmissionLevel.Value,
                 IsAgreed = item.IsAgreed,
                 AgreedDateTime = item.AgreedDateTime,
                 IsAgreedByUserId = item.IsAgreedByUserId,

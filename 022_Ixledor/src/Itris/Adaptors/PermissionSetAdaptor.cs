@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Converts permission sets, which hold view, create, modify and delete flags for a permission
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Adaptors
             return new PermissionSet
                                       {
                                           PermissionGroupId = item.PermissionGroupId,
-                                          SourceTableId = (ItrisTableId)item.SourceTableId,
+                                          SourceTableId = (DramevioTableId)item.SourceTableId,
                                           SourceRecordId = item.SourceRecordId,
                                           CanView = item.CanView,
                                           CanCreateOrAssign = item.CanCreateOrAssign,
@@ -42,7 +42,7 @@ namespace Ixledor.Itris.Adaptors
             return new PermissionSet
             {
                 PermissionGroupId = item.PermissionGroupId,
-                SourceTableId = (ItrisTableId)item.SourceTableId,
+                SourceTableId = (DramevioTableId)item.SourceTableId,
                 SourceRecordId = item.SourceRecordId,
                 CanView = item.CanView,
                 CanCreateOrAssign = item.CanCreateOrAssign,

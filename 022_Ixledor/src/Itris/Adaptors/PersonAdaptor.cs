@@ -1,17 +1,17 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataProxies;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Converts people between stored and business form; the shared scalar fields go through
@@ -46,7 +46,7 @@ namespace Ixledor.Itris.Adaptors
                     ImageDocumentFileId = item.ImageDocumentFileId,
                     ImageDocumentId = item.ImageDocumentId,
                     ImageRecordId = item.ImageRecordId,
-                    ImageTableId = item.ImageTableId == null ? null : (ItrisTableId?)item.ImageTableId
+                    ImageTableId = item.ImageTableId == null ? null : (DramevioTableId?)item.ImageTableId
                 },
                 ImagePermissionGroupId = item.ImagePermissionGroupId
             };

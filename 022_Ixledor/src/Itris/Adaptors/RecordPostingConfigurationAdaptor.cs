@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.RecordPosting.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordPosting.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordPosting.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class RecordPostingConfigurationAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordPostingConfiguration, IRecordPostingConfigurationSelectDto, IRecordPostingConfigurationDto>
     {
@@ -11,26 +11,26 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordPostingConfiguration CreateBusinessObject(IRecordPostingConfigurationSelectDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordPostingConfiguration
+            return new Ixledor.Dramevio.BusinessObjects.RecordPostingConfiguration
             {
                 Name = item.Name,
                 Url = item.Url,
-                Format = (Ixledor.Itris.Enums.RecordPostingFormat)item.Format,
+                Format = (Ixledor.Dramevio.Enums.RecordPostingFormat)item.Format,
                 IsAvailableForApplicant = item.IsAvailableForApplicant,
                 IsAvailableForCompany = item.IsAvailableForCompany,
                 IsAvailableForContact = item.IsAvailableForContact,
                 IsAvailableForJob = item.IsAvailableForJob,
                 IsAvailableForPlacement = item.IsAvailableForPlacement,
                 EnableMultiRecordPosting = item.EnableMultiRecordPosting,
-                RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup
+                RecordImagePermissionGroup = new Ixledor.Dramevio.Lib.Common.RecordImagePermissionGroup
                 {
-                    RecordImage = new Ixledor.Itris.Lib.Common.RecordImage
+                    RecordImage = new Ixledor.Dramevio.Lib.Common.RecordImage
                     {
                         ImageDateTime = item.ImageDateTime,
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId == null ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null : (Ixledor.Itris.Lib.Common.ItrisTableId)item.ImageTableId
+                        ImageTableId = item.ImageTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ImageTableId
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 }
@@ -43,11 +43,11 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordPostingConfiguration CreateBusinessObjectFromDto(IRecordPostingConfigurationDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordPostingConfiguration
+            return new Ixledor.Dramevio.BusinessObjects.RecordPostingConfiguration
             {
                 Name = item.Name,
                 Url = item.Url,
-                Format = (Ixledor.Itris.Enums.RecordPostingFormat)item.Format,
+                Format = (Ixledor.Dramevio.Enums.RecordPostingFormat)item.Format,
                 IsAvailableForApplicant = item.IsAvailableForApplicant,
                 IsAvailableForCompany = item.IsAvailableForCompany,
                 IsAvailableForContact = item.IsAvailableForContact,
@@ -63,7 +63,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordPostingConfigurationDto CreateDataTransferObject(IRecordPostingConfiguration item)
         {
-            return new Ixledor.Itris.DataTransferObjects.RecordPostingConfigurationDto
+            return new Ixledor.Dramevio.DataTransferObjects.RecordPostingConfigurationDto
             {
                 Name = item.Name,
                 Url = item.Url,

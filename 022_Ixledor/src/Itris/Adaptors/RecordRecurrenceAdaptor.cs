@@ -1,16 +1,16 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class RecordRecurrenceAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordRecurrence, IRecordRecurrenceSelectDto, IRecordRecurrenceDto>
     {
         public override IRecordRecurrence CreateBusinessObject(IRecordRecurrenceSelectDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordRecurrence
+            return new Ixledor.Dramevio.BusinessObjects.RecordRecurrence
             {
                 RecordId = item.RecordId,
-                IntervalType = (Ixledor.Itris.Lib.Common.RecordRecurrenceIntervalType)item.IntervalType,
+                IntervalType = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceIntervalType)item.IntervalType,
                 Interval = item.Interval,
                 WeekNumber = item.WeekNumber,
                 DayNumber = item.DayNumber,
@@ -26,13 +26,13 @@ namespace Ixledor.Itris.Adaptors
                 IsFriday = item.IsFriday,
                 IsSaturday = item.IsSaturday,
                 IsSunday = item.IsSunday,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
                 EndCount = item.EndCount,
-                SpecificDayOfWeek = (Ixledor.Itris.Lib.Accounting.ItrisDayOfWeek)item.SpecificDayOfWeek,
-                MonthlyOption = (Ixledor.Itris.Lib.Common.RecordRecurrenceMonthlyOption)item.MonthlyOption,
-                RelativeMonthDayOfWeek = (Ixledor.Itris.Lib.Common.RecordRecurrenceRelativeMonthDayOfWeek)item.RelativeDayOfWeek,
-                AnnualOption = (Ixledor.Itris.Lib.Common.RecordRecurrenceAnnualOption)item.AnnualOption,
-                DailyOption = (Ixledor.Itris.Lib.Common.RecordRecurrenceDailyOption)item.DailyOption
+                SpecificDayOfWeek = (Ixledor.Dramevio.Lib.Accounting.DramevioDayOfWeek)item.SpecificDayOfWeek,
+                MonthlyOption = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceMonthlyOption)item.MonthlyOption,
+                RelativeMonthDayOfWeek = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceRelativeMonthDayOfWeek)item.RelativeDayOfWeek,
+                AnnualOption = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceAnnualOption)item.AnnualOption,
+                DailyOption = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceDailyOption)item.DailyOption
             };
         }
 
@@ -42,10 +42,10 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordRecurrence CreateBusinessObjectFromDto(IRecordRecurrenceDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordRecurrence
+            return new Ixledor.Dramevio.BusinessObjects.RecordRecurrence
             {
                 RecordId = item.RecordId,
-                IntervalType = (Ixledor.Itris.Lib.Common.RecordRecurrenceIntervalType)item.IntervalType,
+                IntervalType = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceIntervalType)item.IntervalType,
                 Interval = item.Interval,
                 WeekNumber = item.WeekNumber,
                 DayNumber = item.DayNumber,
@@ -61,13 +61,13 @@ namespace Ixledor.Itris.Adaptors
                 IsFriday = item.IsFriday,
                 IsSaturday = item.IsSaturday,
                 IsSunday = item.IsSunday,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
                 EndCount = item.EndCount,
-                SpecificDayOfWeek = (Ixledor.Itris.Lib.Accounting.ItrisDayOfWeek)item.SpecificDayOfWeek,
-                MonthlyOption = (Ixledor.Itris.Lib.Common.RecordRecurrenceMonthlyOption)item.MonthlyOption,
-                RelativeMonthDayOfWeek = (Ixledor.Itris.Lib.Common.RecordRecurrenceRelativeMonthDayOfWeek)item.RelativeDayOfWeek,
-                AnnualOption = (Ixledor.Itris.Lib.Common.RecordRecurrenceAnnualOption)item.AnnualOption,
-                DailyOption = (Ixledor.Itris.Lib.Common.RecordRecurrenceDailyOption)item.DailyOption
+                SpecificDayOfWeek = (Ixledor.Dramevio.Lib.Accounting.DramevioDayOfWeek)item.SpecificDayOfWeek,
+                MonthlyOption = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceMonthlyOption)item.MonthlyOption,
+                RelativeMonthDayOfWeek = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceRelativeMonthDayOfWeek)item.RelativeDayOfWeek,
+                AnnualOption = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceAnnualOption)item.AnnualOption,
+                DailyOption = (Ixledor.Dramevio.Lib.Common.RecordRecurrenceDailyOption)item.DailyOption
             };
         }
 
@@ -77,7 +77,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordRecurrenceDto CreateDataTransferObject(IRecordRecurrence item)
         {
-            return new Ixledor.Itris.DataTransferObjects.RecordRecurrenceDto
+            return new Ixledor.Dramevio.DataTransferObjects.RecordRecurrenceDto
             {
                 RecordId = item.RecordId,
                 IntervalType = (byte)item.IntervalType,

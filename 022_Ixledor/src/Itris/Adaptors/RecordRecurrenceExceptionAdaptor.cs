@@ -1,13 +1,13 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class RecordRecurrenceExceptionAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordRecurrenceException, IRecordRecurrenceExceptionSelectDto, IRecordRecurrenceExceptionDto>
     {
         public override IRecordRecurrenceException CreateBusinessObject(IRecordRecurrenceExceptionSelectDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordRecurrenceException
+            return new Ixledor.Dramevio.BusinessObjects.RecordRecurrenceException
             {
                 RecordRecurrenceId = item.RecordRecurrenceId,
                 StartDate = item.StartDate,
@@ -17,7 +17,7 @@ namespace Ixledor.Itris.Adaptors
 
         public override IRecordRecurrenceException CreateBusinessObjectFromDto(IRecordRecurrenceExceptionDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordRecurrenceException
+            return new Ixledor.Dramevio.BusinessObjects.RecordRecurrenceException
             {
                 RecordRecurrenceId = item.RecordRecurrenceId,
                 StartDate = item.StartDate,
@@ -30,7 +30,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordRecurrenceExceptionDto CreateDataTransferObject(IRecordRecurrenceException item)
         {
-            return new Ixledor.Itris.DataTransferObjects.RecordRecurrenceExceptionDto
+            return new Ixledor.Dramevio.DataTransferObjects.RecordRecurrenceExceptionDto
             {
                 RecordRecurrenceId = item.RecordRecurrenceId,
                 StartDate = item.StartDate,

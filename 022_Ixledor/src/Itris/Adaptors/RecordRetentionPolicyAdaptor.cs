@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class RecordRetentionPolicyAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordRetentionPolicy, IRecordRetentionPolicySelectDto, IRecordRetentionPolicyDto>
     {
@@ -16,12 +16,12 @@ namespace Ixledor.Itris.Adaptors
                 return null;
             }
 
-            return new Ixledor.Itris.BusinessObjects.RecordRetentionPolicy
+            return new Ixledor.Dramevio.BusinessObjects.RecordRetentionPolicy
             {
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
-                RetentionPolicy = (Ixledor.Itris.Lib.Common.PersonConsentOption)item.RetentionPolicy,
-                PolicySource = (Ixledor.Itris.Lib.Common.PersonConsentRecordSource)item.PolicySource,
+                RetentionPolicy = (Ixledor.Dramevio.Lib.Common.PersonConsentOption)item.RetentionPolicy,
+                PolicySource = (Ixledor.Dramevio.Lib.Common.PersonConsentRecordSource)item.PolicySource,
                 PolicyStartDate = item.PolicyStartDate,
                 Details = item.Details,
                 DocumentId = item.DocumentId,
@@ -39,12 +39,12 @@ namespace Ixledor.Itris.Adaptors
                 return null;
             }
 
-            return new Ixledor.Itris.BusinessObjects.RecordRetentionPolicy
+            return new Ixledor.Dramevio.BusinessObjects.RecordRetentionPolicy
             {
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
-                RetentionPolicy = (Ixledor.Itris.Lib.Common.PersonConsentOption)item.RetentionPolicy,
-                PolicySource = (Ixledor.Itris.Lib.Common.PersonConsentRecordSource)item.PolicySource,
+                RetentionPolicy = (Ixledor.Dramevio.Lib.Common.PersonConsentOption)item.RetentionPolicy,
+                PolicySource = (Ixledor.Dramevio.Lib.Common.PersonConsentRecordSource)item.PolicySource,
                 PolicyStartDate = item.PolicyStartDate,
                 Details = item.Details
             };
@@ -61,7 +61,7 @@ namespace Ixledor.Itris.Adaptors
                 return null;
             }
 
-            return new Ixledor.Itris.DataTransferObjects.RecordRetentionPolicyDto
+            return new Ixledor.Dramevio.DataTransferObjects.RecordRetentionPolicyDto
             {
                 TableId = (int)item.TableId,
                 RecordId = item.RecordId,

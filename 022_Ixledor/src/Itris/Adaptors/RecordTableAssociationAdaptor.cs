@@ -1,18 +1,18 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class RecordTableAssociationAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordTableAssociation, IRecordTableAssociationSelectDto, IRecordTableAssociationDto>
     {
         public override IRecordTableAssociation CreateBusinessObject(IRecordTableAssociationSelectDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordTableAssociation
+            return new Ixledor.Dramevio.BusinessObjects.RecordTableAssociation
             {
                 RecordId = item.RecordId,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
-                AssociatedTableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.AssociatedTableId,
-                ExtendedType = (Ixledor.Itris.Lib.Common.RecordTableAssociationExtendedType)(item.ExtendedType.HasValue ? item.ExtendedType : 0),
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
+                AssociatedTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.AssociatedTableId,
+                ExtendedType = (Ixledor.Dramevio.Lib.Common.RecordTableAssociationExtendedType)(item.ExtendedType.HasValue ? item.ExtendedType : 0),
                 CreatedUserFirstName = item.CreatedUserFirstName,
                 CreatedUserLastName = item.CreatedUserLastName,
                 ModifiedUserFirstName = item.ModifiedUserFirstName,
@@ -25,12 +25,12 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordTableAssociation CreateBusinessObjectFromDto(IRecordTableAssociationDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordTableAssociation
+            return new Ixledor.Dramevio.BusinessObjects.RecordTableAssociation
             {
                 RecordId = item.RecordId,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
-                AssociatedTableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.AssociatedTableId,
-                ExtendedType = (Ixledor.Itris.Lib.Common.RecordTableAssociationExtendedType)(item.ExtendedType.HasValue ? item.ExtendedType : 0)
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
+                AssociatedTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.AssociatedTableId,
+                ExtendedType = (Ixledor.Dramevio.Lib.Common.RecordTableAssociationExtendedType)(item.ExtendedType.HasValue ? item.ExtendedType : 0)
             };
         }
 
@@ -39,7 +39,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordTableAssociationDto CreateDataTransferObject(IRecordTableAssociation item)
         {
-            return new Ixledor.Itris.DataTransferObjects.RecordTableAssociationDto
+            return new Ixledor.Dramevio.DataTransferObjects.RecordTableAssociationDto
             {
                 RecordId = item.RecordId,
                 TableId = (int)item.TableId,

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class RecordUserShareAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IRecordUserShare, IRecordUserShareSelectDto, IRecordUserShareDto>
     {
@@ -11,9 +11,9 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordUserShare CreateBusinessObject(IRecordUserShareSelectDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordUserShare
+            return new Ixledor.Dramevio.BusinessObjects.RecordUserShare
             {
-            	TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+            	TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
             	RecordId = item.RecordId,
             	UserId = item.UserId,
             	AccessLevel = (Ixledor.Common.Lib.Enums.UserPermissionLevel)item.AccessLevel,
@@ -21,7 +21,7 @@ namespace Ixledor.Itris.Adaptors
             	FirstName = item.FirstName,
             	LastName = item.LastName,
             	Notes = item.Notes,
-            	ShareSystemType = (Ixledor.Itris.Lib.Common.RecordUserShareSystemType)item.ShareSystemType,
+            	ShareSystemType = (Ixledor.Dramevio.Lib.Common.RecordUserShareSystemType)item.ShareSystemType,
             	ShareListItemId = item.ShareListItemId
             };
         }
@@ -31,21 +31,21 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IRecordUserShare CreateBusinessObjectFromDto(IRecordUserShareDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.RecordUserShare
+            return new Ixledor.Dramevio.BusinessObjects.RecordUserShare
             {
-            	TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+            	TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
             	RecordId = item.RecordId,
             	UserId = item.UserId,
             	AccessLevel = (Ixledor.Common.Lib.Enums.UserPermissionLevel)item.AccessLevel,
             	Notes = item.Notes,
-            	ShareSystemType = (Ixledor.Itris.Lib.Common.RecordUserShareSystemType)item.ShareSystemType,
+            	ShareSystemType = (Ixledor.Dramevio.Lib.Common.RecordUserShareSystemType)item.ShareSystemType,
             	ShareListItemId = item.ShareListItemId
             };
         }
 
         public override IRecordUserShareDto CreateDataTransferObject(IRecordUserShare item)
         {
-            return new Ixledor.Itris.DataTransferObjects.RecordUserShareDto
+            return new Ixledor.Dramevio.DataTransferObjects.RecordUserShareDto
             {
             	TableId = (int)item.TableId,
             	RecordId = item.RecordId,

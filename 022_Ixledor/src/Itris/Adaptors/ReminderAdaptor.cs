@@ -1,23 +1,23 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     public class ReminderAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IReminder, IReminderSelectDto, IReminderDto>
     {
         public override IReminder CreateBusinessObject(IReminderSelectDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.Reminder
+            return new Ixledor.Dramevio.BusinessObjects.Reminder
             {
-            	TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+            	TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
             	RecordId = item.RecordId,
-            	ParentTableId = item.ParentTableId == null ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null : (Ixledor.Itris.Lib.Common.ItrisTableId)item.ParentTableId,
+            	ParentTableId = item.ParentTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ParentTableId,
             	ParentRecordId = item.ParentRecordId,
             	UserId = item.UserId,
-            	ReminderOption = (Ixledor.Itris.Lib.Common.ReminderOption)item.ReminderOption,
+            	ReminderOption = (Ixledor.Dramevio.Lib.Common.ReminderOption)item.ReminderOption,
             	ReminderDateTime = item.ReminderDateTime,
             	IsDismissed = item.IsDismissed,
-            	ReminderType = (Ixledor.Itris.Lib.Common.ReminderType)item.ReminderType,
+            	ReminderType = (Ixledor.Dramevio.Lib.Common.ReminderType)item.ReminderType,
             	IsViewed = item.IsViewed,
             	Details = item.Details
             };
@@ -29,17 +29,17 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IReminder CreateBusinessObjectFromDto(IReminderDto item)
         {
-            return new Ixledor.Itris.BusinessObjects.Reminder
+            return new Ixledor.Dramevio.BusinessObjects.Reminder
             {
-            	TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+            	TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
             	RecordId = item.RecordId,
-            	ParentTableId = item.ParentTableId == null ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null : (Ixledor.Itris.Lib.Common.ItrisTableId)item.ParentTableId,
+            	ParentTableId = item.ParentTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ParentTableId,
             	ParentRecordId = item.ParentRecordId,
             	UserId = item.UserId,
-            	ReminderOption = (Ixledor.Itris.Lib.Common.ReminderOption)item.ReminderOption,
+            	ReminderOption = (Ixledor.Dramevio.Lib.Common.ReminderOption)item.ReminderOption,
             	ReminderDateTime = item.ReminderDateTime,
             	IsDismissed = item.IsDismissed,
-            	ReminderType = (Ixledor.Itris.Lib.Common.ReminderType)item.ReminderType,
+            	ReminderType = (Ixledor.Dramevio.Lib.Common.ReminderType)item.ReminderType,
             	IsViewed = item.IsViewed,
             	Details = item.Details
             };
@@ -47,7 +47,7 @@ namespace Ixledor.Itris.Adaptors
 
         public override IReminderDto CreateDataTransferObject(IReminder item)
         {
-            return new Ixledor.Itris.DataTransferObjects.ReminderDto
+            return new Ixledor.Dramevio.DataTransferObjects.ReminderDto
             {
             	TableId = (int)item.TableId,
             	RecordId = item.RecordId,

@@ -1,11 +1,11 @@
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Maps users between the select row, the save DTO and the User business object. The select row
@@ -105,7 +105,7 @@ namespace Ixledor.Itris.Adaptors
           ImageDocumentFileId = item.ImageDocumentFileId,
           ImageDocumentId = item.ImageDocumentId,
           ImageRecordId = item.ImageRecordId,
-          ImageTableId = (ItrisTableId?)item.ImageTableId,
+          ImageTableId = (DramevioTableId?)item.ImageTableId,
         },
         ImagePermissionGroupId = item.ImagePermissionGroupId,
       };
@@ -119,7 +119,7 @@ namespace Ixledor.Itris.Adaptors
           ImageDocumentFileId = item.CoverImageDocumentFileId,
           ImageDocumentId = item.CoverImageDocumentId,
           ImageRecordId = item.CoverImageRecordId,
-          ImageTableId = (ItrisTableId?)item.CoverImageTableId,
+          ImageTableId = (DramevioTableId?)item.CoverImageTableId,
         },
         // ImagePermissionGroupId is not set here
       };
@@ -151,7 +151,7 @@ namespace Ixledor.Itris.Adaptors
     /// </summary>
     public override IUser CreateBusinessObjectFromDto(IUserDto item)
     {
-      var businessObject = new Ixledor.Itris.BusinessObjects.User
+      var businessObject = new Ixledor.Dramevio.BusinessObjects.User
       {
         PersonId = item.PersonId,
         StartDate = item.StartDate,
@@ -186,7 +186,7 @@ namespace Ixledor.Itris.Adaptors
     /// </summary>
     public override IUserDto CreateDataTransferObject(IUser item)
     {
-      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserDto
+      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserDto
       {
         PersonId = item.PersonId,
         StartDate = item.StartDate,

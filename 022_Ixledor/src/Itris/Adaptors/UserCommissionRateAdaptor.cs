@@ -1,8 +1,8 @@
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Maps a user's commission rate, which is identified by user and start date, between the select
@@ -17,7 +17,7 @@ namespace Ixledor.Itris.Adaptors
     /// </summary>
     public override IUserCommissionRate CreateBusinessObject(IUserCommissionRateSelectDto item)
     {
-      var businessObject = new Ixledor.Itris.BusinessObjects.UserCommissionRate
+      var businessObject = new Ixledor.Dramevio.BusinessObjects.UserCommissionRate
       {
         UserId = item.UserId,
         StartDate = item.StartDate,
@@ -35,7 +35,7 @@ namespace Ixledor.Itris.Adaptors
     /// </summary>
     public override IUserCommissionRate CreateBusinessObjectFromDto(IUserCommissionRateDto item)
     {
-      var businessObject = new Ixledor.Itris.BusinessObjects.UserCommissionRate
+      var businessObject = new Ixledor.Dramevio.BusinessObjects.UserCommissionRate
       {
         UserId = item.UserId,
         StartDate = item.StartDate,
@@ -47,7 +47,7 @@ namespace Ixledor.Itris.Adaptors
 
     public override IUserCommissionRateDto CreateDataTransferObject(IUserCommissionRate item)
     {
-      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserCommissionRateDto
+      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserCommissionRateDto
       {
         UserId = item.UserId,
         StartDate = item.StartDate,

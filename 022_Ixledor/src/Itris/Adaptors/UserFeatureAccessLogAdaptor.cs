@@ -1,20 +1,20 @@
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Maps per-user, per-feature usage counts. FeatureId is stored as an int and exposed as
-  /// ItrisFeature.
+  /// DramevioFeature.
   /// </summary>
   public class UserFeatureAccessLogAdaptor : Ixledor.Common.Adaptors.CommonWorkspaceAdaptor<IUserFeatureAccessLog, IUserFeatureAccessLogSelectDto, IUserFeatureAccessLogDto>
   {
     #region Methods
     /// <summary>
-    /// The cast to ItrisFeature is unchecked, so an unknown stored id becomes an unnamed enum value
+    /// The cast to DramevioFeature is unchecked, so an unknown stored id becomes an unnamed enum value
     /// rather than an error.
     /// </summary>
     public override IUserFeatureAccessLog CreateBusinessObject(IUserFeatureAccessLogSelectDto item)
@@ -23,7 +23,7 @@ namespace Ixledor.Itris.Adaptors
       var businessObject = new UserFeatureAccessLog
       {
         UserId = item.UserId,
-        FeatureId = (ItrisFeature)item.FeatureId,
+        FeatureId = (DramevioFeature)item.FeatureId,
         RecordId = item.RecordId,
         AccessCount = item.AccessCount
       };
@@ -40,7 +40,7 @@ namespace Ixledor.Itris.Adaptors
       var businessObject = new UserFeatureAccessLog
       {
         UserId = item.UserId,
-        FeatureId = (ItrisFeature)item.FeatureId,
+        FeatureId = (DramevioFeature)item.FeatureId,
         RecordId = item.RecordId,
         AccessCount = item.AccessCount
       };
@@ -55,7 +55,7 @@ namespace Ixledor.Itris.Adaptors
     {
       if (item == null)
         return null;
-      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserFeatureAccessLogDto
+      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserFeatureAccessLogDto
       {
         UserId = item.UserId,
         FeatureId = (int)item.FeatureId,

@@ -1,8 +1,8 @@
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Maps user groups, which include teams, divisions, departments, brands and access groups, told
@@ -70,7 +70,7 @@ namespace Ixledor.Itris.Adaptors
     {
       if (item == null)
         return null;
-      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserGroupDto
+      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserGroupDto
       {
         Name = item.Name,
         RecordType = (byte)item.RecordType,

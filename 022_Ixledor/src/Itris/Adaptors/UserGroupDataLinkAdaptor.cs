@@ -1,9 +1,9 @@
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Links a user group to a record in any table, with the target given by TableId and RecordId.
@@ -13,14 +13,14 @@ namespace Ixledor.Itris.Adaptors
     #region Methods
     /// <summary>
     /// The group name, type, status and audit names come from joins and are for display only.
-    /// TableId is cast to ItrisTableId without a check.
+    /// TableId is cast to DramevioTableId without a check.
     /// </summary>
     public override IUserGroupDataLink CreateBusinessObject(IUserGroupDataLinkSelectDto item)
     {
       var businessObject = new UserGroupDataLink
       {
         UserGroupId = item.UserGroupId,
-        TableId = (ItrisTableId)item.TableId,
+        TableId = (DramevioTableId)item.TableId,
         RecordId = item.RecordId,
         UserGroupRecordStatus = item.UserGroupRecordStatus,
         UserGroupName = item.UserGroupName,
@@ -38,7 +38,7 @@ namespace Ixledor.Itris.Adaptors
       var businessObject = new UserGroupDataLink
       {
         UserGroupId = item.UserGroupId,
-        TableId = (ItrisTableId)item.TableId,
+        TableId = (DramevioTableId)item.TableId,
         RecordId = item.RecordId
       };
       return businessObject;
@@ -49,7 +49,7 @@ namespace Ixledor.Itris.Adaptors
     /// </summary>
     public override IUserGroupDataLinkDto CreateDataTransferObject(IUserGroupDataLink item)
     {
-      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserGroupDataLinkDto
+      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserGroupDataLinkDto
       {
         UserGroupId = item.UserGroupId,
         TableId = (int)item.TableId,

@@ -1,10 +1,10 @@
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Maps a user's membership of a user group, including the leader and primary flags and an
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Adaptors
           ImageDocumentFileId = item.ImageDocumentFileId,
           ImageDocumentId = item.ImageDocumentId,
           ImageRecordId = item.ImageRecordId,
-          ImageTableId = (ItrisTableId?)item.ImageTableId
+          ImageTableId = (DramevioTableId?)item.ImageTableId
         },
         ImagePermissionGroupId = item.ImagePermissionGroupId
       };
@@ -89,7 +89,7 @@ namespace Ixledor.Itris.Adaptors
     /// </summary>
     public override IUserGroupUserLinkDto CreateDataTransferObject(IUserGroupUserLink item)
     {
-      var dataTransferObject = new Ixledor.Itris.DataTransferObjects.UserGroupUserLinkDto
+      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserGroupUserLinkDto
       {
         UserGroupId = item.UserGroupId,
         UserId = item.UserId,

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Communications;
 
-namespace Ixledor.Itris.Arguments;
+namespace Ixledor.Dramevio.Arguments;
 
 /// <summary>
 /// Immutable pair of an action type and the communication it applies to.

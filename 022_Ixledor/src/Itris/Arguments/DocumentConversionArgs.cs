@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Arguments;
+namespace Ixledor.Dramevio.Arguments;
 
 /// <summary>
 /// Both file name lists start empty and cannot be replaced, only filled.

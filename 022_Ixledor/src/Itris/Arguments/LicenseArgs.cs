@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Licensing;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Licensing;
 
-namespace Ixledor.Itris.Arguments;
+namespace Ixledor.Dramevio.Arguments;
 
 /// <summary>
 /// Carries licence data together with where it came from.

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Enums;
+using Ixledor.Dramevio.Enums;
 
-namespace Ixledor.Itris.Arguments
+namespace Ixledor.Dramevio.Arguments
 {
 	/// <summary>
 	/// Holds a result string or an error state with its message.

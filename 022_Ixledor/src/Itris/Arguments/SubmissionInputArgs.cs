@@ -1,9 +1,9 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.Arguments;
+namespace Ixledor.Dramevio.Arguments;
 
 /// <summary>
 /// Submission level and status record type are fixed at construction; all other values may be set
@@ -12,7 +12,7 @@ namespace Ixledor.Itris.Arguments;
 public class SubmissionInputArgs
 {
 
-	public SubmissionInputArgs(ItrisListItemRecordType statusRecordType, PersonSubmissionLevelRecordType submissionLevel)
+	public SubmissionInputArgs(DramevioListItemRecordType statusRecordType, PersonSubmissionLevelRecordType submissionLevel)
 	{
 		StatusRecordType = statusRecordType;
 		SubmissionLevel = submissionLevel;
@@ -22,8 +22,8 @@ public class SubmissionInputArgs
 	public IPerson Person { get; set; }
 	public PersonSubmissionLevelRecordType SubmissionLevel { get; }
 	public IPersonSubmission PersonSubmission { get; set; }
-	public ItrisTableId SourceTaleId { get; set; }
-	public ItrisListItemRecordType StatusRecordType { get; }
+	public DramevioTableId SourceTaleId { get; set; }
+	public DramevioListItemRecordType StatusRecordType { get; }
 	public IBaseMainRecord SourceRecord { get; set; }
 	/// <summary>
 	/// Nullable, so a missing source record id can be told apart from zero.

@@ -1,11 +1,11 @@
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Arguments;
+namespace Ixledor.Dramevio.Arguments;
 
 public class WordMailMergeArgs : IWordMailMergeArgs
 {
@@ -18,7 +18,7 @@ public class WordMailMergeArgs : IWordMailMergeArgs
 		RecordIdList = new List<int>();
 	}
 
-	public ItrisTableId TableId { get; set; }
+	public DramevioTableId TableId { get; set; }
 	public IList<int> RecordIdList { get; }
 	public string OutputPath { get; set; }
 

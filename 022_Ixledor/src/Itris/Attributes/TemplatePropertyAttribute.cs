@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.Attributes;
+namespace Ixledor.Dramevio.Attributes;
 
 /// <summary>
 /// Marks a property for templates, with an optional display name and format.

@@ -6,16 +6,16 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Validators;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Validators;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class AccountingEntityManager :
         BaseBusinessObjectManager<IAccountingEntity, BusinessObjects.AccountingEntity,
@@ -45,7 +45,7 @@ namespace Ixledor.Itris.BusinessLogic
             // Kept in a field of its own interface type so that calls the base manager does not
             // expose, such as the timesheet count, reach the DAO.
             _dao = dao;
-            TableId = Lib.Common.ItrisTableId.AccountingEntity;
+            TableId = Lib.Common.DramevioTableId.AccountingEntity;
         }
 
         public ICollection<IAccountingEntity> Select()

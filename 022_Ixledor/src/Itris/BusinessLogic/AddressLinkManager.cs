@@ -8,17 +8,17 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Validators;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Validators;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class AddressLinkManager :
         BaseBusinessObjectManager<IAddressLink, BusinessObjects.AddressLink,
@@ -45,10 +45,10 @@ namespace Ixledor.Itris.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = ItrisTableId.AddressLink;
+            TableId = DramevioTableId.AddressLink;
         }
 
-        public ICollection<IAddressLink> Select(ItrisTableId? tableId = null, int? recordId = null)
+        public ICollection<IAddressLink> Select(DramevioTableId? tableId = null, int? recordId = null)
         {
             // A null tableId or recordId is passed through to the DAO as null.
             return RunToListAdaptor(() => _dao.Select((int?)tableId, recordId), DontRefreshIfNotEmpty);
@@ -59,7 +59,7 @@ namespace Ixledor.Itris.BusinessLogic
             return RunToListAdaptor(() => _dao.SelectByAddressId(addressId), DontRefreshIfNotEmpty);
         }
 
-        public bool InsertOrUpdateLink(int addressId, ItrisTableId tableId, int recordId, DateTime? startDate,
+        public bool InsertOrUpdateLink(int addressId, DramevioTableId tableId, int recordId, DateTime? startDate,
             DateTime? endDate, AddressType addressType, bool isPrimary, bool isInvoice, string description)
         {
             // Reuses a link already held locally or stored in the database, so a matching table,
@@ -78,7 +78,7 @@ namespace Ixledor.Itris.BusinessLogic
             return workspace.Commit(true);
         }
 
-        public IAddressLink GetLinkByDetails(ItrisTableId tableId, int recordId, int addressId)
+        public IAddressLink GetLinkByDetails(DramevioTableId tableId, int recordId, int addressId)
         {
             // Searches only the items already loaded, not the database.
             return Items.FirstOrDefault(link => link.TableId == tableId && link.RecordId == recordId &&  link.AddressId == addressId);
@@ -152,9 +152,9 @@ namespace Ixledor.Itris.BusinessLogic
             {
                 // && binds tighter than ||, so any Agent or Client link counts, while an Applicant
                 // link counts only when it is primary.
-                if (link.TableId == ItrisTableId.Agent ||
-                    link.TableId == ItrisTableId.Client ||
-                    link.TableId == ItrisTableId.Applicant && link.IsPrimary)
+                if (link.TableId == DramevioTableId.Agent ||
+                    link.TableId == DramevioTableId.Client ||
+                    link.TableId == DramevioTableId.Applicant && link.IsPrimary)
                 {
                     return true;
                 }
@@ -229,7 +229,7 @@ namespace Ixledor.Itris.BusinessLogic
             return null;
         }
 
-        public bool MoveToRecord(ItrisTableId tableId, int fromRecordId, int toRecordId, int userId)
+        public bool MoveToRecord(DramevioTableId tableId, int fromRecordId, int toRecordId, int userId)
         {
             // Passed straight to the DAO; the items already loaded are not updated to match.
             return _dao.MoveToRecord((int)tableId, fromRecordId, toRecordId, userId);
@@ -238,7 +238,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>
         /// The new link is primary by default; other primary links are not cleared here.
         /// </summary>
-        public bool AddNewLink(ItrisTableId tableId, int recordId, int addressId, bool isPrimary = true,
+        public bool AddNewLink(DramevioTableId tableId, int recordId, int addressId, bool isPrimary = true,
             bool isInvoicing = false, DateTime? startDate = null, DateTime? endDate = null)
         {
             var workspace = CreateWorkSpaceForInsert();
@@ -252,7 +252,7 @@ namespace Ixledor.Itris.BusinessLogic
             return workspace.Commit(true);
         }
 
-        public IAddressLink SelectAddressLinkExistingData(ItrisTableId tableId, int recordId, int addressId)
+        public IAddressLink SelectAddressLinkExistingData(DramevioTableId tableId, int recordId, int addressId)
         {
             return RunToAdaptor(() => _dao.SelectAddressLinkExistingData((int) tableId, recordId, addressId));
         }
@@ -276,12 +276,12 @@ namespace Ixledor.Itris.BusinessLogic
 
             workspace.Item.AddressId = targetId;
             workspace.Item.RecordId = recordId;
-            workspace.Item.TableId = (ItrisTableId)tableId;
+            workspace.Item.TableId = (DramevioTableId)tableId;
         }
 
         #endregion
 
-        private IAddressLink GetLocalOrDatabaseLink(ItrisTableId tableId, int recordId, int addressId)
+        private IAddressLink GetLocalOrDatabaseLink(DramevioTableId tableId, int recordId, int addressId)
         {
             //if the link is contained locally, use that
             var result = GetLinkByDetails(tableId, recordId, addressId);

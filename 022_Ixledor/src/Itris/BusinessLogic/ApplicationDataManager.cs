@@ -6,12 +6,12 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager used to find paths relative to an application, database instance and user
@@ -21,11 +21,11 @@ namespace Ixledor.Itris.BusinessLogic
         #region Constants
         /// <summary>
         /// Builds the fixed folder layout under the roaming AppData folder, for example
-        /// AppData\Ixledor\Itris9\&lt;database guid&gt;\Global\Cache\lgs\1 for the image cache.
+        /// AppData\Ixledor\Dramevio9\&lt;database guid&gt;\Global\Cache\lgs\1 for the image cache.
         /// Renaming any of these moves existing caches and settings out of reach.
         /// </summary>
         private const string IxledorFolderName = "Ixledor";
-        private const string Itris9FolderPath = "Ixledor\\Itris9";
+        private const string Dramevio9FolderPath = "Ixledor\\Dramevio9";
         private const string GlobalFolderName = "Global";
         private const string DataFolderName = "Data";
         private const string UserFolderName = "User";
@@ -63,7 +63,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         private const int JsonMetaDataVersion = 2;
         private const string ApplicationDataFileExtension = ".dat";
-        private const string ITRIS_BINARY_DATA_HELPER_KEY = "<binary-data-helper-key>";
+        private const string DRAMEVIO_BINARY_DATA_HELPER_KEY = "<binary-data-helper-key>";
         #endregion
 
         #region Fields
@@ -86,7 +86,7 @@ namespace Ixledor.Itris.BusinessLogic
         private string _outlookOutgoingFolderPath;
         private string _outlookSentItemsFolderPath;
         private static string _languageFolderName;
-        private string _itrisApplicationFolderPath;
+        private string _dramevioApplicationFolderPath;
         private string _tempFolderPath;
         private string _globalCacheApplicantImageFolderPath;
         private string _globalCacheCommunityPostImageFolderPath;
@@ -101,11 +101,11 @@ namespace Ixledor.Itris.BusinessLogic
         private string _documentDownloadPath;
         private string _newRecordCacheRootFolderPath;
         /// <summary>
-        /// Stays false when running inside itris9Launcher.exe, so that process never writes
+        /// Stays false when running inside dramevio9Launcher.exe, so that process never writes
         /// settings.json, whether from an explicit save or from the finalizer.
         /// </summary>
         private readonly bool _allowSaveUserLocalSettings;
-        private string _itris9Folder;
+        private string _dramevio9Folder;
         private string _globalCacheIntegrationImageFolderPath;
         #endregion
 
@@ -123,7 +123,7 @@ namespace Ixledor.Itris.BusinessLogic
             _databaseGuidOk = databaseInstanceGuid != Guid.Empty;
             UserIdentifier = contextUserIdentifier;
             MetaTableUpdateManager = metaTableUpdateManager;
-            if (AppDomain.CurrentDomain.FriendlyName != "itris9Launcher.exe")
+            if (AppDomain.CurrentDomain.FriendlyName != "dramevio9Launcher.exe")
             {
                 _allowSaveUserLocalSettings = true;
             }
@@ -216,7 +216,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return _globalCacheFolderPath;
                 }
 
-                _globalCacheFolderPath = Path.Combine(Itris9Folder, GlobalFolderName, CacheFolderName);
+                _globalCacheFolderPath = Path.Combine(Dramevio9Folder, GlobalFolderName, CacheFolderName);
                 CreateDirectory(_globalCacheFolderPath);
 
                 return _globalCacheFolderPath;
@@ -232,7 +232,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return _globalGeoLocationCacheFolderPath;
                 }
 
-                _globalGeoLocationCacheFolderPath = Path.Combine(Itris9Folder, GlobalFolderName, GeoLocationCacheFolderName);
+                _globalGeoLocationCacheFolderPath = Path.Combine(Dramevio9Folder, GlobalFolderName, GeoLocationCacheFolderName);
                 CreateDirectory(_globalGeoLocationCacheFolderPath);
 
                 return _globalGeoLocationCacheFolderPath;
@@ -248,7 +248,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return _globalDataFolderPath;
                 }
 
-                _globalDataFolderPath = Path.Combine(Itris9Folder, DataFolderName);
+                _globalDataFolderPath = Path.Combine(Dramevio9Folder, DataFolderName);
                 CreateDirectory(_globalDataFolderPath);
 
                 return _globalDataFolderPath;
@@ -405,7 +405,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         /// <summary>
         /// Gets the root folder path for the specific user and the specific database, this folder is a sub-folder of the main remote folder path, meaning that all of this folder
-        /// is contained within the scope of itris
+        /// is contained within the scope of dramevio
         /// </summary>
         public string UserRootFolderPath
         {
@@ -418,7 +418,7 @@ namespace Ixledor.Itris.BusinessLogic
 
                 // The user id is written unpadded here, for example user 7 gives ...\User\7,
                 // unlike the padded Outlook folders.
-                _userRootFolderPath = Path.Combine(Itris9Folder, UserFolderName, UserIdentifier.ToString());
+                _userRootFolderPath = Path.Combine(Dramevio9Folder, UserFolderName, UserIdentifier.ToString());
                 CreateDirectory(_userRootFolderPath);
 
                 return _userRootFolderPath;
@@ -464,7 +464,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         /// <summary>
-        /// Gets the full path to local settings Json file that resides under the Ixledor Itris 9 local application data folder
+        /// Gets the full path to local settings Json file that resides under the Ixledor Dramevio 9 local application data folder
         /// </summary>
         public string LocalSettingsFilePath
         {
@@ -475,7 +475,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return _localSettingsXmlFilePath;
                 }
 
-                // Gives <Itris9Folder>\User\<user id>\settings.json. The file itself is not
+                // Gives <Dramevio9Folder>\User\<user id>\settings.json. The file itself is not
                 // created here; reading treats a missing file as empty settings.
                 _localSettingsXmlFilePath = Path.Combine(UserRootFolderPath, LocalSettingJsonFileName);
 
@@ -484,7 +484,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         /// <summary>
-        /// Gets the full path to the check out folder that resides under the Ixledor Itris 9 local application data folder
+        /// Gets the full path to the check out folder that resides under the Ixledor Dramevio 9 local application data folder
         /// </summary>
         public string DocumentCheckoutFolderPath
         {
@@ -522,7 +522,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return _outlookRootFolderPath;
                 }
 
-                _outlookRootFolderPath = Path.Combine(Itris9Folder, OutlookFolderName);
+                _outlookRootFolderPath = Path.Combine(Dramevio9Folder, OutlookFolderName);
                 CreateDirectory(_outlookRootFolderPath);
 
                 return _outlookRootFolderPath;
@@ -538,9 +538,9 @@ namespace Ixledor.Itris.BusinessLogic
                     return _outlookSpoolFolderPath;
                 }
 
-                // Built from Itris9Folder directly rather than from OutlookRootFolderPath, but it
+                // Built from Dramevio9Folder directly rather than from OutlookRootFolderPath, but it
                 // resolves to the same parent folder.
-                _outlookSpoolFolderPath = Path.Combine(Itris9Folder, OutlookFolderName, SpoolFolderName);
+                _outlookSpoolFolderPath = Path.Combine(Dramevio9Folder, OutlookFolderName, SpoolFolderName);
                 CreateDirectory(_outlookSpoolFolderPath);
 
                 return _outlookSpoolFolderPath;
@@ -641,32 +641,32 @@ namespace Ixledor.Itris.BusinessLogic
             }
         }
 
-        public string ItrisApplicationFolderPath
+        public string DramevioApplicationFolderPath
         {
             get
             {
-                if (!string.IsNullOrEmpty(_itrisApplicationFolderPath))
+                if (!string.IsNullOrEmpty(_dramevioApplicationFolderPath))
                 {
-                    return _itrisApplicationFolderPath;
+                    return _dramevioApplicationFolderPath;
                 }
 
-                _itrisApplicationFolderPath = Path.Combine(Itris9Folder, AppFolderName);
-                CreateDirectory(_itrisApplicationFolderPath);
+                _dramevioApplicationFolderPath = Path.Combine(Dramevio9Folder, AppFolderName);
+                CreateDirectory(_dramevioApplicationFolderPath);
 
-                return _itrisApplicationFolderPath;
+                return _dramevioApplicationFolderPath;
             }
         }
 
-        public string ItrisApplicationFilePath
+        public string DramevioApplicationFilePath
         {
             get
             {
-                return Path.Combine(ItrisApplicationFolderPath, "Itris.exe");
+                return Path.Combine(DramevioApplicationFolderPath, "Dramevio.exe");
             }
         }
 
         /// <summary>
-        /// Gets the path to a temp folder for use by itris 9 applications
+        /// Gets the path to a temp folder for use by dramevio 9 applications
         /// </summary>
         public string TempFolderPath
         {
@@ -677,7 +677,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return _tempFolderPath;
                 }
 
-                _tempFolderPath = Path.Combine(Itris9Folder, TempFolderName);
+                _tempFolderPath = Path.Combine(Dramevio9Folder, TempFolderName);
                 CreateDirectory(_tempFolderPath);
 
                 return _tempFolderPath;
@@ -701,39 +701,39 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         /// <summary>
-        /// Gets the path to the Ixledor Itris 9 root folder (under the AppData folder) on the machine.
+        /// Gets the path to the Ixledor Dramevio 9 root folder (under the AppData folder) on the machine.
         /// </summary>
-        public static string Itris9RootFolder => Path.Combine(AppDataFolder, Itris9FolderPath);
+        public static string Dramevio9RootFolder => Path.Combine(AppDataFolder, Dramevio9FolderPath);
 
         /// <summary>
         /// Gets the path to the login credentials file on the machine.
         /// </summary>
-        public static string LoginCredentialsFilePath => Path.Combine(Itris9RootFolder, "lc.dat");
+        public static string LoginCredentialsFilePath => Path.Combine(Dramevio9RootFolder, "lc.dat");
 
         /// <summary>
         /// Gets the path to the email setting password on the machine
         /// </summary>
-        public static string EmailSettingCredentialsFilePath => Path.Combine(Itris9RootFolder, "es.dat");
+        public static string EmailSettingCredentialsFilePath => Path.Combine(Dramevio9RootFolder, "es.dat");
 
         /// <summary>
         /// Gets the path to the folder this application uses to store local data (under the AppData folder).
         /// </summary>
-        public string Itris9Folder
+        public string Dramevio9Folder
         {
             get
             {
                 // Checks for null rather than empty, unlike the other cached paths. Every other
                 // per-database path is built from this one.
-                if (_itris9Folder != null)
+                if (_dramevio9Folder != null)
                 {
-                    return _itris9Folder;
+                    return _dramevio9Folder;
                 }
 
-                // For example AppData\Ixledor\Itris9\<database guid>. With an empty guid the path
+                // For example AppData\Ixledor\Dramevio9\<database guid>. With an empty guid the path
                 // contains the all-zero guid text, which SaveUserLocalSettings(path) checks for.
-                _itris9Folder = Path.Combine(AppDataFolder, Itris9FolderPath, DatabaseInstanceUniqueIdentifier.ToString());
-                CreateDirectory(_itris9Folder);
-                return _itris9Folder;
+                _dramevio9Folder = Path.Combine(AppDataFolder, Dramevio9FolderPath, DatabaseInstanceUniqueIdentifier.ToString());
+                CreateDirectory(_dramevio9Folder);
+                return _dramevio9Folder;
             }
         }
 
@@ -744,7 +744,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         public static string GetUserImageFilePath(int userId, Guid databaseGuid)
         {
-            return Itris9RootFolder;
+            return Dramevio9RootFolder;
         }
         #endregion
 
@@ -781,7 +781,7 @@ namespace Ixledor.Itris.BusinessLogic
             _globalGeoLocationCacheFolderPath = default(string);
             _localSettingsXmlFilePath = default(string);
             _userRootFolderPath = default(string);
-            _itris9Folder = default(string);
+            _dramevio9Folder = default(string);
 
             // Reloads from the new settings path, replacing the previous object and its change
             // subscription. Unsaved changes to the old settings are not written first.
@@ -831,7 +831,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         /// <summary>
-        /// Clears the folder holding temporary files for itris 9.
+        /// Clears the folder holding temporary files for dramevio 9.
         /// </summary>
         public void ClearTempFolder()
         {
@@ -936,7 +936,7 @@ namespace Ixledor.Itris.BusinessLogic
             SaveUserLocalSettings();
         }
 
-        public bool IsCacheAvailable(ItrisTableId tableId, string extendedType, int? userId = null)
+        public bool IsCacheAvailable(DramevioTableId tableId, string extendedType, int? userId = null)
         {
             if (MetaTableUpdateManager == null)
             {
@@ -956,7 +956,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Save items to file using the binary data helper.
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        public void SerialiseItemsToFile<T>(System.Collections.Generic.IList<T> itemsToCache, ItrisTableId tableId, string extendedType, int? userId = null)
+        public void SerialiseItemsToFile<T>(System.Collections.Generic.IList<T> itemsToCache, DramevioTableId tableId, string extendedType, int? userId = null)
         {
             if (MetaTableUpdateManager == null)
             {
@@ -968,15 +968,15 @@ namespace Ixledor.Itris.BusinessLogic
             var metaDataLastUpdatedDateTime = MetaTableUpdateManager.LastUpdatedForTableId(tableId, userId) ?? DateTime.Now.AddDays(-10);
             // Reading and writing must use the same helper key, or files written earlier cannot be
             // read back.
-            CacheHelper.SerialiseItemsToFile(new BinaryDataHelper(ITRIS_BINARY_DATA_HELPER_KEY), itemsToCache, metaDataLastUpdatedDateTime, filePath, Path.GetFileName(filePath), true);
+            CacheHelper.SerialiseItemsToFile(new BinaryDataHelper(DRAMEVIO_BINARY_DATA_HELPER_KEY), itemsToCache, metaDataLastUpdatedDateTime, filePath, Path.GetFileName(filePath), true);
         }
 
-        public System.Collections.Generic.IEnumerable<T> DeserialiseItemsFromFile<T>(ItrisTableId tableId, string extendedType)
+        public System.Collections.Generic.IEnumerable<T> DeserialiseItemsFromFile<T>(DramevioTableId tableId, string extendedType)
         {
             var filePath = GetSettingsFilePath(tableId, extendedType);
             // Does not check the meta-data time. Callers are expected to call IsCacheAvailable
             // first.
-            return CacheHelper.DeserialiseItemsFromFile<T>(new BinaryDataHelper(ITRIS_BINARY_DATA_HELPER_KEY), filePath);
+            return CacheHelper.DeserialiseItemsFromFile<T>(new BinaryDataHelper(DRAMEVIO_BINARY_DATA_HELPER_KEY), filePath);
         }
 
         public bool UpdateUserProfileImagePath(int userId, string filePath)
@@ -1066,7 +1066,7 @@ namespace Ixledor.Itris.BusinessLogic
             FileIoHelper.WriteActionWithRetries(saveAction, 3, 100);
         }
 
-        private string GetSettingsFilePath(ItrisTableId tableId, string extendedType)
+        private string GetSettingsFilePath(DramevioTableId tableId, string extendedType)
         {
             // For example table X with extended type "Open" gives XCache_Open_2.dat, and with a
             // null type gives XCache_2.dat. An empty string gives XCache__2.dat, a different file.

@@ -7,19 +7,19 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Types;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Core.Lib.Enums;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataAccessObjects.Reports;
-using Ixledor.Itris.Interfaces.Reports.Adaptors;
-using Ixledor.Itris.Interfaces.Reports.BusinessLogic;
-using Ixledor.Itris.Interfaces.Reports.BusinessObjects;
-using Ixledor.Itris.Interfaces.Reports.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Reports.DataTransferObjects;
-using Ixledor.Itris.Reports.Lib.Enums;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Core.Lib.Enums;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataAccessObjects.Reports;
+using Ixledor.Dramevio.Interfaces.Reports.Adaptors;
+using Ixledor.Dramevio.Interfaces.Reports.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Reports.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.DataTransferObjects;
+using Ixledor.Dramevio.Reports.Lib.Enums;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Base for dashboard report managers: fills monthly gaps in grouped series, numbers rows and

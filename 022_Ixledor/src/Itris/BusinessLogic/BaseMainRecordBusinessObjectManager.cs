@@ -9,20 +9,20 @@ using Ixledor.Common.Interfaces.UserObjects.AuditDataContracts;
 using Ixledor.Common.Lib.Contstants;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.Adaptors;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects.Search.Filters;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects.Search.Filters;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Base for main record managers; each Update method delegates the stored change to a Perform

@@ -5,23 +5,23 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Comments.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessLogic;
-using Ixledor.Itris.Interfaces.Services;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Comments.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Services;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     //Class is abstract to force implementation in the derived class,
     //i.e. a derived intermediate class needs to define the Person properties,
@@ -36,7 +36,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         protected BaseMainRecordPersonSuperManager(
             IMainNewRecordCacheService cacheService,
-            ItrisTableId itrisTableId,
+            DramevioTableId dramevioTableId,
             IUserProxy userProxy,
             IDataProxy dataProxy,
             TMandatoryFieldsInterface mandatoryFields,
@@ -54,7 +54,7 @@ namespace Ixledor.Itris.BusinessLogic
             int? communicationMethodIdEmail,
             int? communicationMethodIdWeb, 
             int? usersCurrencyId) :
-                base(cacheService, itrisTableId, userProxy, dataProxy, keywordRecordLinkManager, userFieldValueManager,
+                base(cacheService, dramevioTableId, userProxy, dataProxy, keywordRecordLinkManager, userFieldValueManager,
                      recordSourceManager, commentSuperManager, documentSuperManager, recordGroupLinkManager,
                      recordOwnerManager, mandatoryFields, binaryDataHelper, applicantTypeLinkManager, 
                      communicationMethodIdPhone, communicationMethodIdEmail, communicationMethodIdWeb, usersCurrencyId)

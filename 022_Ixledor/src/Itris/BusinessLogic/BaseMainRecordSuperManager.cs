@@ -11,40 +11,40 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.BusinessLogic.Common;
-using Ixledor.Itris.Interfaces.Comments.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessLogic;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessObjects;
-using Ixledor.Itris.Interfaces.Services;
-using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Documents;
+using Ixledor.Dramevio.BusinessLogic.Common;
+using Ixledor.Dramevio.Interfaces.Comments.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Services;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Documents;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Base for the new-record managers, used for tables such as client, venue, person and
     /// address-book entries. It gathers the main record and its linked workspaces, checks them
     /// against the configured mandatory fields, and saves them in a fixed order. After each step it
-    /// updates the recovery cache. Only the table ids accepted by ValidateItrisTableIdentifier can
+    /// updates the recovery cache. Only the table ids accepted by ValidateDramevioTableIdentifier can
     /// be used; any other id throws in the constructor.
     /// </summary>
     public abstract class BaseMainRecordSuperManager<TCommonBusinessObjectInterface, TMandatoryFieldsInterface> : BaseSuperManager,
@@ -57,7 +57,7 @@ namespace Ixledor.Itris.BusinessLogic
         private ICompanyDepartmentManager _companyDepartmentManager;
         private MainRecordDataArea _saveErrorDataArea;
         
-        private ItrisTableId? _recordSourceTableId;
+        private DramevioTableId? _recordSourceTableId;
         private int? _recordSourceRecordId;
         private int? _recordSourceMediaChannelId;
         private DateTime? _recordSourceLinkedOnDate;
@@ -69,7 +69,7 @@ namespace Ixledor.Itris.BusinessLogic
         private IMarketingPreferenceManager _marketingPreferenceManager;
 
         protected BaseMainRecordSuperManager(IMainNewRecordCacheService cacheService,
-                                             ItrisTableId itrisTableId,
+                                             DramevioTableId dramevioTableId,
                                              IUserProxy userProxy,
                                              IDataProxy dataProxy,
                                              IKeywordRecordLinkManager keywordRecordLinkManager,
@@ -93,14 +93,14 @@ namespace Ixledor.Itris.BusinessLogic
 
             // The table id is checked before any state that depends on it is assigned, so an
             // unsupported id fails fast with ArgumentException.
-            ValidateItrisTableIdentifier(itrisTableId);
+            ValidateDramevioTableIdentifier(dramevioTableId);
 
             // These go through the property setters, not the fields. While no communication
             // workspace exists yet, the setters only store the value.
             CommunicationMethodIdPhone = communicationMethodIdPhone;
             CommunicationMethodIdEmail = communicationMethodIdEmail;
             CommunicationMethodIdUrl = communicationMethodIdUrl;
-            CurrentItrisTableId = itrisTableId;
+            CurrentDramevioTableId = dramevioTableId;
             KeywordRecordLinkManager = keywordRecordLinkManager;
             UserFieldValueManager = userFieldValueManager;
             RecordSourceManager = recordSourceManager;
@@ -186,7 +186,7 @@ namespace Ixledor.Itris.BusinessLogic
             get
             {
                 // A null table id counts as NotDefined here.
-                if (MandatoryFields.IsSourceRequired && RecordSourceTableId.GetValueOrDefault() == ItrisTableId.NotDefined)
+                if (MandatoryFields.IsSourceRequired && RecordSourceTableId.GetValueOrDefault() == DramevioTableId.NotDefined)
                 {
                     return false;
                 }
@@ -196,7 +196,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return false;
                 }
 
-                if (!MandatoryFields.IsSourceRequired && RecordSourceTableId.GetValueOrDefault() == ItrisTableId.NotDefined)
+                if (!MandatoryFields.IsSourceRequired && RecordSourceTableId.GetValueOrDefault() == DramevioTableId.NotDefined)
                 {
                     return true;
                 }
@@ -206,7 +206,7 @@ namespace Ixledor.Itris.BusinessLogic
                     return true;
                 }
 
-                if (RecordSourceTableId == ItrisTableId.OtAdvert && RecordSourceRecordId > 0 && RecordSourceMediaChanelId != null)
+                if (RecordSourceTableId == DramevioTableId.OtAdvert && RecordSourceRecordId > 0 && RecordSourceMediaChanelId != null)
                 {
                     return true;
                 }
@@ -218,12 +218,12 @@ namespace Ixledor.Itris.BusinessLogic
                     return true;
                 }
 
-                if (RecordSourceTableId == ItrisTableId.OtHoD)
+                if (RecordSourceTableId == DramevioTableId.OtHoD)
                 {
                     return true;
                 }
 
-                if ((RecordSourceTableId == ItrisTableId.Client || RecordSourceTableId == ItrisTableId.Person)
+                if ((RecordSourceTableId == DramevioTableId.Client || RecordSourceTableId == DramevioTableId.Person)
                     && RecordSourceRecordId != null)
                 {
                     return true;
@@ -300,13 +300,13 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                if (CurrentItrisTableId == ItrisTableId.Person)
+                if (CurrentDramevioTableId == DramevioTableId.Person)
                 {
                     return (CurrentWorkSpace != null) && CurrentWorkSpace.Item.JobTitle.IsMinimumLength(MandatoryFields.JobTitleMinimumLength);
                 }
 
-                return ((CurrentItrisTableId != ItrisTableId.AddressBookIndividual)
-                        && (CurrentItrisTableId != ItrisTableId.AddressBookObject))
+                return ((CurrentDramevioTableId != DramevioTableId.AddressBookIndividual)
+                        && (CurrentDramevioTableId != DramevioTableId.AddressBookObject))
                        || ((CurrentWorkSpace != null) && CurrentWorkSpace.Item.JobTitle.IsMinimumLength(1));
             }
         }
@@ -666,7 +666,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         public int? RecordSourceId { get; set; }
 
-        public ItrisTableId? RecordSourceTableId
+        public DramevioTableId? RecordSourceTableId
         {
             get { return _recordSourceTableId; }
             // Each of the record source setters rebuilds or clears the source workspace at once,
@@ -738,7 +738,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         public IWorkspace<TCommonBusinessObjectInterface> CurrentWorkSpace { get; protected set; }
 
-        public ItrisTableId CurrentItrisTableId { get; }
+        public DramevioTableId CurrentDramevioTableId { get; }
 
         public string Address
         {
@@ -866,7 +866,7 @@ namespace Ixledor.Itris.BusinessLogic
             CurrentWorkSpace = null;
         }
         
-        protected void CaptureRecordImageData(ItrisTableId imageTableId, int imageRecordId, string recordImageFilePath,
+        protected void CaptureRecordImageData(DramevioTableId imageTableId, int imageRecordId, string recordImageFilePath,
             byte[] recordImageBytes, int imageDocumentCategoryId, string imageDocumentName)
         {
             ImageTableId = imageTableId;
@@ -881,7 +881,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Returns true without doing anything when there is no file path. When a path exists, a
         /// category and a name are required and missing ones throw rather than return false.
         /// </summary>
-        private bool AddProfileImage(ItrisTableId tableId, int recordId, string imageFilePath, byte[] imageData,
+        private bool AddProfileImage(DramevioTableId tableId, int recordId, string imageFilePath, byte[] imageData,
             string imageDocumentName, int documentCategoryId)
         {
             if (string.IsNullOrEmpty(imageFilePath))
@@ -913,10 +913,10 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // If no source workspace was created through the setters, one is built here from the
             // chosen table and record.
-            if (RecordSourceRecordId > 0 && RecordSourceTableId > ItrisTableId.NotDefined && RecordSourceManager.WorkSpaceCount == 0)
+            if (RecordSourceRecordId > 0 && RecordSourceTableId > DramevioTableId.NotDefined && RecordSourceManager.WorkSpaceCount == 0)
             {
                 var recordSourceWorkspace = RecordSourceManager.CreateWorkSpaceForInsert();
-                recordSourceWorkspace.Item.TableId = CurrentItrisTableId;
+                recordSourceWorkspace.Item.TableId = CurrentDramevioTableId;
                 recordSourceWorkspace.Item.RecordId = recordId;
                 recordSourceWorkspace.Item.SourceTableId = RecordSourceTableId.Value;
                 recordSourceWorkspace.Item.SourceRecordId = RecordSourceRecordId.Value;
@@ -947,7 +947,7 @@ namespace Ixledor.Itris.BusinessLogic
                         // to the new id afterwards.
                         var wkspaceId = workspace.Item.Id;
 
-                        workspace.Item.TableId = CurrentItrisTableId;
+                        workspace.Item.TableId = CurrentDramevioTableId;
                         workspace.Item.RecordId = recordId;
 
                         if (workspace.Commit(true))
@@ -1130,7 +1130,7 @@ namespace Ixledor.Itris.BusinessLogic
                     var tempAddressLinkId = addressLinkWorkspace.Item.Id;
 
                     // Links are bound to the main record only now, once its id is known.
-                    addressLinkWorkspace.Item.TableId = CurrentItrisTableId;
+                    addressLinkWorkspace.Item.TableId = CurrentDramevioTableId;
                     addressLinkWorkspace.Item.RecordId = recordId;
 
                     if (addressLinkWorkspace.Commit(true))
@@ -1280,13 +1280,13 @@ namespace Ixledor.Itris.BusinessLogic
                     var commitRecordId = UserFieldValueManager.LastCommittedId;
                     // The record id -1 marks a document link created before the main record
                     // existed.
-                    var associatedDocumentLink = DocumentSuperManager.DocumentRecordLinkManager.Items.FirstOrDefault(x => x.TableId == CurrentItrisTableId && x.RecordId == -1);
+                    var associatedDocumentLink = DocumentSuperManager.DocumentRecordLinkManager.Items.FirstOrDefault(x => x.TableId == CurrentDramevioTableId && x.RecordId == -1);
                     if (associatedDocumentLink != null)
                     {
                         associatedDocumentLink.RecordId = CommittedRecordId;
                     }
 
-                    var customFieldValueDocumentLink = DocumentSuperManager.DocumentRecordLinkManager.Items.FirstOrDefault(x => x.TableId == ItrisTableId.CustomFieldValue && x.RecordId == originalId);
+                    var customFieldValueDocumentLink = DocumentSuperManager.DocumentRecordLinkManager.Items.FirstOrDefault(x => x.TableId == DramevioTableId.CustomFieldValue && x.RecordId == originalId);
                     if (customFieldValueDocumentLink != null)
                     {
                         customFieldValueDocumentLink.RecordId = commitRecordId;
@@ -1444,16 +1444,16 @@ namespace Ixledor.Itris.BusinessLogic
             return true;
         }
 
-        private static void ValidateItrisTableIdentifier(ItrisTableId itrisTableId)
+        private static void ValidateDramevioTableIdentifier(DramevioTableId dramevioTableId)
         {
-            if (!((itrisTableId == ItrisTableId.AddressBookIndividual)
-                  || (itrisTableId == ItrisTableId.AddressBookObject) ||
-                  (itrisTableId == ItrisTableId.Venue) ||
-                  (itrisTableId == ItrisTableId.Person) ||
-                  (itrisTableId == ItrisTableId.Client) ||
-                  (itrisTableId == ItrisTableId.CompAcquisition)))
+            if (!((dramevioTableId == DramevioTableId.AddressBookIndividual)
+                  || (dramevioTableId == DramevioTableId.AddressBookObject) ||
+                  (dramevioTableId == DramevioTableId.Venue) ||
+                  (dramevioTableId == DramevioTableId.Person) ||
+                  (dramevioTableId == DramevioTableId.Client) ||
+                  (dramevioTableId == DramevioTableId.CompAcquisition)))
             {
-                throw new ArgumentException(string.Format("BaseMainRecordSuperManager does not support ItrisTableId: {0}.", itrisTableId));
+                throw new ArgumentException(string.Format("BaseMainRecordSuperManager does not support DramevioTableId: {0}.", dramevioTableId));
             }
         }
 
@@ -1502,7 +1502,7 @@ namespace Ixledor.Itris.BusinessLogic
             return true;
         }
 
-        private bool AddImageDocument(string documentName, int documentCategoryId, ItrisTableId tableId, int recordId, byte[] imageBytes, string fileName)
+        private bool AddImageDocument(string documentName, int documentCategoryId, DramevioTableId tableId, int recordId, byte[] imageBytes, string fileName)
         {
             if (DocumentSuperManager == null)
             {
@@ -1541,12 +1541,12 @@ namespace Ixledor.Itris.BusinessLogic
                 {
                     var workspace = AddressSuperManager.AddressManager.CreateWorkSpaceForInsert();
 
-                    switch (CurrentItrisTableId)
+                    switch (CurrentDramevioTableId)
                     {
-                        case ItrisTableId.Client:
+                        case DramevioTableId.Client:
                             workspace.Item.AddressType = AddressType.Person;
                             break;
-                        case ItrisTableId.Venue:
+                        case DramevioTableId.Venue:
                             workspace.Item.AddressType = AddressType.OtherObject;
                             break;
                         default:
@@ -1726,7 +1726,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         protected byte[] RecordImageBytes { get; private set; }
 
-        protected ItrisTableId ImageTableId { get; private set; }
+        protected DramevioTableId ImageTableId { get; private set; }
 
         protected int ImageRecordId { get; private set; }
 
@@ -1829,11 +1829,11 @@ namespace Ixledor.Itris.BusinessLogic
             if (CurrentWorkSpace?.Item?.PrimaryAddressId > 0)
             {
                 var newAddressLink = AddressSuperManager.AddressLinkManager.CreateWorkSpaceForInsert();
-                newAddressLink.Item.IsPrimary = CurrentItrisTableId == ItrisTableId.Client ||
-                                                CurrentItrisTableId == ItrisTableId.Venue;
+                newAddressLink.Item.IsPrimary = CurrentDramevioTableId == DramevioTableId.Client ||
+                                                CurrentDramevioTableId == DramevioTableId.Venue;
 
                 newAddressLink.Item.AddressId = (int) CurrentWorkSpace.Item.PrimaryAddressId;
-                newAddressLink.Item.TableId = CurrentItrisTableId;
+                newAddressLink.Item.TableId = CurrentDramevioTableId;
             }
 
             if (RecordGroupIdList?.Count > 0)
@@ -1845,7 +1845,7 @@ namespace Ixledor.Itris.BusinessLogic
                 {
                     var recordGroupLinkItem = RecordGroupLinkManager.CreateWorkSpaceForInsert();
                     recordGroupLinkItem.Item.RecordGroupId = recordGroupId;
-                    recordGroupLinkItem.Item.TableId = CurrentItrisTableId;
+                    recordGroupLinkItem.Item.TableId = CurrentDramevioTableId;
                 }
             }
 
@@ -1856,7 +1856,7 @@ namespace Ixledor.Itris.BusinessLogic
                 {
                     var jobFunctionLinkItem = ApplicantTypeLinkManager.CreateWorkSpaceForInsert();
                     jobFunctionLinkItem.Item.TypeListItemId = jobfunctionid;
-                    jobFunctionLinkItem.Item.TableId = CurrentItrisTableId;
+                    jobFunctionLinkItem.Item.TableId = CurrentDramevioTableId;
                 }
             }
 
@@ -1872,7 +1872,7 @@ namespace Ixledor.Itris.BusinessLogic
                     {
                         var communicationLink = CommunicationSuperManager.CommunicationLinkManager.CreateWorkSpaceForInsert();
                         communicationLink.Item.CommunicationId = communicationWorkspace.Item.Id;
-                        communicationLink.Item.TableId = CurrentItrisTableId;
+                        communicationLink.Item.TableId = CurrentDramevioTableId;
                         communicationLink.Item.IsDefaultBaseType = true;
                         if (communicationWorkspace.Item.IsPhoneNumber && IsCommunicationMethodPhoneSmsCapable)
                         {
@@ -1936,12 +1936,12 @@ namespace Ixledor.Itris.BusinessLogic
 
                 // Returns the first source only when a table and a positive record id have been
                 // chosen. Each source workspace is stamped with the current user.
-                if (RecordSourceRecordId > 0 && RecordSourceTableId > ItrisTableId.NotDefined && RecordSourceManager != null)
+                if (RecordSourceRecordId > 0 && RecordSourceTableId > DramevioTableId.NotDefined && RecordSourceManager != null)
                 {
                     if (RecordSourceManager.WorkSpaceCount == 0)
                     {
                         var recordSourceWorkspace = RecordSourceManager.CreateWorkSpaceForInsert();
-                        recordSourceWorkspace.Item.TableId = CurrentItrisTableId;
+                        recordSourceWorkspace.Item.TableId = CurrentDramevioTableId;
                         recordSourceWorkspace.Item.SourceTableId = RecordSourceTableId.Value;
                         recordSourceWorkspace.Item.SourceRecordId = RecordSourceRecordId.Value;
                         recordSourceWorkspace.Item.Notes = RecordSourceNotes;
@@ -1970,7 +1970,7 @@ namespace Ixledor.Itris.BusinessLogic
             }
         }
 
-        protected List<ISingleInsertDocumentObject> AssignedDocuments => DocumentSuperManager.GetNewSingleDocumentObjects(CurrentItrisTableId);
+        protected List<ISingleInsertDocumentObject> AssignedDocuments => DocumentSuperManager.GetNewSingleDocumentObjects(CurrentDramevioTableId);
 
         private int AddressPartFillCount => (AddressLocationId > 0 ? 1 : 0) + (!string.IsNullOrEmpty(Address) ? 1 : 0) +
                                    (!string.IsNullOrEmpty(PostCode) ? 1 : 0);
@@ -2193,7 +2193,7 @@ namespace Ixledor.Itris.BusinessLogic
                 throw new Exception("RecordSourceManager need to be assigned");
             }
 
-            if (RecordSourceTableId > ItrisTableId.NotDefined && RecordSourceRecordId > 0)
+            if (RecordSourceTableId > DramevioTableId.NotDefined && RecordSourceRecordId > 0)
             {
                 var workSpace = RecordSourceManager.WorkSpaceCount == 0
                     ? RecordSourceManager.CreateWorkSpaceForInsert()
@@ -2223,8 +2223,8 @@ namespace Ixledor.Itris.BusinessLogic
         private void AssignRecordImage()
         {
             // First need to only do this if it is a client, person or venue!
-            if (CurrentItrisTableId != ItrisTableId.Client && CurrentItrisTableId != ItrisTableId.Person &&
-                CurrentItrisTableId != ItrisTableId.Venue)
+            if (CurrentDramevioTableId != DramevioTableId.Client && CurrentDramevioTableId != DramevioTableId.Person &&
+                CurrentDramevioTableId != DramevioTableId.Venue)
             {
                 return;
             }

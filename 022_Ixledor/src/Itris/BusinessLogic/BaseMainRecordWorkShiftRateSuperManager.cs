@@ -10,45 +10,45 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Messaging;
 using Ixledor.Common.Lib.Infrastructure.Validation;
-using Ixledor.Itris.Business.Settings.MandatoryFields;
-using Ixledor.Itris.BusinessObjects.Shared;
-using Ixledor.Itris.BusinessObjects.ShiftsAndRates;
-using Ixledor.Itris.BusinessObjects.UserFields;
-using Ixledor.Itris.Data.Validation.Errors;
-using Ixledor.Itris.Implementation.ShiftsAndRates;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Comments.BusinessLogic;
-using Ixledor.Itris.Interfaces.Currencies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Currencies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessLogic;
-using Ixledor.Itris.Interfaces.Services;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessLogic;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-using Ixledor.Itris.Interfaces.Users.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.BusinessLogic.Base;
+using Ixledor.Dramevio.Business.Settings.MandatoryFields;
+using Ixledor.Dramevio.BusinessObjects.Shared;
+using Ixledor.Dramevio.BusinessObjects.ShiftsAndRates;
+using Ixledor.Dramevio.BusinessObjects.UserFields;
+using Ixledor.Dramevio.Data.Validation.Errors;
+using Ixledor.Dramevio.Implementation.ShiftsAndRates;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.DataProxies;
+using Ixledor.Dramevio.Interfaces.Comments.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Currencies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Currencies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Services;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Users.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.BusinessLogic.Base;
 using Ixledor.Common.Lib.Infrastructure.Logging;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.MediaAdvertising;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.MediaAdvertising;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// The <see cref="BaseMainRecordSuperManager"/> provides core logic for inserting/updating business object records within the system; and also supports the capability for adding notes to the record through the <see cref="ICommentSuperManager"/> and attaching one or more file to the record using the <see cref="IDocumentSuperManager"/>.
@@ -66,11 +66,11 @@ namespace Ixledor.Itris.BusinessLogic
 
         /// <summary>Initializes a new instance of the <see cref="BaseMainRecordSuperManager{TBusinessObjectInterface, TMandatoryFieldsInterface}" /> class.</summary>
         /// <param name="cacheService">The cache service.</param>
-        /// <param name="itrisTableId">The current itris table id.</param>
+        /// <param name="dramevioTableId">The current dramevio table id.</param>
         /// <param name="userProxy">The data proxy containing information about the current user.</param>
         /// <param name="dataProxy">Provides access to both reading and writing to the data store.</param>
         /// <param name="keywordRecordLinkManager">Provides access to setting and getting <see cref="IKeywordRecordLink">Keyword(s)</see> relating to a particular record.</param>
-        /// <param name="mandatoryFields">The mandatory fields which are setup for the specified <see cref="ItrisTableId"/>.</param>
+        /// <param name="mandatoryFields">The mandatory fields which are setup for the specified <see cref="DramevioTableId"/>.</param>
         /// <param name="userFieldValueManager">The manager responsible for loading and saving <see cref="IUserFieldValue">user field values</see> for a particular record.</param>
         /// <param name="recordSourceManager">The manager responsible for loading and saving <see cref="IRecordSource">record source</see> for a particular record.</param>
         /// <param name="commentSuperManager">The comment super manager.</param>
@@ -84,7 +84,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <exception cref="System.ArgumentNullException">workShiftRateSuperManager</exception>
         protected BaseMainRecordWorkShiftRateSuperManager(
             IMainNewRecordCacheService cacheService,
-            ItrisTableId itrisTableId,
+            DramevioTableId dramevioTableId,
             IUserProxy userProxy,
             IDataProxy dataProxy,
             TMandatoryFieldsInterface mandatoryFields,
@@ -101,7 +101,7 @@ namespace Ixledor.Itris.BusinessLogic
             int? usersCurrencyId)
             : base(
                 cacheService,
-                itrisTableId,
+                dramevioTableId,
                 userProxy,
                 dataProxy,
                 keywordRecordLinkManager,
@@ -558,7 +558,7 @@ namespace Ixledor.Itris.BusinessLogic
                 newStandardRateWorkspace.Item.IsStandard = true;
                 newStandardRateWorkspace.Item.RecordType = BookingRateType.BookingRates;
 
-                newStandardRateWorkspace.Item.TableId = CurrentItrisTableId;
+                newStandardRateWorkspace.Item.TableId = CurrentDramevioTableId;
             }
 
             if (string.IsNullOrEmpty(newStandardRateWorkspace.Item.Name))
@@ -580,7 +580,7 @@ namespace Ixledor.Itris.BusinessLogic
             var workspace = WorkShiftRateSuperManager.WorkShiftManager.CreateWorkSpaceForInsert();
             workspace.Item.IsMonday = workspace.Item.IsTuesday = workspace.Item.IsWednesday = workspace.Item.IsThursday = workspace.Item.IsFriday = true;
             workspace.Item.IsSaturday = workspace.Item.IsSunday = false;
-            workspace.Item.TableId = CurrentItrisTableId;
+            workspace.Item.TableId = CurrentDramevioTableId;
             workspace.Item.Name = name;
             workspace.Item.StartTime = new TimeSpan(9, 0, 0);
             workspace.Item.EndTime = new TimeSpan(17, 0, 0);
@@ -590,7 +590,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>Initializes the <see cref="IBookingRate">work rates</see> for the main record.</summary>
         /// <param name="rates">The booking rates.</param>
         /// <param name="tableId">The table id the rates are assigned to.</param>
-        public void InitialiseRates(IEnumerable<IBookingRate> rates, ItrisTableId tableId)
+        public void InitialiseRates(IEnumerable<IBookingRate> rates, DramevioTableId tableId)
         {
             var defaultCurrency = IoC.Resolve<ISettingSuperManager>().DefaultCurrencyId;
             WorkShiftRateSuperManager.BookingRateManager.ClearAllLists();
@@ -622,7 +622,7 @@ namespace Ixledor.Itris.BusinessLogic
                 newBookingRate.TableId = tableId;
 
                 // Jobs do not keep an upper payment, so it is cleared on rates copied into a job.
-                if (tableId == ItrisTableId.Job)
+                if (tableId == DramevioTableId.Job)
                 {
                     newBookingRate.UpperPayment = null;
                 }
@@ -647,7 +647,7 @@ namespace Ixledor.Itris.BusinessLogic
             WorkShiftRateSuperManager.BookingRateManager.SynchroniseStandardRateDates(null);
         }
 
-        public void InitialiseShifts(IEnumerable<IWorkShift> shifts, ItrisTableId tableId)
+        public void InitialiseShifts(IEnumerable<IWorkShift> shifts, DramevioTableId tableId)
         {
             WorkShiftRateSuperManager.WorkShiftManager.ClearAllLists();
 

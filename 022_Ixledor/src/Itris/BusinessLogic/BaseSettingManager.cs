@@ -7,18 +7,18 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Settings.DataTransferObjects;
-using Ixledor.Itris.Lib.Settings;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Settings;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Base for typed setting managers; TSettingIdType is expected to be an enum backed by int,
@@ -122,11 +122,11 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="settingType">Setting type</param>
         /// <param name="recordId">Record id</param>
         /// <param name="tableId">Table id</param>
-        protected ICollection<ISetting> Select(SettingType settingType, int? recordId, ItrisTableId? tableId)
+        protected ICollection<ISetting> Select(SettingType settingType, int? recordId, DramevioTableId? tableId)
         {
             // Must run before the load so CurrentUserId reflects the scope just read; any other
             // table id resets it to null.
-            _currentUserId = tableId == ItrisTableId.UsersSettings ? recordId : null;
+            _currentUserId = tableId == DramevioTableId.UsersSettings ? recordId : null;
             // Both enum values are narrowed to byte for the data access call, so their values must
             // fit in 0 to 255.
             return RunToListAdaptor(() => _dao.Select((byte) settingType, recordId, (byte?) tableId), false);
@@ -292,7 +292,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="settingType">Setting type</param>
         /// <param name="settingId">Setting id</param>
         /// <param name="dataType">Data type that will be used as the initialization of the setting if its not already in the workspace</param>
-        protected ISetting GetSettingForUpdate(SettingType settingType, TSettingIdType settingId, ItrisDataType dataType)
+        protected ISetting GetSettingForUpdate(SettingType settingType, TSettingIdType settingId, DramevioDataType dataType)
         {
             // Reusing an existing workspace keeps earlier pending edits to the same setting.
             var item = GetSettingFromWorkspaceBySettingId(settingType, settingId);
@@ -311,7 +311,7 @@ namespace Ixledor.Itris.BusinessLogic
             // data type.
             item = Items.FirstOrDefault(setting => setting.SettingId == (int)(object)settingId);
             IWorkspace<ISetting> wSpace = item == null ?
-                                          CreateWorkSpaceForInsert(new Itris.BusinessObjects.Setting { DataType = dataType, SettingId = (int)(object)settingId, SettingType = settingType }) :
+                                          CreateWorkSpaceForInsert(new Dramevio.BusinessObjects.Setting { DataType = dataType, SettingId = (int)(object)settingId, SettingType = settingType }) :
                                           CreateWorkSpaceForModification(item);
             // Not reached when a workspace already existed, so repeated updates of one setting
             // raise Changed once.
@@ -327,7 +327,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="value">Current value</param>
         protected void SetCurrentStringValue(SettingType settingType, TSettingIdType settingId, string value)
         {
-            var item = GetSettingForUpdate(settingType, settingId, ItrisDataType.VarChar);
+            var item = GetSettingForUpdate(settingType, settingId, DramevioDataType.VarChar);
             // The value is only staged in the workspace; CommitSetting or a base commit writes it.
             item.StringValue = value;
         }
@@ -340,7 +340,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="value">Current value</param>
         protected ISetting SetCurrentIntegerValue(SettingType settingType, TSettingIdType settingId, int? value)
         {
-            var item = GetSettingForUpdate(settingType, settingId, ItrisDataType.Integer);
+            var item = GetSettingForUpdate(settingType, settingId, DramevioDataType.Integer);
             item.IntegerValue = value;
             // Returns the item so callers can set further fields before committing.
             return item;
@@ -354,7 +354,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="value">Current value</param>
         protected void SetCurrentDateTimeValue(SettingType settingType, TSettingIdType settingId, DateTime? value)
         {
-            var item = GetSettingForUpdate(settingType, settingId, ItrisDataType.DateTime);
+            var item = GetSettingForUpdate(settingType, settingId, DramevioDataType.DateTime);
             item.DateTimeValue = value;
         }
 
@@ -366,7 +366,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="value">Current value</param>
         protected void SetCurrentDateValue(SettingType settingType, TSettingIdType settingId, DateTime? value)
         {
-            var item = GetSettingForUpdate(settingType, settingId, ItrisDataType.Date);
+            var item = GetSettingForUpdate(settingType, settingId, DramevioDataType.Date);
             // Writes DateValue, unlike SetCurrentDateTimeValue which writes DateTimeValue; the
             // getter above reads only DateTimeValue.
             item.DateValue = value;
@@ -380,7 +380,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="value">Current value</param>
         protected void SetCurrentDecimalValue(SettingType settingType, TSettingIdType settingId, decimal value)
         {
-            var item = GetSettingForUpdate(settingType, settingId, ItrisDataType.Decimal);
+            var item = GetSettingForUpdate(settingType, settingId, DramevioDataType.Decimal);
             item.DecimalValue = value;
         }
 
@@ -392,7 +392,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="value">Current value</param>
         protected void SetCurrentBooleanValue(SettingType settingType, TSettingIdType settingId, bool value)
         {
-            var item = GetSettingForUpdate(settingType, settingId, ItrisDataType.Bool);
+            var item = GetSettingForUpdate(settingType, settingId, DramevioDataType.Bool);
             item.BoolValue = value;
         }
 

@@ -4,19 +4,19 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for business terms linked to a record of a given table.
@@ -80,7 +80,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="workType">if null all types else the specific type </param>
         /// <param name="includeGlobal">Include global business terms</param>
         /// <returns>Collection of businessTerms</returns>
-        public ICollection<IBusinessTerms> Select(ItrisTableId tableId, int recordId, WorkType? workType = null, bool includeGlobal = false)
+        public ICollection<IBusinessTerms> Select(DramevioTableId tableId, int recordId, WorkType? workType = null, bool includeGlobal = false)
         {
             // A null workType is passed as null, selecting all work types; includeGlobal adds
             // terms not tied to the record.

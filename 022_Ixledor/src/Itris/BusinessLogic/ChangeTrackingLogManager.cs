@@ -5,18 +5,18 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for the audit log of data changes; each AddLog writes and commits one row at once.
@@ -79,7 +79,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>
         /// Selects all change tracking logs in the specified filter
         /// </summary>
-        public ICollection<IChangeTrackingLog> Select(int userId, ItrisTableId tableId, int recordId, int changeType, DateTime createdFromDate, DateTime createdToDate)
+        public ICollection<IChangeTrackingLog> Select(int userId, DramevioTableId tableId, int recordId, int changeType, DateTime createdFromDate, DateTime createdToDate)
         {
             // All filters are mandatory here; none is optional or nullable.
             return RunToListAdaptor(() => _dao.Select(userId, (int)tableId, recordId, changeType, createdFromDate, createdToDate), false);
@@ -88,7 +88,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>
         /// Adds a new log
         /// </summary>
-        public bool AddLog(ItrisTableId tableId, int recordId, ChangeTrackingLogChangeType changeType, int? originalRecordId, int? newRecordId, string originalValue, string newValue, string sourceComputerName)
+        public bool AddLog(DramevioTableId tableId, int recordId, ChangeTrackingLogChangeType changeType, int? originalRecordId, int? newRecordId, string originalValue, string newValue, string sourceComputerName)
         {
             // Passing null lets the base manager create the new item; the fields are then filled
             // before committing.

@@ -7,13 +7,13 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Super manager for communications
@@ -90,7 +90,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="tableId">Table ID which to find methods for check for</param>
         /// <param name="recordType">Record Type which to find methods for check for</param>
-        public ICollection<ICommunicationMethod> GetMethodsForTableIdAndRecordType(ItrisTableId tableId, CommunicationMethodRecordType recordType)
+        public ICollection<ICommunicationMethod> GetMethodsForTableIdAndRecordType(DramevioTableId tableId, CommunicationMethodRecordType recordType)
         {
             // A new list is built on each call, so callers can change it without touching the
             // manager's cached items. If nothing matches, the list is empty, never null.
@@ -101,7 +101,7 @@ namespace Ixledor.Itris.BusinessLogic
                 // The association check is made against the communication method table, which asks
                 // whether this method is linked to the requested table. Only methods already
                 // loaded in the method manager are considered.
-                if (_recordTableAssociationManager.IsAssociatedToRecord(ItrisTableId.CommunicationMethod, communicationMethod.Id, tableId))
+                if (_recordTableAssociationManager.IsAssociatedToRecord(DramevioTableId.CommunicationMethod, communicationMethod.Id, tableId))
                 {
                     if (communicationMethod.RecordType == recordType)
                     {
@@ -265,7 +265,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Checks if methods are loaded for a given table ID
         /// </summary>
         /// <param name="tableId">Table ID which to check methods for</param>
-        public void CheckMethodsLoaded(ItrisTableId tableId)
+        public void CheckMethodsLoaded(DramevioTableId tableId)
         {
             // If association items already exist for the table, no load is needed.
             if (RecordTableAssociationManager.HasItemsForTableId(tableId))

@@ -1,8 +1,8 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     using Ixledor.Common.Interfaces;
     using Ixledor.Common.Interfaces.Adaptors;
@@ -11,11 +11,11 @@ namespace Ixledor.Itris.BusinessLogic
     using Ixledor.Common.Interfaces.Validators;
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Managers;
-    using Ixledor.Itris.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Validators;
+    using Ixledor.Dramevio.Adaptors;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Validators;
     using System.Collections.Generic;
     using Ixledor.Common.Lib.Helpers;
 
@@ -68,7 +68,7 @@ namespace Ixledor.Itris.BusinessLogic
             // that the base manager does not expose.
             _dao = dao;
             // This sets the table id the base manager uses for this business object.
-            TableId = (int)Ixledor.Itris.Lib.Common.ItrisTableId.CommunityPostLink;
+            TableId = (int)Ixledor.Dramevio.Lib.Common.DramevioTableId.CommunityPostLink;
         }
 
         /// <summary>

@@ -2,14 +2,14 @@ using System;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     using Ixledor.Common.Interfaces;
     using Ixledor.Common.Interfaces.Adaptors;
@@ -18,11 +18,11 @@ namespace Ixledor.Itris.BusinessLogic
     using Ixledor.Common.Interfaces.Validators;
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Managers;
-    using Ixledor.Itris.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Validators;
+    using Ixledor.Dramevio.Adaptors;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Validators;
     using System;
     using System.Collections.Generic;
 
@@ -75,7 +75,7 @@ namespace Ixledor.Itris.BusinessLogic
             // delete calls below.
             _dao = dao;
             // This sets the table id the base manager uses for this business object.
-            TableId = (int)ItrisTableId.CommunityPost;
+            TableId = (int)DramevioTableId.CommunityPost;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     using System;
     using System.Collections.Generic;
@@ -12,17 +12,17 @@ namespace Ixledor.Itris.BusinessLogic
     using Ixledor.Common.Lib.Extensions;
     using Ixledor.Common.Lib.Infrastructure;
     using Ixledor.Common.Managers;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-    using Ixledor.Itris.Interfaces.SearchGlobal.BusinessLogic;
-    using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Services;
-    using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Documents;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Services;
+    using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Documents;
 
     public class CommunityPostSuperManager : BaseSuperManager, ICommunityPostSuperManager
     {
@@ -42,7 +42,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         public CommunityPostSuperManager(
             IDocumentSuperManager documentSuperManager,
-            IItrisImageCacheService imageCacheService,
+            IDramevioImageCacheService imageCacheService,
             IListItemManager listItemManager,
             IUserManager userManager,
             IUserSettingManager userSettingManager,
@@ -59,7 +59,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         public CommunityPostSuperManager(
             IDocumentSuperManager documentSuperManager,
-            IItrisImageCacheService imageCacheService,
+            IDramevioImageCacheService imageCacheService,
             IListItemManager listItemManager,
             IUserManager userManager,
             IUserSettingManager userSettingManager,
@@ -110,7 +110,7 @@ namespace Ixledor.Itris.BusinessLogic
 
         #region Properties
 
-        private IItrisImageCacheService ImageCacheService { get; }
+        private IDramevioImageCacheService ImageCacheService { get; }
 
         private int ListItemCommunityPostAttachmentId => this.ListItemManager.GetSpecialDocumentCategoryId(DocumentType.CommunityPostAttachment);
 
@@ -424,7 +424,7 @@ namespace Ixledor.Itris.BusinessLogic
                     {
                         new TableRecordId
                             {
-                                TableId = ItrisTableId.CommunityPosts,
+                                TableId = DramevioTableId.CommunityPosts,
                                 RecordId = communityPostId,
                                 IsPrimary = true
                             }
@@ -465,7 +465,7 @@ namespace Ixledor.Itris.BusinessLogic
 
             return this.DocumentSuperManager.DeleteOrUnlinkDocument(
                 fileAttachment.DocumentId.Value,
-                ItrisTableId.CommunityPosts,
+                DramevioTableId.CommunityPosts,
                 communityPostId);
         }
 
@@ -501,7 +501,7 @@ namespace Ixledor.Itris.BusinessLogic
             }
 
             return this.ImageCacheService.GetImageBytes(
-                ItrisTableId.CommunityPosts,
+                DramevioTableId.CommunityPosts,
                 communityPost.Id,
                 hasImagePost.DocumentFileId.Value,
                 hasImagePost.FileDateTime ?? DateTime.Now);
@@ -514,7 +514,7 @@ namespace Ixledor.Itris.BusinessLogic
             if (fileAttachment?.DocumentFileId > 0)
             {
                 return this.ImageCacheService.GetImageBytes(
-                    ItrisTableId.CommunityPosts,
+                    DramevioTableId.CommunityPosts,
                     communityPost.Id,
                     fileAttachment.DocumentFileId.Value,
                     fileAttachment.OriginalFileDateTime ?? DateTime.Now);
@@ -544,14 +544,14 @@ namespace Ixledor.Itris.BusinessLogic
             var links = communityPostDataHash.GetCommunityPostLinks(communityPost.Id).Where(i => i.RecordStatus == RecordStatus.Active)
                 .ToList();
             postNode.AudienceGroupLinks = links.Where(
-                    i => i.LinkType == CommunityPostLinkType.Audience && i.AssociatedTableId == ItrisTableId.Groups)
+                    i => i.LinkType == CommunityPostLinkType.Audience && i.AssociatedTableId == DramevioTableId.Groups)
                 .ToList();
             postNode.AudienceUserLinks = links.Where(
-                    i => i.LinkType == CommunityPostLinkType.Audience && i.AssociatedTableId == ItrisTableId.Users)
+                    i => i.LinkType == CommunityPostLinkType.Audience && i.AssociatedTableId == DramevioTableId.Users)
                 .ToList();
             // Only the first active hyperlink is shown. SavePost writes at most one per save.
             postNode.HyperLink = links.FirstOrDefault(i => i.LinkType == CommunityPostLinkType.Hyperlink);
-            foreach (var linkItem in links.Where(i => i.LinkType == CommunityPostLinkType.ItrisRecord))
+            foreach (var linkItem in links.Where(i => i.LinkType == CommunityPostLinkType.DramevioRecord))
             {
                 postNode.LinkRecords.Add(linkItem);
             }
@@ -626,7 +626,7 @@ namespace Ixledor.Itris.BusinessLogic
                         foreach (var linkRecord in postInput.LinkRecords)
                         {
                             linkRecord.CommunityPostId = postId;
-                            linkRecord.LinkType = CommunityPostLinkType.ItrisRecord;
+                            linkRecord.LinkType = CommunityPostLinkType.DramevioRecord;
                             if (!this.CommunityPostLinkManager.CreateWorkSpaceForInsert(linkRecord).Commit())
                             {
                                 return false;

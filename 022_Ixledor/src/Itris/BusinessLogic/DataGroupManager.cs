@@ -8,19 +8,19 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Holds custom methods that run SQL to get the data for managing DataGroup objects
@@ -82,7 +82,7 @@ namespace Ixledor.Itris.BusinessLogic
 		{
 			this._dao = dao;
 			// Same table id that UseCache passes when it checks, reads and writes the file cache.
-			this.TableId = (int)ItrisTableId.DataGroup;
+			this.TableId = (int)DramevioTableId.DataGroup;
 		}
 		#endregion Constructors
 
@@ -160,8 +160,8 @@ namespace Ixledor.Itris.BusinessLogic
 			if (_applicationDataManager == null) return;
 
 			// When a cache file exists, items are rebuilt from it and the database is not queried.
-			if (_applicationDataManager.IsCacheAvailable(ItrisTableId.DataGroup))
-				AddItems(_applicationDataManager.DeserialiseItemsFromFile<DataGroup>(ItrisTableId.DataGroup).ToList<IDataGroup>());
+			if (_applicationDataManager.IsCacheAvailable(DramevioTableId.DataGroup))
+				AddItems(_applicationDataManager.DeserialiseItemsFromFile<DataGroup>(DramevioTableId.DataGroup).ToList<IDataGroup>());
 			else
 			{
 				// Cache miss: load from the database first, because the file is written from the
@@ -171,7 +171,7 @@ namespace Ixledor.Itris.BusinessLogic
 				// Writes clones of the items rather than the live tracked objects, and only after
 				// Select has filled Items, so the next lazy load can be served from the file.
 				var serialisableData = Items.Select(item => ((DataGroup)item).Clone<DataGroup>(true)).ToList();
-				_applicationDataManager.SerialiseItemsToFile(serialisableData, ItrisTableId.DataGroup);
+				_applicationDataManager.SerialiseItemsToFile(serialisableData, DramevioTableId.DataGroup);
 			}
 		}
 

@@ -5,18 +5,18 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DistributionGroups.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DistributionGroups.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Holds custom methods that run SQL to get the data for managing DistributionGroupLink objects
@@ -71,7 +71,7 @@ namespace Ixledor.Itris.BusinessLogic
 			this._dao = dao;
 			// Tags this manager with the DistributionGroupLink table for base-class logic that is
 			// keyed on TableId.
-			this.TableId = (int)ItrisTableId.DistributionGroupLink;
+			this.TableId = (int)DramevioTableId.DistributionGroupLink;
 		}
 		#endregion Constructors
 
@@ -132,7 +132,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <returns>True if an new item has been added, otherwise False</returns>
 		public bool AddLink(
 			int distributionGroupId,
-			ItrisTableId tableId,
+			DramevioTableId tableId,
 			int recordId,
 			string recordName,
 			UserGroupRecordType? recordType)
@@ -170,7 +170,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="distributionGroupId">An unique identifier of a distribution group item in the system.</param>
 		/// <param name="tableId">An unique identifier of a table item in the system.</param>
 		/// <param name="recordId">An unique identifier of a record item in the system.</param>
-		public IDistributionGroupLink ItemByGroupIdTableIdRecordId(int distributionGroupId, ItrisTableId tableId, int recordId)
+		public IDistributionGroupLink ItemByGroupIdTableIdRecordId(int distributionGroupId, DramevioTableId tableId, int recordId)
 		{
 			// Linear scan over the loaded items; the first match on all three keys wins. With an
 			// empty collection the loop does nothing and the method returns null.

@@ -5,20 +5,20 @@ using Ixledor.Common.Managers;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic {
+namespace Ixledor.Dramevio.BusinessLogic {
 	/// <summary>
 	/// Manager for the recipients of a distribution group. Unlike the other managers it takes a
 	/// plain adaptor with no save type and never sets a table number.

@@ -4,18 +4,18 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Accounting.BusinessLogic;
-using Ixledor.Itris.Interfaces.Accounting.BusinessObjects;
-using Ixledor.Itris.Interfaces.Accounting.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Accounting.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Accounting.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 using System;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for users' feature suggestions; loading and validation go through the base manager,

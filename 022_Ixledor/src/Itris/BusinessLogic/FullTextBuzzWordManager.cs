@@ -5,24 +5,24 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Ixledor.Itris.Interfaces.Common.Enums;
+using Ixledor.Dramevio.Interfaces.Common.Enums;
 using Ixledor.Common.Lib.Extensions;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class FullTextBuzzWordManager : BaseBusinessObjectManager<IFullTextBuzzWord, FullTextBuzzWord, IFullTextBuzzWordSelectDto, IFullTextBuzzWordDto>, IFullTextBuzzWordManager
     {
@@ -64,7 +64,7 @@ namespace Ixledor.Itris.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.FullTextBuzzWord;
+            TableId = (int)DramevioTableId.FullTextBuzzWord;
         }
         #endregion
 
@@ -194,15 +194,15 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // When no cache file exists, the list is loaded from the database and then written
             // out, so the next load can use the file.
-            if (_applicationDataManager.IsCacheAvailable(ItrisTableId.FullTextBuzzWord))
-                AddItems(_applicationDataManager.DeserialiseItemsFromFile<FullTextBuzzWord>(ItrisTableId.FullTextBuzzWord).ToList());
+            if (_applicationDataManager.IsCacheAvailable(DramevioTableId.FullTextBuzzWord))
+                AddItems(_applicationDataManager.DeserialiseItemsFromFile<FullTextBuzzWord>(DramevioTableId.FullTextBuzzWord).ToList());
             else
             {
                 Select();
 
                 // Clones are serialised rather than the live items.
                 var items = Items.Select(item => ((FullTextBuzzWord)item).Clone(true, false)).ToList();
-                _applicationDataManager.SerialiseItemsToFile(items, ItrisTableId.FullTextBuzzWord);
+                _applicationDataManager.SerialiseItemsToFile(items, DramevioTableId.FullTextBuzzWord);
             }
         }
         #endregion

@@ -6,21 +6,21 @@ using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
 using Ixledor.Interfaces;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.GeoLocations.BusinessLogic;
-using Ixledor.Itris.Interfaces.GeoLocations.BusinessObjects;
-using Ixledor.Itris.Interfaces.GeoLocations.DataAccessObjects;
-using Ixledor.Itris.Interfaces.GeoLocations.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.GeoLocations.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.GeoLocations.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.GeoLocations.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.GeoLocations.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for place records, with ranking of loaded records against a free-text address.
@@ -54,7 +54,7 @@ namespace Ixledor.Itris.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.GeoLocation;
+            TableId = (int)DramevioTableId.GeoLocation;
         }
         #endregion
 

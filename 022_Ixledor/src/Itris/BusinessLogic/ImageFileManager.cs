@@ -1,15 +1,15 @@
 using System;
 using System.IO;
 
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 
 using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Business logic base ImageFile manager
@@ -47,7 +47,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="imageTableId"></param>
         /// <param name="imageRecordId"></param>
         /// <returns></returns>
-        public bool IsCachedImageExists(ItrisTableId imageTableId, int imageRecordId)
+        public bool IsCachedImageExists(DramevioTableId imageTableId, int imageRecordId)
         {
             string imagePath = GetImageFilePath(imageTableId, imageRecordId);
             return System.IO.File.Exists(imagePath);
@@ -62,7 +62,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="imageRecordId"></param>
         /// <param name="imageDateTime"></param>
         /// <returns></returns>
-        public bool IsCachedImageExistsAndValid(ItrisTableId imageTableId, int imageRecordId, DateTime? imageDateTime)
+        public bool IsCachedImageExistsAndValid(DramevioTableId imageTableId, int imageRecordId, DateTime? imageDateTime)
         {
             string imagePath = GetImageFilePath(imageTableId, imageRecordId);
             if (!System.IO.File.Exists(imagePath))
@@ -88,7 +88,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="imageTableId"></param>
         /// <param name="imageRecordId"></param>
         /// <returns></returns>
-        public string GetImageFilePath(ItrisTableId imageTableId, int imageRecordId)
+        public string GetImageFilePath(DramevioTableId imageTableId, int imageRecordId)
         {
             string directoryPath = GetExtendedDirectoryPath(imageTableId);
             string fileName = CreateFileName(imageRecordId);
@@ -103,7 +103,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="imageTableId"></param>
         /// <param name="imageRecordId"></param>
         /// <returns></returns>
-        public DateTime GetCachedImageDateTimeUtc(ItrisTableId imageTableId, int imageRecordId)
+        public DateTime GetCachedImageDateTimeUtc(DramevioTableId imageTableId, int imageRecordId)
         {
             string imagePath = GetImageFilePath(imageTableId, imageRecordId);
             // For a missing file this returns the file system's placeholder time, not an
@@ -120,7 +120,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="imageTableId"></param>
         /// <param name="imageRecordId"></param>
         /// <param name="imageDateTime"></param>
-        public void SaveImageToCache(byte[] imageBytes, ItrisTableId imageTableId, int imageRecordId, DateTime? imageDateTime = null)
+        public void SaveImageToCache(byte[] imageBytes, DramevioTableId imageTableId, int imageRecordId, DateTime? imageDateTime = null)
         {
             string filePath = GetImageFilePath(imageTableId, imageRecordId);
 
@@ -141,7 +141,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="imageTableId"></param>
         /// <param name="imageRecordId"></param>
         /// <returns></returns>
-        public byte[] LoadImageFromCache(ItrisTableId imageTableId, int imageRecordId)
+        public byte[] LoadImageFromCache(DramevioTableId imageTableId, int imageRecordId)
         {
             string imagePath = GetImageFilePath(imageTableId, imageRecordId);
 
@@ -157,7 +157,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="imageTableId"></param>
         /// <param name="imageRecordId"></param>
-        public void DeleteImageFromCache(ItrisTableId imageTableId, int imageRecordId)
+        public void DeleteImageFromCache(DramevioTableId imageTableId, int imageRecordId)
         {
             string imagePath = GetImageFilePath(imageTableId, imageRecordId);
 
@@ -191,26 +191,26 @@ namespace Ixledor.Itris.BusinessLogic
         /// History and posting tables share their parent's folder, so a record ID in either maps to
         /// the same file name as the parent's.
         /// </summary>
-        private string GetExtendedDirectoryPath(ItrisTableId imageTableId)
+        private string GetExtendedDirectoryPath(DramevioTableId imageTableId)
         {
             switch (imageTableId)
             {
-                case ItrisTableId.Applicant:
-                case ItrisTableId.ApplicantHistory:
-                case ItrisTableId.CompanyPosting:
+                case DramevioTableId.Applicant:
+                case DramevioTableId.ApplicantHistory:
+                case DramevioTableId.CompanyPosting:
                     return _applicationDataManager.GlobalCacheApplicantImageFolderPath;
 
-                case ItrisTableId.Company:
-                case ItrisTableId.CompanyHistory:
+                case DramevioTableId.Company:
+                case DramevioTableId.CompanyHistory:
                     return _applicationDataManager.GlobalCacheCompanyImageFolderPath;
 
-                case ItrisTableId.ThirdPartyIntegration:
+                case DramevioTableId.ThirdPartyIntegration:
                     return _applicationDataManager.GlobalCacheIntegrationImageFolderPath;
 
-                case ItrisTableId.User:
+                case DramevioTableId.User:
                     return _applicationDataManager.GlobalCacheUserCoverImageFolderPath;
 
-                case ItrisTableId.CommunityPost:
+                case DramevioTableId.CommunityPost:
                     return _applicationDataManager.GlobalCacheCommunityPostImageFolderPath;
             }
 

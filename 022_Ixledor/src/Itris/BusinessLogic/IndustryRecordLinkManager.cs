@@ -1,25 +1,25 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.Validators;
 
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Business logic IndustryRecordLink manager
@@ -70,7 +70,7 @@ namespace Ixledor.Itris.BusinessLogic
             _dao = dao;
 
             // The table ID marks this manager's records as industry links for the base manager.
-            TableId = (int)ItrisTableId.IndustryRecordLink;
+            TableId = (int)DramevioTableId.IndustryRecordLink;
         }
 
         #endregion Constructors
@@ -89,7 +89,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>
         /// Select
         /// </summary>
-        public ICollection<IIndustryRecordLink> Select(ItrisTableId tableId, int recordId)
+        public ICollection<IIndustryRecordLink> Select(DramevioTableId tableId, int recordId)
         {
             return RunToListAdaptor(() =>
             {

@@ -5,22 +5,22 @@ using Ixledor.Common.Lib.Crypto;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessObjects.IntegrationSettings;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Settings.DataTransferObjects;
-using Ixledor.Itris.Lib.Settings;
-using Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Settings;
+using Ixledor.Dramevio.Adaptors;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Holds one lazily loaded, self-saving JSON object per outside service. Every service follows

@@ -12,50 +12,50 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Relationships.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.DataAccessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Lib.Communications;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Helpers;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Communications;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// A manager with no validator. GetDataValidator returns null, and most members pass straight
     /// through to the DAO, converting id lists to comma strings.
     /// </summary>
-    public class ItrisCommonManager : BaseBusinessObjectManager<IBasicBusinessObject, BasicBusinessObject,
-        IBasicDataTransferObject, IBasicDataTransferObject>, IItrisCommonManager
+    public class DramevioCommonManager : BaseBusinessObjectManager<IBasicBusinessObject, BasicBusinessObject,
+        IBasicDataTransferObject, IBasicDataTransferObject>, IDramevioCommonManager
     {
-        private readonly IItrisCommonDao _dao;
+        private readonly IDramevioCommonDao _dao;
 
-        public ItrisCommonManager()
-            : base(new ItrisCommonDao(), null)
+        public DramevioCommonManager()
+            : base(new DramevioCommonDao(), null)
         {
-            // The base class is given a new ItrisCommonDao, so this cast always succeeds; _dao is
+            // The base class is given a new DramevioCommonDao, so this cast always succeeds; _dao is
             // a typed alias of the same instance.
-            _dao = (ItrisCommonDao)Dao;
+            _dao = (DramevioCommonDao)Dao;
         }
 
-        public ItrisCommonManager(IDataProxy proxy)
-            : base(new ItrisCommonDao(proxy), null)
+        public DramevioCommonManager(IDataProxy proxy)
+            : base(new DramevioCommonDao(proxy), null)
         {
-            _dao = (ItrisCommonDao)Dao;
+            _dao = (DramevioCommonDao)Dao;
         }
 
         private ICollection<IContactCvMarketingData> CreateBusinessObjects(ICollection<IContactCvMarketingDataSelectDto> dtoItems)
@@ -105,7 +105,7 @@ namespace Ixledor.Itris.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     IsMatched = data.IsMatched,
@@ -129,7 +129,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Maps record hub rows for favourites, recent, recommended and trending lists, stamping
         /// each with the table it came from. An empty input gives an empty list.
         /// </summary>
-        private ICollection<IRecordHubItem> CreateBusinessObjects(ICollection<IRecordHubItemSelectDto> dtoItems, ItrisTableId tableId)
+        private ICollection<IRecordHubItem> CreateBusinessObjects(ICollection<IRecordHubItemSelectDto> dtoItems, DramevioTableId tableId)
         {
             var items = new List<IRecordHubItem>();
 
@@ -148,7 +148,7 @@ namespace Ixledor.Itris.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     StatusColour = data.StatusColour,
@@ -181,7 +181,7 @@ namespace Ixledor.Itris.BusinessLogic
             return items;
         }
 
-        private ICollection<IMainRecordStatusCheck> CreateBusinessObjects(ICollection<IMainRecordStatusCheckSelectDto> dtoItems, ItrisTableId tableId)
+        private ICollection<IMainRecordStatusCheck> CreateBusinessObjects(ICollection<IMainRecordStatusCheckSelectDto> dtoItems, DramevioTableId tableId)
         {
             var items = new List<IMainRecordStatusCheck>();
 
@@ -226,7 +226,7 @@ namespace Ixledor.Itris.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     LastMarketedToDate = data.LastMarketedToDate
@@ -256,7 +256,7 @@ namespace Ixledor.Itris.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     HasConsent = data.HasConsent,
@@ -298,7 +298,7 @@ namespace Ixledor.Itris.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     }
                 };
@@ -352,11 +352,11 @@ namespace Ixledor.Itris.BusinessLogic
                 var item = new RecordImageData
                 {
                     SourceRecordId = data.SourceRecordId,
-                    TableId = (ItrisTableId)data.TableId,
+                    TableId = (DramevioTableId)data.TableId,
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     }
                 };
@@ -430,7 +430,7 @@ namespace Ixledor.Itris.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (ItrisTableId)data.ImageTableId : (ItrisTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     }
                 };
@@ -518,7 +518,7 @@ namespace Ixledor.Itris.BusinessLogic
             return _dao.BulkMarkForDeleteRecords(tableId, recordIdList, comment, StaticUserProxy.UserProxy.User.Id);
         }
 
-        public ICollection<IRecordGroupData> RecordGroupLinkIdsSelect(int recordGroupId, ItrisTableId tableId, ItrisTableId requiredTableId,
+        public ICollection<IRecordGroupData> RecordGroupLinkIdsSelect(int recordGroupId, DramevioTableId tableId, DramevioTableId requiredTableId,
             List<int> flagIds = null, SearchValueType? flagsOption = null)
         {
             // A null flagsOption is sent as a null byte, and a null flagIds is handed to
@@ -585,11 +585,11 @@ namespace Ixledor.Itris.BusinessLogic
             return _dao.GetRecordDeleteRequestCounts();
         }
 
-        public void BulkRecordStatusUpdate(ItrisTableId tableId, string recordIdList, RecordStatus recordStatus, int userId)
+        public void BulkRecordStatusUpdate(DramevioTableId tableId, string recordIdList, RecordStatus recordStatus, int userId)
         {
             _dao.BulkRecordStatusUpdate((int)tableId, recordIdList, (byte)recordStatus, userId);
         }
-        public ICollection<IBulkEmailData> SelectBasicDataForBulkEmail(ItrisTableId sourceTableId, int sourceRecordId, SearchValueType emailExclusionOption)
+        public ICollection<IBulkEmailData> SelectBasicDataForBulkEmail(DramevioTableId sourceTableId, int sourceRecordId, SearchValueType emailExclusionOption)
         {
             return _dao.SelectBasicDataForBulkEmail((int)sourceTableId, sourceRecordId, (byte)emailExclusionOption);
         }
@@ -598,25 +598,25 @@ namespace Ixledor.Itris.BusinessLogic
         /// The default of 36 rows applies to all five tables. An unsupported tableId throws before
         /// the data layer is called.
         /// </summary>
-        public ICollection<IRecordHubItem> SelectFavourites(ItrisTableId tableId, int maxRows = 36)
+        public ICollection<IRecordHubItem> SelectFavourites(DramevioTableId tableId, int maxRows = 36)
         {
             ICollection<IRecordHubItemSelectDto> data;
 
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     data = _dao.SelectApplicantFavourites(maxRows);
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     data = _dao.SelectCompanyFavourites(maxRows);
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     data = _dao.SelectContactFavourites(maxRows);
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     data = _dao.SelectJobFavourites(maxRows);
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     data = _dao.SelectPlacementFavourites(maxRows);
                     break;
                 default:
@@ -626,25 +626,25 @@ namespace Ixledor.Itris.BusinessLogic
             return CreateBusinessObjects(data, tableId);
         }
 
-        public ICollection<IRecordHubItem> SelectRecentlyOpened(ItrisTableId tableId)
+        public ICollection<IRecordHubItem> SelectRecentlyOpened(DramevioTableId tableId)
         {
             ICollection<IRecordHubItemSelectDto> data;
 
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     data = _dao.SelectApplicantRecentlyOpened();
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     data = _dao.SelectCompanyRecentlyOpened();
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     data = _dao.SelectContactRecentlyOpened();
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     data = _dao.SelectJobRecentlyOpened();
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     data = _dao.SelectPlacementRecentlyOpened();
                     break;
                 default:
@@ -658,25 +658,25 @@ namespace Ixledor.Itris.BusinessLogic
         /// afterId is passed through unchanged for every table. A null afterId leaves the starting
         /// point to the data layer.
         /// </summary>
-        public ICollection<IRecordHubItem> SelectRecentAdded(ItrisTableId tableId, int? afterId, int maxRows = 36)
+        public ICollection<IRecordHubItem> SelectRecentAdded(DramevioTableId tableId, int? afterId, int maxRows = 36)
         {
             ICollection<IRecordHubItemSelectDto> data;
 
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     data = _dao.SelectApplicantRecentlyAdded(maxRows, afterId);
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     data = _dao.SelectCompanyRecentlyAdded(maxRows, afterId);
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     data = _dao.SelectContactRecentlyAdded(maxRows, afterId);
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     data = _dao.SelectJobRecentlyAdded(maxRows, afterId);
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     data = _dao.SelectPlacementRecentlyAdded(maxRows, afterId);
                     break;
                 default:
@@ -686,28 +686,28 @@ namespace Ixledor.Itris.BusinessLogic
             return CreateBusinessObjects(data, tableId);
         }
 
-        public ICollection<IRecordHubItem> SelectRecommended(ItrisTableId tableId, int maxRows = 36)
+        public ICollection<IRecordHubItem> SelectRecommended(DramevioTableId tableId, int maxRows = 36)
         {
             ICollection<IRecordHubItemSelectDto> data;
 
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     data = _dao.SelectApplicantRecommended(maxRows);
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     // For Company and Contact, "recommended" means lapsed records. The age
                     // threshold comes from the global Contact.ElapsedMonths setting, resolved on
                     // every call.
                     data = _dao.SelectCompanyLapsed(maxRows, IoC.Resolve<IGlobalSettingManager>().Contact.ElapsedMonths);
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     data = _dao.SelectContactLapsed(maxRows, IoC.Resolve<IGlobalSettingManager>().Contact.ElapsedMonths);
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     data = _dao.SelectJobHot(maxRows);
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     data = _dao.SelectPlacementRecentlyStarted(maxRows);
                     break;
                 default:
@@ -717,7 +717,7 @@ namespace Ixledor.Itris.BusinessLogic
             return CreateBusinessObjects(data, tableId);
         }
 
-        public ICollection<IRecordHubItem> SelectTrending(ItrisTableId tableId, int maxRows = 36)
+        public ICollection<IRecordHubItem> SelectTrending(DramevioTableId tableId, int maxRows = 36)
         {
             ICollection<IRecordHubItemSelectDto> data;
 
@@ -725,19 +725,19 @@ namespace Ixledor.Itris.BusinessLogic
             {
                 // Each table has its own meaning of "trending": valuable applicants, jobs expiring
                 // soon and placements ending soon.
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     data = _dao.SelectApplicantValuable(maxRows);
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     data = _dao.SelectCompanyTrending(maxRows);
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     data = _dao.SelectContactTrending(maxRows);
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     data = _dao.SelectJobExpiringSoon(maxRows);
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     data = _dao.SelectPlacementEndingSoon(maxRows);
                     break;
                 default:
@@ -794,8 +794,8 @@ namespace Ixledor.Itris.BusinessLogic
             if (_dao.CreateAdminAccount(plainTextPassword))
             {
                 // The admin user name is derived from the database actually connected to. For
-                // example, a database named Recruit gives "Recruit_itrisadmin".
-                globalSettingManager.Data.AdminUserId = $"{DataProxy.Connection.Database}_itrisadmin";
+                // example, a database named Recruit gives "Recruit_dramevioadmin".
+                globalSettingManager.Data.AdminUserId = $"{DataProxy.Connection.Database}_dramevioadmin";
                 globalSettingManager.Data.SetPlainTextAdminPassword(plainTextPassword);
                 globalSettingManager.CommitAll(true);
                 success = true;
@@ -820,14 +820,14 @@ namespace Ixledor.Itris.BusinessLogic
             return _dao.VerifyDatabaseConnection();
         }
 
-        public ICollection<IMarketingPerson> SelectPersonForMarketing(ItrisTableId sourceTableId, IEnumerable<int> recordIdList)
+        public ICollection<IMarketingPerson> SelectPersonForMarketing(DramevioTableId sourceTableId, IEnumerable<int> recordIdList)
         {
             var data = _dao.SelectPersonForMarketing((int)sourceTableId, ListHelper.ConvertIntListToCommaString(recordIdList));
             var dataList = CreateBusinessObjects(data);
             return dataList;
         }
 
-        public ICollection<IContactMarketingData> SelectContactsForMarketing(ItrisTableId sourceTableId, IEnumerable<int> recordIdList)
+        public ICollection<IContactMarketingData> SelectContactsForMarketing(DramevioTableId sourceTableId, IEnumerable<int> recordIdList)
         {
             var data = _dao.SelectContactForMarketing((int)sourceTableId, ListHelper.ConvertIntListToCommaString(recordIdList));
 
@@ -836,7 +836,7 @@ namespace Ixledor.Itris.BusinessLogic
             return dataList;
         }
 
-        public IContactInfoData GetContactInformation(ItrisTableId tableId, int recordId, int userId)
+        public IContactInfoData GetContactInformation(DramevioTableId tableId, int recordId, int userId)
         {
             var data = _dao.GetContactInformation((int)tableId, recordId, userId);
             return data;
@@ -845,31 +845,31 @@ namespace Ixledor.Itris.BusinessLogic
         public ICollection<IMainRecordStatusCheck> GetPersonStatusCheck(IEnumerable<int> idList, int userId)
         {
             var data = _dao.GetPersonStatusCheck(ListHelper.ConvertIntListToCommaString(idList), userId);
-            return CreateBusinessObjects(data, ItrisTableId.Applicant);
+            return CreateBusinessObjects(data, DramevioTableId.Applicant);
         }
 
         public ICollection<IMainRecordStatusCheck> GetCompanyStatusCheck(IEnumerable<int> idList, int userId)
         {
             var data = _dao.GetCompanyStatusCheck(ListHelper.ConvertIntListToCommaString(idList), userId);
-            return CreateBusinessObjects(data, ItrisTableId.Company);
+            return CreateBusinessObjects(data, DramevioTableId.Company);
         }
 
         public ICollection<IMainRecordStatusCheck> GetContactStatusCheck(IEnumerable<int> idList, int userId)
         {
             var data = _dao.GetContactStatusCheck(ListHelper.ConvertIntListToCommaString(idList), userId);
-            return CreateBusinessObjects(data, ItrisTableId.Contact);
+            return CreateBusinessObjects(data, DramevioTableId.Contact);
         }
 
         public ICollection<IMainRecordStatusCheck> GetJobStatusCheck(IEnumerable<int> idList, int userId)
         {
             var data = _dao.GetJobStatusCheck(ListHelper.ConvertIntListToCommaString(idList), userId);
-            return CreateBusinessObjects(data, ItrisTableId.Job);
+            return CreateBusinessObjects(data, DramevioTableId.Job);
         }
 
         public ICollection<IMainRecordStatusCheck> GetPlacementStatusCheck(IEnumerable<int> idList, int userId)
         {
             var data = _dao.GetPlacementStatusCheck(ListHelper.ConvertIntListToCommaString(idList), userId);
-            return CreateBusinessObjects(data, ItrisTableId.Placement);
+            return CreateBusinessObjects(data, DramevioTableId.Placement);
         }
 
         public ICollection<IPersonCvMarketingData> GetPersonCvMarketingData(IEnumerable<int> idList)
@@ -886,7 +886,7 @@ namespace Ixledor.Itris.BusinessLogic
             return dataList;
         }
 
-        public ICollection<IMarketingData> GetRecordMarketingData(ItrisTableId tableId, int recordId, CommunicationMethodRecordType communicationType)
+        public ICollection<IMarketingData> GetRecordMarketingData(DramevioTableId tableId, int recordId, CommunicationMethodRecordType communicationType)
         {
             // Other channels are rejected with an exception here, before
             // MarketingCleansedDataSelect would silently return an empty list for them.
@@ -899,18 +899,18 @@ namespace Ixledor.Itris.BusinessLogic
             // including Job and Placement, are not supported.
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     return MarketingCleansedDataSelect(new[] { recordId }, null, null, communicationType);
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     return MarketingCleansedDataSelect(null, new[] { recordId }, null, communicationType);
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     return MarketingCleansedDataSelect(null, null, new[] { recordId }, communicationType);
                 default:
                     throw new ArgumentOutOfRangeException("tableId", tableId, null);
             }
         }
 
-        public IAssociatedRecordLinkIds GetAssociatedRecordLinkIds(ItrisTableId tableId, int recordId)
+        public IAssociatedRecordLinkIds GetAssociatedRecordLinkIds(DramevioTableId tableId, int recordId)
         {
             var data = _dao.GetAssociatedRecordLinkIds((int)tableId, recordId);
             return data;
@@ -921,7 +921,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// greater than zero; a null id compares false and is skipped. Links come in Company,
         /// Contact, Applicant, Job order, and all carry primaryRecordId.
         /// </summary>
-        public List<ITableRecordId> GetAssociatedRecordLinkIds(ItrisTableId tableId, int recordId, int primaryRecordId)
+        public List<ITableRecordId> GetAssociatedRecordLinkIds(DramevioTableId tableId, int recordId, int primaryRecordId)
         {
             var data = GetAssociatedRecordLinkIds(tableId, recordId);
             var list = new List<ITableRecordId>();
@@ -930,7 +930,7 @@ namespace Ixledor.Itris.BusinessLogic
             {
                 if (data.CompanyId > 0)
                 {
-                    list.Add(new TableRecordId(ItrisTableId.Company, data.CompanyId.Value)
+                    list.Add(new TableRecordId(DramevioTableId.Company, data.CompanyId.Value)
                     {
                         Name = data.CompanyName,
                         PrimaryId = primaryRecordId,
@@ -939,7 +939,7 @@ namespace Ixledor.Itris.BusinessLogic
                 }
                 if (data.ContactId > 0)
                 {
-                    list.Add(new TableRecordId(ItrisTableId.Contact, data.ContactId.Value)
+                    list.Add(new TableRecordId(DramevioTableId.Contact, data.ContactId.Value)
                     {
                         Name = PersonNameHelper.FullName(data.ContactFirstName, data.ContactLastName),
                         PrimaryId = primaryRecordId,
@@ -948,7 +948,7 @@ namespace Ixledor.Itris.BusinessLogic
                 }
                 if (data.ApplicantId > 0)
                 {
-                    list.Add(new TableRecordId(ItrisTableId.Applicant, data.ApplicantId.Value)
+                    list.Add(new TableRecordId(DramevioTableId.Applicant, data.ApplicantId.Value)
                     {
                         Name = PersonNameHelper.FullName(data.ApplicantFirstName, data.ApplicantLastName),
                         PrimaryId = primaryRecordId,
@@ -957,7 +957,7 @@ namespace Ixledor.Itris.BusinessLogic
                 }
                 if (data.JobId > 0)
                 {
-                    list.Add(new TableRecordId(ItrisTableId.Job, data.JobId.Value)
+                    list.Add(new TableRecordId(DramevioTableId.Job, data.JobId.Value)
                     {
                         Name = data.JobTitle,
                         PrimaryId = primaryRecordId,
@@ -978,7 +978,7 @@ namespace Ixledor.Itris.BusinessLogic
             };
         }
 
-        public ICollection<IRecordImageData> GetRecordImageData(ItrisTableId tableId, IEnumerable<int> recordIdList)
+        public ICollection<IRecordImageData> GetRecordImageData(DramevioTableId tableId, IEnumerable<int> recordIdList)
         {
             var data = _dao.GetRecordImageData((int)tableId, ListHelper.ConvertIntListToCommaString(recordIdList));
             return CreateBusinessObjects(data);
@@ -988,7 +988,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// When no row comes back, an empty RecordImagePermissionGroup is returned instead of null.
         /// With several rows, the first is used.
         /// </summary>
-        public RecordImagePermissionGroup GetRecordImage(ItrisTableId tableId, int recordId)
+        public RecordImagePermissionGroup GetRecordImage(DramevioTableId tableId, int recordId)
         {
             var data = GetRecordImageData(tableId, new[] { recordId });
             if (data == null || data.Count == 0)
@@ -996,14 +996,14 @@ namespace Ixledor.Itris.BusinessLogic
             return data.First().RecordImagePermissionGroup;
         }
 
-        public IChildRecordCountDto GetChildRecordCount(ItrisTableId tableId, int recordId)
+        public IChildRecordCountDto GetChildRecordCount(DramevioTableId tableId, int recordId)
         {
             // Only Applicant, Company, Contact and Job are supported. Placement and any other
             // table throw before the data layer is called.
-            if (tableId != ItrisTableId.Applicant && tableId != ItrisTableId.Company && tableId != ItrisTableId.Contact &&
-                tableId != ItrisTableId.Job)
+            if (tableId != DramevioTableId.Applicant && tableId != DramevioTableId.Company && tableId != DramevioTableId.Contact &&
+                tableId != DramevioTableId.Job)
             {
-                throw new NotSupportedException("Unsupported ItrisTableId passed to GetChildRecordCount");
+                throw new NotSupportedException("Unsupported DramevioTableId passed to GetChildRecordCount");
             }
 
             return _dao.GetChildRecordCount((int)tableId, recordId);
@@ -1026,7 +1026,7 @@ namespace Ixledor.Itris.BusinessLogic
             return _dao.GetDatabaseSizeInfo(databaseName);
         }
 
-        public IBulkEmailSendStatistics GetBulkEmailDataStatistics(IEnumerable<int> recordIdList, int? searchId, IEnumerable<int> searchFlags, int? recordGroupId, ItrisTableId sourceTableId)
+        public IBulkEmailSendStatistics GetBulkEmailDataStatistics(IEnumerable<int> recordIdList, int? searchId, IEnumerable<int> searchFlags, int? recordGroupId, DramevioTableId sourceTableId)
         {
             return _dao.GetBulkEmailDataStatistics(ListHelper.ConvertIntListToCommaString(recordIdList), searchId,
                 ListHelper.ConvertIntListToCommaString(searchFlags), recordGroupId, (int)sourceTableId);
@@ -1137,7 +1137,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Only the listed contact and communication fields are copied onto each Person; other
         /// Person members keep their defaults.
         /// </summary>
-        public ICollection<IPerson> SelectJobPlacementContactCommunications(int recordId, ItrisTableId tableId,
+        public ICollection<IPerson> SelectJobPlacementContactCommunications(int recordId, DramevioTableId tableId,
             IEnumerable<int> additionalContactIdList, IEnumerable<int> additionalPersonIdList, bool includeRecordLinks, int userId)
         {
             var data = _dao.SelectJobPlacementContactCommunications(recordId, (int)tableId, ListHelper.ConvertIntListToCommaString(additionalContactIdList),
@@ -1166,19 +1166,19 @@ namespace Ixledor.Itris.BusinessLogic
             return recordList;
         }
 
-        public bool BulkStatusUpdate(IEnumerable<int> recordIdList, ItrisTableId tableId, int modifiedUserId, int statusId)
+        public bool BulkStatusUpdate(IEnumerable<int> recordIdList, DramevioTableId tableId, int modifiedUserId, int statusId)
         {
             return _dao.BulkStatusUpdate(ListHelper.ConvertIntListToCommaString(recordIdList), (int)tableId, modifiedUserId, statusId);
         }
 
-        public bool BulkAssigneeUpdate(IEnumerable<int> recordIdList, ItrisTableId tableId, int modifiedUserId, int ownerUserId,
+        public bool BulkAssigneeUpdate(IEnumerable<int> recordIdList, DramevioTableId tableId, int modifiedUserId, int ownerUserId,
             ThreeStateCheck ownerOptionState, ThreeStateCheck watcherOptionState, ThreeStateCheck faoOptionState, string comment)
         {
             return _dao.BulkAssigneeUpdate(ListHelper.ConvertIntListToCommaString(recordIdList), (int)tableId, modifiedUserId, ownerUserId,
                 (int)ownerOptionState, (int)watcherOptionState, (int)faoOptionState, comment);
         }
 
-        public ICollection<int> CheckRecordsAreInAccessGroup(ItrisTableId tableId, IEnumerable<int> idList)
+        public ICollection<int> CheckRecordsAreInAccessGroup(DramevioTableId tableId, IEnumerable<int> idList)
         {
             return _dao.CheckRecordsAreInAccessGroup((int)tableId, ListHelper.ConvertIntListToCommaString(idList));
         }

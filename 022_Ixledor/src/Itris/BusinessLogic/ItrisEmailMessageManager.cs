@@ -4,26 +4,26 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Common.Lib.Infrastructure.Web;
 using Ixledor.Interfaces.Enums;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.BusinessObjects.Email;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Lib.Comments;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects.Email;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Comments;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
-    public class ItrisEmailMessageManager
+    public class DramevioEmailMessageManager
     {
         private readonly IApplicationDataManager _applicationDataManager;
         private readonly IGlobalSettingManager _globalSettingManager;
         private readonly IUserSettingManager _userSettingManager;
 
-        public ItrisEmailMessageManager(IApplicationDataManager applicationDataManager, IGlobalSettingManager globalSettingManager, IUserSettingManager userSettingManager)
+        public DramevioEmailMessageManager(IApplicationDataManager applicationDataManager, IGlobalSettingManager globalSettingManager, IUserSettingManager userSettingManager)
         {
             _applicationDataManager = applicationDataManager;
             _globalSettingManager = globalSettingManager;
@@ -172,7 +172,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Creates the group folder and its "Att" subfolder and copies the shared attachments once,
         /// then records the recipient-based flags that every message in the group will carry.
         /// </summary>
-        public ItrisEmailMessageGroup CreateEmailMessageGroup(Priority ixledorPriority, IList<IEmailFileAttachment> commonFileAttachments, int totalEmailRecipients)
+        public DramevioEmailMessageGroup CreateEmailMessageGroup(Priority ixledorPriority, IList<IEmailFileAttachment> commonFileAttachments, int totalEmailRecipients)
         {
             var groupOutgoingTempFolder = GetGroupOutgoingTempFolder(ixledorPriority);
             var groupAttachmentsTempFolder = Path.Combine(groupOutgoingTempFolder, "Att");
@@ -187,7 +187,7 @@ namespace Ixledor.Itris.BusinessLogic
                 }
             }
 
-            var result = new ItrisEmailMessageGroup
+            var result = new DramevioEmailMessageGroup
             {
                 AllowBodyInComment = GetAllowBodyInComment(totalEmailRecipients),
                 AttachToRecord = GetAttachSentReceivedEmails(totalEmailRecipients),
@@ -205,7 +205,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// index, so file names and per-message folders keep counting across calls instead of
         /// restarting at zero.
         /// </summary>
-        public void AddOutlookOutgoingJson(ItrisEmailMessageGroup emailMessageGroup, IList<ItrisEmailMessage> source, bool needToConvertBase64EmbedImages)
+        public void AddOutlookOutgoingJson(DramevioEmailMessageGroup emailMessageGroup, IList<DramevioEmailMessage> source, bool needToConvertBase64EmbedImages)
         {
             var commonEmailDataAttachments = emailMessageGroup.CommonEmailDataAttachments;
             var groupAttachmentsTempFolder = emailMessageGroup.GroupAttachmentsTempFolder;
@@ -213,10 +213,10 @@ namespace Ixledor.Itris.BusinessLogic
 
             for (var i = 0; i < source.Count; i++)
             {
-                var itrisEmailMessage = source[i];
+                var dramevioEmailMessage = source[i];
                 var offsetIndex = i + emailMessageGroup.Offset;
 
-                var emailMessage = new EmailMessage(itrisEmailMessage)
+                var emailMessage = new EmailMessage(dramevioEmailMessage)
                 {
                     AllowBodyInComment = emailMessageGroup.AllowBodyInComment,
                     AttachToRecord = emailMessageGroup.AttachToRecord
@@ -235,14 +235,14 @@ namespace Ixledor.Itris.BusinessLogic
                     emailMessage.Attachments.AddRange(commonEmailDataAttachments);
                 }
 
-                if (itrisEmailMessage.SpecificAttachments?.Count > 0)
+                if (dramevioEmailMessage.SpecificAttachments?.Count > 0)
                 {
                     // The per-message folder is the running index as three hex digits, for example
                     // index 26 gives "01A".
                     var specificAttachmentsTempFolder = Path.Combine(groupAttachmentsTempFolder, offsetIndex.ToString("X3"));
                     Directory.CreateDirectory(specificAttachmentsTempFolder);
 
-                    foreach (var fileAttachment in itrisEmailMessage.SpecificAttachments)
+                    foreach (var fileAttachment in dramevioEmailMessage.SpecificAttachments)
                     {
                         PrepareAttachment(emailMessage.Attachments, groupOutgoingTempFolder, specificAttachmentsTempFolder, fileAttachment);
                     }
@@ -259,7 +259,7 @@ namespace Ixledor.Itris.BusinessLogic
             emailMessageGroup.Offset += source.Count;
         }
 
-        public string GetHtmlEmailBodyWithCidImages(ItrisEmailMessageGroup emailMessageGroup, string htmlBody)
+        public string GetHtmlEmailBodyWithCidImages(DramevioEmailMessageGroup emailMessageGroup, string htmlBody)
         {
             // A null or whitespace body is returned as null rather than as empty HTML.
             if (string.IsNullOrWhiteSpace(htmlBody))
@@ -296,7 +296,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Moves the finished group folder into the outbox under the same name, so its priority and
         /// time prefix still decides the order. Do this only after all JSON files are written.
         /// </summary>
-        public void SaveOutlookOutgoingJson(ItrisEmailMessageGroup emailMessageGroup)
+        public void SaveOutlookOutgoingJson(DramevioEmailMessageGroup emailMessageGroup)
         {
             var groupOutgoingTempFolder = emailMessageGroup.GroupOutgoingTempFolder;
             var di = new DirectoryInfo(groupOutgoingTempFolder);
@@ -308,7 +308,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Handles a whole batch in one pass: the priority comes from the message count, then the
         /// group is built, filled with base64 images converted to CID, and moved to the outbox.
         /// </summary>
-        public void SaveOutlookOutgoingJson(IList<ItrisEmailMessage> source, IList<IEmailFileAttachment> commonFileAttachments)
+        public void SaveOutlookOutgoingJson(IList<DramevioEmailMessage> source, IList<IEmailFileAttachment> commonFileAttachments)
         {
             var totalEmailRecipients = source.Count;
             var ixledorPriority = GetIxledorPriority(totalEmailRecipients);

@@ -3,9 +3,9 @@ using Microsoft.Win32;
 using System;
 using System.IO;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
-    public static class ItrisRegistryManager
+    public static class DramevioRegistryManager
     {
         /// <summary>
         /// The getter returns an empty string when the value is missing. The setter refuses any
@@ -13,7 +13,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         public static string HomeFolder
         {
-            get => RegistryManager.GetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Itris\\FolderPaths", "Home", string.Empty);
+            get => RegistryManager.GetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Dramevio\\FolderPaths", "Home", string.Empty);
 
             set
             {
@@ -22,25 +22,25 @@ namespace Ixledor.Itris.BusinessLogic
                     throw new Exception($"The path '{value}' being set is invalid!");
                 }
 
-                RegistryManager.SetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Itris\\FolderPaths", "Home", value);
+                RegistryManager.SetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Dramevio\\FolderPaths", "Home", value);
             }
         }
 
         public static string OutlookDataFolder
         {
-            get => RegistryManager.GetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Itris", "OutlookDataFolder");
+            get => RegistryManager.GetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Dramevio", "OutlookDataFolder");
 
-            set => RegistryManager.SetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Itris", "OutlookDataFolder", value);
+            set => RegistryManager.SetStringValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Dramevio", "OutlookDataFolder", value);
         }
 
         /// <summary>
         /// The process id is stored per user under the Processes key.
         /// </summary>
-        public static int ItrisProcessId
+        public static int DramevioProcessId
         {
-            get => RegistryManager.GetIntValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Itris\\Processes", "ItrisProcessId");
+            get => RegistryManager.GetIntValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Dramevio\\Processes", "DramevioProcessId");
 
-            set => RegistryManager.SetIntValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Itris\\Processes", "ItrisProcessId", value);
+            set => RegistryManager.SetIntValue(Registry.CurrentUser, "SOFTWARE\\Ixledor\\Dramevio\\Processes", "DramevioProcessId", value);
         }
     }
 }

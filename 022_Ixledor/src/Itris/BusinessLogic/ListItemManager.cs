@@ -9,21 +9,21 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Validators;
 
 #endregion
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 
     /// <summary>
@@ -80,7 +80,7 @@ namespace Ixledor.Itris.BusinessLogic
             _dao = dao;
             _applicationDataManager = applicationDataManager;
             // Sets the table id for this manager to the list item table.
-            TableId = (int)ItrisTableId.ListItem;
+            TableId = (int)DramevioTableId.ListItem;
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="id">The id.</param>
         /// <returns>ICollection&lt;IListItem&gt;.</returns>
-        public ICollection<IListItem> Select(ItrisListItemRecordType? id = null)
+        public ICollection<IListItem> Select(DramevioListItemRecordType? id = null)
         {
             // A null type is passed to the DAO as a null int, so every record type is loaded. Any
             // other value is cast to its underlying int.
@@ -110,7 +110,7 @@ namespace Ixledor.Itris.BusinessLogic
                 (from obj in items
                  orderby
                      //display order is only for few list item record type
-                     ListItemHelper.HasDisplayOrder((ItrisListItemRecordType)obj.RecordType) ? obj.DisplayOrder.ToString() : obj.Name,
+                     ListItemHelper.HasDisplayOrder((DramevioListItemRecordType)obj.RecordType) ? obj.DisplayOrder.ToString() : obj.Name,
                      obj.RecordType,
                      obj.SystemType
                  select obj).ToList(), false);
@@ -122,7 +122,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="type">The type.</param>
         /// <param name="excludeArchived">if set to <c>true</c> [exclude archived].</param>
         /// <returns>IList&lt;IListItem&gt;.</returns>
-        public IList<IListItem> ItemsByType(ItrisListItemRecordType type, bool excludeArchived = true)
+        public IList<IListItem> ItemsByType(DramevioListItemRecordType type, bool excludeArchived = true)
         {
             // Active records are filtered only when excludeArchived is true. Entries whose
             // SystemType is non-zero sort first, because false orders before true. Within each
@@ -133,7 +133,7 @@ namespace Ixledor.Itris.BusinessLogic
                         (!excludeArchived || obj.RecordStatus == RecordStatus.Active)
                     orderby
                         obj.SystemType == 0,
-                        obj.RecordType == ItrisListItemRecordType.LanguageLevels ? obj.DisplayOrder.ToString() : obj.Name
+                        obj.RecordType == DramevioListItemRecordType.LanguageLevels ? obj.DisplayOrder.ToString() : obj.Name
                     select obj).ToList();
         }
 
@@ -143,7 +143,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="recordType">Type of the record.</param>
         /// <param name="name">The name.</param>
         /// <returns>IListItem.</returns>
-        public IListItem ItemByTypeAndName(ItrisListItemRecordType recordType, string name)
+        public IListItem ItemByTypeAndName(DramevioListItemRecordType recordType, string name)
         {
             foreach (var item in Items)
             {
@@ -161,7 +161,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <value>The comment categories.</value>
         public IList<IListItem> CommentCategories
         {
-            get { return ItemsByType(ItrisListItemRecordType.DocumentCategory); }
+            get { return ItemsByType(DramevioListItemRecordType.DocumentCategory); }
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="recordType">Type of the record.</param>
         /// <returns>IListItem.</returns>
-        public IListItem GetDefaultForType(ItrisListItemRecordType recordType)
+        public IListItem GetDefaultForType(DramevioListItemRecordType recordType)
         {
             foreach (var item in Items)
             {
@@ -187,7 +187,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="recordType">Type of the record.</param>
         /// <returns>IListItem.</returns>
-        public IListItem GetDefaultActiveForType(ItrisListItemRecordType recordType, bool asActive)
+        public IListItem GetDefaultActiveForType(DramevioListItemRecordType recordType, bool asActive)
         {
             foreach (var item in Items)
             {
@@ -204,7 +204,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Gets the Default Id for the specific list item type.
         /// </summary>
         /// <param name="listItemType">Type of the list item.</param>
-        public int? GetDefaultIdForType(ItrisListItemRecordType listItemType)
+        public int? GetDefaultIdForType(DramevioListItemRecordType listItemType)
         {
             var item = GetDefaultForType(listItemType);
             return item?.Id;
@@ -215,7 +215,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="recordType">Type of the record.</param>
         /// <returns>IListItem.</returns>
-        public IListItem GetDefaultOrFirstForType(ItrisListItemRecordType recordType)
+        public IListItem GetDefaultOrFirstForType(DramevioListItemRecordType recordType)
         {
             var item = GetDefaultForType(recordType);
 
@@ -240,7 +240,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="recordType">Type of the record.</param>
         /// <returns>System.Nullable&lt;System.Int32&gt;.</returns>
-        public int? GetDefaultIdOrFirstForType(ItrisListItemRecordType recordType)
+        public int? GetDefaultIdOrFirstForType(DramevioListItemRecordType recordType)
         {
             var listItem = GetDefaultOrFirstForType(recordType);
             return listItem?.Id;
@@ -251,7 +251,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="recordType">Type of the record.</param>
         /// <returns>IListItem.</returns>
-        public IListItem GetDefaultOrFirstForTypeAndSystemType(ItrisListItemRecordType recordType, int systemType, bool includeArchived = true)
+        public IListItem GetDefaultOrFirstForTypeAndSystemType(DramevioListItemRecordType recordType, int systemType, bool includeArchived = true)
         {
             // The result stays null when no entry matches both the record type and the system
             // type.
@@ -339,7 +339,7 @@ namespace Ixledor.Itris.BusinessLogic
             var titles = new System.Collections.ObjectModel.Collection<string>();
             foreach (var item in Items)
             {
-                if (item.RecordType != ItrisListItemRecordType.Title) continue;
+                if (item.RecordType != DramevioListItemRecordType.Title) continue;
                 if (item.RecordStatus != RecordStatus.Active) continue;
                 titles.Add(item.Name);
             }
@@ -356,7 +356,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // The enum value becomes the SystemType and its member name becomes the Name of a
             // newly created category.
-            return GetSpecialCategoryId(ItrisListItemRecordType.DocumentCategory, (int)commentCategoryType,
+            return GetSpecialCategoryId(DramevioListItemRecordType.DocumentCategory, (int)commentCategoryType,
                            commentCategoryType.ToString());
         }
 
@@ -367,7 +367,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <returns>System.Int32.</returns>
         public int GetSpecialDocumentCategoryId(DocumentType documentType)
         {
-            return GetSpecialCategoryId(ItrisListItemRecordType.DocumentSubCategory, (int)documentType,
+            return GetSpecialCategoryId(DramevioListItemRecordType.DocumentSubCategory, (int)documentType,
                            documentType.ToString());
         }
 
@@ -397,7 +397,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="createdUserId">The created user identifier.</param>
         /// <param name="statusNames">The status names.</param>
         /// <param name="recordType">Type of the record.</param>
-        public bool BulkInsert(int createdUserId, IEnumerable<string> statusNames, ItrisListItemRecordType recordType)
+        public bool BulkInsert(int createdUserId, IEnumerable<string> statusNames, DramevioListItemRecordType recordType)
         {
             // The names are sent to the DAO as one comma-separated string.
             return _dao.BulkInsert(createdUserId, ListHelper.ConvertStringListToCommaString(statusNames), (int)recordType);
@@ -407,7 +407,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Loads and adds single item.
         /// </summary>
         /// <param name="id">The identifier.</param>
-        /// <returns>Ixledor.Itris.Interfaces.Common.BusinessObjects.IListItem.</returns>
+        /// <returns>Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IListItem.</returns>
         public IListItem LoadAndAddSingleItem(int id)
         {
             // The cached item is reused when present. Otherwise the single record is loaded and
@@ -448,7 +448,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="recordType">Type of the record.</param>
         /// <returns>System.Int32.</returns>
-        public int SyncDisplayOrder(ItrisListItemRecordType recordType)
+        public int SyncDisplayOrder(DramevioListItemRecordType recordType)
         {
             // DisplayOrder values are renumbered 1, 2, 3 and so on, keeping the current relative
             // order. For example, orders 2, 5, 5 become 1, 2, 3, and each changed item is
@@ -483,7 +483,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="tableId">The table of the record</param>
         /// <param name="isTransient">if set to <c>true</c> [is transient].</param>
         /// <returns>IListItem.</returns>
-        public ICollection<IListItem> GetBulkAssignmentStatistics(IEnumerable<int> recordIdList, ItrisTableId tableId, bool isTransient = true)
+        public ICollection<IListItem> GetBulkAssignmentStatistics(IEnumerable<int> recordIdList, DramevioTableId tableId, bool isTransient = true)
         {
             // The record ids are sent to the DAO as one comma-separated string.
             return RunToListAdaptor(() => _dao.GetBulkAssignmentStatistics(ListHelper.ConvertIntListToCommaString(recordIdList), (int)tableId), isTransient);
@@ -501,7 +501,7 @@ namespace Ixledor.Itris.BusinessLogic
             {
                 // The default applied status is the active default ApplicationStatus with
                 // SystemType 1.
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.ApplicationStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.ApplicationStatus, true);
                 return item?.Id;
             }
         }
@@ -514,7 +514,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.ShortlistStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.ShortlistStatus, true);
                 return item?.Id;
             }
         }
@@ -527,7 +527,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.SubmissionStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.SubmissionStatus, true);
                 return item?.Id;
             }
         }
@@ -540,7 +540,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.InterviewStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.InterviewStatus, true);
                 return item?.Id;
             }
         }
@@ -553,7 +553,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.JobOfferStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.JobOfferStatus, true);
                 return item?.Id;
             }
         }
@@ -566,7 +566,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.PrePlacementStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.PrePlacementStatus, true);
                 return item?.Id;
             }
         }
@@ -579,7 +579,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             get
             {
-                var item = GetDefaultActiveForType(ItrisListItemRecordType.MarketedStatus, true);
+                var item = GetDefaultActiveForType(DramevioListItemRecordType.MarketedStatus, true);
                 return item?.Id;
             }
         }
@@ -599,12 +599,12 @@ namespace Ixledor.Itris.BusinessLogic
                     // Non-active application statuses are included. Pre-placement and marketed
                     // statuses are not.
                     if (
-                        item.RecordType == ItrisListItemRecordType.ApplicationStatus ||
-                        item.RecordType == ItrisListItemRecordType.ApplicationNonActiveStatus ||
-                        item.RecordType == ItrisListItemRecordType.ShortlistStatus ||
-                        item.RecordType == ItrisListItemRecordType.SubmissionStatus ||
-                        item.RecordType == ItrisListItemRecordType.InterviewStatus ||
-                        item.RecordType == ItrisListItemRecordType.JobOfferStatus
+                        item.RecordType == DramevioListItemRecordType.ApplicationStatus ||
+                        item.RecordType == DramevioListItemRecordType.ApplicationNonActiveStatus ||
+                        item.RecordType == DramevioListItemRecordType.ShortlistStatus ||
+                        item.RecordType == DramevioListItemRecordType.SubmissionStatus ||
+                        item.RecordType == DramevioListItemRecordType.InterviewStatus ||
+                        item.RecordType == DramevioListItemRecordType.JobOfferStatus
                     )
                         list.Add(item);
                 }
@@ -650,7 +650,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="systemType">Type of the system.</param>
         /// <param name="systemTypeName">Name of the system type.</param>
         /// <returns>System.Int32.</returns>
-        private int GetSpecialCategoryId(ItrisListItemRecordType recordType, int systemType, string systemTypeName)
+        private int GetSpecialCategoryId(DramevioListItemRecordType recordType, int systemType, string systemTypeName)
         {
             // The first lookup uses the items already held. If nothing is found, a fresh Select
             // reloads them before the category is created, so an existing row is not inserted
@@ -690,9 +690,9 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // The cache file is used only when the manager reports it available and it
             // deserialises to a non-null list. Otherwise the data is loaded from the database.
-            if (_applicationDataManager?.IsCacheAvailable(ItrisTableId.ListItem) == true)
+            if (_applicationDataManager?.IsCacheAvailable(DramevioTableId.ListItem) == true)
             {
-                var data2 = _applicationDataManager.DeserialiseItemsFromFile<ListItem>(ItrisTableId.ListItem);
+                var data2 = _applicationDataManager.DeserialiseItemsFromFile<ListItem>(DramevioTableId.ListItem);
                 if (data2 != null)
                 {
                     AddItems(data2);
@@ -707,7 +707,7 @@ namespace Ixledor.Itris.BusinessLogic
             var list = (from item in Items
                         select ((ListItem)item).Clone<ListItem>(true, false)).ToList();
 
-            _applicationDataManager?.SerialiseItemsToFile(list, ItrisTableId.ListItem);
+            _applicationDataManager?.SerialiseItemsToFile(list, DramevioTableId.ListItem);
         }
 
         #endregion

@@ -2,22 +2,22 @@ using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Exceptions;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Exceptions;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Represents a class for managing mailshot activity.
     /// </summary>
-    public class MailshotActivityManager : Common.Managers.BaseBusinessObjectManager<IMailshotActivity, Ixledor.Itris.BusinessObjects.MailshotActivity, IMailshotActivitySelectDto, IMailshotActivityDto>, IMailshotActivityManager
+    public class MailshotActivityManager : Common.Managers.BaseBusinessObjectManager<IMailshotActivity, Ixledor.Dramevio.BusinessObjects.MailshotActivity, IMailshotActivitySelectDto, IMailshotActivityDto>, IMailshotActivityManager
     {
         /// <summary>
         /// Kept alongside the base class so the typed mailshot queries below can call members of

@@ -11,21 +11,21 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects.MandatoryFields;
-using Ixledor.Itris.BusinessObjects.Settings;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Settings.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.BusinessObjects.Settings;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Settings;
 
 #endregion
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manages the list of instances of Settings objects that are stored against the specified SettingType

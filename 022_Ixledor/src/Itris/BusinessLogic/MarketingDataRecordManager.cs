@@ -1,13 +1,13 @@
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Caches cleansed marketing data per record in three dictionaries, one each for applicants,
@@ -15,12 +15,12 @@ namespace Ixledor.Itris.BusinessLogic
     /// </summary>
     public class MarketingDataRecordManager : Interfaces.BusinessLogic.IMarketingDataRecordManager
     {
-        private readonly IItrisCommonManager _itrisManager;
+        private readonly IDramevioCommonManager _dramevioManager;
         private List<ITableRecordId> _preLoadIdentifiers;
 
         public MarketingDataRecordManager()
         {
-            _itrisManager = IoC.Resolve<IItrisCommonManager>();
+            _dramevioManager = IoC.Resolve<IDramevioCommonManager>();
         }
 
         public CommunicationMethodRecordType CommunicationType { get; set; }
@@ -53,7 +53,7 @@ namespace Ixledor.Itris.BusinessLogic
                 // unlike GetDictionaryForTableId, which throws on them.
                 switch (tableRecord.TableId)
                 {
-                    case ItrisTableId.ApplicantRecord:
+                    case DramevioTableId.ApplicantRecord:
                         if (applicantIds == null)
                         {
                             applicantIds = new List<int>();
@@ -62,7 +62,7 @@ namespace Ixledor.Itris.BusinessLogic
                         applicantIds.Add(tableRecord.RecordId);
                         break;
 
-                    case ItrisTableId.ContactRecord:
+                    case DramevioTableId.ContactRecord:
                         if (contactIds == null)
                         {
                             contactIds = new List<int>();
@@ -71,7 +71,7 @@ namespace Ixledor.Itris.BusinessLogic
                         contactIds.Add(tableRecord.RecordId);
                         break;
 
-                    case ItrisTableId.CompanyRecord:
+                    case DramevioTableId.CompanyRecord:
                         if (companyIds == null)
                         {
                             companyIds = new List<int>();
@@ -93,7 +93,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Duplicate table and record pairs are ignored, so each record is queued at most once. The
         /// list is created even when the pair is already present.
         /// </summary>
-        public void AddPreLoadIdentifiers(ItrisTableId tableId, int recordId)
+        public void AddPreLoadIdentifiers(DramevioTableId tableId, int recordId)
         {
             var isPresent = IsPreLoadIdentifierPresent(tableId, recordId);
 
@@ -131,30 +131,30 @@ namespace Ixledor.Itris.BusinessLogic
 
         public bool LoadApplicantData(IEnumerable<int> applicantIds, bool overwrite)
         {
-            return LoadRecords(ItrisTableId.ApplicantRecord, applicantIds, overwrite);
+            return LoadRecords(DramevioTableId.ApplicantRecord, applicantIds, overwrite);
         }
 
         public bool LoadContactData(IEnumerable<int> contactIds, bool overwrite)
         {
-            return LoadRecords(ItrisTableId.ContactRecord, contactIds, overwrite);
+            return LoadRecords(DramevioTableId.ContactRecord, contactIds, overwrite);
         }
 
         public bool LoadCompanyData(IEnumerable<int> applicantIds, bool overwrite)
         {
-            return LoadRecords(ItrisTableId.CompanyRecord, applicantIds, overwrite);
+            return LoadRecords(DramevioTableId.CompanyRecord, applicantIds, overwrite);
         }
 
         /// <summary>
         /// Returns null when the record has not been loaded; an unsupported table id throws.
         /// </summary>
-        public IMarketingData GetMarketingData(ItrisTableId tableId, int recordId)
+        public IMarketingData GetMarketingData(DramevioTableId tableId, int recordId)
         {
             var dictionary = GetDictionaryForTableId(tableId);
 
             return !dictionary.ContainsKey(recordId) ? null : dictionary[recordId];
         }
 
-        private bool LoadRecords(ItrisTableId tableId, IEnumerable<int> recordIds, bool overwrite)
+        private bool LoadRecords(DramevioTableId tableId, IEnumerable<int> recordIds, bool overwrite)
         {
             // CommunicationType must be Email or Telephone before any load, because it selects
             // which cleansed data is fetched.
@@ -185,9 +185,9 @@ namespace Ixledor.Itris.BusinessLogic
             }
 
             // Only the list for the requested table is filled; the other two go down as null.
-            var applicantIdList = tableId == ItrisTableId.ApplicantRecord ? recordIdList : null;
-            var contactIdList = tableId == ItrisTableId.ContactRecord ? recordIdList : null;
-            var companyIdList = tableId == ItrisTableId.CompanyRecord ? recordIdList : null;
+            var applicantIdList = tableId == DramevioTableId.ApplicantRecord ? recordIdList : null;
+            var contactIdList = tableId == DramevioTableId.ContactRecord ? recordIdList : null;
+            var companyIdList = tableId == DramevioTableId.CompanyRecord ? recordIdList : null;
 
             LoadMarketingDataRecords(applicantIdList, contactIdList, companyIdList);
             return true;
@@ -208,22 +208,22 @@ namespace Ixledor.Itris.BusinessLogic
             dictionary.Add(record.RecordId, record);
         }
 
-        private Dictionary<int, IMarketingData> GetDictionaryForTableId(ItrisTableId tableId)
+        private Dictionary<int, IMarketingData> GetDictionaryForTableId(DramevioTableId tableId)
         {
             switch (tableId)
             {
-                case ItrisTableId.ApplicantRecord:
+                case DramevioTableId.ApplicantRecord:
                     return _applicantMarketingData;
-                case ItrisTableId.ContactRecord:
+                case DramevioTableId.ContactRecord:
                     return _contactMarketingData;
-                case ItrisTableId.CompanyRecord:
+                case DramevioTableId.CompanyRecord:
                     return _companyMarketingData;
             }
 
             throw new Exception("GetDictionaryForTableId parameter invalid.");
         }
 
-        private bool IsPreLoadIdentifierPresent(ItrisTableId tableId, int recordId)
+        private bool IsPreLoadIdentifierPresent(DramevioTableId tableId, int recordId)
         {
             if (_preLoadIdentifiers == null)
             {
@@ -241,7 +241,7 @@ namespace Ixledor.Itris.BusinessLogic
             return false;
         }
 
-        private bool IsMarketingDataPresent(ItrisTableId tableId, int recordId)
+        private bool IsMarketingDataPresent(DramevioTableId tableId, int recordId)
         {
             return GetMarketingData(tableId, recordId) != null;
         }
@@ -253,7 +253,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // Every returned record is filed by its own TableId, not by the table that was asked
             // for.
-            var records = _itrisManager.MarketingCleansedDataSelect(applicantIdList, contactIdList, companyIdList, CommunicationType);
+            var records = _dramevioManager.MarketingCleansedDataSelect(applicantIdList, contactIdList, companyIdList, CommunicationType);
 
             foreach (var record in records)
             {

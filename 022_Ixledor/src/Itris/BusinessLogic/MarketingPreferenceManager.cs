@@ -5,28 +5,28 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using System.Linq;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Logging;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 
-using Ixledor.Itris.Lib.Common.Helpers;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Lib.Common.Helpers;
+using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manages marketing preference records, which are loaded per table and record id.
     /// </summary>
-    public class MarketingPreferenceManager : BaseBusinessObjectManager<IMarketingPreference, Ixledor.Itris.BusinessObjects.MarketingPreference, IMarketingPreferenceSelectDto, IMarketingPreferenceDto>, IMarketingPreferenceManager
+    public class MarketingPreferenceManager : BaseBusinessObjectManager<IMarketingPreference, Ixledor.Dramevio.BusinessObjects.MarketingPreference, IMarketingPreferenceSelectDto, IMarketingPreferenceDto>, IMarketingPreferenceManager
     {
         private readonly IMarketingPreferenceDao _dao;
 
@@ -91,7 +91,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>
         /// The table id enum is passed to the DAO as its int value.
         /// </summary>
-        public ICollection<IMarketingPreference> Select(ItrisTableId tableId, int recordId)
+        public ICollection<IMarketingPreference> Select(DramevioTableId tableId, int recordId)
         {
             return RunToListAdaptor(() => _dao.Select((int)tableId, recordId), false);
         }

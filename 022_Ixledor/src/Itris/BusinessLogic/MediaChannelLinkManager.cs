@@ -4,27 +4,27 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
+using Ixledor.Dramevio.Validators;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.Lib.Helpers;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manages the links between a media record and its channel list items, keeping the cached
     /// Items in step with bulk updates.
     /// </summary>
-    public class MediaChannelLinkManager : BaseBusinessObjectManager<IMediaChannelLink, Ixledor.Itris.BusinessObjects.MediaChannelLink, IMediaChannelLinkSelectDto, IMediaChannelLinkDto>, IMediaChannelLinkManager
+    public class MediaChannelLinkManager : BaseBusinessObjectManager<IMediaChannelLink, Ixledor.Dramevio.BusinessObjects.MediaChannelLink, IMediaChannelLinkSelectDto, IMediaChannelLinkDto>, IMediaChannelLinkManager
     {
         private readonly IMediaChannelLinkDao _dao;
 
@@ -42,7 +42,7 @@ namespace Ixledor.Itris.BusinessLogic
                 base(dao, adapter, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.MediaChannelLink;
+            TableId = (int)DramevioTableId.MediaChannelLink;
         }
 
 		public IMediaChannelLink SelectFirst(int id)

@@ -4,23 +4,23 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using System;
 using System.Collections.Generic;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Tracks when each table was last updated, per user, and fills its cache lazily on first use.
     /// </summary>
-    public class MetaTableUpdateManager : BaseBusinessObjectManager<IMetaTableUpdate, Ixledor.Itris.BusinessObjects.MetaTableUpdate, IMetaTableUpdateSelectDto, IMetaTableUpdateDto>, IMetaTableUpdateManager
+    public class MetaTableUpdateManager : BaseBusinessObjectManager<IMetaTableUpdate, Ixledor.Dramevio.BusinessObjects.MetaTableUpdate, IMetaTableUpdateSelectDto, IMetaTableUpdateDto>, IMetaTableUpdateManager
     {
         #region Filelds
         private IMetaTableUpdateDao _dao;
@@ -58,7 +58,7 @@ namespace Ixledor.Itris.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.MetaTableUpdate;
+            TableId = (int)DramevioTableId.MetaTableUpdate;
         }
 
         #endregion
@@ -76,7 +76,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// On first use this loads every row without a user or date filter. The match is exact, so
         /// a null userId only finds rows whose UserId is also null.
         /// </summary>
-        public DateTime? LastUpdatedForTableId(ItrisTableId tableId, int? userId)
+        public DateTime? LastUpdatedForTableId(DramevioTableId tableId, int? userId)
         {
             if (!IsLoaded)
             {

@@ -5,17 +5,17 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for a person's earlier names; each record is tied to an owning record by RecordId
@@ -72,7 +72,7 @@ namespace Ixledor.Itris.BusinessLogic
                    userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.NameHistory;
+            TableId = (int)DramevioTableId.NameHistory;
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// validation or save surfaces as false rather than an exception here.
         /// </summary>
         public bool AddPersonsName(int recordId,
-                                   ItrisTableId tableId,
+                                   DramevioTableId tableId,
                                    string firstName,
                                    string middleName,
                                    string lastName,

@@ -3,16 +3,16 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System.Collections.Generic;
-using Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.Adaptors;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Searches applicants, contacts and companies by name or contact details; results are

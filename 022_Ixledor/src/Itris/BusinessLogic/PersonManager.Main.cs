@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     using System;
     using System.Collections.Generic;
@@ -9,19 +9,19 @@ namespace Ixledor.Itris.BusinessLogic
     using Ixledor.Common.Interfaces.Validators;
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.People.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.People;
-    using Ixledor.Itris.Lib.Placements;
-    using Ixledor.Itris.Validators;
+    using Ixledor.Dramevio.Adaptors;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.People;
+    using Ixledor.Dramevio.Lib.Placements;
+    using Ixledor.Dramevio.Validators;
     using Ixledor.Common.Lib.Infrastructure;
 
     /// <summary>
@@ -78,7 +78,7 @@ namespace Ixledor.Itris.BusinessLogic
             this._dao = dao;
             // TableId ties this manager to the Person table; the task events below pass the same
             // table id explicitly.
-            TableId = (int)ItrisTableId.Person;
+            TableId = (int)DramevioTableId.Person;
         }
 
         #endregion
@@ -120,7 +120,7 @@ namespace Ixledor.Itris.BusinessLogic
             return this.RunToListAdaptor(() => this._dao.SelectBasic(ListHelper.ConvertIntListToCommaString(idList)));
         }
 
-        public IPerson SelectBasic(int recordId, ItrisTableId tableId) 
+        public IPerson SelectBasic(int recordId, DramevioTableId tableId) 
         {
             // The table id is passed as an int, so the record can be looked up against a table
             // other than Person.
@@ -816,7 +816,7 @@ namespace Ixledor.Itris.BusinessLogic
             // no ITaskEventService is registered the task event is skipped and the insert still
             // counts as successful. The event is raised before the base AfterInsert, so the base
             // result never prevents the event.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Person, LastCommittedId, TaskTriggerAreaAction.AddRecord);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Person, LastCommittedId, TaskTriggerAreaAction.AddRecord);
             return base.AfterInsert(dto, item);
         }
 
@@ -841,7 +841,7 @@ namespace Ixledor.Itris.BusinessLogic
             }
             // Like AfterInsert, the event is skipped silently when no service is registered, and
             // it is raised before the base handler.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Person, recordId, TaskTriggerAreaAction.EditRecord);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Person, recordId, TaskTriggerAreaAction.EditRecord);
             return base.AfterUpdate(dto, item);
         }
 
@@ -856,7 +856,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // The delete event uses LastCommittedId with no fallback to item.Id, unlike
             // AfterUpdate.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Person, LastCommittedId, TaskTriggerAreaAction.DeleteRecord);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Person, LastCommittedId, TaskTriggerAreaAction.DeleteRecord);
             return base.AfterDelete(item);
         }
 
@@ -871,7 +871,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // Archiving raises the same EditRecord trigger as a normal edit, not a separate
             // archive action, so task rules listening for edits also fire on archive.
-            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(ItrisTableId.Person, LastCommittedId, TaskTriggerAreaAction.EditRecord);
+            IoC.Resolve<ITaskEventService>()?.CreateTaskEventFromTrigger(DramevioTableId.Person, LastCommittedId, TaskTriggerAreaAction.EditRecord);
             return base.AfterMarkForArchive(item);
         }
     }

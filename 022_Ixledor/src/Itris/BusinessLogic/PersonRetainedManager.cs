@@ -7,16 +7,16 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.People.BusinessLogic;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.DataAccessObjects;
-using Ixledor.Itris.Interfaces.People.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.People.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic {
+namespace Ixledor.Dramevio.BusinessLogic {
     /// <summary>
     /// BLL for Person Retained
     /// </summary>

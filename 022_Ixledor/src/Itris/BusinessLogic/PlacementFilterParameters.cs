@@ -1,9 +1,9 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Provides parameters for use in filtering Placements lists

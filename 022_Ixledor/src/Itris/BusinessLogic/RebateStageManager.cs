@@ -8,17 +8,17 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic {
+namespace Ixledor.Dramevio.BusinessLogic {
 
     /// <summary>
     /// BLL for RebateStage
@@ -47,14 +47,14 @@ namespace Ixledor.Itris.BusinessLogic {
         /// <summary>
         /// The enum is cast to its integer value because the dao takes a raw table id.
         /// </summary>
-        public ICollection<IRebateStage> Select(ItrisTableId tableId, int recordId) {
+        public ICollection<IRebateStage> Select(DramevioTableId tableId, int recordId) {
             return RunToListAdaptor(() => _dao.Select((int)tableId, recordId));
         }
 
         /// <summary>
         /// Returns a total of the rebate values of the workspaces and items for the specified record that are not found by id
         /// </summary>
-        public decimal TotalPercentage(ItrisTableId tableId, int recordId) {
+        public decimal TotalPercentage(DramevioTableId tableId, int recordId) {
 
             // Starts at zero, so if nothing matches the result is 0.
             decimal total = 0;

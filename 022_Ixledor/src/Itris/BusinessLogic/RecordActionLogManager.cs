@@ -7,17 +7,17 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.DataAccessObjects;
 
-namespace Ixledor.Itris.BusinessLogic {
+namespace Ixledor.Dramevio.BusinessLogic {
     /// <summary>
     /// BLL for RecordActionLog
     /// </summary>
@@ -45,7 +45,7 @@ namespace Ixledor.Itris.BusinessLogic {
         /// <summary>
         /// Returns a custom collection of IRecordActionLog business objects
         /// </summary>
-        public ICollection<IRecordActionLog> Select(ItrisTableId? tableId, int? recordId, RecordStatus? actionType, byte verifiedState, bool isReadyForDeletion, int? actionedUserId) {
+        public ICollection<IRecordActionLog> Select(DramevioTableId? tableId, int? recordId, RecordStatus? actionType, byte verifiedState, bool isReadyForDeletion, int? actionedUserId) {
             // Nullable enums become nullable ints, so a missing table id or action type is passed
             // as null instead of being cast; verifiedState and isReadyForDeletion are always
             // passed.
@@ -56,7 +56,7 @@ namespace Ixledor.Itris.BusinessLogic {
         /// Records one mark-for-delete request as a new log row and returns the result of the
         /// commit.
         /// </summary>
-        public bool LogMarkForDeleteAction(ItrisTableId tableId, int recordId, int userId, string recordName, string details, string machineName, int? actionReasonListItemId) {
+        public bool LogMarkForDeleteAction(DramevioTableId tableId, int recordId, int userId, string recordName, string details, string machineName, int? actionReasonListItemId) {
             // The insert workspace must be created first, because the fields below are set on its
             // item.
             var workspace = CreateWorkSpaceForInsert();

@@ -8,18 +8,18 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Provides access to RecordDeleteRequest data (RecordDeleteRequests table).
@@ -86,7 +86,7 @@ namespace Ixledor.Itris.BusinessLogic
 			_dao = dao;
 			// TableId identifies this manager's table to the base class; it must be set here
 			// because the base constructor has no table argument.
-			TableId = (int)ItrisTableId.RecordDeleteRequests;
+			TableId = (int)DramevioTableId.RecordDeleteRequests;
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="startRowNumber">The start row number.</param>
 		/// <param name="endRowNumber">The end row number.</param>
 		/// <returns></returns>
-		public ICollection<IRecordDeleteRequest> Select(ItrisTableId tableId, int? recordId,
+		public ICollection<IRecordDeleteRequest> Select(DramevioTableId tableId, int? recordId,
 			int? startRowNumber, int? endRowNumber)
 		{
 			// Null row numbers are passed through unchanged to the DAO; the enum is cast to its
@@ -126,7 +126,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="tableId">The table identifier.</param>
 		/// <param name="recordId">The record identifier.</param>
 		/// <returns></returns>
-		public IRecordDeleteRequest SelectByTableRecordId(ItrisTableId tableId, int recordId)
+		public IRecordDeleteRequest SelectByTableRecordId(DramevioTableId tableId, int recordId)
 		{
 			// Both row bounds are null, so the query is not limited to a range of rows.
 			var result = RunToListAdaptor(() => _dao.Select((int)tableId, recordId, null, null), false);
@@ -147,7 +147,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="machineName">Name of the machine.</param>
 		/// <param name="recordName">The record name.</param>
 		/// <param name="recordDetails">The record details.</param>
-		public bool AddMainRecordDeleteRequest(int userId, ItrisTableId tableId, int recordId, int? reasonListItemId, string comment,
+		public bool AddMainRecordDeleteRequest(int userId, DramevioTableId tableId, int recordId, int? reasonListItemId, string comment,
 			string machineName, string recordName, string recordDetails)
 		{
 			// The insert workspace holds a new item; nothing is stored until Commit is called.
@@ -179,7 +179,7 @@ namespace Ixledor.Itris.BusinessLogic
 		{
 			// Counts come from the common manager resolved through the IoC container, not from
 			// this manager's DAO.
-			return IoC.Resolve<IItrisCommonManager>().GetRecordDeleteRequestCounts();
+			return IoC.Resolve<IDramevioCommonManager>().GetRecordDeleteRequestCounts();
 		}
 
 		/// <summary>

@@ -6,18 +6,18 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Provides access to RecordForwarding data (RecordForwarding table).
@@ -83,7 +83,7 @@ namespace Ixledor.Itris.BusinessLogic
 			// casting.
 			_dao = dao;
 			// TableId tells the base class which table this manager serves.
-			TableId = (int)ItrisTableId.RecordForwarding;
+			TableId = (int)DramevioTableId.RecordForwarding;
 		}
 
 		/// <summary>
@@ -107,7 +107,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="sourceTableId">The source table identifier.</param>
 		/// <param name="sourceRecordId">The source record identifier.</param>
 		/// <returns></returns>
-		public ICollection<IRecordForwarding> Select(ItrisTableId sourceTableId, int sourceRecordId)
+		public ICollection<IRecordForwarding> Select(DramevioTableId sourceTableId, int sourceRecordId)
 		{
 			// Returns every forwarding row for the source record, cast from the enum to its int
 			// table id.

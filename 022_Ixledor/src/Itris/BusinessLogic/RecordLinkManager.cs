@@ -8,18 +8,18 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Provides access to RecordLinks data (RecordLinks table).
@@ -82,7 +82,7 @@ namespace Ixledor.Itris.BusinessLogic
 			// directly.
 			_dao = dao;
 			// TableId tells the base class which table this manager serves.
-			TableId = (int)ItrisTableId.RecordLinks;
+			TableId = (int)DramevioTableId.RecordLinks;
 		}
 		#endregion
 
@@ -95,7 +95,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="targetTableId">The target table identifier.</param>
 		/// <param name="targetRecordId">The target record identifier.</param>
 		/// <returns></returns>
-		public ICollection<IRecordLink> Select(RecordLinkRecordType? recordType, ItrisTableId? targetTableId, int? targetRecordId)
+		public ICollection<IRecordLink> Select(RecordLinkRecordType? recordType, DramevioTableId? targetTableId, int? targetRecordId)
 		{
 			// Each null filter stays null, which the DAO receives as "no filter"; a set record
 			// type is narrowed to byte and a table id to int.
@@ -123,7 +123,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="linkedRecordType">Type of the link.</param>
 		/// <param name="isFullCommit">If true, do save the record link in the database.</param>
 		/// <returns></returns>
-		public IRecordLink AddLink(ItrisTableId targetTableId, int targetRecordId, ItrisTableId linkedTableId, int linkedRecordId, RecordLinkRecordType linkedRecordType, bool isFullCommit = true)
+		public IRecordLink AddLink(DramevioTableId targetTableId, int targetRecordId, DramevioTableId linkedTableId, int linkedRecordId, RecordLinkRecordType linkedRecordType, bool isFullCommit = true)
 		{
 			// Do not add duplicates to the database.
 			if (LinkExists(targetTableId, targetRecordId, linkedTableId, linkedRecordId, linkedRecordType))
@@ -166,7 +166,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="linkedRecordId">Record ID of the current item.</param>
 		/// <param name="linkedRecordType">Type of the link.</param>
 		/// <returns></returns>
-		public bool LinkExists(ItrisTableId targetTableId, int targetRecordId, ItrisTableId linkedTableId, int linkedRecordId, RecordLinkRecordType linkedRecordType)
+		public bool LinkExists(DramevioTableId targetTableId, int targetRecordId, DramevioTableId linkedTableId, int linkedRecordId, RecordLinkRecordType linkedRecordType)
 		{
 			// Only links already loaded in Items are checked, not the database, so a matching row
 			// that was never loaded is not detected.
@@ -209,7 +209,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="recordType">Type of the record.</param>
 		/// <param name="createdUserId">The created user identifier.</param>
 		/// <returns></returns>
-		public bool BulkUpdate(int targetRecordId, ItrisTableId targetTableId, ItrisTableId linkedTableId, IEnumerable<int> jobIdList, RecordLinkRecordType recordType, int createdUserId)
+		public bool BulkUpdate(int targetRecordId, DramevioTableId targetTableId, DramevioTableId linkedTableId, IEnumerable<int> jobIdList, RecordLinkRecordType recordType, int createdUserId)
 		{
 			// Enums are cast to the int and byte types the DAO expects, and the job ids are sent
 			// as one comma-separated string.

@@ -6,16 +6,16 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.RecordPosting.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordPosting.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordPosting.DataAccessObjects;
-using Ixledor.Itris.Interfaces.RecordPosting.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordPosting.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.RecordPosting.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// The RecordPostingConfiguration Manager

@@ -8,18 +8,18 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Enums;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Enums;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// The RecordRetentionPolicy Manager
@@ -67,7 +67,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <summary>
         /// Select.
         /// </summary>
-        public ICollection<IRecordRetentionPolicy> Select(ItrisTableId tableId, int recordId)
+        public ICollection<IRecordRetentionPolicy> Select(DramevioTableId tableId, int recordId)
         {
             // Table id comes first and record id second, the reverse order of
             // RecordRecurrenceManager.Select; swapping the two int arguments would still compile.

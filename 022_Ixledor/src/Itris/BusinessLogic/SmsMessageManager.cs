@@ -11,21 +11,21 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Sms;
-using Ixledor.Itris.Interfaces.Sms.BusinessLogic;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Interfaces.Sms.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Sms.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.MessageQueue;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Sms;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Sms.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.MessageQueue;
+using Ixledor.Dramevio.Validators;
 using Ixledor.Common.DataProxies.Helpers;
 
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for SMS message records; data access goes through the DAO, and validation goes
@@ -59,7 +59,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             _dao = dao;
             // TableId tags this manager with the SMS message table for the base class.
-            TableId = (int)ItrisTableId.SmsMessage;
+            TableId = (int)DramevioTableId.SmsMessage;
         }
 
         #endregion

@@ -12,23 +12,23 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Notes.BusinessObjects;
-using Ixledor.Itris.Interfaces.Notes.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Sms;
-using Ixledor.Itris.Interfaces.Sms.BusinessLogic;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Interfaces.Sms.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Sms.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.MessageQueue;
-using Ixledor.Itris.Lib.Notes;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Notes.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Notes.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Sms;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Sms.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.MessageQueue;
+using Ixledor.Dramevio.Lib.Notes;
+using Ixledor.Dramevio.Validators;
 
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for the links between SMS messages and records or recipients. It covers conversation
@@ -60,7 +60,7 @@ namespace Ixledor.Itris.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.SmsMessageRecordLink;
+            TableId = (int)DramevioTableId.SmsMessageRecordLink;
         }
 
         #endregion
@@ -95,7 +95,7 @@ namespace Ixledor.Itris.BusinessLogic
                     MessageQueueDirection = (MessageQueueDirection)dto.MessageQueueDirection,
                     LastMessageText = dto.LastMessageText,
                     IsBulkMessage = dto.IsBulkMessage,
-                    SenderTableId = dto.SenderTableId == null ? (ItrisTableId?)null : (ItrisTableId)dto.SenderTableId,
+                    SenderTableId = dto.SenderTableId == null ? (DramevioTableId?)null : (DramevioTableId)dto.SenderTableId,
                     SenderRecordId = dto.SenderRecordId,
                     UnreadMessageCount = dto.UnreadMessageCount,
                     SenderUserFirstName = dto.SenderUserFirstName,

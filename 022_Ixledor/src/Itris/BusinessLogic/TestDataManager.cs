@@ -1,22 +1,22 @@
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// TestData BLL

@@ -1,21 +1,21 @@
 using System.Collections.Generic;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// TextTriggerActionLog manager

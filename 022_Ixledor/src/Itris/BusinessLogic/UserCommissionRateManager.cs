@@ -1,12 +1,12 @@
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.DataAccessObjects;
@@ -15,7 +15,7 @@ using Ixledor.Common.Interfaces.Validators;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Manager for user commission rate records; loading and saving go through the base manager,

@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-namespace Ixledor.Itris.BusinessLogic
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Filter parameters for user lists; the only filter is the free text.

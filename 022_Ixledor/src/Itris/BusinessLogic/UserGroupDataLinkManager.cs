@@ -1,24 +1,24 @@
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using System.Collections.Generic;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.DataAccessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
 using System.Linq;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Lib.Common;
 using Ixledor.Common.Lib.Helpers;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Manages links between user groups and records; TableId and RecordId together identify the
@@ -45,13 +45,13 @@ namespace Ixledor.Itris.BusinessLogic
 			return RunToListAdaptor(() => { return this._dao.Select(userGroupId); }, false);
 		}
 
-        public ICollection<IUserGroupDataLink> SelectByTableId(ItrisTableId tableId)
+        public ICollection<IUserGroupDataLink> SelectByTableId(DramevioTableId tableId)
         {
             // Filters in memory after loading every link, so each call queries all links.
             return Select().Where(link => link.TableId == tableId).ToList();
         }
 
-        public bool DoesLinkExist(int groupId, ItrisTableId tableId, int recordId)
+        public bool DoesLinkExist(int groupId, DramevioTableId tableId, int recordId)
         {
             // Looks only in the loaded Items, not the database.
             return this.Items.Any(link => link.UserGroupId == groupId && link.TableId == tableId && link.RecordId == recordId);
@@ -64,7 +64,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="recordId">RecordId for links</param>
         /// <param name="userGroupIds">Collection of usergroupids</param>
         /// <returns>Result of commit process</returns>
-        public bool SetRecordLinks(ItrisTableId tableId, int recordId, IEnumerable<int> userGroupIds)
+        public bool SetRecordLinks(DramevioTableId tableId, int recordId, IEnumerable<int> userGroupIds)
         {
             // ToArray takes a snapshot, so the delete and create loops below do not read Items
             // while the workspaces change it.
@@ -102,7 +102,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Same result as filtering Items by TableId and RecordId, built by a plain loop over the
         /// loaded links.
         /// </summary>
-        public ICollection<IUserGroupDataLink> ItemsByTableAndRegordId(ItrisTableId keyword, int id)
+        public ICollection<IUserGroupDataLink> ItemsByTableAndRegordId(DramevioTableId keyword, int id)
         {
             List<IUserGroupDataLink> items = new List<IUserGroupDataLink>();
             foreach(IUserGroupDataLink link in this.Items)

@@ -4,20 +4,20 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class UserGroupUserLinkManager : BaseBusinessObjectManager<IUserGroupUserLink, UserGroupUserLink, IUserGroupUserLinkSelectDto, IUserGroupUserLinkDto>, IUserGroupUserLinkManager
     {

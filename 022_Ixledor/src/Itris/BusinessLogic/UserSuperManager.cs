@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     using System;
     using System.Collections.Generic;
@@ -8,33 +8,33 @@ namespace Ixledor.Itris.BusinessLogic
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Lib.Extensions;
     using Ixledor.Common.Lib.Infrastructure;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.Helpers;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Services;
-    using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-    using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Documents;
-    using Ixledor.Itris.Lib.People;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.Helpers;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Services;
+    using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+    using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Documents;
+    using Ixledor.Dramevio.Lib.People;
 
     /// <summary>
     /// Coordinates saving a user, its linked person record, profile image and group, access-group
     /// and primary-team links. SaveRecord stores the selected group ids in fields so
     /// PostSaveCommitActions can apply them after the user row is committed.
     /// </summary>
-    public class UserSuperManager : BaseMainRecordPersonSuperManager<IUser, IMandatoryFieldsUser>, Ixledor.Itris.Interfaces.Common.BusinessLogic.IUserSuperManager
+    public class UserSuperManager : BaseMainRecordPersonSuperManager<IUser, IMandatoryFieldsUser>, Ixledor.Dramevio.Interfaces.Common.BusinessLogic.IUserSuperManager
     {
         private readonly int _minimumFistNameLength;
 
         private readonly int _minimumLastNameLength;
 
-        private Ixledor.Itris.Interfaces.Common.BusinessLogic.IUserGroupUserLinkManager _userGroupUserLinkManager;
+        private Ixledor.Dramevio.Interfaces.Common.BusinessLogic.IUserGroupUserLinkManager _userGroupUserLinkManager;
 
         private bool _isEditingUser;
 
@@ -43,7 +43,7 @@ namespace Ixledor.Itris.BusinessLogic
         private List<int> _accessGroupIds;
 
         public UserSuperManager(IMainNewRecordCacheService cacheService, IUserManager userManager, ISqlUserLoginManager sqlUserLoginManager, IUserFieldValueManager userFieldValueManager, IRecordGroupLinkManager recordGroupLinkManager, IUserGroupManager userGroupManager, IDocumentSuperManager documentSuperManager, IMandatoryFieldsUser mandatoryFields, int minimumPersonFistNameLength, int minimumPersonLastNameLength, int? usersCurrencyId)
-            : base(cacheService, ItrisTableId.Users, null, null, null, null, userFieldValueManager, null, null, documentSuperManager, recordGroupLinkManager, null, null, null, null, null, null, null, usersCurrencyId)
+            : base(cacheService, DramevioTableId.Users, null, null, null, null, userFieldValueManager, null, null, documentSuperManager, recordGroupLinkManager, null, null, null, null, null, null, null, usersCurrencyId)
         {
             // Minimum name lengths are fixed at construction and used by IsPersonNameValid for
             // first and last name.
@@ -66,7 +66,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Created lazily on first use. The team methods set the field to null first, so each of
         /// them works through a newly created link manager.
         /// </summary>
-        public Ixledor.Itris.Interfaces.Common.BusinessLogic.IUserGroupUserLinkManager UserGroupUserLinkManager => this._userGroupUserLinkManager ?? (this._userGroupUserLinkManager = new UserGroupUserLinkManager());
+        public Ixledor.Dramevio.Interfaces.Common.BusinessLogic.IUserGroupUserLinkManager UserGroupUserLinkManager => this._userGroupUserLinkManager ?? (this._userGroupUserLinkManager = new UserGroupUserLinkManager());
 
         public int MinimumFistNameLength => this._minimumFistNameLength;
 
@@ -207,7 +207,7 @@ namespace Ixledor.Itris.BusinessLogic
                 {
                     // The image is stored against the People table and the person Id, not the
                     // user. If no default document name is configured, "Profile Image" is used.
-                    this.CaptureRecordImageData(ItrisTableId.People, this.CurrentWorkSpace.Item.PersonId, imageFileName, imageData, IoC.Resolve<IListItemManager>().GetSpecialDocumentCategoryId(DocumentType.Image), IoC.Resolve<IGlobalSettingManager>().Defaults.ProfileImageDefaultDocumentName ?? "Profile Image");
+                    this.CaptureRecordImageData(DramevioTableId.People, this.CurrentWorkSpace.Item.PersonId, imageFileName, imageData, IoC.Resolve<IListItemManager>().GetSpecialDocumentCategoryId(DocumentType.Image), IoC.Resolve<IGlobalSettingManager>().Defaults.ProfileImageDefaultDocumentName ?? "Profile Image");
                 }
 
                 if (!Save())

@@ -6,20 +6,20 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System;
 using System.Collections.Generic;
 using System.Transactions;
 
-namespace Ixledor.Itris.BusinessLogic;
+namespace Ixledor.Dramevio.BusinessLogic;
 
 public class VisualSettingsManager : BaseBusinessObjectManager<IVisualSettings, VisualSettings, IVisualSettingsSelectDto, IVisualSettingsDto>,
                                      IVisualSettingsManager

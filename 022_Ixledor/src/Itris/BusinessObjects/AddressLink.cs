@@ -4,13 +4,13 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Workflow;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Workflow;
 using System.Xml.Linq;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Links one stored address to a record in a given table; only the members marked DataMember
@@ -28,7 +28,7 @@ namespace Ixledor.Itris.BusinessObjects
         public int AddressId { get; set; }
 
         [DataMember(Name = "TableId")]
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         [DataMember(Name = "RecordId")]
         public int RecordId { get; set; }

@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public static class ApplicationGlobals
     {

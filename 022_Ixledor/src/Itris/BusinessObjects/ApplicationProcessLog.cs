@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.Lib.Infrastructure.Logging;
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class ApplicationProcessLog : IApplicationProcessLog
     {

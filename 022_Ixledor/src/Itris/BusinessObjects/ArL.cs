@@ -1,15 +1,15 @@
 using Ixledor.Common.Interfaces.Resources;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.BusinessObjects.MediatorServiceMessages;
-using Ixledor.Itris.Mediator;
+using Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages;
+using Ixledor.Dramevio.Mediator;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public static class ArL
     {
         private static IApplicationResourceLocator _applicationResourceLocator;
 
-        private static IItrisMediatorMessageService _mediator;
+        private static IDramevioMediatorMessageService _mediator;
 
         /// <summary>
         /// Resolved on first use and then reused; two threads racing here may each resolve once,
@@ -18,8 +18,8 @@ namespace Ixledor.Itris.BusinessObjects
         public static IApplicationResourceLocator ApplicationResourceLocator =>
             _applicationResourceLocator ?? (_applicationResourceLocator = IoC.Resolve<IApplicationResourceLocator>());
 
-        public static IItrisMediatorMessageService Mediator =>
-            _mediator ?? (_mediator = IoC.Resolve<IItrisMediatorMessageService>());
+        public static IDramevioMediatorMessageService Mediator =>
+            _mediator ?? (_mediator = IoC.Resolve<IDramevioMediatorMessageService>());
 
         public static decimal ApplicationVersionNumber { get; private set; }
 

@@ -1,7 +1,7 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class BaseBusiness : CommonBusinessObject, IBaseBusiness
     {

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// CreationTime is the only serialized member; derived types add their own.

@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public abstract class BaseCommonFilterParameters : IBaseCommonFilterParameters
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Constrained to enum-like value types, so each Changed event says which setting changed.

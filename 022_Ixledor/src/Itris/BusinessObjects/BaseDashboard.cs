@@ -1,7 +1,7 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Reports.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class BaseDashboard : CommonBusinessObject, IBaseDashboard
     {

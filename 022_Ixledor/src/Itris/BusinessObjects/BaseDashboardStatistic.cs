@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Reports.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Three dashboard rows taken together as the average, maximum and minimum for one statistic.

@@ -6,22 +6,22 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.People.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Lib.Clients;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Lib.Employees;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Lib.Vacancies;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Clients;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Lib.Employees;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.Vacancies;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Common fields for main records: default contact details, primary address, list values,
@@ -305,7 +305,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// Returns the first default communication of the given record and type; with no default it
         /// returns the last matching one. When communications were never loaded, it returns null.
         /// </summary>
-        public ICommunication GetFirstOrDefaultCommunicationIfType(ItrisTableId tableId, int recordId, CommunicationMethodRecordType recordType, bool isMobile = false)
+        public ICommunication GetFirstOrDefaultCommunicationIfType(DramevioTableId tableId, int recordId, CommunicationMethodRecordType recordType, bool isMobile = false)
         {
             if (!IsCommunicationsLoaded)
             {

@@ -2,10 +2,10 @@ using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.People.BusinessObjects;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// The person table is fixed at construction and cannot be changed afterwards.

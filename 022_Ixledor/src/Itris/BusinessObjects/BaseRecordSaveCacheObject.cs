@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using System.Runtime.Serialization;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Tracks one save run: the master record id, items still to save, and the errors collected.

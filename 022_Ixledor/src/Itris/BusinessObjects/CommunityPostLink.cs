@@ -2,15 +2,15 @@ using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 using Ixledor.Common.Lib.Attributes;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     ///     Community Post Link
@@ -81,7 +81,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         ///     Associated record table id
         /// </summary>
-        public ItrisTableId? AssociatedTableId { get; set; }
+        public DramevioTableId? AssociatedTableId { get; set; }
 
         /// <summary>
         ///     Associated record id
@@ -105,7 +105,7 @@ namespace Ixledor.Itris.BusinessObjects
                 // Site as the fallback, so set the URI after LinkType if the URI's type should
                 // win.
                 _hyperlinkUri = value;
-                CommunicationType = ItrisHelper.UrlToCommunicationWebSystemType(_hyperlinkUri, CommunicationMethodSystemType.Site);
+                CommunicationType = DramevioHelper.UrlToCommunicationWebSystemType(_hyperlinkUri, CommunicationMethodSystemType.Site);
             }
         }
 
@@ -168,13 +168,13 @@ namespace Ixledor.Itris.BusinessObjects
                 // placements their company name; any other table, or no table, gives null.
                 switch (AssociatedTableId)
                 {
-                    case ItrisTableId.Person:
-                    case ItrisTableId.CompanyContact:
+                    case DramevioTableId.Person:
+                    case DramevioTableId.CompanyContact:
                         return JobTitle;
-                    case ItrisTableId.Company:
+                    case DramevioTableId.Company:
                         return IndustryListItemName;
-                    case ItrisTableId.Job:
-                    case ItrisTableId.Placement:
+                    case DramevioTableId.Job:
+                    case DramevioTableId.Placement:
                         return CompanyName;
                 }
 
@@ -205,13 +205,13 @@ namespace Ixledor.Itris.BusinessObjects
                 // them from the company name alone.
                 switch (AssociatedTableId)
                 {
-                    case ItrisTableId.Person:
-                    case ItrisTableId.CompanyContact:
-                    case ItrisTableId.Placement:
+                    case DramevioTableId.Person:
+                    case DramevioTableId.CompanyContact:
+                    case DramevioTableId.Placement:
                         _initials = PersonNameHelper.Initials(FirstName, LastName);
                         break;
-                    case ItrisTableId.Company:
-                    case ItrisTableId.Job:
+                    case DramevioTableId.Company:
+                    case DramevioTableId.Job:
                         _initials = PersonNameHelper.Initials(CompanyName, string.Empty);
                         break;
                 }
@@ -231,13 +231,13 @@ namespace Ixledor.Itris.BusinessObjects
                 // differs from the Description mapping above.
                 switch (AssociatedTableId)
                 {
-                    case ItrisTableId.Person:
-                    case ItrisTableId.CompanyContact:
-                    case ItrisTableId.Placement:
+                    case DramevioTableId.Person:
+                    case DramevioTableId.CompanyContact:
+                    case DramevioTableId.Placement:
                         return PersonNameHelper.FullName(FirstName, LastName);
-                    case ItrisTableId.Company:
+                    case DramevioTableId.Company:
                         return CompanyName;
-                    case ItrisTableId.Job:
+                    case DramevioTableId.Job:
                         return JobTitle;
                 }
 
@@ -256,14 +256,14 @@ namespace Ixledor.Itris.BusinessObjects
                 // set up.
                 var userId = StaticUserProxy.UserProxy.User.Id;
 
-                if (AssociatedTableId == ItrisTableId.User)
+                if (AssociatedTableId == DramevioTableId.User)
                 {
                     return AssociatedRecordId == userId;
                 }
 
                 // A user group link with no record id falls through and is treated as visible to
                 // everyone.
-                if ((AssociatedTableId == ItrisTableId.UserGroup) && AssociatedRecordId.HasValue)
+                if ((AssociatedTableId == DramevioTableId.UserGroup) && AssociatedRecordId.HasValue)
                 {
                     return UserGroupHelper.IsUserIdInAnyGroupId(userId, new[] { AssociatedRecordId.Value }, true);
                 }

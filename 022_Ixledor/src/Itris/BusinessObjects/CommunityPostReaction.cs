@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Lib.Attributes;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     ///     Community Post Reaction

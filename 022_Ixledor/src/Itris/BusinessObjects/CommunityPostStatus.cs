@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Tracks a moving time window for polling community posts. CurrentDateTime is the latest check

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Relationships.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// ContactCvMarketingData
@@ -118,9 +118,9 @@ namespace Ixledor.Itris.BusinessObjects
                 {
                     // A relationship may name the contact on either side, so both ends are checked
                     // for the CompanyContact table.
-                    if ((personRelationship.FirstTableId == ItrisTableId.CompanyContact
+                    if ((personRelationship.FirstTableId == DramevioTableId.CompanyContact
                          && personRelationship.FirstRecordId == Contact.Id)
-                        || (personRelationship.SecondTableId == ItrisTableId.CompanyContact
+                        || (personRelationship.SecondTableId == DramevioTableId.CompanyContact
                             && personRelationship.SecondRecordId == Contact.Id))
                     {
                         AddAssociatedPerson(personData);

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using System;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// ContactInfoData

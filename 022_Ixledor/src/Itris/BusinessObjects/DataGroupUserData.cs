@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     ///<summary>
     /// Data group user data.

@@ -1,7 +1,7 @@
 using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// DateRange

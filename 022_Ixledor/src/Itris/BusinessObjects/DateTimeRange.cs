@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
 using System;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// DateTime Range.

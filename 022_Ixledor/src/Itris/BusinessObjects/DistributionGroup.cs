@@ -1,9 +1,9 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Communications;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Communications;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Business object for Distribution Group.

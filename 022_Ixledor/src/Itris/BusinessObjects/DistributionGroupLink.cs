@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.DistributionGroups.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.DistributionGroups.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// DistributionGroupLink.
@@ -17,7 +17,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// Table Id.
         /// </summary>
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         /// <summary>
         /// Record Id.

@@ -1,11 +1,11 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System.Net.Mail;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure.Net;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// EmailLookupData
@@ -59,7 +59,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// RecordImagePermissionGroup
         /// </summary>
-        [DataAdaptor(DtoType = typeof(Ixledor.Itris.DataTransferObjects.RecordImageDtoConvertible))]
+        [DataAdaptor(DtoType = typeof(Ixledor.Dramevio.DataTransferObjects.RecordImageDtoConvertible))]
         public RecordImagePermissionGroup RecordImagePermissionGroup { get; set; }
 
         /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.EmailServer.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.EmailServer.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Business object for database table EmailServer.

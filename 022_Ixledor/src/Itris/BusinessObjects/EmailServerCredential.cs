@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.EmailServer.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.EmailServer.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Credentials for one email server. A null UserId leaves the credential without a user.

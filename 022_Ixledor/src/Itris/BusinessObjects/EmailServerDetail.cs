@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.EmailServer.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.EmailServer.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class EmailServerDetail : IEmailServerDetail
 	{

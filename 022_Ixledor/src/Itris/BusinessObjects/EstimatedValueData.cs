@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class EstimatedValueData : IEstimatedValueData
     {

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Accounting.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class FeatureSuggestion : CommonBusinessObject, IFeatureSuggestion
 	{

@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class Feedback : CommonBusinessObject, IFeedback
     {
@@ -13,12 +13,12 @@ namespace Ixledor.Itris.BusinessObjects
 		/// Table id of the calling context at the time the feedback was added
 		/// (Only used for determining company notes should be stamped with a company contact)
 		/// </summary>
-		public ItrisTableId CallingContextTableId { get; set; }
+		public DramevioTableId CallingContextTableId { get; set; }
 
 		/// <summary>
 		/// Table id for the source table
 		/// </summary>
-		public ItrisTableId SourceTableId { get; set; }
+		public DramevioTableId SourceTableId { get; set; }
 
 		/// <summary>
 		/// Record id for the source table
@@ -58,7 +58,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// <summary>
 		/// Table id of the record associated with the feedback
 		/// </summary>
-		public ItrisTableId TableId { get; set; }
+		public DramevioTableId TableId { get; set; }
 
 		/// <summary>
 		/// Record id of the record associated with the feedback

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	[DataContract]
 	public class FullTextBuzzWord : CommonBusinessObject, IFullTextBuzzWord

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.GeoLocations.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.GeoLocations.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class GeoLocation : CommonBusinessObject, IGeoLocation
 	{

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Combination of an Id and a count

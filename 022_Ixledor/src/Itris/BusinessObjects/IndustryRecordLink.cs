@@ -2,10 +2,10 @@ using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class IndustryRecordLink : CommonBusinessObject, IIndustryRecordLink,  IBusinessObjectXElementRow
 	{
@@ -17,7 +17,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// <summary>
 		/// Table id for the source table
 		/// </summary>
-		public ItrisTableId TableId { get; set; }
+		public DramevioTableId TableId { get; set; }
 
 		/// <summary>
 		/// Record id for the source table

@@ -1,15 +1,15 @@
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.BusinessObjects.Email;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects.Email;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
-    ///  Itris business object for an email message
+    ///  Dramevio business object for an email message
     /// </summary>
-    public class ItrisEmailMessage : BaseEmailMessage, IDisposable
+    public class DramevioEmailMessage : BaseEmailMessage, IDisposable
     {
 
         #region Private Members ...........................................................
@@ -24,14 +24,14 @@ namespace Ixledor.Itris.BusinessObjects
         #endregion
 
         #region Constructors and Destructor .....................................................
-        public ItrisEmailMessage()
+        public DramevioEmailMessage()
         {
         }
-        public ItrisEmailMessage(BaseEmailMessage item): base(item)
+        public DramevioEmailMessage(BaseEmailMessage item): base(item)
         {
         }
         //destructor
-        ~ItrisEmailMessage()
+        ~DramevioEmailMessage()
         {
             Dispose();
         }
@@ -83,11 +83,11 @@ namespace Ixledor.Itris.BusinessObjects
         /// Get all the to recipients, cc and bcc recipients on one list
         /// </summary>
         /// <returns></returns>
-        public IList<Lib.Email.ItrisEmailRecipient> GetAllRecipients()
+        public IList<Lib.Email.DramevioEmailRecipient> GetAllRecipients()
         {
             // Order is To, then Cc, then Bcc; duplicates across lists are kept. Recipients must
             // not be null here.
-            var recipientsList = new List<Lib.Email.ItrisEmailRecipient>();
+            var recipientsList = new List<Lib.Email.DramevioEmailRecipient>();
             recipientsList.AddRange(Recipients.ToRecipients);
             recipientsList.AddRange(Recipients.CcRecipients);
             recipientsList.AddRange(Recipients.BccRecipients);

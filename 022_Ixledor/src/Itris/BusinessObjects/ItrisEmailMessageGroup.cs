@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using Ixledor.Common.Html.Lib;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.BusinessObjects.Email;
+using Ixledor.Dramevio.BusinessObjects.Email;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
-	public class ItrisEmailMessageGroup
+	public class DramevioEmailMessageGroup
 	{
-		public ItrisEmailMessageGroup()
+		public DramevioEmailMessageGroup()
 		{
 			// Created here because the property has no setter, so it is never null.
 			CidItems = new Dictionary<string, CidItem>();

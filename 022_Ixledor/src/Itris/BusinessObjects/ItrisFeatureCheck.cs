@@ -1,32 +1,32 @@
 using Ixledor.Common.Lib.Infrastructure.Configuration;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
 // ReSharper disable once CheckNamespace
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
-	public static class ItrisFeatureCheck
+	public static class DramevioFeatureCheck
 	{
-		private static readonly bool IsitrisFeatureCheckEnabled;
+		private static readonly bool IsdramevioFeatureCheckEnabled;
 
 		/// <summary>
 		/// The setting is read once per process. A config change needs a restart to take effect.
 		/// </summary>
-		static ItrisFeatureCheck()
+		static DramevioFeatureCheck()
 		{
 			var configurationManager = new ConfigurationManagerWrapper();
 			// A missing setting defaults to true, which turns the check on.
-			IsitrisFeatureCheckEnabled = configurationManager.GetAppSetting("IsItrisFeatureCheckEnabled", true);
+			IsdramevioFeatureCheckEnabled = configurationManager.GetAppSetting("IsDramevioFeatureCheckEnabled", true);
 		}
 
 		/// <summary>
-		/// Function to determine if an ItrisFeature should be available for use within itris
+		/// Function to determine if an DramevioFeature should be available for use within dramevio
 		/// </summary>
 		/// <param name="feature">The feature to check</param>
 		/// <returns>Whether or not it should be available for use</returns>
-		public static bool IsAvailable(ItrisFeature feature)
+		public static bool IsAvailable(DramevioFeature feature)
 		{
 			// With the check turned off, every feature is reported as available.
-			if (!IsitrisFeatureCheckEnabled)
+			if (!IsdramevioFeatureCheckEnabled)
 			{
 				return true;
 			}
@@ -35,18 +35,18 @@ namespace Ixledor.Itris.BusinessObjects
 			{
 					// These features are hidden whenever the check is on. Any other feature,
 					// including one added later, is reported as available.
-					case ItrisFeature.Industry:
-					case ItrisFeature.ShowCasedJob:
-					case ItrisFeature.BroadcastJob:
-					case ItrisFeature.Pipeline:
-					case ItrisFeature.Voip:
-					case ItrisFeature.MsoDigitalLicence:
-					case ItrisFeature.MsoJobProcessStep:
-					case ItrisFeature.MsoJobProcessStepTemplate:
-					case ItrisFeature.MsoAsset:
-					case ItrisFeature.MsoAssetType:
-					case ItrisFeature.FeedbackSurvey:
-					case ItrisFeature.FeedbackSurveyTemplate:
+					case DramevioFeature.Industry:
+					case DramevioFeature.ShowCasedJob:
+					case DramevioFeature.BroadcastJob:
+					case DramevioFeature.Pipeline:
+					case DramevioFeature.Voip:
+					case DramevioFeature.MsoDigitalLicence:
+					case DramevioFeature.MsoJobProcessStep:
+					case DramevioFeature.MsoJobProcessStepTemplate:
+					case DramevioFeature.MsoAsset:
+					case DramevioFeature.MsoAssetType:
+					case DramevioFeature.FeedbackSurvey:
+					case DramevioFeature.FeedbackSurveyTemplate:
 						return false;
 					default:
 						return true;

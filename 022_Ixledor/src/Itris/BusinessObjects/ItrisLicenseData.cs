@@ -3,15 +3,15 @@ using System.Runtime.Serialization;
 using Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects;
 using Ixledor.Common.Api.Interfaces.IxledorApi.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Licensing;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Licensing;
+using Ixledor.Dramevio.Lib.Settings;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	[DataContract]
-	public class ItrisLicenseData: BaseComplexSetting<GlobalSettingId>, IItrisLicenseData
+	public class DramevioLicenseData: BaseComplexSetting<GlobalSettingId>, IDramevioLicenseData
 	{
 		private string _signature;
 		[DataMember(Name = ("signature"))]
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// </summary>
 		private LicenseState _licenseState = LicenseState.Unknown;
 		
-		public IEnumerable<IItrisLicense> LicenseLines
+		public IEnumerable<IDramevioLicense> LicenseLines
 		{
 			get
 			{				
@@ -59,10 +59,10 @@ namespace Ixledor.Itris.BusinessObjects
 				if (License == null) {
 					return null;
 				}
-				var licenseFile = JsonConvertHelper.Deserialise<ItrisLicenseFile>(License, false);
+				var licenseFile = JsonConvertHelper.Deserialise<DramevioLicenseFile>(License, false);
 				//the api returns an old format, if this is the case return an empty IEnumerable
 				if (licenseFile == null) {
-					IEnumerable<IItrisLicense> returnable = new List<IItrisLicense>();
+					IEnumerable<IDramevioLicense> returnable = new List<IDramevioLicense>();
 					return returnable;
 				}
 

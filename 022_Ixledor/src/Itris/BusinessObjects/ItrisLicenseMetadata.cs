@@ -1,11 +1,11 @@
 using System;
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Settings;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
-	public class ItrisLicenseMetadata: BaseComplexSetting<GlobalSettingId>, IItrisLicenseMetadata
+	public class DramevioLicenseMetadata: BaseComplexSetting<GlobalSettingId>, IDramevioLicenseMetadata
 	{
 		private DateTime _lastRetrieved;
 		[DataMember(Name = ("lastretrieved"))]

@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class Language : CommonBusinessObject, ILanguage
 	{

@@ -1,10 +1,10 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	[DataContract]
 	public class ListItem: CommonBusinessObject, IListItem
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.BusinessObjects
 		public int? ParentId { get; set; }
 
 		[DataMember(Name = ("RecordType"))]
-		public ItrisListItemRecordType RecordType { get; set; }
+		public DramevioListItemRecordType RecordType { get; set; }
 
 		[DataMember(Name = ("SystemType"))]
 		public int? SystemType { get; set; }

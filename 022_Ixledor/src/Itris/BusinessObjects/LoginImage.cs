@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
     using System;
     using System.Runtime.Serialization;
 

@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
     using Ixledor.Common.Lib.Infrastructure;
-    using Ixledor.Itris.Interfaces.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
     /// <summary>
     /// Maps a login to an alias and an optional assigned user.

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
     /// <summary>
     /// One history row per person sent a mailshot. The company and contact ids are optional.

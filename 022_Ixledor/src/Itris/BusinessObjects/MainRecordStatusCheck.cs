@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
     /// Result of checking a main record's status and the user's access group.
@@ -11,7 +11,7 @@ namespace Ixledor.Itris.BusinessObjects
     {
         public int Id { get; set; }
 
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         public RecordStatus? RecordStatus { get; set; }
 

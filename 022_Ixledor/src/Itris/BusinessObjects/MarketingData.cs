@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.Lib.Attributes;
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
     using System;
 
     /// <summary>
@@ -106,18 +106,18 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// Must follow the same priority as RecordId so that the id and the table stay paired.
         /// </summary>
-        public ItrisTableId TableId
+        public DramevioTableId TableId
         {
             get
             {
                 var companyContactId = this.CompanyContactId;
                 if (companyContactId.GetValueOrDefault() > 0 && companyContactId.HasValue)
-                    return ItrisTableId.CompanyContact;
+                    return DramevioTableId.CompanyContact;
 
                 var companyId = this.CompanyId;
                 return companyId.GetValueOrDefault() > 0 && companyId.HasValue
-                    ? ItrisTableId.Company
-                    : ItrisTableId.Person;
+                    ? DramevioTableId.Company
+                    : DramevioTableId.Person;
             }
         }
 

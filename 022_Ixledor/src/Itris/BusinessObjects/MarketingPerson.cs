@@ -1,15 +1,15 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.Interfaces.BusinessObjects;
     using Ixledor.Common.Lib.Attributes;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Interfaces.People.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
     using System;
     using System.Collections.Generic;
 

@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
     using Ixledor.Common.DataProxies.Helpers;
     using Ixledor.Common.Interfaces.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
     using System;
     using System.Xml.Linq;
 
@@ -14,7 +14,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// </summary>
     public class MarketingPreference : CommonBusinessObject, IMarketingPreference, IBusinessObjectXElementRow
     {
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         public int RecordId { get; set; }
 

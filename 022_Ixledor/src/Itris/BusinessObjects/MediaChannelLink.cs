@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
     /// <summary>
     /// Link between a media item and a media channel list item.

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
     using System;
 
     /// <summary>
@@ -10,7 +10,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// </summary>
     public class MetaTableUpdate : CommonBusinessObject, IMetaTableUpdate
     {
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         public int? UserId { get; set; }
 

@@ -2,19 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Relationships.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Gathers one candidate's related records and decides which company contacts are associated
@@ -242,8 +242,8 @@ namespace Ixledor.Itris.BusinessObjects
                 {
                     // Both ends are checked, because the contact can appear as either the first or
                     // the second side of the relationship.
-                    if ((rel.FirstTableId == ItrisTableId.CompanyContact && rel.FirstRecordId == contactData.Contact.Id) ||
-                        (rel.SecondTableId == ItrisTableId.CompanyContact && rel.SecondRecordId == contactData.Contact.Id))
+                    if ((rel.FirstTableId == DramevioTableId.CompanyContact && rel.FirstRecordId == contactData.Contact.Id) ||
+                        (rel.SecondTableId == DramevioTableId.CompanyContact && rel.SecondRecordId == contactData.Contact.Id))
                     {
                         AddAssociatedContact(contactData);
                         return true;

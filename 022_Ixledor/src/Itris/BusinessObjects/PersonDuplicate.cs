@@ -2,16 +2,16 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class PersonDuplicate : CommonBusinessObject, IPersonDuplicate, INotifyPropertyChanged
     {

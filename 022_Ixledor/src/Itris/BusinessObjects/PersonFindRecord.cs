@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Search hit that can be a person, a company contact or a company; the ids that are set decide
@@ -36,20 +36,20 @@ namespace Ixledor.Itris.BusinessObjects
         /// Company rows show the company name; person and contact rows build the name from first
         /// and last name only.
         /// </summary>
-        public string Name => this.TableId == ItrisTableId.Companies ? this.CompanyName : PersonNameHelper.FullName(this.FirstName, this.LastName);
+        public string Name => this.TableId == DramevioTableId.Companies ? this.CompanyName : PersonNameHelper.FullName(this.FirstName, this.LastName);
 
         public string Initials => PersonNameHelper.Initials(this.FirstName, this.LastName);
 
-        public ItrisTableId TableId
+        public DramevioTableId TableId
         {
             get
             {
                 // No company id and no contact id means a standalone person.
-                if (!CompanyId.HasValue && !CompanyContactId.HasValue) { return ItrisTableId.People; }
+                if (!CompanyId.HasValue && !CompanyContactId.HasValue) { return DramevioTableId.People; }
                 // A contact id wins over a company id, so a contact row that also has a company id
                 // is still CompanyContacts.
-                if (CompanyContactId.HasValue) { return ItrisTableId.CompanyContacts; }
-                else { return ItrisTableId.Companies; }
+                if (CompanyContactId.HasValue) { return DramevioTableId.CompanyContacts; }
+                else { return DramevioTableId.Companies; }
             }
         }
 

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Candidate counters filled from storage; only TotalPlacementCount and InterviewsAttendedCount

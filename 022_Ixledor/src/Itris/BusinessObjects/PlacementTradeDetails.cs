@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class PlacementTradeDetails : IPlacementTradeDetails
     {

@@ -1,10 +1,10 @@
 using System;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
-    /// A class that holds information about the ItrisClientApi version
+    /// A class that holds information about the DramevioClientApi version
     /// </summary>
     public class ProductVersionInfo : Attribute, IProductVersionInfo
     {
@@ -18,7 +18,7 @@ namespace Ixledor.Itris.BusinessObjects
         }
 
         /// <summary>
-        /// Use this constructor when Itris programmatically needs to specify client product version info
+        /// Use this constructor when Dramevio programmatically needs to specify client product version info
         /// </summary>
         public ProductVersionInfo(int major, int minor, int build, int release, int currentDatabaseVersion, int minimumDatabaseVersion)
         {

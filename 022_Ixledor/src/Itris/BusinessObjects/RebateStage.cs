@@ -4,12 +4,12 @@ using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// One stage of a rebate schedule. Its dates come from PlacementStartDate plus the increments
@@ -28,7 +28,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// The type of the main table that this rebate is for
         /// </summary>
         [DataMember(Name = "TableId")]
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         /// <summary>
         /// The record id of the record in the main table that this rebate is for
@@ -46,7 +46,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// Value type of the RebateValue (Currency, Percentage)
         /// </summary>
         [DataMember(Name = "RebateValueType")]
-        public ItrisValuePercentageType RebateValueType { get; set; }
+        public DramevioValuePercentageType RebateValueType { get; set; }
 
         /// <summary>
         /// The value of the rebate time factor

@@ -1,10 +1,10 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Log entry for an action requested on a record. Verification, completion and deletion details
@@ -12,7 +12,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// </summary>
     public class RecordActionLog : CommonBusinessObject, IRecordActionLog
     {
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
         public int RecordId { get; set; }
         public RecordActionLogType ActionType { get; set; }
 

@@ -1,14 +1,14 @@
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Whether record cards for a table show at a given submission level.
 	/// </summary>
 	public class RecordCardVisibility
 	{
-		public ItrisTableId TableId { get; set; }
+		public DramevioTableId TableId { get; set; }
 		public PersonSubmissionLevelRecordType SubmissionLevel { get; set; }
 		public bool IsVisible { get; set; }
 	}

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// The record stays a request while IsDeleted is false. The Deleted fields describe who carried
@@ -27,7 +27,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// The table id of the record that is to be deleted.
         /// </summary>
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
         /// <summary>
         /// The record id of the record that is to be deleted.
         /// </summary>
@@ -78,7 +78,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// The tableId of the main record for which this record is linked.
         /// </summary>
-        public ItrisTableId GoToTableId { get; set; }
+        public DramevioTableId GoToTableId { get; set; }
         /// <summary>
         /// The record id of the main record for which this record is linked.
         /// </summary>

@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Links a source record to the record it was forwarded to.
@@ -12,7 +12,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// The table id of the source record
         /// </summary>
-        public ItrisTableId SourceTableId { get; set; }
+        public DramevioTableId SourceTableId { get; set; }
 
         /// <summary>
         /// The record id of the source record
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// The table id of the forwarded record
         /// </summary>
-        public ItrisTableId ForwardedTableId { get; set; }
+        public DramevioTableId ForwardedTableId { get; set; }
 
         /// <summary>
         /// The record id of the forwarded record

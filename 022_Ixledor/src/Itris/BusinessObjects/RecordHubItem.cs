@@ -2,11 +2,11 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Summary row for one record of any main table; which name fields are read depends on TableId.
@@ -44,16 +44,16 @@ namespace Ixledor.Itris.BusinessObjects
       {
         switch (TableId)
         {
-          case ItrisTableId.Applicant:
+          case DramevioTableId.Applicant:
             return PersonNameHelper.FullName(FirstName, LastName);
-          case ItrisTableId.Company:
+          case DramevioTableId.Company:
             return CompanyName;
-          case ItrisTableId.Contact:
+          case DramevioTableId.Contact:
             return PersonNameHelper.FullName(FirstName, LastName);
-          case ItrisTableId.Job:
+          case DramevioTableId.Job:
             // Jobs read as the title, a localised "at", then the company name.
             return JobTitle + " " + LangManager.FindLanguage("Language.SingleLine.at") + " " + CompanyName;
-          case ItrisTableId.Placement:
+          case DramevioTableId.Placement:
             // Placements combine the person's name with the job and company, e.g. a name followed
             // by the title and company in brackets.
             return PersonNameHelper.FullName(FirstName, LastName) + " (" + JobTitle + " " + LangManager.FindLanguage("Language.SingleLine.at") + " " + CompanyName + ")";
@@ -75,7 +75,7 @@ namespace Ixledor.Itris.BusinessObjects
         if (string.IsNullOrEmpty(_initials))
         {
           // Jobs take their initials from the company name, like companies.
-          if (TableId == ItrisTableId.Company || TableId == ItrisTableId.Job)
+          if (TableId == DramevioTableId.Company || TableId == DramevioTableId.Job)
           {
             _initials = PersonNameHelper.Initials(CompanyName, string.Empty);
           }

@@ -1,9 +1,9 @@
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Carries what is needed to show one record's image under its permission group.
@@ -15,6 +15,6 @@ namespace Ixledor.Itris.BusinessObjects
     [DataAdaptor(DtoType = typeof(RecordImageDtoConvertible))]
     public RecordImagePermissionGroup RecordImagePermissionGroup { get; set; }
 
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
   }
 }

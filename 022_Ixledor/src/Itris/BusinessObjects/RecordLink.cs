@@ -2,12 +2,12 @@ using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Only members marked DataMember are serialised; the person, contact and company fields below
@@ -20,13 +20,13 @@ namespace Ixledor.Itris.BusinessObjects
     public RecordLinkRecordType RecordType { get; set; }
 
     [DataMember(Name = "LinkedTableId")]
-    public ItrisTableId LinkedTableId { get; set; }
+    public DramevioTableId LinkedTableId { get; set; }
 
     [DataMember(Name = "LinkedRecordId")]
     public int LinkedRecordId { get; set; }
 
     [DataMember(Name = "TargetTableId")]
-    public ItrisTableId TargetTableId { get; set; }
+    public DramevioTableId TargetTableId { get; set; }
 
     [DataMember(Name = "TargetRecordId")]
     public int TargetRecordId { get; set; }

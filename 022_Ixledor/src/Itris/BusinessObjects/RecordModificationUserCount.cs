@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// One count of audit entries for a single user and audit type.

@@ -1,12 +1,12 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Enums;
-using Ixledor.Itris.Interfaces.RecordPosting.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Enums;
+using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   public class RecordPostingConfiguration : CommonBusinessObject, IRecordPostingConfiguration
   {
@@ -65,19 +65,19 @@ namespace Ixledor.Itris.BusinessObjects
     /// <summary>
     /// Tables other than the five main ones are never available for posting.
     /// </summary>
-    public bool IsAvailableForTableId(ItrisTableId tableId)
+    public bool IsAvailableForTableId(DramevioTableId tableId)
     {
       switch (tableId)
       {
-        case ItrisTableId.Applicant:
+        case DramevioTableId.Applicant:
           return IsAvailableForApplicant;
-        case ItrisTableId.Company:
+        case DramevioTableId.Company:
           return IsAvailableForCompany;
-        case ItrisTableId.Contact:
+        case DramevioTableId.Contact:
           return IsAvailableForContact;
-        case ItrisTableId.Job:
+        case DramevioTableId.Job:
           return IsAvailableForJob;
-        case ItrisTableId.Placement:
+        case DramevioTableId.Placement:
           return IsAvailableForPlacement;
         default:
           return false;

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Version 1 posting reply holding only a URL.

@@ -1,11 +1,11 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Accounting;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Accounting;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Fields stay set together; IntervalType and the option values decide which of the day, week and
@@ -18,7 +18,7 @@ namespace Ixledor.Itris.BusinessObjects
     public RecordRecurrenceDailyOption DailyOption { get; set; }
     public RecordRecurrenceMonthlyOption MonthlyOption { get; set; }
     public RecordRecurrenceRelativeMonthDayOfWeek RelativeMonthDayOfWeek { get; set; }
-    public ItrisDayOfWeek SpecificDayOfWeek { get; set; }
+    public DramevioDayOfWeek SpecificDayOfWeek { get; set; }
     public RecordRecurrenceAnnualOption AnnualOption { get; set; }
     public int Interval { get; set; }
     public byte WeekNumber { get; set; }
@@ -35,7 +35,7 @@ namespace Ixledor.Itris.BusinessObjects
     public bool IsFriday { get; set; }
     public bool IsSaturday { get; set; }
     public bool IsSunday { get; set; }
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     /// <summary>
     /// Null means no end count.
     /// </summary>

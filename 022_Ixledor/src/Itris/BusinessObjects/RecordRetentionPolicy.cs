@@ -1,17 +1,17 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Retention choice for one record, with its source, start date and optional document.
   /// </summary>
   public class RecordRetentionPolicy : CommonBusinessObject, IRecordRetentionPolicy
   {
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     public int RecordId { get; set; }
     public PersonConsentRecordSource PolicySource { get; set; }
     public PersonConsentOption RetentionPolicy { get; set; }

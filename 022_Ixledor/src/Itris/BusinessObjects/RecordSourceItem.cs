@@ -1,9 +1,9 @@
 using System;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// The source of a record, either a media channel or a sourcing person.
@@ -11,7 +11,7 @@ namespace Ixledor.Itris.BusinessObjects
   public class RecordSourceItem : IRecordSourceItem
   {
     public int? Id { get; set; }
-    public ItrisTableId? SourceTableId { get; set; }
+    public DramevioTableId? SourceTableId { get; set; }
     public int? MediaChannelListItemId { get; set; }
     public DateTime? LinkedOnDate { get; set; }
     public int? SourceRecordId { get; set; }
@@ -25,11 +25,11 @@ namespace Ixledor.Itris.BusinessObjects
       get
       {
         // Media sources fall back to the person's name when MediaName is null.
-        if (SourceTableId == ItrisTableId.SourcingMedia)
+        if (SourceTableId == DramevioTableId.SourcingMedia)
         {
           return MediaName ?? PersonNameHelper.FullName(SourcePersonFirstName, SourcePersonLastName);
         }
-        else if (SourceTableId == ItrisTableId.SourcingPerson)
+        else if (SourceTableId == DramevioTableId.SourcingPerson)
         {
           // Sourcing people return MediaName, not the person's name fields.
           return MediaName;
@@ -53,7 +53,7 @@ namespace Ixledor.Itris.BusinessObjects
     {
       get
       {
-        if (SourceTableId == ItrisTableId.SourcingPerson || SourceTableId == ItrisTableId.SourcingMedia)
+        if (SourceTableId == DramevioTableId.SourcingPerson || SourceTableId == DramevioTableId.SourcingMedia)
         {
           return MediaChannelName;
         }

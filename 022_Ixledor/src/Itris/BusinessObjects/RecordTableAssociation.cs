@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Marks that a record of TableId is tied to AssociatedTableId, with an extended type.
@@ -16,10 +16,10 @@ namespace Ixledor.Itris.BusinessObjects
     public int RecordId { get; set; }
 
     [DataMember(Name = "TableId")]
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
 
     [DataMember(Name = "AssociatedTableId")]
-    public ItrisTableId AssociatedTableId { get; set; }
+    public DramevioTableId AssociatedTableId { get; set; }
 
     [DataMember(Name = "ExtendedType")]
     public RecordTableAssociationExtendedType ExtendedType { get; set; }

@@ -1,14 +1,14 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Table and extended type without a record, for matching against associations.
   /// </summary>
   public class RecordTableAssociationPair : IRecordTableAssociationPair
   {
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     public RecordTableAssociationExtendedType ExtendedType { get; set; }
   }
 }

@@ -1,18 +1,18 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Shares one record with one user at a given access level.
   /// </summary>
   public class RecordUserShare : CommonBusinessObject, IRecordUserShare
   {
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     public int RecordId { get; set; }
     public int UserId { get; set; }
     public UserPermissionLevel AccessLevel { get; set; }

@@ -1,18 +1,18 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// A reminder on a record, optionally under a parent record and for one user.
   /// </summary>
   public class Reminder : CommonBusinessObject, IReminder
   {
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     public int RecordId { get; set; }
-    public ItrisTableId? ParentTableId { get; set; }
+    public DramevioTableId? ParentTableId { get; set; }
     public int? ParentRecordId { get; set; }
     public int? UserId { get; set; }
     public ReminderOption ReminderOption { get; set; }

@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Saved search; JobLinks and the two derived flags are not serialised.
@@ -27,10 +27,10 @@ namespace Ixledor.Itris.BusinessObjects
     public bool HasDefinition { get; set; }
 
     [DataMember(Name = "TableId")]
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
 
     [DataMember(Name = "RecordLinkTableId")]
-    public ItrisTableId? RecordLinkTableId { get; set; }
+    public DramevioTableId? RecordLinkTableId { get; set; }
 
     [DataMember(Name = "OwnerUserId")]
     public int? OwnerUserId { get; set; }

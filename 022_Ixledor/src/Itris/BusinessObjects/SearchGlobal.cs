@@ -1,20 +1,20 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   public class SearchGlobal : CommonBusinessObject, ISearchGlobal
   {
     public int RecordId { get; set; }
     public string Name { get; set; }
     public int Rank { get; set; }
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     public int? PersonId { get; set; }
     public int? CompanyId { get; set; }
     public string CompanyName { get; set; }

@@ -1,11 +1,11 @@
 using System.Runtime.Serialization;
 
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Settings;
 
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Persisted setting value; the data member names are fixed so the serialized form stays stable
@@ -25,7 +25,7 @@ namespace Ixledor.Itris.BusinessObjects
         [DataMember(Name = "RecordId")]
         public int? RecordId { get; set; }
         [DataMember(Name = "TableId")]
-        public ItrisTableId? TableId { get; set; }
+        public DramevioTableId? TableId { get; set; }
         [DataMember(Name = "ParentId")]
         public int? ParentId { get; set; }
     }

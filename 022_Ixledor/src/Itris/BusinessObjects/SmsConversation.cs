@@ -7,16 +7,16 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Country.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.MessageQueue;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Country.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.MessageQueue;
 
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// One SMS conversation with a number, holding the records that number matched and a 1-based
@@ -44,7 +44,7 @@ namespace Ixledor.Itris.BusinessObjects
 
 		public List<ISmsMessageRecordLink> LinkedRecords { get; set; }
 
-		public ItrisTableId? SenderTableId { get; set; }
+		public DramevioTableId? SenderTableId { get; set; }
 
 		public int? SenderRecordId { get; set; }
 

@@ -4,19 +4,19 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Sms;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.MessageQueue;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.MessageQueue;
 
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// A sent or received SMS, with its sender and the list of recipient links.
 	/// </summary>
 	public class SmsMessage : CommonBusinessObject, ISmsMessage
 	{
-		public ItrisTableId? SenderTableId { get; set; }
+		public DramevioTableId? SenderTableId { get; set; }
 
 		public int? SenderRecordId { get; set; }
 

@@ -11,15 +11,15 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.MessageQueue;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.MessageQueue;
 
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// One recipient or record link of an SMS; it also acts as a conversation summary row and can
@@ -35,7 +35,7 @@ namespace Ixledor.Itris.BusinessObjects
 
 		public int SmsMessageId { get; set; }
 
-		public ItrisTableId RecipientTableId { get; set; }
+		public DramevioTableId RecipientTableId { get; set; }
 
 		public int RecipientRecordId { get; set; }
 
@@ -84,7 +84,7 @@ namespace Ixledor.Itris.BusinessObjects
 
 		public int RecipientCount { get; set; }
 
-		public int UserRecipientCount { get { return Recipients?.Count > 0 ? Recipients.Aggregate(0, (c, x) => x.RecipientTableId == ItrisTableId.User ? c + 1 : c) : 0; } }
+		public int UserRecipientCount { get { return Recipients?.Count > 0 ? Recipients.Aggregate(0, (c, x) => x.RecipientTableId == DramevioTableId.User ? c + 1 : c) : 0; } }
 
 		public int RowNumber { get; set; }
 
@@ -111,7 +111,7 @@ namespace Ixledor.Itris.BusinessObjects
 
 		public int CurrentUserId { get; set; }
 
-		public ItrisTableId? SenderTableId { get; set; }
+		public DramevioTableId? SenderTableId { get; set; }
 
 		public int? SenderRecordId { get; set; }
 

@@ -3,13 +3,13 @@ using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessObjects.SmsSettingProvider;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.SmsSettingProvider;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.BusinessObjects.SmsSettingProvider;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.SmsSettingProvider;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Lib.Settings;
 
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Provider settings kept both as raw JSON text and as a parsed object, each updated from the
@@ -18,7 +18,7 @@ namespace Ixledor.Itris.BusinessObjects
 	public class SmsProviderConfiguration : CommonBusinessObject, ISmsProviderConfiguration
 	{
 
-		private IItrisSmsProviderConfigurationData _itrisSmsProviderConfigurationData;
+		private IDramevioSmsProviderConfigurationData _dramevioSmsProviderConfigurationData;
 
 		private string _configuration;
 
@@ -37,27 +37,27 @@ namespace Ixledor.Itris.BusinessObjects
 				// Parsing happens only while no parsed object is cached, so a later JSON string
 				// does not replace an object that is already cached.
 				_configuration = value;
-				if (_itrisSmsProviderConfigurationData == null && !string.IsNullOrEmpty(Configuration))
+				if (_dramevioSmsProviderConfigurationData == null && !string.IsNullOrEmpty(Configuration))
 				{
-					_itrisSmsProviderConfigurationData = JsonConvertHelper.Deserialise<ItrisSmsProviderConfigurationData>(_configuration, false);
+					_dramevioSmsProviderConfigurationData = JsonConvertHelper.Deserialise<DramevioSmsProviderConfigurationData>(_configuration, false);
 				}
 			}
 		}
 
-		public IItrisSmsProviderConfigurationData ItrisSmsProviderConfigurationData
+		public IDramevioSmsProviderConfigurationData DramevioSmsProviderConfigurationData
 		{
 			get
 			{
-				if (_itrisSmsProviderConfigurationData == null && !string.IsNullOrEmpty(Configuration))
+				if (_dramevioSmsProviderConfigurationData == null && !string.IsNullOrEmpty(Configuration))
 				{
-					_itrisSmsProviderConfigurationData = JsonConvertHelper.Deserialise<ItrisSmsProviderConfigurationData>(_configuration, false);
+					_dramevioSmsProviderConfigurationData = JsonConvertHelper.Deserialise<DramevioSmsProviderConfigurationData>(_configuration, false);
 				}
-				return _itrisSmsProviderConfigurationData;
+				return _dramevioSmsProviderConfigurationData;
 			}
 			set
 			{
 				// Assigning the object rewrites the stored JSON so both forms stay in step.
-				_itrisSmsProviderConfigurationData = value;
+				_dramevioSmsProviderConfigurationData = value;
 				_configuration = JsonConvertHelper.Serialise(value, false, true, false, null);
 			}
 		}

@@ -1,9 +1,9 @@
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using System;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Status gathered at startup: stale record flags, latest activity timestamps and release

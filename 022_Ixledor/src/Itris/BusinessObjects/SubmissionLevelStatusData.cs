@@ -1,9 +1,9 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Helpers;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Helpers;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	public class SubmissionLevelStatusData: ISubmissionLevelStatusData
 	{
@@ -20,10 +20,10 @@ namespace Ixledor.Itris.BusinessObjects
 		{
 			get
 			{
-				// Progressed means a higher level now exists, compared by ItrisEnumConverter's
+				// Progressed means a higher level now exists, compared by DramevioEnumConverter's
 				// comparison value rather than enum order, or a later entity number at the same
 				// level has superseded this one.
-				return ItrisEnumConverter.GetSubmissionComparisonLevelValue(this.ThisSubmissionLevel) < ItrisEnumConverter.GetSubmissionComparisonLevelValue(CurrentPersonSubmissionLevelType) || HasBeenSuperseded;
+				return DramevioEnumConverter.GetSubmissionComparisonLevelValue(this.ThisSubmissionLevel) < DramevioEnumConverter.GetSubmissionComparisonLevelValue(CurrentPersonSubmissionLevelType) || HasBeenSuperseded;
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace Ixledor.Itris.BusinessObjects
 					return SubmissionHighestLevelStatusType.JobClosed;
 				}
 
-				if (ItrisEnumConverter.GetSubmissionComparisonLevelValue(CurrentPersonSubmissionLevelType) > ItrisEnumConverter.GetSubmissionComparisonLevelValue(this.ThisSubmissionLevel))
+				if (DramevioEnumConverter.GetSubmissionComparisonLevelValue(CurrentPersonSubmissionLevelType) > DramevioEnumConverter.GetSubmissionComparisonLevelValue(this.ThisSubmissionLevel))
 				{
 					return IsHighestLevelDraft ? SubmissionHighestLevelStatusType.ProgressedWithUnsentDraft : SubmissionHighestLevelStatusType.ProgressedWithSentData;
 				}
@@ -142,7 +142,7 @@ namespace Ixledor.Itris.BusinessObjects
 				{
 					return SubmissionStatusType.JobClosed;
 				}
-				if (ItrisEnumConverter.GetSubmissionComparisonLevelValue(CurrentPersonSubmissionLevelType) > ItrisEnumConverter.GetSubmissionComparisonLevelValue(ThisSubmissionLevel))
+				if (DramevioEnumConverter.GetSubmissionComparisonLevelValue(CurrentPersonSubmissionLevelType) > DramevioEnumConverter.GetSubmissionComparisonLevelValue(ThisSubmissionLevel))
 				{
 					return SubmissionStatusType.Progressed;
 				}

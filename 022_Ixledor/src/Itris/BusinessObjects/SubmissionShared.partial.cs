@@ -8,17 +8,17 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Resources;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Resources;
 using PhoneNumbers;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Class
@@ -45,7 +45,7 @@ namespace Ixledor.Itris.BusinessObjects
 
         [DataMember(Name = "RecordSourceId")] public int? RecordSourceId { get; set; }
 
-        [DataMember(Name = "SourceTableId")] public ItrisTableId? SourceTableId { get; set; }
+        [DataMember(Name = "SourceTableId")] public DramevioTableId? SourceTableId { get; set; }
 
         [DataMember(Name = "SourceRecordId")] public int? SourceRecordId { get; set; }
 
@@ -204,7 +204,7 @@ namespace Ixledor.Itris.BusinessObjects
             CurrentPersonSubmissionLevelType.HasValue;
 
         [DataMember(Name = "SuppliedByTableId")]
-        public ItrisTableId? SuppliedByTableId { get; set; }
+        public DramevioTableId? SuppliedByTableId { get; set; }
 
         [DataMember(Name = "SuppliedByRecordId")]
         public int? SuppliedByRecordId { get; set; }

@@ -1,9 +1,9 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Class
@@ -15,7 +15,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// Table, record and address together identify one e-mail entry for a record.
         /// </summary>
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         public int RecordId { get; set; }
 

@@ -1,10 +1,10 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// IsDeleted and Tag carry no DataMember, so serialization drops them. Only the marked
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// <summary>
         /// Sets the table and record only. PrimaryId, the names and IsPrimary keep their defaults.
         /// </summary>
-        public TableRecordId(ItrisTableId tableId, int recordId)
+        public TableRecordId(DramevioTableId tableId, int recordId)
         {
             TableId = tableId;
             RecordId = recordId;
@@ -45,7 +45,7 @@ namespace Ixledor.Itris.BusinessObjects
         public int PrimaryId { get; set; }
 
         [DataMember(Name = "TableId")]
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         [DataMember(Name = "RecordId")]
         public int RecordId { get; set; }

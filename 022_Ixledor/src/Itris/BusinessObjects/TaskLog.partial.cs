@@ -1,13 +1,13 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Lib.Communications;
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Common.Lib.Enums.Task;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Class

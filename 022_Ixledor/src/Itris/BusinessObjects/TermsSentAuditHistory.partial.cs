@@ -3,10 +3,10 @@ using System.Security.AccessControl;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class TermsSentAuditHistory : CommonBusinessObject, ITermsSentAuditHistory
     {
@@ -16,7 +16,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// Together with SourceRecordId, this identifies the record the terms were sent for.
         /// SentDateTime records when they were sent.
         /// </summary>
-        public ItrisTableId SourceTableId { get; set; }
+        public DramevioTableId SourceTableId { get; set; }
 
         public int SourceRecordId { get; set; }
 

@@ -1,10 +1,10 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class TextTrigger : CommonBusinessObject, ITextTrigger
     {

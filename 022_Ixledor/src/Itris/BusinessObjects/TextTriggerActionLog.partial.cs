@@ -2,10 +2,10 @@ using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class TextTriggerActionLog : CommonBusinessObject, ITextTriggerActionLog
     {
@@ -13,7 +13,7 @@ namespace Ixledor.Itris.BusinessObjects
 
         public int TextTriggerId { get; set; }
 
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         public int RecordId { get; set; }
 

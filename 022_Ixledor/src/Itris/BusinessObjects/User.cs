@@ -2,14 +2,14 @@ using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Itris.BusinessManagerInterfaces.Applicants;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessManagerInterfaces.Applicants;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Each member gives an explicit Name, so renaming a C# property keeps the serialised element

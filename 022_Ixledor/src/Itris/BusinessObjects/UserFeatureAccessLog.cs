@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// One row per user, feature and record. AccessCount holds the running total for that
@@ -11,7 +11,7 @@ namespace Ixledor.Itris.BusinessObjects
 	public class UserFeatureAccessLog: CommonBusinessObject, IUserFeatureAccessLog
 	{
 		public int UserId { get; set; }
-		public ItrisFeature FeatureId { get; set; }
+		public DramevioFeature FeatureId { get; set; }
 		public int RecordId { get; set; }
 		public int AccessCount { get; set; }
 	}

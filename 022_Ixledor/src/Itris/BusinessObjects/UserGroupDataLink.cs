@@ -1,9 +1,9 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Links one record in TableId to a user group. The group status and type stay raw bytes here,
@@ -14,7 +14,7 @@ namespace Ixledor.Itris.BusinessObjects
 		#region IUserGroupDataLink Members
 
 		public int UserGroupId { get; set; }
-		public ItrisTableId TableId { get; set; }
+		public DramevioTableId TableId { get; set; }
 		public int RecordId { get; set; }
 		public byte UserGroupRecordStatus { get; set; }
 		public string UserGroupName { get; set; }

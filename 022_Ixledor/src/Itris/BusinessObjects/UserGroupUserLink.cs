@@ -2,13 +2,13 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Lib.Attributes;
 using System;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Membership of one user in one group. It carries both the link's own end date and the user's

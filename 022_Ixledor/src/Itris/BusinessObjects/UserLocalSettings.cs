@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Windows;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Settings;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Definition of the local userSettings class.
@@ -29,10 +29,10 @@ namespace Ixledor.Itris.BusinessObjects
         private string _clientServerFolder;
         private DateTime _lastMetaUpdateDateTime;
 
-        private ItrisApplicationId _lastLoadedApplicationId;
+        private DramevioApplicationId _lastLoadedApplicationId;
         private Dictionary<int, string> _profilePaths;
 
-        private ItrisTableId _lastMainTableIdOpened;
+        private DramevioTableId _lastMainTableIdOpened;
         private bool _isMainMenuOpen = true;
 
         private bool _savePassword;
@@ -257,7 +257,7 @@ namespace Ixledor.Itris.BusinessObjects
         }
 
         [DataMember(Name = "LastLoadedApplicationId")]
-        public ItrisApplicationId LastLoadedApplicationId
+        public DramevioApplicationId LastLoadedApplicationId
         {
             get
             {
@@ -300,7 +300,7 @@ namespace Ixledor.Itris.BusinessObjects
         }
 
         [DataMember(Name = "LastMainTableIdOpened")]
-        public ItrisTableId LastMainTableIdOpened
+        public DramevioTableId LastMainTableIdOpened
         {
             get
             {
@@ -580,7 +580,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// A card is visible unless a stored entry for this table and submission level says
         /// otherwise, so an empty or null list shows everything.
         /// </summary>
-        public bool IsRecordCardVisible(ItrisTableId tableId, PersonSubmissionLevelRecordType submissionLevel)
+        public bool IsRecordCardVisible(DramevioTableId tableId, PersonSubmissionLevelRecordType submissionLevel)
         {
             if (this.SubmissionRecordCardVisibilities == null)
             {
@@ -604,7 +604,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// the list raises OnChanged; flipping or adding an entry does not, so callers must save
         /// explicitly.
         /// </summary>
-        public void UpdateRecordCardVisibility(ItrisTableId tableId, PersonSubmissionLevelRecordType submissionLevel, bool isVisible)
+        public void UpdateRecordCardVisibility(DramevioTableId tableId, PersonSubmissionLevelRecordType submissionLevel, bool isVisible)
         {
             if (this.SubmissionRecordCardVisibilities == null)
             {

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Holds values collected for the user's meta update: new item ids, upgrade details and agent

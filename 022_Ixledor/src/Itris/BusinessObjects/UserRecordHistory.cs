@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// One entry in a user's record history; RecordOrder gives its position among the user's
@@ -14,7 +14,7 @@ namespace Ixledor.Itris.BusinessObjects
 
         public int RecordId { get; set; }
 
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         public int RecordOrder { get; set; }
     }

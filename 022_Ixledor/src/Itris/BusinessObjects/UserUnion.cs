@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Holds either a user or a user group in one value. Content is the single backing field, so
@@ -11,11 +11,11 @@ namespace Ixledor.Itris.BusinessObjects
     {
         private object _content;
 
-        public UserUnion(Ixledor.Itris.Interfaces.Common.BusinessObjects.IUser content)
+        public UserUnion(Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IUser content)
         {
             _content = content;
         }
-        public UserUnion(Ixledor.Itris.Interfaces.Common.BusinessObjects.IUserGroup content)
+        public UserUnion(Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IUserGroup content)
         {
             _content = content;
         }

@@ -2,15 +2,15 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects {
+namespace Ixledor.Dramevio.DataAccessObjects {
     /// <summary>
     /// Implementation of IAccountingEntityDao
     /// </summary>
-    public class AccountingEntityDao : BaseDataAccessObject<IAccountingEntityDto, Ixledor.Itris.DataTransferObjects.AccountingEntityDto>, IAccountingEntityDao {
+    public class AccountingEntityDao : BaseDataAccessObject<IAccountingEntityDto, Ixledor.Dramevio.DataTransferObjects.AccountingEntityDto>, IAccountingEntityDao {
         /// <summary>
         /// Initializes a new instance of the AccountingEntityDao class.
         /// </summary>

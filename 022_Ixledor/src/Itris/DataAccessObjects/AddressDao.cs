@@ -4,16 +4,16 @@ using System.Data;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Helpers; 
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Helpers; 
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects {
+namespace Ixledor.Dramevio.DataAccessObjects {
     /// <summary>
     /// Implementation of IAddressDao
     /// </summary>
-    public class AddressDao : BaseDataAccessObject<IAddressDto, Ixledor.Itris.DataTransferObjects.AddressDto>, IAddressDao {
+    public class AddressDao : BaseDataAccessObject<IAddressDto, Ixledor.Dramevio.DataTransferObjects.AddressDto>, IAddressDao {
         /// <summary>
         /// Initializes a new instance of the AddressDao class.
         /// </summary>

@@ -1,12 +1,12 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Data access for links between postal addresses and records in any table, identified by table

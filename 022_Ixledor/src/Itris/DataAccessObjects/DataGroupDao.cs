@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     using System.Collections.Generic;
     using System.Data;
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
     /// <summary>
     /// Data access for data groups, which control the records users can see.

@@ -5,36 +5,36 @@ using System.Linq;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Runs common stored procedures through the base data-access helpers. Many of the calls read
     /// the current user id from StaticUserProxy at call time, so a user must be signed in before
     /// they are used.
     /// </summary>
-    public class ItrisCommonDao : BaseDataAccessObject<IBasicDataTransferObject, BasicDataTransferObject>, IItrisCommonDao
+    public class DramevioCommonDao : BaseDataAccessObject<IBasicDataTransferObject, BasicDataTransferObject>, IDramevioCommonDao
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="ItrisCommonDao" /> class.
+        /// Initializes a new instance of the <see cref="DramevioCommonDao" /> class.
         /// </summary>
-        public ItrisCommonDao() : base(null, null)
+        public DramevioCommonDao() : base(null, null)
         {
         }
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="ItrisCommonDao" /> class.
+        /// Initializes a new instance of the <see cref="DramevioCommonDao" /> class.
         /// </summary>
         /// <param name="proxy">The proxy.</param>
-        public ItrisCommonDao(IDataProxy proxy) : base(proxy, null)
+        public DramevioCommonDao(IDataProxy proxy) : base(proxy, null)
         {
         }
 
@@ -58,7 +58,7 @@ namespace Ixledor.Itris.DataAccessObjects
             };
 
             // Only the first row is mapped, so any further rows the procedure returns are ignored.
-            return ExecuteFirst<IStartupMetaData, StartupMetaData>("ip_ItrisStartupDataSelect", parameters, CommandType.StoredProcedure);
+            return ExecuteFirst<IStartupMetaData, StartupMetaData>("ip_DramevioStartupDataSelect", parameters, CommandType.StoredProcedure);
         }
 
         public IUserMetaUpdateValuesSelectDto SelectUserMetaDataUpdate(int userId, bool includeUnViewedItems = false)

@@ -2,11 +2,11 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.Attributes.Annotations;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// The <see cref="PermissionSet"/> DAO.

@@ -1,12 +1,12 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Data access layer for PersonFindRecordDao class
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.DataAccessObjects
             // Rows are mapped onto the concrete PersonFindRecordSelectDto and handed back as the
             // interface type, so that class must be able to take every column the procedure
             // returns.
-            return Execute<IPersonFindRecordSelectDto, Ixledor.Itris.DataTransferObjects.PersonFindRecordSelectDto>("ip_PersonSuperFindSelect", dataParameters, CommandType.StoredProcedure);
+            return Execute<IPersonFindRecordSelectDto, Ixledor.Dramevio.DataTransferObjects.PersonFindRecordSelectDto>("ip_PersonSuperFindSelect", dataParameters, CommandType.StoredProcedure);
         }
     }
 }

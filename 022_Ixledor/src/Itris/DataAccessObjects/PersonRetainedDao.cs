@@ -1,13 +1,13 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.People.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.People.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Ixledor.Itris.Interfaces.People.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.People.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Data access layer for PersonRetainedDao class

@@ -3,11 +3,11 @@ using System.Data;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Data access for saved searches and their results, all through stored procedures named

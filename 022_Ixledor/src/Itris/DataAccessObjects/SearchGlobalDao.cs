@@ -3,11 +3,11 @@ using System.Data;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Quick lookup across several tables by name, email, phone or reference.

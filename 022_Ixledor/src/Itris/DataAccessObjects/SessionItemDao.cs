@@ -6,13 +6,13 @@ using Ixledor.Common.DataProxies;
 using Ixledor.Common.Lib.Enumerations;
 using Ixledor.Common.Lib.Infrastructure.Assembly;
 using Ixledor.Common.WindowsUtils.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Helpers;
+using Ixledor.Dramevio.Helpers;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Opens, checks, lists and closes user sessions, sending the application version with session
@@ -29,7 +29,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// Sends the stripped product version and this machine's local IP address. localDateTime
         /// falls back to DateTime.Now, so omitting it gives the caller's local time, not UTC.
         /// </summary>
-        public ISessionItemSelectDto InitialiseSession(string userName, int licenseCount, string location, Guid? existingSessionGuid, bool allowDuplicateSession, byte applicationId, bool requiresItris, bool isRemoteSession, DateTime? localDateTime = null)
+        public ISessionItemSelectDto InitialiseSession(string userName, int licenseCount, string location, Guid? existingSessionGuid, bool allowDuplicateSession, byte applicationId, bool requiresDramevio, bool isRemoteSession, DateTime? localDateTime = null)
         {
             string currentVersion = this.GetApplicationVersion();
 
@@ -40,7 +40,7 @@ namespace Ixledor.Itris.DataAccessObjects
                 new DataParameter("ExistingSessionGuid", existingSessionGuid, ParameterDirection.Input),
                 new DataParameter("AllowDulicateSession", allowDuplicateSession, ParameterDirection.Input),
                 new DataParameter("ApplicationId", applicationId, ParameterDirection.Input),
-                new DataParameter("RequiresItris", requiresItris, ParameterDirection.Input),
+                new DataParameter("RequiresDramevio", requiresDramevio, ParameterDirection.Input),
                 new DataParameter("LicenseCount", licenseCount, ParameterDirection.Input),
                 new DataParameter("VersionNumber", currentVersion, ParameterDirection.Input),
                 new DataParameter("IpAddress", IpHelper.GetLocalIpAddress(), ParameterDirection.Input),
@@ -120,7 +120,7 @@ namespace Ixledor.Itris.DataAccessObjects
 
             // When the launcher override is on, the version is replaced by
             // DBNull.Value.ToString(), which is an empty string, not a database null.
-            if (ItrisLauncherHelper.IsLauncherOverride)
+            if (DramevioLauncherHelper.IsLauncherOverride)
                 currentVersion = DBNull.Value.ToString();
 
             return currentVersion;

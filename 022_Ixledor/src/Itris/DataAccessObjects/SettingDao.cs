@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     using System;
     using System.Collections.Generic;
@@ -6,9 +6,9 @@ namespace Ixledor.Itris.DataAccessObjects
 
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Settings.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Settings.DataTransferObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
 
     /// <summary>
     /// Data access for settings rows. Every call goes through a stored procedure except

@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     using System.Collections.Generic;
     using System.Data;
 
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Sms.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Sms.DataTransferObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Sms.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects;
 
     /// <summary>
     /// Data access for text messages: queueing, the pending-send list, last-run tracking and

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Accounting entity settings that control timesheet periods, reminders and how entries are

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Reports.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Reports.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// General row for dashboard figures; the counts, floats and averages are generic slots whose

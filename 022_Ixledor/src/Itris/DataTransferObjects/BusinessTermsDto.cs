@@ -1,9 +1,9 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Lib;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Business terms attached to a record named by TableId and RecordId, which may be a company.

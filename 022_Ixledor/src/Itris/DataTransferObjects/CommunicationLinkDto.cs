@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Ties a communication to a record by TableId and RecordId, with its order and default flags.

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Adds the reacting user's name plus the area and top post, so a reaction on a reply can be

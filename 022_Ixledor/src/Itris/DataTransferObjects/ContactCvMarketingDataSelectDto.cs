@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Contact details for CV marketing, returned as serialized text blocks with the last marketed

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Record of an email handled on a machine, with the message ids used to thread replies.

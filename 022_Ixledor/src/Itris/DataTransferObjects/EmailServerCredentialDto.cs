@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.EmailServer.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.EmailServer.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Login that a user, or everyone when UserId is null, uses on an email server.

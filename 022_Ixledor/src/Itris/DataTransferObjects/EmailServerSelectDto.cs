@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.EmailServer.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.EmailServer.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Read shape of an email server; it adds nothing to the base.

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Settings.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Availability of a feature control for everyone, or for one user when UserId is set,

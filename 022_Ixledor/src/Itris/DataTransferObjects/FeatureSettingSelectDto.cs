@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Settings.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Read shape of a feature setting; it adds nothing to the base.

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Accounting.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// A feature suggestion by a user.

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Accounting.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IFeatureSuggestionSelectDto" />
     public class FeatureSuggestionSelectDto : FeatureSuggestionDto, IFeatureSuggestionSelectDto

@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IFullTextBuzzWordDto" />
     public class FullTextBuzzWordDto : CommonDataTransferObject, IFullTextBuzzWordDto

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.GeoLocations.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.GeoLocations.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IGeoLocationDto" />
     public class GeoLocationDto : CommonDataTransferObject, IGeoLocationDto

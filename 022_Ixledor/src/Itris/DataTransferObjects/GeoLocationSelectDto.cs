@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.GeoLocations.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.GeoLocations.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IGeoLocationSelectDto" />
     public class GeoLocationSelectDto : GeoLocationDto, IGeoLocationSelectDto

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IIndustryRecordLinkSelectDto" />
     public class IndustryRecordLinkSelectDto : IndustryRecordLinkDto, IIndustryRecordLinkSelectDto

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="ILanguageSelectDto" />
     public class LanguageSelectDto : LanguageDto, ILanguageSelectDto

@@ -1,8 +1,8 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IMailshotActivityDto" />
     public class MailshotActivityDto : CommonDataTransferObject, IMailshotActivityDto

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IMailshotActivitySelectDto" />
     public class MailshotActivitySelectDto : MailshotActivityDto, IMailshotActivitySelectDto

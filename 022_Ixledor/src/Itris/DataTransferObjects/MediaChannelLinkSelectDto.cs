@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc cref="IMediaChannelLinkSelectDto" />
     public class MediaChannelLinkSelectDto : MediaChannelLinkDto, IMediaChannelLinkSelectDto

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <inheritdoc />
     public class PersonCvMarketingDataSelectDto : IPersonCvMarketingDataSelectDto

@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using System;
-    using Ixledor.Itris.Interfaces.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
     /// <summary>
     /// Flat row returned when searching for a person. PersonId is non-nullable, so every row

@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using System;
-    using Ixledor.Itris.Interfaces.People.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.People.DataTransferObjects;
 
     /// <summary>
     /// Record of a person retained against a company. CompanyId is required here, while JobId and

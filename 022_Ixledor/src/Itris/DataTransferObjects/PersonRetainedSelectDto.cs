@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
-    using Ixledor.Itris.Interfaces.People.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.People.DataTransferObjects;
 
     /// <summary>
     /// Adds display names to the retained row so a list can show person, company and job without

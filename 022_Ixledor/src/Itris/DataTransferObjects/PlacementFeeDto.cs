@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
-    using Ixledor.Itris.Interfaces.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
     /// <summary>
     /// Fee terms row linked to business terms. IsPermanent and IsTemporary are separate flags, so a

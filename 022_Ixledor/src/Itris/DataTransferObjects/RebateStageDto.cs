@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using System;
     using Ixledor.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
     /// <summary>
     /// One rebate stage for a record identified by TableId and RecordId; value and increment each

@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using Ixledor.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
     /// <summary>
     /// Request by a user to delete one record. RecordName and RecordDetails hold a snapshot so the

@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
     /// <summary>
     /// Pairs an id with its parent id to build record hierarchies.

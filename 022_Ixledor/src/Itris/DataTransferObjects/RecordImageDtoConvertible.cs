@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using System;
     using Ixledor.Common.Lib.Types;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
     /// Holds the six image fields and converts them into a RecordImagePermissionGroup. The prefix
@@ -33,7 +33,7 @@ namespace Ixledor.Itris.DataTransferObjects
         public int? ImagePermissionGroupId { get; set; }
 
         /// <summary>
-        /// Copies each field across as is, except ImageTableId, which is cast to ItrisTableId; a
+        /// Copies each field across as is, except ImageTableId, which is cast to DramevioTableId; a
         /// null stays null rather than turning into an enum value.
         /// </summary>
         public static explicit operator RecordImagePermissionGroup(RecordImageDtoConvertible dtoItem)
@@ -46,7 +46,7 @@ namespace Ixledor.Itris.DataTransferObjects
                             ImageDocumentFileId = dtoItem.ImageDocumentFileId,
                             ImageDocumentId = dtoItem.ImageDocumentId,
                             ImageRecordId = dtoItem.ImageRecordId,
-                            ImageTableId = dtoItem.ImageTableId == null ? (ItrisTableId?) null : (ItrisTableId) dtoItem.ImageTableId
+                            ImageTableId = dtoItem.ImageTableId == null ? (DramevioTableId?) null : (DramevioTableId) dtoItem.ImageTableId
                         },
                     ImagePermissionGroupId = dtoItem.ImagePermissionGroupId
                 };

@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using Ixledor.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.RecordPosting.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.RecordPosting.DataTransferObjects;
 
     /// <summary>
     /// Posting target with a URL and format; each IsAvailableFor flag enables it for one record

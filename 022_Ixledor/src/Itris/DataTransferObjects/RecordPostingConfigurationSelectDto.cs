@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using System;
-    using Ixledor.Itris.Interfaces.RecordPosting.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.RecordPosting.DataTransferObjects;
 
     /// <summary>
     /// Adds the image group that RecordImageDtoConvertible converts.

@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using Ixledor.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
     /// <summary>
     /// Shares a record with a user at an access level, through a share list item.

@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
-    using Ixledor.Itris.Interfaces.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
     /// <summary>
     /// Adds the person and name of the user shared with.

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     using System;
     using Ixledor.Common.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
     /// <summary>
     /// Reminder on a record, optionally under a parent record and user; dismissed and viewed are

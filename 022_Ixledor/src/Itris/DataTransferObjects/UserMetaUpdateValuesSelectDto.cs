@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Interfaces;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects {
+namespace Ixledor.Dramevio.DataTransferObjects {
 
     /// <summary>
     /// Data Transfer Object describing the values needed for the user meta

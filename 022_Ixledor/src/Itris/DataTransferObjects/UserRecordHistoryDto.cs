@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects {
+namespace Ixledor.Dramevio.DataTransferObjects {
     /// <summary>
     /// One entry in a user's record-view history. RecordId and TableId together name the viewed
     /// record. UserRecordHistoryType is a byte, so only values 0 to 255 fit.

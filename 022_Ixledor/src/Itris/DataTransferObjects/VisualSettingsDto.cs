@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects {
+namespace Ixledor.Dramevio.DataTransferObjects {
 
     /// <summary>
     /// Saved layout settings for one user and one control. UserId, ControlId and ControlType

@@ -1,8 +1,8 @@
 using System;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Lib.Accounting;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Lib.Accounting;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     public static class AccountingEntityHelper
     {

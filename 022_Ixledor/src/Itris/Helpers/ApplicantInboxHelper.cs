@@ -1,7 +1,7 @@
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     public static class ApplicantInboxHelper
     {

@@ -8,17 +8,17 @@ using System.Reflection;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Country.BusinessLogic;
-using Ixledor.Itris.Interfaces.Country.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Country.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Country.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
-    public static class ItrisHelper
+    public static class DramevioHelper
     {
-        public static ItrisApplicationId ItrisApplicationId { get; set; }
+        public static DramevioApplicationId DramevioApplicationId { get; set; }
 
         public const string ChrisBrindMachineName = "DEV-LT-15";
         
@@ -67,7 +67,7 @@ namespace Ixledor.Itris.Helpers
         /// ToList makes the cast run once, so callers get a fixed list rather than a query that
         /// runs again each time it is enumerated.
         /// </summary>
-        public static IEnumerable<int> ItrisTableListToIntList(IEnumerable<ItrisTableId> tableIdList)
+        public static IEnumerable<int> DramevioTableListToIntList(IEnumerable<DramevioTableId> tableIdList)
         {
             return tableIdList.Select(tableId => (int)tableId).ToList();
         }
@@ -77,23 +77,23 @@ namespace Ixledor.Itris.Helpers
         /// Only these five tables have names here. Any other value, such as Appointment or Comment,
         /// throws ArgumentOutOfRangeException.
         /// </summary>
-        public static string TableNameForTableId(ItrisTableId tableId)
+        public static string TableNameForTableId(DramevioTableId tableId)
         {
             switch (tableId)
             {
-                case ItrisTableId.Person:
+                case DramevioTableId.Person:
                     return "Person";
 
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     return "Company";
 
-                case ItrisTableId.CompanyContact:
+                case DramevioTableId.CompanyContact:
                     return "CompanyContact";
 
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     return "Job";
 
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     return "Placement";
 
                 default:
@@ -106,7 +106,7 @@ namespace Ixledor.Itris.Helpers
         /// type is inspected, so every item in the list is taken to share that type. An empty list
         /// gives an empty dictionary.
         /// </summary>
-        public static Dictionary<ItrisTableId, string> GetFields(IEnumerable list)
+        public static Dictionary<DramevioTableId, string> GetFields(IEnumerable list)
         {
             object obj = null;
 
@@ -116,7 +116,7 @@ namespace Ixledor.Itris.Helpers
                 break;
             }
 
-            var tableIdPropertyNameDictionary = new Dictionary<ItrisTableId, string>();
+            var tableIdPropertyNameDictionary = new Dictionary<DramevioTableId, string>();
 
             if (obj != null)
             {
@@ -128,31 +128,31 @@ namespace Ixledor.Itris.Helpers
                     // one ending "ApplicantId" and another ending "PersonId".
                     if (propertyInfo.Name.EndsWith("ApplicantId") || propertyInfo.Name.EndsWith("PersonId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.Person, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.Person, propertyInfo.Name);
                     }
                     else if (propertyInfo.Name.EndsWith("CompanyId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.Company, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.Company, propertyInfo.Name);
                     }
                     else if (propertyInfo.Name.EndsWith("ContactId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.CompanyContact, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.CompanyContact, propertyInfo.Name);
                     }
                     else if (propertyInfo.Name.EndsWith("JobId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.Job, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.Job, propertyInfo.Name);
                     }
                     else if (propertyInfo.Name.EndsWith("PlacementId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.Placement, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.Placement, propertyInfo.Name);
                     }
                     else if (propertyInfo.Name.EndsWith("AppointmentId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.Appointment, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.Appointment, propertyInfo.Name);
                     }
                     else if (propertyInfo.Name.EndsWith("CommentId"))
                     {
-                        tableIdPropertyNameDictionary.Add(ItrisTableId.Comment, propertyInfo.Name);
+                        tableIdPropertyNameDictionary.Add(DramevioTableId.Comment, propertyInfo.Name);
                     }
                 }
             }
@@ -227,7 +227,7 @@ namespace Ixledor.Itris.Helpers
         {
             string fileExtension = Path.GetExtension(filePath)?.Replace(".", "").ToLower();
 
-            return fileExtension != null && ItrisConstants.ImageFileExtensions.Contains(fileExtension);
+            return fileExtension != null && DramevioConstants.ImageFileExtensions.Contains(fileExtension);
         }
 
         public static List<ICountry> GetCountriesForPostCodeFormat(string postCode)

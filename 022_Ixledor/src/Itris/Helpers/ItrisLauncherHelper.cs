@@ -1,21 +1,21 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessLogic;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
 using System;
 using System.IO;
 using System.Linq;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
-    public static class ItrisLauncherHelper
+    public static class DramevioLauncherHelper
     {
         /// <summary>
         /// The launcher is looked for only at this fixed install location; when the file is absent,
         /// StartLauncherAndTerminate shows the caller's message instead of starting anything.
         /// </summary>
-        private const string StandardItrisLauncherPath = "C:\\Program Files (x86)\\Ixledor Systems Limited\\itris 9 Launcher\\itris9Launcher.exe";
+        private const string StandardDramevioLauncherPath = "C:\\Program Files (x86)\\Ixledor Systems Limited\\dramevio 9 Launcher\\dramevio9Launcher.exe";
         /// <summary>
         /// A relative name, so the override check is against the process's current working
         /// directory, not the executable's folder.
@@ -33,8 +33,8 @@ namespace Ixledor.Itris.Helpers
                 return false;
             int productReleaseId = productRelease.Id;
             IProductReleaseFile installer = productReleaseSuperManager.ProductReleaseFileManager.SelectInstallers(productReleaseId)
-                .FirstOrDefault(o => o.FileType == Common.Lib.Enums.Deployment.DeploymentFileType.itris9launcherInstaller 
-                                    && o.FileName == "itris 9 Launcher.msi");
+                .FirstOrDefault(o => o.FileType == Common.Lib.Enums.Deployment.DeploymentFileType.dramevio9launcherInstaller 
+                                    && o.FileName == "dramevio 9 Launcher.msi");
             
             if(installer == null)
                 return false;
@@ -70,13 +70,13 @@ namespace Ixledor.Itris.Helpers
             if (File.Exists(OverrideFilename))
                 return;
             
-            string itrisLauncherPath = GetItrisLauncherPath();
+            string dramevioLauncherPath = GetDramevioLauncherPath();
 
-            if (File.Exists(itrisLauncherPath))
+            if (File.Exists(dramevioLauncherPath))
             {
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo
                 {
-                    FileName = itrisLauncherPath
+                    FileName = dramevioLauncherPath
                 });
             }
             else
@@ -89,9 +89,9 @@ namespace Ixledor.Itris.Helpers
             terminateMethod.Invoke();
         }
 
-        private static string GetItrisLauncherPath()
+        private static string GetDramevioLauncherPath()
         {
-            return StandardItrisLauncherPath;
+            return StandardDramevioLauncherPath;
         }
     }
 }

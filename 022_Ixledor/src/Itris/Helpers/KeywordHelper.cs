@@ -1,14 +1,14 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using Ixledor.Common.Lib;
 using System.Text;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     public class KeywordHelper
     {

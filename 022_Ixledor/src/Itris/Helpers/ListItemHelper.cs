@@ -1,12 +1,12 @@
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     /// <summary>
     /// Static rules keyed on list item record type that decide which optional columns and
@@ -18,53 +18,53 @@ namespace Ixledor.Itris.Helpers
         /// Only the record types listed here get a colour; every other type, including ones added
         /// to the enum later, returns false.
         /// </summary>
-        public static bool IsColourRequired(ItrisListItemRecordType recordType)
+        public static bool IsColourRequired(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.Advert:
-                case ItrisListItemRecordType.Artist:
-                case ItrisListItemRecordType.Broadcast:
-                case ItrisListItemRecordType.ChargePeriod:
-                case ItrisListItemRecordType.Country:
-                case ItrisListItemRecordType.Genre:
-                case ItrisListItemRecordType.LiveScheduleNote:
-                case ItrisListItemRecordType.PlaceStatus:
-                case ItrisListItemRecordType.RateCategory:
-                case ItrisListItemRecordType.ResultColour:
+                case DramevioListItemRecordType.Advert:
+                case DramevioListItemRecordType.Artist:
+                case DramevioListItemRecordType.Broadcast:
+                case DramevioListItemRecordType.ChargePeriod:
+                case DramevioListItemRecordType.Country:
+                case DramevioListItemRecordType.Genre:
+                case DramevioListItemRecordType.LiveScheduleNote:
+                case DramevioListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.RateCategory:
+                case DramevioListItemRecordType.ResultColour:
                     return true;
                 default:
                     return false;
             }
         }
 
-        public static bool IsRecordTableAssociationsRequired(ItrisListItemRecordType recordType)
+        public static bool IsRecordTableAssociationsRequired(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.Allocation:
+                case DramevioListItemRecordType.Allocation:
                     return true;
             }
             return false;
         }
 
-        public static bool IsDataGroupRequired(ItrisListItemRecordType recordType)
+        public static bool IsDataGroupRequired(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.PlaceCategory:
-                case ItrisListItemRecordType.PlaceType:
-                case ItrisListItemRecordType.PlaceSubType:
+                case DramevioListItemRecordType.PlaceCategory:
+                case DramevioListItemRecordType.PlaceType:
+                case DramevioListItemRecordType.PlaceSubType:
                     return true;
             }
             return false;
         }
 
-        public static bool ShowsDefaultStatusName(ItrisListItemRecordType recordType)
+        public static bool ShowsDefaultStatusName(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.PlaceStatus:
                     return true;
             }
             return false;
@@ -75,26 +75,26 @@ namespace Ixledor.Itris.Helpers
         /// GetDefaultSystemType, so a type can be given a default system type without being
         /// required to have one, as SaleCategory and OrderType are.
         /// </summary>
-        public static bool IsSystemTypeRequired(ItrisListItemRecordType recordType)
+        public static bool IsSystemTypeRequired(DramevioListItemRecordType recordType)
         {
-            if (recordType == ItrisListItemRecordType.Bank
-                || recordType == ItrisListItemRecordType.Country
-                || recordType == ItrisListItemRecordType.PlaceStatus
-                || recordType == ItrisListItemRecordType.JobCategory
-                || recordType == ItrisListItemRecordType.OrderIdFormat
-                || recordType == ItrisListItemRecordType.OrderStatus
-                || recordType == ItrisListItemRecordType.PaymentScheduleStatus
-                || recordType == ItrisListItemRecordType.InvoiceStatus
-                || recordType == ItrisListItemRecordType.RateCategory
-                || recordType == ItrisListItemRecordType.Allocation
-                || recordType == ItrisListItemRecordType.ResultColour
-                || recordType == ItrisListItemRecordType.TransactionType
-                || recordType == ItrisListItemRecordType.AdvertGroup
-                || recordType == ItrisListItemRecordType.ReportGroup
-                || recordType == ItrisListItemRecordType.SettlementType
-                || recordType == ItrisListItemRecordType.DocumentCategory
-                || recordType == ItrisListItemRecordType.DocumentType
-                || recordType == ItrisListItemRecordType.BankTransactionSubType)
+            if (recordType == DramevioListItemRecordType.Bank
+                || recordType == DramevioListItemRecordType.Country
+                || recordType == DramevioListItemRecordType.PlaceStatus
+                || recordType == DramevioListItemRecordType.JobCategory
+                || recordType == DramevioListItemRecordType.OrderIdFormat
+                || recordType == DramevioListItemRecordType.OrderStatus
+                || recordType == DramevioListItemRecordType.PaymentScheduleStatus
+                || recordType == DramevioListItemRecordType.InvoiceStatus
+                || recordType == DramevioListItemRecordType.RateCategory
+                || recordType == DramevioListItemRecordType.Allocation
+                || recordType == DramevioListItemRecordType.ResultColour
+                || recordType == DramevioListItemRecordType.TransactionType
+                || recordType == DramevioListItemRecordType.AdvertGroup
+                || recordType == DramevioListItemRecordType.ReportGroup
+                || recordType == DramevioListItemRecordType.SettlementType
+                || recordType == DramevioListItemRecordType.DocumentCategory
+                || recordType == DramevioListItemRecordType.DocumentType
+                || recordType == DramevioListItemRecordType.BankTransactionSubType)
             {
                 return true;
             }
@@ -108,7 +108,7 @@ namespace Ixledor.Itris.Helpers
         /// <param name="items"></param>
         /// <param name="recordType"></param>
         /// <returns></returns>
-        public static IListItem GetDefaultItem(IEnumerable<IListItem> items, ItrisListItemRecordType recordType)
+        public static IListItem GetDefaultItem(IEnumerable<IListItem> items, DramevioListItemRecordType recordType)
         {
             // Returns the first matching default in enumeration order, so when several items are
             // flagged default, which one comes back depends on the order of the input.
@@ -127,7 +127,7 @@ namespace Ixledor.Itris.Helpers
         /// Returns null when no item matches both the record type and the system type; the filter
         /// is lazy, so the source is enumerated once for each FirstOrDefault call.
         /// </summary>
-        public static IListItem GetDefaultOrFirstItem(IEnumerable<IListItem> items, ItrisListItemRecordType recordType, int systemType)
+        public static IListItem GetDefaultOrFirstItem(IEnumerable<IListItem> items, DramevioListItemRecordType recordType, int systemType)
         {
             IEnumerable<IListItem> typeItems = items.Where(o => o.RecordType == recordType && o.SystemType == systemType);
             // Prefers a flagged default and otherwise falls back to the first matching item, so
@@ -139,49 +139,49 @@ namespace Ixledor.Itris.Helpers
         /// BankTransactionSubType is the only type that answers false here; every other type
         /// answers true.
         /// </summary>
-        public static bool CanHaveDefaultAcrossSystemType(ItrisListItemRecordType recordType)
+        public static bool CanHaveDefaultAcrossSystemType(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.BankTransactionSubType:
+                case DramevioListItemRecordType.BankTransactionSubType:
                     return false;
             }
             return true;
         }
 
-        public static bool HasDefault(ItrisListItemRecordType recordType)
+        public static bool HasDefault(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.BankTransactionSubType:
-                case ItrisListItemRecordType.Bank:
-                case ItrisListItemRecordType.ChargePeriod:
-                case ItrisListItemRecordType.Country:
-                case ItrisListItemRecordType.JobCategory:
-                case ItrisListItemRecordType.InvoiceTemplateGroup:
-                case ItrisListItemRecordType.OrderIdFormat:
-                case ItrisListItemRecordType.PaymentScheduleStatus:
-                case ItrisListItemRecordType.InvoiceStatus:
-                case ItrisListItemRecordType.RateCategory:
-                case ItrisListItemRecordType.ResultColour:
-                case ItrisListItemRecordType.TransactionType:
-                case ItrisListItemRecordType.ViewingStatus:
-                case ItrisListItemRecordType.PlaceStatus:
-                case ItrisListItemRecordType.PlaceType:
-                case ItrisListItemRecordType.PlaceArea:
-                case ItrisListItemRecordType.Advert:
-                case ItrisListItemRecordType.AdvertGroup:
-                case ItrisListItemRecordType.LiveScheduleNote:
-                case ItrisListItemRecordType.ReportGroup:
-                case ItrisListItemRecordType.SettlementType:
-                case ItrisListItemRecordType.DocumentType:
-                case ItrisListItemRecordType.Broadcast:
-                case ItrisListItemRecordType.Genre:
-                case ItrisListItemRecordType.Currency:
-                case ItrisListItemRecordType.Industry:
-                case ItrisListItemRecordType.PaymentMethod:
-                case ItrisListItemRecordType.Source:
-                case ItrisListItemRecordType.Title:
+                case DramevioListItemRecordType.BankTransactionSubType:
+                case DramevioListItemRecordType.Bank:
+                case DramevioListItemRecordType.ChargePeriod:
+                case DramevioListItemRecordType.Country:
+                case DramevioListItemRecordType.JobCategory:
+                case DramevioListItemRecordType.InvoiceTemplateGroup:
+                case DramevioListItemRecordType.OrderIdFormat:
+                case DramevioListItemRecordType.PaymentScheduleStatus:
+                case DramevioListItemRecordType.InvoiceStatus:
+                case DramevioListItemRecordType.RateCategory:
+                case DramevioListItemRecordType.ResultColour:
+                case DramevioListItemRecordType.TransactionType:
+                case DramevioListItemRecordType.ViewingStatus:
+                case DramevioListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.PlaceType:
+                case DramevioListItemRecordType.PlaceArea:
+                case DramevioListItemRecordType.Advert:
+                case DramevioListItemRecordType.AdvertGroup:
+                case DramevioListItemRecordType.LiveScheduleNote:
+                case DramevioListItemRecordType.ReportGroup:
+                case DramevioListItemRecordType.SettlementType:
+                case DramevioListItemRecordType.DocumentType:
+                case DramevioListItemRecordType.Broadcast:
+                case DramevioListItemRecordType.Genre:
+                case DramevioListItemRecordType.Currency:
+                case DramevioListItemRecordType.Industry:
+                case DramevioListItemRecordType.PaymentMethod:
+                case DramevioListItemRecordType.Source:
+                case DramevioListItemRecordType.Title:
                     return true;
             }
 
@@ -191,17 +191,17 @@ namespace Ixledor.Itris.Helpers
         /// <summary>
         /// Always false for every record type; the parameter is not read.
         /// </summary>
-        public static bool HasDisplayOrder(ItrisListItemRecordType recordType)
+        public static bool HasDisplayOrder(DramevioListItemRecordType recordType)
         {
             return false;
         }
 
         // return whether the record type uses the StringData column
-        public static bool StringDataRequired(ItrisListItemRecordType recordType)
+        public static bool StringDataRequired(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.PlaceStatus:
                     return true;
             }
             return false;
@@ -210,18 +210,18 @@ namespace Ixledor.Itris.Helpers
         /// <summary>
         /// Always false for every record type; the parameter is not read.
         /// </summary>
-        public static bool StringDataValueRequired(ItrisListItemRecordType recordType)
+        public static bool StringDataValueRequired(DramevioListItemRecordType recordType)
         {
             return false;
         }
 
         // return whether the record type uses the IntegerData column
-        public static bool IntegerDataRequired(ItrisListItemRecordType recordType)
+        public static bool IntegerDataRequired(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.PlaceStatus:
-                case ItrisListItemRecordType.Allocation:
+                case DramevioListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.Allocation:
                     return true;
             }
             return false;
@@ -230,14 +230,14 @@ namespace Ixledor.Itris.Helpers
         // NB Intentionally not including IntegerDataValueRequired == does it use the integerdata column to store a reference to a recordtable
         // because no other type apart from record table associations use it.
 
-        public static int? GetDefaultIntegerValue(ItrisListItemRecordType recordType)
+        public static int? GetDefaultIntegerValue(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.Allocation:
+                case DramevioListItemRecordType.Allocation:
                     return null;
 
-                case ItrisListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.PlaceStatus:
 				    // The PlaceStatus default is stored as the integer value of the enum, so
 				    // reordering or renumbering PlaceStatusAssociations changes stored defaults.
 				    return (int)PlaceStatusAssociations.Available;
@@ -249,46 +249,46 @@ namespace Ixledor.Itris.Helpers
         /// A null result means the record type has no default system type; the casts tie stored
         /// values to the numeric values of each enum.
         /// </summary>
-        public static int? GetDefaultSystemType(ItrisListItemRecordType recordType)
+        public static int? GetDefaultSystemType(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.PlaceStatus:
+                case DramevioListItemRecordType.PlaceStatus:
                     return (int)PlaceStatusSystemType.iTrisUse;
-                case ItrisListItemRecordType.OrderIdFormat:
+                case DramevioListItemRecordType.OrderIdFormat:
                     return (int)OrderIdFormatSystemType.Order;
-                case ItrisListItemRecordType.Country:
+                case DramevioListItemRecordType.Country:
                     return (int)CountrySystemType.UnitedKingdom;
-                case ItrisListItemRecordType.OrderStatus:
+                case DramevioListItemRecordType.OrderStatus:
                     return (int)OrderStatusSystemType.Draft;
-                case ItrisListItemRecordType.Allocation:
+                case DramevioListItemRecordType.Allocation:
                     return (int)AllocationSystemType.Undefined;
-                case ItrisListItemRecordType.PaymentScheduleStatus:
+                case DramevioListItemRecordType.PaymentScheduleStatus:
                     return (int)PaymentScheduleSystemType.Draft;
-                case ItrisListItemRecordType.InvoiceStatus:
+                case DramevioListItemRecordType.InvoiceStatus:
                     return (int)InvoiceStatusSystemType.Draft;
-                case ItrisListItemRecordType.RateCategory:
+                case DramevioListItemRecordType.RateCategory:
                     return (int)RateCategorySystemType.ListPrice;
-                case ItrisListItemRecordType.TransactionType:
-                case ItrisListItemRecordType.Bank:
-                case ItrisListItemRecordType.JobCategory:
-                case ItrisListItemRecordType.AdvertGroup:
-                case ItrisListItemRecordType.ReportGroup:
-                case ItrisListItemRecordType.DocumentType:
+                case DramevioListItemRecordType.TransactionType:
+                case DramevioListItemRecordType.Bank:
+                case DramevioListItemRecordType.JobCategory:
+                case DramevioListItemRecordType.AdvertGroup:
+                case DramevioListItemRecordType.ReportGroup:
+                case DramevioListItemRecordType.DocumentType:
                     return (int)TypeSystemType.Undefined;
-                case ItrisListItemRecordType.ResultColour:
+                case DramevioListItemRecordType.ResultColour:
                     return (int)ResultColourSystemType.Executed;
-                case ItrisListItemRecordType.SaleCategory:
+                case DramevioListItemRecordType.SaleCategory:
                     return (int)SaleCategorySystemType.Undefined;
-                case ItrisListItemRecordType.SettlementType:
+                case DramevioListItemRecordType.SettlementType:
                     return (int)SettlementTypeSystemType.Undefined;
-                case ItrisListItemRecordType.DocumentCategory:
+                case DramevioListItemRecordType.DocumentCategory:
                     return (int)DocumentCategorySystemType.Letter;
-                case ItrisListItemRecordType.BankTransactionSubType:
+                case DramevioListItemRecordType.BankTransactionSubType:
                     // BankTransactionSubType returns a bare integer rather than an enum member, so
                     // it cannot be traced through an enum.
                     return 3;
-                case ItrisListItemRecordType.OrderType:
+                case DramevioListItemRecordType.OrderType:
                     return (int)TypeSystemType.Undefined;
             }
             return null;
@@ -298,7 +298,7 @@ namespace Ixledor.Itris.Helpers
         /// A missing system type is always invalid; for OrderIdFormat zero is also rejected, and
         /// every other value of every other type passes.
         /// </summary>
-        public static bool IsSystemTypeValid(ItrisListItemRecordType recordType, int? systemType)
+        public static bool IsSystemTypeValid(DramevioListItemRecordType recordType, int? systemType)
         {
             if (!systemType.HasValue)
             {
@@ -307,9 +307,9 @@ namespace Ixledor.Itris.Helpers
 
             switch (recordType)
             {
-                case ItrisListItemRecordType.Country:
+                case DramevioListItemRecordType.Country:
                     return true;
-                case ItrisListItemRecordType.OrderIdFormat:
+                case DramevioListItemRecordType.OrderIdFormat:
                     return systemType.Value != 0;
             }
             return true;
@@ -318,12 +318,12 @@ namespace Ixledor.Itris.Helpers
         /// <summary>
         /// List items of these two types cannot be deleted; all other types can.
         /// </summary>
-        public static bool CanDelete(ItrisListItemRecordType recordType)
+        public static bool CanDelete(DramevioListItemRecordType recordType)
         {
             switch (recordType)
             {
-                case ItrisListItemRecordType.DiagramElementType:
-                case ItrisListItemRecordType.OrderType:
+                case DramevioListItemRecordType.DiagramElementType:
+                case DramevioListItemRecordType.OrderType:
                     return false;
             }
 
@@ -349,19 +349,19 @@ namespace Ixledor.Itris.Helpers
         public static bool CanHaveMultipleDefaults(IListItem listItem)
         {
             // PlaceArea is the only type allowed several defaults.
-            if (listItem.RecordType == ItrisListItemRecordType.PlaceArea)
+            if (listItem.RecordType == DramevioListItemRecordType.PlaceArea)
                 return true;
 
             return false;
         }
 
         /// <summary>
-        /// Returns the maximum DisplayOrder for all <see cref="IListItem"/> in a collection for a given <see cref="ItrisListItemRecordType"/> 
+        /// Returns the maximum DisplayOrder for all <see cref="IListItem"/> in a collection for a given <see cref="DramevioListItemRecordType"/> 
         /// </summary>
         /// <param name="items"></param>
         /// <param name="recordType"></param>
         /// <returns></returns>
-        public static int GetMaxDisplayOrder(IList<IListItem> items, ItrisListItemRecordType recordType)
+        public static int GetMaxDisplayOrder(IList<IListItem> items, DramevioListItemRecordType recordType)
         {
             // An empty list gives 0, but a non-empty list with no item of the given record type
             // makes Max throw on the empty sequence.

@@ -1,13 +1,13 @@
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.BusinessObjects.MandatoryFields;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     /// <summary>
     /// Combines the mandatory field settings of every role a company holds into a single set, so

@@ -6,11 +6,11 @@ using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Net;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordPosting.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
 	/// <summary>
 	/// Static helper that posts chosen record ids as JSON to a configured address and returns a
@@ -30,7 +30,7 @@ namespace Ixledor.Itris.Helpers
 		/// Returns true only when the server answers with a success status; url stays null unless
 		/// that reply body holds a non-empty Url.
 		/// </summary>
-		public static bool PostRecords(IRecordPostingConfiguration config, ItrisTableId tableId, List<int> recordIds, out string url)
+		public static bool PostRecords(IRecordPostingConfiguration config, DramevioTableId tableId, List<int> recordIds, out string url)
 		{
 			return PostPayload(config, CreatePayload(config, tableId, recordIds), out url);
 		}
@@ -85,7 +85,7 @@ namespace Ixledor.Itris.Helpers
 			return null;
 		}
 
-		private static StringContent CreatePayload(IRecordPostingConfiguration config, ItrisTableId tableId, List<int> recordIds)
+		private static StringContent CreatePayload(IRecordPostingConfiguration config, DramevioTableId tableId, List<int> recordIds)
 		{
 			// Only the V1 format builds a payload; any other format yields null content.
 			if (config.Format == Enums.RecordPostingFormat.RecordPostingV1)
@@ -96,7 +96,7 @@ namespace Ixledor.Itris.Helpers
 			return null;
 		}
 
-		private static StringContent CreateJsonPayloadV1(IRecordPostingConfiguration config, ItrisTableId tableId, List<int> recordIds)
+		private static StringContent CreateJsonPayloadV1(IRecordPostingConfiguration config, DramevioTableId tableId, List<int> recordIds)
 		{
 			var postData = new RecordPostingV1PostData()
 			{

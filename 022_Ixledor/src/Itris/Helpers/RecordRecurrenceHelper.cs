@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
 	public static class RecordRecurrenceHelper
 	{
@@ -286,7 +286,7 @@ namespace Ixledor.Itris.Helpers
 				date = new DateTime(date.Year, date.Month, 1);
 			}
 
-			date = DateTimeHelper.GetNextDayOfWeek(date, recordRecurrence.SpecificDayOfWeek.ItrisDayOfWeekToDayOfWeek());
+			date = DateTimeHelper.GetNextDayOfWeek(date, recordRecurrence.SpecificDayOfWeek.DramevioDayOfWeekToDayOfWeek());
 
 			switch (recordRecurrence.RelativeMonthDayOfWeek)
 			{
@@ -328,7 +328,7 @@ namespace Ixledor.Itris.Helpers
 					return date.Day == recordRecurrence.DayNumber;
 				
 				case Lib.Common.RecordRecurrenceAnnualOption.RelativeDate:
-					if (date.DayOfWeek != recordRecurrence.SpecificDayOfWeek.ItrisDayOfWeekToDayOfWeek())
+					if (date.DayOfWeek != recordRecurrence.SpecificDayOfWeek.DramevioDayOfWeekToDayOfWeek())
 					{
 						return false;
 					}

@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
 	[Obsolete("This is being depreciated and replaced by using text resources in XAML")]
 	public class RecordTableAssociationHelper
@@ -9,9 +9,9 @@ namespace Ixledor.Itris.Helpers
 		/// <summary>
 		/// Gives a display name for a table and its extended type, or null for any pair not listed.
 		/// </summary>
-		public static string GetAssociationName(ItrisTableId associatedTableId, RecordTableAssociationExtendedType associatedExtendedType)
+		public static string GetAssociationName(DramevioTableId associatedTableId, RecordTableAssociationExtendedType associatedExtendedType)
 		{
-			if (associatedTableId == ItrisTableId.Placement)
+			if (associatedTableId == DramevioTableId.Placement)
 			{
 				switch (associatedExtendedType)
 				{
@@ -23,7 +23,7 @@ namespace Ixledor.Itris.Helpers
 						return "Permanent Jobs";
 				}
 			}
-			else if (associatedTableId == ItrisTableId.Worker)
+			else if (associatedTableId == DramevioTableId.Worker)
 			{
 				switch (associatedExtendedType)
 				{
@@ -36,7 +36,7 @@ namespace Ixledor.Itris.Helpers
 						return "Permanent Placements";
 				}
 			}
-			else if (associatedTableId == ItrisTableId.Company)
+			else if (associatedTableId == DramevioTableId.Company)
 			{
 				switch (associatedExtendedType)
 				{
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Helpers
 						return "Supplier Companies";
 				}
 			}
-			else if (associatedTableId == ItrisTableId.Applicant)
+			else if (associatedTableId == DramevioTableId.Applicant)
 			{
 				switch (associatedExtendedType)
 				{
@@ -62,7 +62,7 @@ namespace Ixledor.Itris.Helpers
 						return "Pre-Reg Applicants";
 				}
 			}
-			else if (associatedTableId == ItrisTableId.Contact)
+			else if (associatedTableId == DramevioTableId.Contact)
 			{
 				switch (associatedExtendedType)
 				{

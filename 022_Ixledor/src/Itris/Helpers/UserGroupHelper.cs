@@ -5,12 +5,12 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     public static class UserGroupHelper
     {
@@ -20,7 +20,7 @@ namespace Ixledor.Itris.Helpers
         private static List<IUserGroupUserLink> _userGroupUserLinks;
         private static List<IUserGroup> _userAccessGroups;
         private static IUserManager _userManager;
-        private static IItrisCommonManager _commonManager;
+        private static IDramevioCommonManager _commonManager;
 
         /// <summary>
         /// True when at least one access group is neither deleted nor archived.
@@ -386,7 +386,7 @@ namespace Ixledor.Itris.Helpers
             return fullList.Distinct().ToList();
         }
 
-        public static List<int> CheckRecordIdsAreInUsersAccessGroup(ItrisTableId tableId, List<int> ids)
+        public static List<int> CheckRecordIdsAreInUsersAccessGroup(DramevioTableId tableId, List<int> ids)
         {
             // Duplicate ids are removed before the access group check.
             return CommonManager.CheckRecordsAreInAccessGroup(tableId, ids.Distinct()).ToList();
@@ -440,11 +440,11 @@ namespace Ixledor.Itris.Helpers
             }
         }
 
-        private static IItrisCommonManager CommonManager
+        private static IDramevioCommonManager CommonManager
         {
             get
             {
-                return _commonManager ?? (_commonManager = IoC.Resolve<IItrisCommonManager>());
+                return _commonManager ?? (_commonManager = IoC.Resolve<IDramevioCommonManager>());
             }
         }
 

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     public static class UserHelper
     {

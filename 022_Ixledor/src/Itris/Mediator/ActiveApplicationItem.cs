@@ -1,13 +1,13 @@
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
   /// <summary>
   /// Immutable description of one active item. Details defaults to an empty string, not null.
   /// </summary>
   public class ActiveApplicationItem
   {
-    public ActiveApplicationItem(ActiveItrisApplicationArea activeArea, object activeItem, string details = "")
+    public ActiveApplicationItem(ActiveDramevioApplicationArea activeArea, object activeItem, string details = "")
     {
       ActiveArea = activeArea;
       Details = details;
@@ -16,7 +16,7 @@ namespace Ixledor.Itris.Mediator
 
     public object ActiveItem { get; }
 
-    public ActiveItrisApplicationArea ActiveArea { get; }
+    public ActiveDramevioApplicationArea ActiveArea { get; }
 
     public string Details { get; }
   }

@@ -1,7 +1,7 @@
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
   /// <summary>
   /// Command is fixed when the message is created. The sub-command and the target area and record
@@ -9,20 +9,20 @@ namespace Ixledor.Itris.Mediator
   /// </summary>
   public class ApplicationCommandMessage : BaseMediatorMessage
   {
-    public ApplicationCommandMessage(ItrisApplicationCommand command)
+    public ApplicationCommandMessage(DramevioApplicationCommand command)
     {
       Command = command;
     }
 
-    public ItrisApplicationCommand Command { get; }
+    public DramevioApplicationCommand Command { get; }
 
-    public ItrisApplicationCommand SubCommand { get; set; }
+    public DramevioApplicationCommand SubCommand { get; set; }
 
-    public ItrisTableId TargetAreaTableId { get; set; }
+    public DramevioTableId TargetAreaTableId { get; set; }
 
     public int TargetAreaRecordId { get; set; }
 
-    public ItrisTableId TargetRecordTableId { get; set; }
+    public DramevioTableId TargetRecordTableId { get; set; }
 
     public int TargetRecordId { get; set; }
 

@@ -1,7 +1,7 @@
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using System.Windows;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
   /// <summary>
   /// Only MessageType is set by the constructor. The other properties keep their defaults (an empty

@@ -1,7 +1,7 @@
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
   /// <summary>
   /// Receivers add items while handling the message. Unlike FindOpenRecordsOfTypeMessage, repeated

@@ -1,9 +1,9 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
   /// <summary>
   /// Gathers open records of one table from receivers. Records are unique by Id.
@@ -12,13 +12,13 @@ namespace Ixledor.Itris.Mediator
   {
     readonly List<TInterface> _items;
 
-    public FindOpenRecordsOfTypeMessage(ItrisTableId tableId)
+    public FindOpenRecordsOfTypeMessage(DramevioTableId tableId)
     {
       TableId = tableId;
       _items = new List<TInterface>();
     }
 
-    public ItrisTableId TableId { get; private set; }
+    public DramevioTableId TableId { get; private set; }
 
     /// <summary>
     /// This is the live list. Adding to it directly bypasses AddItem's Id check.

@@ -1,15 +1,15 @@
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
-  public class ItrisCommonUpdateMessage : BaseMediatorMessage
+  public class DramevioCommonUpdateMessage : BaseMediatorMessage
   {
-    public ItrisFeature Feature { get; set; }
+    public DramevioFeature Feature { get; set; }
 
     public int RecordId { get; set; }
 
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
 
     /// <summary>
     /// Nullable, so a missing value stays distinct from zero.

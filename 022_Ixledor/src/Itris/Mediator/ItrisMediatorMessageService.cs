@@ -8,32 +8,32 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Interfaces.Common;
 using Ixledor.Interfaces.Sys.Enums;
-using Ixledor.Itris.BusinessObjects.MediatorServiceMessages;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Job.Managers;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Notifications.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Main.Managers;
+using Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Job.Managers;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Notifications.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Main.Managers;
 
-using Ixledor.Itris.Infrastructure.Services;
-using Ixledor.Itris.Lib.Exceptions;
+using Ixledor.Dramevio.Infrastructure.Services;
+using Ixledor.Dramevio.Lib.Exceptions;
 using Ixledor.Managers.Common;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
     /// <summary>
     /// Thin wrapper over the resolved mediator service that builds typed messages for common screen
     /// operations and forwards them.
     /// </summary>
-    public class ItrisMediatorMessageService : IItrisMediatorMessageService
+    public class DramevioMediatorMessageService : IDramevioMediatorMessageService
     {
         private readonly IMediatorMessageService _mediatorService;
 
-        public ItrisMediatorMessageService()
+        public DramevioMediatorMessageService()
         {
             // Resolved once at construction, so the container must have the mediator registered
             // before this service is created.
@@ -46,7 +46,7 @@ namespace Ixledor.Itris.Mediator
             _mediatorService.Send(sender, message);
         }
 
-        public void ActivateNewSearch(object sender, ItrisSearchArea searchArea)
+        public void ActivateNewSearch(object sender, DramevioSearchArea searchArea)
         {
             var message = new SearchOperationMediatorMessage(SearchOperationType.SearchCreation) { Mode = SearchOperationAction.Activate, SearchArea = searchArea };
             _mediatorService.Send(sender, message); 
@@ -66,12 +66,12 @@ namespace Ixledor.Itris.Mediator
         /// Only tableId is required; every entity argument may be null and is passed through
         /// unchanged on the message.
         /// </summary>
-        public void AddNewMainRecordAction(object sender, ItrisTableId tableId, IPerson person, ICompany company, ICompanyContact contact, IJob job, IPlacement placement, IApplicantInbox applicantInbox, NewRecordSubType subType = NewRecordSubType.Standard, CommonNewRecordSupplementaryData options = null)
+        public void AddNewMainRecordAction(object sender, DramevioTableId tableId, IPerson person, ICompany company, ICompanyContact contact, IJob job, IPlacement placement, IApplicantInbox applicantInbox, NewRecordSubType subType = NewRecordSubType.Standard, CommonNewRecordSupplementaryData options = null)
         {       
             _mediatorService.Send(sender, new CreateNewRecordMessage(tableId) { Person = person, CompanyContact = contact, Company = company, Job = job, Placement = placement, ApplicantInbox = applicantInbox, SubType = subType, SupplementaryData = options});
         }
 
-        public void SendRecordActionMessage(object sender, ItrisTableId tableId, ICommonBusinessObject newRecord, ItrisTableId sourceTableId, int sourceRecordId, RecordActionMessageType actionType)
+        public void SendRecordActionMessage(object sender, DramevioTableId tableId, ICommonBusinessObject newRecord, DramevioTableId sourceTableId, int sourceRecordId, RecordActionMessageType actionType)
         {
             var message = new RecordActionMessage(actionType, tableId, newRecord) { SourceRecordId = sourceRecordId, SourceTableId = sourceTableId };
             _mediatorService.Send(sender, message);
@@ -83,19 +83,19 @@ namespace Ixledor.Itris.Mediator
         /// Overload that also carries the parent record and optional extra data; the shorter
         /// overload leaves the parent fields at their defaults.
         /// </summary>
-        public void SendRecordActionMessage(object sender, ItrisTableId tableId, ICommonBusinessObject newRecord, ItrisTableId sourceTableId, int sourceRecordId, ItrisTableId parentTableId, int parentRecordId, RecordActionMessageType actionType, object additionalData = null)
+        public void SendRecordActionMessage(object sender, DramevioTableId tableId, ICommonBusinessObject newRecord, DramevioTableId sourceTableId, int sourceRecordId, DramevioTableId parentTableId, int parentRecordId, RecordActionMessageType actionType, object additionalData = null)
         {
             var message = new RecordActionMessage(actionType, tableId, newRecord) { SourceRecordId = sourceRecordId, SourceTableId = sourceTableId, ParentRecordId = parentRecordId, ParentTableId = parentTableId, AdditionalData = additionalData};
             _mediatorService.Send(sender, message);
         }
 
-        public void SendNewItrisNotificationMessage(object sender, INotification notification)
+        public void SendNewDramevioNotificationMessage(object sender, INotification notification)
         {
-            _mediatorService.Send(sender, new ItrisNotificationMessage(notification));
+            _mediatorService.Send(sender, new DramevioNotificationMessage(notification));
         }
 
 
-        public void SendItrisUpdateRequest(object sender, ItrisCommonUpdateMessage message)
+        public void SendDramevioUpdateRequest(object sender, DramevioCommonUpdateMessage message)
         {
             _mediatorService.Send(sender, message);
         }
@@ -106,7 +106,7 @@ namespace Ixledor.Itris.Mediator
         }
    
 
-        public void SendRecordNotification(object sender, ItrisTableId tableId, int recordId, RecordNotificationType notificationType, ICommonBusinessObject record)
+        public void SendRecordNotification(object sender, DramevioTableId tableId, int recordId, RecordNotificationType notificationType, ICommonBusinessObject record)
         {
             var message = new RecordNotificationMessage(tableId, recordId, notificationType, record);
             _mediatorService.Send(sender, message);
@@ -164,17 +164,17 @@ namespace Ixledor.Itris.Mediator
             ShowApplicationModal(sender,null,false);
         }
 
-        public void ActivateSideBar(object sender, CommonItrisMessage command)
+        public void ActivateSideBar(object sender, CommonDramevioMessage command)
         {
             // The bool passed alongside the command marks activation; DeactivateSideBar sends
             // SideBarState with false.
-            var message = new GenericNotificationMessage<CommonItrisMessage>(command, true);
+            var message = new GenericNotificationMessage<CommonDramevioMessage>(command, true);
             _mediatorService.Send(sender, message);
         }
 
         public void DeactivateSideBar(object sender)
         {
-            var message = new GenericNotificationMessage<CommonItrisMessage>(CommonItrisMessage.SideBarState, false);
+            var message = new GenericNotificationMessage<CommonDramevioMessage>(CommonDramevioMessage.SideBarState, false);
             _mediatorService.Send(sender, message);
         }
 
@@ -191,17 +191,17 @@ namespace Ixledor.Itris.Mediator
 
         public void OpenDiary(object sender)
         {
-            var message = new GenericNotificationMessage<CommonItrisMessage>(CommonItrisMessage.OpenDiary, true);
+            var message = new GenericNotificationMessage<CommonDramevioMessage>(CommonDramevioMessage.OpenDiary, true);
             _mediatorService.Send(sender, message);
         }
 
-        public bool OpenRecord(object sender, ItrisTableId tableId, int recordId, ItrisMainRecordSection? section = null, bool makeCurrent = true, bool reloadIfOpen = false)
+        public bool OpenRecord(object sender, DramevioTableId tableId, int recordId, DramevioMainRecordSection? section = null, bool makeCurrent = true, bool reloadIfOpen = false)
         {
             // Passes 0 for the sub-table and sub-record, meaning no sub-record.
             return SendRecordAction(sender, tableId, recordId, RecordActionMessageType.Open, 0, 0, section, false, makeCurrent, reloadIfOpen);
         }
 
-        public bool OpenRecord(object sender, ItrisTableId tableId, int recordId, ItrisTableId subTableId, int subRecordId, ItrisMainRecordSection? section = null, bool refreshSubRecord = false, bool makeCurrent = true, bool reloadIfOpen = false) 
+        public bool OpenRecord(object sender, DramevioTableId tableId, int recordId, DramevioTableId subTableId, int subRecordId, DramevioMainRecordSection? section = null, bool refreshSubRecord = false, bool makeCurrent = true, bool reloadIfOpen = false) 
         {
             return SendRecordAction(sender, tableId, recordId, RecordActionMessageType.Open, subTableId, subRecordId, section, refreshSubRecord, makeCurrent, reloadIfOpen);
         }
@@ -211,20 +211,20 @@ namespace Ixledor.Itris.Mediator
         public void OpenSmsMessageView(object sender, string phoneNumber, int? smsMessageId, int? smsMessageRecordLinkId, RecordActionMessageType action)
         {
             // A null message id or link id becomes 0, so the receiver gets 0 rather than null.
-            SendRecordAction(sender, ItrisTableId.SmsMessages, smsMessageId ?? 0, action, ItrisTableId.SmsMessageLinks, smsMessageRecordLinkId ?? 0, null);
+            SendRecordAction(sender, DramevioTableId.SmsMessages, smsMessageId ?? 0, action, DramevioTableId.SmsMessageLinks, smsMessageRecordLinkId ?? 0, null);
         }
 
-        public bool RefreshRecord(object sender, ItrisTableId tableId, int recordId)
+        public bool RefreshRecord(object sender, DramevioTableId tableId, int recordId)
         {
             return SendRecordAction(sender, tableId, recordId, RecordActionMessageType.RefreshRecord);
         }
 
-        public bool RefreshRecordData(object sender, ItrisTableId tableId, int recordId)
+        public bool RefreshRecordData(object sender, DramevioTableId tableId, int recordId)
         {
             return SendRecordAction(sender, tableId, recordId, RecordActionMessageType.RefreshRecordData);
         }
         
-        public bool DeleteRecord(object sender, ItrisTableId tableId, int recordId)
+        public bool DeleteRecord(object sender, DramevioTableId tableId, int recordId)
         {
             return SendRecordAction(sender, tableId, recordId, RecordActionMessageType.Delete);
         }
@@ -247,16 +247,16 @@ namespace Ixledor.Itris.Mediator
         /// Short form for whole-record actions: no sub-table, a null sub-record and default section
         /// and flags.
         /// </summary>
-        private bool SendRecordAction(object sender, ItrisTableId tableId, int recordId, RecordActionMessageType actionType)
+        private bool SendRecordAction(object sender, DramevioTableId tableId, int recordId, RecordActionMessageType actionType)
         {
-            return _mediatorService.Send(sender, new CommonRecordActionMessage<ItrisTableId>(tableId, recordId, actionType) { TableId =  tableId, RecordId = recordId, SubTableId = ItrisTableId.None, SubRecordId = null});
+            return _mediatorService.Send(sender, new CommonRecordActionMessage<DramevioTableId>(tableId, recordId, actionType) { TableId =  tableId, RecordId = recordId, SubTableId = DramevioTableId.None, SubRecordId = null});
         }
 
-        private bool SendRecordAction(object sender, ItrisTableId tableId, int recordId, RecordActionMessageType actionType, ItrisTableId subTableId, int subRecordId, ItrisMainRecordSection? section, bool refreshSubRecord = false, bool makeCurrent = true, bool reloadIfOpen = false)
+        private bool SendRecordAction(object sender, DramevioTableId tableId, int recordId, RecordActionMessageType actionType, DramevioTableId subTableId, int subRecordId, DramevioMainRecordSection? section, bool refreshSubRecord = false, bool makeCurrent = true, bool reloadIfOpen = false)
         {
             // Table, record and sub ids go to both the constructor and the initializer, so the
             // initializer's values are what remain set; the section is sent as its integer value.
-            return _mediatorService.Send(sender, new CommonRecordActionMessage<ItrisTableId>(tableId, recordId, actionType, subTableId, subRecordId){ TableId = tableId, RecordId = recordId, SubTableId = subTableId, SubRecordId = subRecordId, Section = (int?)section, RefreshSubRecord = refreshSubRecord, MakeCurrent = makeCurrent, ReloadRecordIfOpen = reloadIfOpen});
+            return _mediatorService.Send(sender, new CommonRecordActionMessage<DramevioTableId>(tableId, recordId, actionType, subTableId, subRecordId){ TableId = tableId, RecordId = recordId, SubTableId = subTableId, SubRecordId = subRecordId, Section = (int?)section, RefreshSubRecord = refreshSubRecord, MakeCurrent = makeCurrent, ReloadRecordIfOpen = reloadIfOpen});
         }
 
 

@@ -1,7 +1,7 @@
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
     /// <summary>
     /// Carries only the unique id of a new-record view that has been closed.

@@ -2,11 +2,11 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums.Mediator;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Common.Lib.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Mediator
+namespace Ixledor.Dramevio.Mediator
 {
     /// <summary>
     /// Record action message that also lets receivers mark records as processed, so several
@@ -14,7 +14,7 @@ namespace Ixledor.Itris.Mediator
     /// </summary>
     public class RecordActionMessage : BaseMediatorMessage
     {
-        public RecordActionMessage(RecordActionMessageType action, ItrisTableId tableId, ICommonBusinessObject record)
+        public RecordActionMessage(RecordActionMessageType action, DramevioTableId tableId, ICommonBusinessObject record)
         {
             Action = action;
             Record = record;
@@ -23,14 +23,14 @@ namespace Ixledor.Itris.Mediator
 
         public RecordActionMessageType Action { get; set; }
 
-        public ItrisTableId SourceTableId { get; set; }
+        public DramevioTableId SourceTableId { get; set; }
         public int? SourceRecordId { get; set; }
 
-        public ItrisTableId TableId { get; }
+        public DramevioTableId TableId { get; }
 
         public ICommonBusinessObject Record { get; }
         public int ParentRecordId { get; set; }
-        public  ItrisTableId ParentTableId { get; set; }
+        public  DramevioTableId ParentTableId { get; set; }
 
         /// <summary>
         /// Stays null until the first AddProcessedRecord call, so readers must allow for null.
@@ -41,7 +41,7 @@ namespace Ixledor.Itris.Mediator
         /// <summary>
         /// A match needs the same table, record and tag; a null tag matches only a null tag.
         /// </summary>
-        public  bool IsRecordProcessed(ItrisTableId tableId, int recordId, object tag)
+        public  bool IsRecordProcessed(DramevioTableId tableId, int recordId, object tag)
         {
             if (RecordsProcessed == null)
             {
@@ -62,7 +62,7 @@ namespace Ixledor.Itris.Mediator
         /// <summary>
         /// Does not check for duplicates, so adding the same record twice gives two entries.
         /// </summary>
-        public   void AddProcessedRecord(ItrisTableId tableId, int recordId, object tag = null)
+        public   void AddProcessedRecord(DramevioTableId tableId, int recordId, object tag = null)
         {
             if (RecordsProcessed == null)
             {

@@ -4,13 +4,13 @@ using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Logging;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using System;
 using System.IO;
 
-namespace Ixledor.Itris.Services
+namespace Ixledor.Dramevio.Services
 {
   /// <summary>
   /// Turns a document into plain text, choosing the method by file extension. It can optionally

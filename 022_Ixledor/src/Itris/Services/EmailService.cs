@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 
-namespace Ixledor.Itris.Services
+namespace Ixledor.Dramevio.Services
 {
   public class EmailService : IEmailService
   {

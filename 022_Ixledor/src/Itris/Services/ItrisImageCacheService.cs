@@ -1,19 +1,19 @@
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Logging;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Services;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Services;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Services
+namespace Ixledor.Dramevio.Services
 {
   /// <summary>
   /// Serves record images from the file cache. On a cache miss it falls back to the stored document
   /// file and writes the result into the cache.
   /// </summary>
-  public class ItrisImageCacheService : IItrisImageCacheService
+  public class DramevioImageCacheService : IDramevioImageCacheService
   {
     private IDocumentFileManager _documentFileManager;
     private IImageFileManager _imageFileManager;
@@ -32,11 +32,11 @@ namespace Ixledor.Itris.Services
     /// <summary>
     /// Get the bytes representing the RecordImage
     /// </summary>
-    public byte[] GetImageBytes(ItrisTableId tableId, int recordId, int documentFileId, DateTime imageDateTime)
+    public byte[] GetImageBytes(DramevioTableId tableId, int recordId, int documentFileId, DateTime imageDateTime)
     {
-      if (tableId == ItrisTableId.None || recordId <= 0)
+      if (tableId == DramevioTableId.None || recordId <= 0)
       {
-        Log.Warning($"ItrisImageCacheService.GetImageBytes() tableId ({tableId}) or RecordId ({recordId}) were invalid");
+        Log.Warning($"DramevioImageCacheService.GetImageBytes() tableId ({tableId}) or RecordId ({recordId}) were invalid");
         return null;
       }
 
@@ -69,7 +69,7 @@ namespace Ixledor.Itris.Services
     }
 
     [Obsolete]
-    public byte[] GetImageBytes(ItrisTableId tableId, int recordId)
+    public byte[] GetImageBytes(DramevioTableId tableId, int recordId)
     {
       // Passes 0 and DateTime.MinValue, so this overload never loads from the database and returns
       // only cached images.
@@ -97,9 +97,9 @@ namespace Ixledor.Itris.Services
       var imageRecordId = image.ImageRecordId.Value;
       var lastAuditDateTime = image.ImageDateTime;
 
-      if (imageTableId == ItrisTableId.None || imageRecordId <= 0)
+      if (imageTableId == DramevioTableId.None || imageRecordId <= 0)
       {
-        Log.Warning($"ItrisImageCacheService.GetRecordImageAsBytes() ImageTableId or ImageRecordId were invalid");
+        Log.Warning($"DramevioImageCacheService.GetRecordImageAsBytes() ImageTableId or ImageRecordId were invalid");
         return null;
       }
 
@@ -110,7 +110,7 @@ namespace Ixledor.Itris.Services
 
       if (canLoadImageIntoCache)
       {
-        Log.Warning("Calling LoadImageIntoCache from ItrisImageCacheService.GetRecordImageAsBytes()");
+        Log.Warning("Calling LoadImageIntoCache from DramevioImageCacheService.GetRecordImageAsBytes()");
         LoadImageIntoCache(recordImage);
 
         // The cache is checked again because LoadImageIntoCache saves under the document file's
@@ -142,9 +142,9 @@ namespace Ixledor.Itris.Services
       var imageRecordId = image.ImageRecordId.Value;
       var lastAuditDateTime = image.ImageDateTime;
 
-      if (imageTableId == ItrisTableId.None || imageRecordId <= 0)
+      if (imageTableId == DramevioTableId.None || imageRecordId <= 0)
       {
-        Log.Warning($"ItrisImageCacheService.GetRecordImageAsBytes() ImageTableId or ImageRecordId were invalid");
+        Log.Warning($"DramevioImageCacheService.GetRecordImageAsBytes() ImageTableId or ImageRecordId were invalid");
         return;
       }
 

@@ -1,9 +1,9 @@
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Services;
-using Ixledor.Itris.Interfaces.Utilities.BusinessLogic;
-using Ixledor.Itris.Lib.Licensing;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Services;
+using Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic;
+using Ixledor.Dramevio.Lib.Licensing;
 
-namespace Ixledor.Itris.Services
+namespace Ixledor.Dramevio.Services
 {
   public class LicenseService : ILicenseService
   {

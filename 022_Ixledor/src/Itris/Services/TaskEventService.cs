@@ -1,15 +1,15 @@
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.Services
+namespace Ixledor.Dramevio.Services
 {
   public class TaskEventService : ITaskEventService
   {
     private ITaskSuperManager _taskSuperManager;
 
-    public void CreateTaskEventFromTrigger(ItrisTableId  triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType, int? companyId)
+    public void CreateTaskEventFromTrigger(DramevioTableId  triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType, int? companyId)
     {
       // Resolved once and kept. If resolution gives null the call is skipped, and the next call
       // tries to resolve again.

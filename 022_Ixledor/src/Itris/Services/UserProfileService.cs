@@ -1,9 +1,9 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.Services
+namespace Ixledor.Dramevio.Services
 {
   /// <summary>
   /// Has no state or behaviour beyond its parameterless constructor.

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     // This validator ensures that the item is safe to be committed to the repository
     // It should ideally have no dependencies on the user session
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Validators
             var isValid = true;
             // The extra fields are required only for terms on opportunities; terms on any other
             // table pass this group check.
-            if (item.TableId == ItrisTableId.Opportunity)
+            if (item.TableId == DramevioTableId.Opportunity)
             {
                 if (!item.StatusListItemId.HasValue)
                 {

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	public class ChangeTrackingLogValidator : BaseDataValidator<IChangeTrackingLog>
 	{
@@ -13,7 +13,7 @@ namespace Ixledor.Itris.Validators
 		{
 			this.Add(new RequiredValidator("RecordId"));
 			// Rejects a log entry whose TableId or ChangeType is still None.
-			this.Add(new EqualsValidator("TableId", ItrisTableId.None));
+			this.Add(new EqualsValidator("TableId", DramevioTableId.None));
 			this.Add(new EqualsValidator("ChangeType", ChangeTrackingLogChangeType.None));
 		}
 

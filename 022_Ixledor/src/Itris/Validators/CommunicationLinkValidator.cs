@@ -1,9 +1,9 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     // This validator ensures that the item is safe to be committed to the repository
     // It should ideally have no dependencies on the user session
@@ -14,7 +14,7 @@ namespace Ixledor.Itris.Validators
         {
             // A link needs a communication and a record; a TableId of None is rejected.
             Add(new RequiredValidator("CommunicationId"));
-            Add(new EqualsValidator("TableId", ItrisTableId.None));
+            Add(new EqualsValidator("TableId", DramevioTableId.None));
             Add(new RequiredValidator("RecordId", true));
         }
     }

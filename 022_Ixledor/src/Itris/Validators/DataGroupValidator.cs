@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Interfaces.Managers;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Extensions;
 	using Ixledor.Common.Lib.Helpers;

@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.EmailServer.BusinessLogic;
-	using Ixledor.Itris.Interfaces.EmailServer.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.EmailServer.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.EmailServer.BusinessObjects;
 	using Ixledor.Common.Lib.Extensions;
 
 	/// <summary>

@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.EmailServer.BusinessLogic;
-	using Ixledor.Itris.Interfaces.EmailServer.BusinessObjects;
-	using Ixledor.Itris.Lib.Common;
+	using Ixledor.Dramevio.Interfaces.EmailServer.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.EmailServer.BusinessObjects;
+	using Ixledor.Dramevio.Lib.Common;
 
 	/// <summary>
 	/// Validator for e-mail servers; the name, host and port must be set and the protocol must be

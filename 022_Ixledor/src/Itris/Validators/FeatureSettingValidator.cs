@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
-	using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-	using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 
 	/// <summary>
 	/// Validator for feature settings; it only uses the base validation, with no field rules.

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
-	using Ixledor.Itris.Interfaces.Accounting.BusinessLogic;
-	using Ixledor.Itris.Interfaces.Accounting.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Accounting.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.Accounting.BusinessObjects;
 
 	/// <summary>
 	/// Validator for feature suggestions; it only uses the base validation, with no field rules.

@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.GeoLocations.BusinessLogic;
-	using Ixledor.Itris.Interfaces.GeoLocations.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.GeoLocations.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.GeoLocations.BusinessObjects;
 
 	/// <summary>
 	/// Validator for geo locations; postcode, PermId and IsoAlpha2 are all required.

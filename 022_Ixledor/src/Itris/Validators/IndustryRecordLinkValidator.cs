@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
     /// Validator for industry record links; list item and record ids are required and the table id
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Validators
 				null,
 				ValidationAction.Save | ValidationAction.Goto,
 				EqualValidationOption.NotEquals,
-				ItrisTableId.Undefined));
+				DramevioTableId.Undefined));
 		}
     }
 }

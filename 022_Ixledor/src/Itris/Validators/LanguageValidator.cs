@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.BusinessLogic;
-	using Ixledor.Itris.Interfaces.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
 	/// <summary>
 	/// Validator for languages; both the name and the language type are required.

@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-	using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-	using Ixledor.Itris.Lib.Common;
+	using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+	using Ixledor.Dramevio.Lib.Common;
 	using Ixledor.Common.Lib.Extensions;
-	using Ixledor.Itris.Helpers;
+	using Ixledor.Dramevio.Helpers;
 
 	/// <summary>
 	/// Validator for list items; which extra fields are required depends on the record type, as
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Validators
 				null,
 				ValidationAction.Save | ValidationAction.Goto,
 				EqualValidationOption.NotEquals,
-				ItrisListItemRecordType.Undefined));
+				DramevioListItemRecordType.Undefined));
 			// A minimum of 0 means the comment is optional and is only capped at 300 characters.
 			this.Add(new StringLengthValidator("Comment", null, ValidationAction.Save | ValidationAction.Goto, 0, 300));
 		}

@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 	using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
     /// Validator for login controls; AccessTime windows must be complete and must not overlap for

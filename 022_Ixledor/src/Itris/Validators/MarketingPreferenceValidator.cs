@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	using Ixledor.Common.BusinessObjects.Validators;
 	using Ixledor.Common.Interfaces.Managers;
-	using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
 	/// <summary>
 	/// Validator for marketing preferences; it only uses the base validation, with no field rules.

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Validator for meta table updates; the table id must be set to something other than
@@ -20,7 +20,7 @@ namespace Ixledor.Itris.Validators
 				null,
 				ValidationAction.Save | ValidationAction.Goto,
 				EqualValidationOption.NotEquals,
-				ItrisTableId.Undefined));
+				DramevioTableId.Undefined));
 		}
 	}
 }

@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Interfaces.Managers;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.NameHistory"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.NameHistory"/>.
     /// </summary>
     public class NameHistoryValidator : BaseDataValidator<INameHistory>
     {
@@ -20,9 +20,9 @@ namespace Ixledor.Itris.Validators
         public NameHistoryValidator(IBaseBusinessObjectManager<INameHistory> manager)
             : base(manager)
         {
-            // TableId is checked against ItrisTableId.NotDefined with the AreEquals option, so a
+            // TableId is checked against DramevioTableId.NotDefined with the AreEquals option, so a
             // name history entry is judged against that value on both create and update.
-            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
             // RecordId must be supplied, so each name history entry has a record to point at
             // alongside its table.
             this.Add(new RequiredValidator("RecordId", null, ValidationAction.ValidateBoth));

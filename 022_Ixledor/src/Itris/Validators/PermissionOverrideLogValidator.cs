@@ -1,13 +1,13 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.PermissionOverrideLog"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.PermissionOverrideLog"/>.
     /// </summary>
     public class PermissionOverrideLogValidator : BaseDataValidator<IPermissionOverrideLog>
     {
@@ -23,7 +23,7 @@ namespace Ixledor.Itris.Validators
             // OverrideArea and TableId are both checked against their NotDefined values with the
             // AreEquals option.
             this.Add(new EqualsValidator("OverrideArea", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, PermissionOverrideArea.NotDefined));
-            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
             // RecordId and OverrideUserId are required, so every override entry names a record and
             // a user.
             this.Add(new RequiredValidator("RecordId", null, ValidationAction.ValidateBoth));

@@ -1,13 +1,13 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.PermissionSet"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.PermissionSet"/>.
     /// </summary>
     public class PermissionSetValidator : BaseDataValidator<IPermissionSet>
     {
@@ -19,7 +19,7 @@ namespace Ixledor.Itris.Validators
             // PermissionGroupId is required, so a permission set always belongs to a group.
             Add(new RequiredValidator("PermissionGroupId", null, ValidationAction.ValidateBoth));
             // SourceTableId may only be NotDefined, Person or Job; any other table is refused.
-            Add(new EqualsValidator("SourceTableId", ValidationAction.ValidateBoth, EqualValidationOption.IsContainedIn, new object[] { ItrisTableId.NotDefined, ItrisTableId.Person, ItrisTableId.Job }));
+            Add(new EqualsValidator("SourceTableId", ValidationAction.ValidateBoth, EqualValidationOption.IsContainedIn, new object[] { DramevioTableId.NotDefined, DramevioTableId.Person, DramevioTableId.Job }));
         }
 
         #endregion
@@ -40,7 +40,7 @@ namespace Ixledor.Itris.Validators
 
             // With no source table, SourceRecordId must stay 0; for example table NotDefined with
             // record 12 fails as DefaultValueExpected.
-            if (item.SourceTableId == ItrisTableId.NotDefined && item.SourceRecordId != 0)
+            if (item.SourceTableId == DramevioTableId.NotDefined && item.SourceRecordId != 0)
             {
                 AddCustomExceptionMessage("SourceRecordId", ValidationType.DefaultValueExpected);
                 valid = false;
@@ -48,7 +48,7 @@ namespace Ixledor.Itris.Validators
 
             // With a source table, SourceRecordId must be positive; for example table Person with
             // record 0 or -1 fails as InvalidValue.
-            if (item.SourceTableId != ItrisTableId.NotDefined && item.SourceRecordId <= 0)
+            if (item.SourceTableId != DramevioTableId.NotDefined && item.SourceRecordId <= 0)
             {
                 AddCustomExceptionMessage("SourceRecordId", ValidationType.InvalidValue);
                 valid = false;

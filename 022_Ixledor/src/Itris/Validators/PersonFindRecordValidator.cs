@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
-    using Ixledor.Itris.Interfaces.BusinessLogic;
-    using Ixledor.Itris.Interfaces.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.Common.BusinessObjects.PersonFindRecord"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.Common.BusinessObjects.PersonFindRecord"/>.
     /// </summary>
     public class PersonFindRecordValidator : BaseDataValidator<IPersonFindRecord>
     {

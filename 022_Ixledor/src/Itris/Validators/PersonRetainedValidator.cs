@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
-    using Ixledor.Itris.Interfaces.People.BusinessLogic;
-    using Ixledor.Itris.Interfaces.People.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.People.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.PersonRetained"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.PersonRetained"/>.
     /// </summary>
     public class PersonRetainedValidator : BaseDataValidator<IPersonRetained>
     {

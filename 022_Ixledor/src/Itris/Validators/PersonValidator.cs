@@ -1,14 +1,14 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.Person"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.Person"/>.
     /// </summary>
     public class PersonValidator : BaseDataValidator<IPerson>
     {

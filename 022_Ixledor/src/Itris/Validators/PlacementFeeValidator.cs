@@ -1,14 +1,14 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.BusinessLogic;
-    using Ixledor.Itris.Interfaces.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.PlacementFee"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.PlacementFee"/>.
     /// </summary>
     public class PlacementFeeValidator : BaseDataValidator<IPlacementFee>
     {

@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.RebateStage"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.RebateStage"/>.
     /// </summary>
     public class RebateStageValidator : BaseDataValidator<IRebateStage>
     {
@@ -22,10 +22,10 @@ namespace Ixledor.Itris.Validators
         {
             // TableId and RebateValueType are checked against their NotDefined values with the
             // AreEquals option.
-            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            this.Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
             this.Add(new RequiredValidator("RecordId", null, ValidationAction.ValidateBoth, false, true));
             this.Add(new RequiredValidator("RebateValue", null, ValidationAction.ValidateBoth, true, false));
-            this.Add(new EqualsValidator("RebateValueType", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisValuePercentageType.NotDefined));
+            this.Add(new EqualsValidator("RebateValueType", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioValuePercentageType.NotDefined));
             // RebateIncrement is required with both flags false, unlike RecordId and RebateValue.
             this.Add(new RequiredValidator("RebateIncrement", null, ValidationAction.ValidateBoth, false, false));
         }
@@ -51,7 +51,7 @@ namespace Ixledor.Itris.Validators
 
             // Only the Percentage value type is accepted, which is why the 0–100 range check comes
             // after it.
-            if (item.RebateValueType != ItrisValuePercentageType.Percentage)
+            if (item.RebateValueType != DramevioValuePercentageType.Percentage)
             {
                 return false;
             }

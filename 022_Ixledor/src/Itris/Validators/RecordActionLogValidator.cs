@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.RecordActionLog"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.RecordActionLog"/>.
     /// </summary>
     public class RecordActionLogValidator : BaseDataValidator<IRecordActionLog>
     {
@@ -23,8 +23,8 @@ namespace Ixledor.Itris.Validators
             // RecordId and Comment are required, so every action log entry has a record and a
             // note.
             this.Add(new RequiredValidator("RecordId", string.Empty, ValidationAction.ValidateBoth));
-            // TableId is checked against ItrisTableId.NotDefined with the AreEquals option.
-            this.Add(new EqualsValidator("TableId", string.Empty, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            // TableId is checked against DramevioTableId.NotDefined with the AreEquals option.
+            this.Add(new EqualsValidator("TableId", string.Empty, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
             this.Add(new RequiredValidator("Comment", string.Empty, ValidationAction.ValidateBoth));
         }
         #endregion

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Checks delete requests: who asked, from which machine and for which record, plus who deleted
@@ -23,7 +23,7 @@ namespace Ixledor.Itris.Validators
             Add(new RequiredValidator("RecordId", null, ValidationAction.ValidateBoth));
             Add(new RequiredValidator("RecordName", null, ValidationAction.ValidateBoth));
             Add(new RequiredValidator("RecordDetails", null, ValidationAction.ValidateBoth));
-            Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            Add(new EqualsValidator("TableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
         }
 
         #endregion

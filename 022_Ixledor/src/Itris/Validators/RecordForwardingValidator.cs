@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.RecordForwarding"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.RecordForwarding"/>.
     /// </summary>
     public class RecordForwardingValidator : BaseDataValidator<IRecordForwarding>
     {
@@ -24,10 +24,10 @@ namespace Ixledor.Itris.Validators
             // a forwarded record.
             this.Add(new RequiredValidator("ForwardedRecordId", null, ValidationAction.ValidateBoth));
             this.Add(new RequiredValidator("SourceRecordId", null, ValidationAction.ValidateBoth));
-            // Both table ids are checked against ItrisTableId.NotDefined with the AreEquals
+            // Both table ids are checked against DramevioTableId.NotDefined with the AreEquals
             // option.
-            this.Add(new EqualsValidator("ForwardedTableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
-            this.Add(new EqualsValidator("SourceTableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, ItrisTableId.NotDefined));
+            this.Add(new EqualsValidator("ForwardedTableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
+            this.Add(new EqualsValidator("SourceTableId", null, ValidationAction.ValidateBoth, EqualValidationOption.AreEquals, DramevioTableId.NotDefined));
         }
         #endregion
     }

@@ -2,14 +2,14 @@ using System.Linq;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.RecordLink"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.RecordLink"/>.
     /// </summary>
     public class RecordLinkValidator : BaseDataValidator<IRecordLink>
     {

@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.RecordPosting.BusinessLogic;
-    using Ixledor.Itris.Interfaces.RecordPosting.BusinessObjects;
-    using Ixledor.Itris.Helpers;
+    using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.RecordPosting.BusinessObjects;
+    using Ixledor.Dramevio.Helpers;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.RecordPosting.BusinessObjects.RecordPostingConfiguration"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.RecordPosting.BusinessObjects.RecordPostingConfiguration"/>.
     /// </summary>
     internal class RecordPostingConfigurationValidator : BaseDataValidator<IRecordPostingConfiguration>
     {

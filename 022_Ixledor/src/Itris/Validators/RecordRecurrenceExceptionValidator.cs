@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     using Ixledor.Common.BusinessObjects.Validators;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
     /// <summary>
-    /// Validator class for the business object class <see cref="Ixledor.Itris.BusinessObjects.RecordRecurrenceException"/>.
+    /// Validator class for the business object class <see cref="Ixledor.Dramevio.BusinessObjects.RecordRecurrenceException"/>.
     /// </summary>
     public class RecordRecurrenceExceptionValidator : BaseDataValidator<IRecordRecurrenceException>
     {

@@ -3,12 +3,12 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the record recurrence validator
@@ -27,7 +27,7 @@ namespace Ixledor.Itris.Validators
 			// Besides RecordId, a TableId and an IntervalType must be set; the EqualsValidator
 			// entries reject the None value of each enum.
 			Add(new RequiredValidator("RecordId", null, ValidationAction.InsertAndUpdate, false, true));
-			Add(new EqualsValidator("TableId", ItrisTableId.None));
+			Add(new EqualsValidator("TableId", DramevioTableId.None));
 			Add(new EqualsValidator("IntervalType", RecordRecurrenceIntervalType.None));
 		}
 

@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the Record Retention Policy validator.
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Validators
 		{
 			Add(new EqualsValidator("RetentionPolicy", PersonConsentOption.None));
 			Add(new EqualsValidator("PolicySource", PersonConsentRecordSource.None));
-			Add(new EqualsValidator("TableId", ItrisTableId.None));
+			Add(new EqualsValidator("TableId", DramevioTableId.None));
 			// RecordId and DocumentId are required fields here, and ValidateGroup adds a
 			// DocumentId check that depends on the source of the policy.
 			Add(new RequiredValidator("RecordId"));

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the RecordTableAssociation validator
@@ -24,8 +24,8 @@ namespace Ixledor.Itris.Validators
 			// Both sides of the link need a table, so neither TableId nor AssociatedTableId may be
 			// None.
 			Add(new RequiredValidator("RecordId"));
-			Add(new EqualsValidator("TableId", ItrisTableId.None));
-			Add(new EqualsValidator("AssociatedTableId", ItrisTableId.None));
+			Add(new EqualsValidator("TableId", DramevioTableId.None));
+			Add(new EqualsValidator("AssociatedTableId", DramevioTableId.None));
 			Add(new RequiredValidator("ExtendedType"));
 		}
 

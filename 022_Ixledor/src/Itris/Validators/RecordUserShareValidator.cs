@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the RecordUserShare validator
@@ -25,7 +25,7 @@ namespace Ixledor.Itris.Validators
 			Add(new RequiredValidator("RecordId"));
 			Add(new RequiredValidator("UserId"));
 			Add(new EqualsValidator("AccessLevel", UserPermissionLevel.None));
-			Add(new EqualsValidator("TableId", ItrisTableId.None));
+			Add(new EqualsValidator("TableId", DramevioTableId.None));
 		}
 		#endregion
 	}

@@ -1,12 +1,12 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Search;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Search;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the Search validator
@@ -23,7 +23,7 @@ namespace Ixledor.Itris.Validators
 		{
 			// A saved search needs a name and a table other than None.
 			Add(new RequiredValidator("Name"));
-			Add(new EqualsValidator("TableId", ItrisTableId.None));
+			Add(new EqualsValidator("TableId", DramevioTableId.None));
 		}
 		#endregion
 	}

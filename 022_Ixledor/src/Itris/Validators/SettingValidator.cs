@@ -1,12 +1,12 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Settings;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Settings;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the Setting validator
@@ -25,7 +25,7 @@ namespace Ixledor.Itris.Validators
 			// SettingType and DataType must not be None, and SettingId is required.
 			Add(new EqualsValidator("SettingType", SettingType.None));
 			Add(new RequiredValidator("SettingId"));
-			Add(new EqualsValidator("DataType", ItrisDataType.None));
+			Add(new EqualsValidator("DataType", DramevioDataType.None));
 		}
 		#endregion
 
@@ -47,7 +47,7 @@ namespace Ixledor.Itris.Validators
 			{
 				// A staff setting must belong to a SystemAdmin record with a positive RecordId; a
 				// null, zero or negative id fails.
-				if (item.TableId != ItrisTableId.SystemAdmin || item.RecordId == null || item.RecordId <= 0)
+				if (item.TableId != DramevioTableId.SystemAdmin || item.RecordId == null || item.RecordId <= 0)
 				{
 					AddCustomExceptionMessage("RecordId");
 					isValid = false;

@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Sms.BusinessLogic;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the sms message record link validator
@@ -42,22 +42,22 @@ namespace Ixledor.Itris.Validators
 
 			// Recipients outside SystemAdmin need a number, first name, last name and
 			// communication id. Every check runs, so all the missing fields are reported together.
-			if (item.RecipientTableId != ItrisTableId.SystemAdmin && string.IsNullOrEmpty(item.RecipientNumber))
+			if (item.RecipientTableId != DramevioTableId.SystemAdmin && string.IsNullOrEmpty(item.RecipientNumber))
 			{
 				AddCustomExceptionMessage("SmsMessageRecordLinkRecipientNumberRequired", ValidationType.Warning);
 				isValid = false;
 			}
-			if (item.RecipientTableId != ItrisTableId.SystemAdmin && string.IsNullOrEmpty(item.RecipientFirstName))
+			if (item.RecipientTableId != DramevioTableId.SystemAdmin && string.IsNullOrEmpty(item.RecipientFirstName))
 			{
 				AddCustomExceptionMessage("SmsMessageRecordLinkRecipientFirstNameRequired", ValidationType.Warning);
 				isValid = false;
 			}
-			if (item.RecipientTableId != ItrisTableId.SystemAdmin && string.IsNullOrEmpty(item.RecipientLastName))
+			if (item.RecipientTableId != DramevioTableId.SystemAdmin && string.IsNullOrEmpty(item.RecipientLastName))
 			{
 				AddCustomExceptionMessage("SmsMessageRecordLinkRecipientLastNameRequired", ValidationType.Warning);
 				isValid = false;
 			}
-			if (item.RecipientTableId != ItrisTableId.SystemAdmin && item.CommunicationId == null)
+			if (item.RecipientTableId != DramevioTableId.SystemAdmin && item.CommunicationId == null)
 			{
 				AddCustomExceptionMessage("SmsMessageRecordLinkCommunicationIdRequired", ValidationType.Warning );
 				isValid = false;

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Properties;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Properties;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// Represent the TermsSentAuditHistory validator
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Validators
 		{
 			// An audit entry must point to a source record in a table other than None.
 			Add(new RequiredValidator("SourceRecordId"));
-			Add(new EqualsValidator("SourceTableId", ItrisTableId.None));
+			Add(new EqualsValidator("SourceTableId", DramevioTableId.None));
 		}
 		#endregion
 	}

@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
 	/// <summary>
 	/// A history entry needs a record id and real TableId and UserRecordHistoryType values. None
@@ -16,7 +16,7 @@ namespace Ixledor.Itris.Validators
 		public UserRecordHistoryValidator(IUserRecordHistoryManager manager): base(manager)
 		{
 			Add(new EqualsValidator("TableId", ValidationAction.Update | ValidationAction.Delete,
-			                        EqualValidationOption.NotEqual, new List<object> { ItrisTableId.None }, false, false));
+			                        EqualValidationOption.NotEqual, new List<object> { DramevioTableId.None }, false, false));
 			Add(new RequiredValidator("RecordId", null, ValidationAction.Update | ValidationAction.Delete, false, false));
 			Add(new EqualsValidator("UserRecordHistoryType", ValidationAction.Update | ValidationAction.Delete,
 			                        EqualValidationOption.NotEqual, new List<object> { UserRecordHistoryType.None }, false, false));

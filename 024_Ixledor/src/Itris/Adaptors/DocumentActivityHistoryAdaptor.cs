@@ -1,15 +1,15 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.BusinessObjects.Infrastructure.Globalisation;
 using Ixledor.Common.Lib;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Lib.DocumentTemplates;
-using ItrisInfrastructure = Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Lib.DocumentTemplates;
+using DramevioInfrastructure = Ixledor.Common.Lib.Infrastructure;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps document activity history between its select row, its transfer object and its business
@@ -43,8 +43,8 @@ namespace Ixledor.Itris.Adaptors
                 CategoryListItemId = item.CategoryListItemId,
                 CheckedOutDocumentActivityHistoryId = item.CheckedOutDocumentActivityHistoryId,
                 IsCheckedOut = item.IsCheckedOut,
-                CompressionVersion = item.CompressionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
-                EncryptionVersion = item.EncryptionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
+                CompressionVersion = item.CompressionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
+                EncryptionVersion = item.EncryptionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
                 FileDateTime = item.FileDateTime,
                 VersionNumber = item.VersionNumber,
                 LatestVersionNumber = item.LatestVersionNumber,

@@ -2,15 +2,15 @@ using Ixledor.Common.Adaptors;
 using Ixledor.Common.BusinessObjects.Infrastructure.Globalisation;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Lib.DocumentTemplates;
-using ItrisInfrastructure = Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Lib.DocumentTemplates;
+using DramevioInfrastructure = Ixledor.Common.Lib.Infrastructure;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps documents between the select row, the transfer object and the business object. The
@@ -48,10 +48,10 @@ namespace Ixledor.Itris.Adaptors
                 OwnerUserId = item.OwnerUserId,
                 CheckedOutDocumentActivityHistoryId = item.CheckedOutDocumentActivityHistoryId,
                 OutlookId = item.OutlookId,
-                TableId = item.TableId == null ? (ItrisTableId?)null : (ItrisTableId)item.TableId,
+                TableId = item.TableId == null ? (DramevioTableId?)null : (DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
                 FileSize = item.FileSize,
-                PrimaryTableId = item.PrimaryTableId == null ? (ItrisTableId?)null : (ItrisTableId)item.PrimaryTableId,
+                PrimaryTableId = item.PrimaryTableId == null ? (DramevioTableId?)null : (DramevioTableId)item.PrimaryTableId,
                 PrimaryRecordId = item.PrimaryRecordId,
                 CategoryName = item.CategoryName,
                 CategoryColour = item.CategoryColour,
@@ -65,8 +65,8 @@ namespace Ixledor.Itris.Adaptors
                 CheckedOutLocalFilePath = item.CheckedOutLocalFilePath,
                 DocumentRecordLinkId = item.DocumentRecordLinkId,
                 IsPrimary = item.IsPrimary,
-                CompressionVersion = item.CompressionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
-                EncryptionVersion = item.EncryptionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
+                CompressionVersion = item.CompressionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
+                EncryptionVersion = item.EncryptionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
                 FileDateTime = item.FileDateTime,
                 FileHeader = _binaryDataHelper.UnPack(item.FileHeader),
                 FileContent = _binaryDataHelper.UnPack(item.FileContent),
@@ -100,7 +100,7 @@ namespace Ixledor.Itris.Adaptors
                 OwnerUserId = item.OwnerUserId,
                 CheckedOutDocumentActivityHistoryId = item.CheckedOutDocumentActivityHistoryId,
                 OutlookId = item.OutlookId,
-                TableId = item.TableId == null ? (ItrisTableId?)null : (ItrisTableId)item.TableId,
+                TableId = item.TableId == null ? (DramevioTableId?)null : (DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
                 PermissionGroupId = item.PermissionGroupId
             };

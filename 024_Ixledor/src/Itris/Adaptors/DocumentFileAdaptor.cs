@@ -1,12 +1,12 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.DataTransferObjects;
-using Ixledor.Itris.Lib.Documents;
-using ItrisInfrastructure = Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Documents;
+using DramevioInfrastructure = Ixledor.Common.Lib.Infrastructure;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps stored document files. Content and header are unpacked on the way in and packed on the
@@ -31,8 +31,8 @@ namespace Ixledor.Itris.Adaptors
                 FileContent = _binaryDataHelper.UnPack(item.FileContent),
                 FileHeader = _binaryDataHelper.UnPack(item.FileHeader),
                 DocumentId = item.DocumentId,
-                CompressionVersion = item.CompressionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
-                EncryptionVersion = item.EncryptionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
+                CompressionVersion = item.CompressionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
+                EncryptionVersion = item.EncryptionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
                 FileDateTime = item.FileDateTime,
                 FileSize = item.FileSize,
                 FileName = item.FileName,
@@ -56,8 +56,8 @@ namespace Ixledor.Itris.Adaptors
                 FileContent = _binaryDataHelper.UnPack(item.FileContent),
                 FileHeader = _binaryDataHelper.UnPack(item.FileHeader),
                 DocumentId = item.DocumentId,
-                CompressionVersion = item.CompressionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
-                EncryptionVersion = item.EncryptionVersion == null ? (ItrisInfrastructure.BinaryData.PackVersion?)null : (ItrisInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
+                CompressionVersion = item.CompressionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.CompressionVersion,
+                EncryptionVersion = item.EncryptionVersion == null ? (DramevioInfrastructure.BinaryData.PackVersion?)null : (DramevioInfrastructure.BinaryData.PackVersion)(int)item.EncryptionVersion,
                 FileDateTime = item.FileDateTime,
                 FileSize = item.FileSize,
                 ReadingText = item.ReadingText,

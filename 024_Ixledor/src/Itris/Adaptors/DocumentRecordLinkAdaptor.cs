@@ -1,13 +1,13 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.BusinessObjects.Infrastructure.Globalisation;
 using Ixledor.Common.Lib;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using ItrisInfrastructure = Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using DramevioInfrastructure = Ixledor.Common.Lib.Infrastructure;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Maps links between a document and a single record in a table.
@@ -24,7 +24,7 @@ namespace Ixledor.Itris.Adaptors
             DocumentRecordLink documentRecordLink = new DocumentRecordLink
             {
                 DocumentId = item.DocumentId,
-                TableId = (ItrisTableId)item.TableId,
+                TableId = (DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
                 IsPrimary = item.IsPrimary,
                 DocumentName = item.DocumentName,
@@ -52,7 +52,7 @@ namespace Ixledor.Itris.Adaptors
             return new DocumentRecordLink
             {
                 DocumentId = item.DocumentId,
-                TableId = (ItrisTableId)item.TableId,
+                TableId = (DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
                 IsPrimary = item.IsPrimary
             };
@@ -60,7 +60,7 @@ namespace Ixledor.Itris.Adaptors
 
 
         /// <summary>
-        /// TableId is written as a plain int and cast back to ItrisTableId on read, so the numeric
+        /// TableId is written as a plain int and cast back to DramevioTableId on read, so the numeric
         /// values of that enum must not change.
         /// </summary>
         public override IDocumentRecordLinkDto CreateDataTransferObject(IDocumentRecordLink item)

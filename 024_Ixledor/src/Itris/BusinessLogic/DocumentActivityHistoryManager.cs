@@ -18,23 +18,23 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Documents.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.Validators;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.Validators;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.DataTransferObjects;
 
 #endregion
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Reads activity history for documents through the base manager's adaptor pipeline and

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	using System;
 	using System.IO;
@@ -9,11 +9,11 @@ namespace Ixledor.Itris.BusinessLogic
 	using Ixledor.Common.Lib.Helpers;
 	using Ixledor.Common.Lib.Infrastructure;
 	using Ixledor.Common.Lib.Infrastructure.BinaryData;
-	using Ixledor.Itris.BusinessObjects;
-	using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-	using Ixledor.Itris.Interfaces.Common;
-	using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-	using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
+	using Ixledor.Dramevio.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.Common;
+	using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
 	/// <summary>
 	/// DocumentCacheSaveManager: The manager class used to save documents in cache to data sources.

@@ -13,19 +13,19 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Mediator;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Mediator;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class DocumentSuperManager : BaseSuperManager, IDocumentSuperManager
     {
@@ -201,7 +201,7 @@ namespace Ixledor.Itris.BusinessLogic
             get { return _permissionSetManager ?? (_permissionSetManager = IoC.Resolve<IPermissionSetManager>()); }
         }
 
-        public bool AttachNewDocument(IWorkspace<IDocument> documentWorkspace, string sourceFilePath, IEnumerable<ITableRecordId> tableRecordLinks, bool includeSearchText = false, bool includeReadingText = false, string fileText = null, ItrisTableId tableId = ItrisTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
+        public bool AttachNewDocument(IWorkspace<IDocument> documentWorkspace, string sourceFilePath, IEnumerable<ITableRecordId> tableRecordLinks, bool includeSearchText = false, bool includeReadingText = false, string fileText = null, DramevioTableId tableId = DramevioTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
         {
             documentWorkspace.Item.FileName = Path.GetFileName(sourceFilePath);
             var documentFile = new DocumentFile
@@ -215,7 +215,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         public bool AttachNewDocument(IDocument document, string sourceFilePath, IEnumerable<ITableRecordId> tableRecordLinks, bool includeSearchText = false,
-            bool includeReadingText = false, string fileText = null, ItrisTableId tableId = ItrisTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
+            bool includeReadingText = false, string fileText = null, DramevioTableId tableId = DramevioTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
         {
             var workspace = DocumentManager.CreateWorkSpaceForInsert(document);
 
@@ -223,7 +223,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         public bool AttachNewDocument(IWorkspace<IDocument> documentWorkspace, string fileName, byte[] fileContent, DateTime fileModifiedTime, IEnumerable<ITableRecordId> tableRecordLinks, bool includeSearchText = false,
-            bool includeReadingText = false, string fileText = null, ItrisTableId tableId = ItrisTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
+            bool includeReadingText = false, string fileText = null, DramevioTableId tableId = DramevioTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
         {
             documentWorkspace.Item.FileName = fileName;
 
@@ -335,7 +335,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// Deleting through the primary link removes the whole document; any other link is just
         /// removed. Missing links count as success.
         /// </summary>
-        public bool DeleteOrUnlinkDocument(int documentId, ItrisTableId tableId, int recordId)
+        public bool DeleteOrUnlinkDocument(int documentId, DramevioTableId tableId, int recordId)
         {
             return ExecuteIntoTransaction(() =>
             {
@@ -489,7 +489,7 @@ namespace Ixledor.Itris.BusinessLogic
             return DocumentFileManager.UpdateSearchText(document.Id, searchText);
         }
 
-        public bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, ItrisTableId tableId, int recordId, bool isDefault = true)
+        public bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true)
         {
             var newDocument = new Document
             {
@@ -621,7 +621,7 @@ namespace Ixledor.Itris.BusinessLogic
             DocumentActivityHistoryManager?.ClearAllLists();
         }
 
-        public void RemoveAll(ItrisTableId tableId, int recordId, bool isCommittingToDatabase)
+        public void RemoveAll(DramevioTableId tableId, int recordId, bool isCommittingToDatabase)
         {
             var link = DocumentRecordLinkManager.FirstOrDefault(x => x.TableId == tableId && x.RecordId == recordId);
             if (link == null)
@@ -741,9 +741,9 @@ namespace Ixledor.Itris.BusinessLogic
                     doc.Item.TableId = primaryLink.Item.TableId;
                     doc.Item.RecordId = primaryLink.Item.RecordId;
 
-                    IoC.Resolve<IItrisMediatorMessageService>().SendRecordActionMessage(
+                    IoC.Resolve<IDramevioMediatorMessageService>().SendRecordActionMessage(
                         this,
-                        ItrisTableId.Document,
+                        DramevioTableId.Document,
                         doc.Item,
                         primaryLink.Item.TableId,
                         primaryLink.Item.RecordId,
@@ -841,7 +841,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// are marked for deletion. Otherwise only the link to that record is marked. Items not yet
         /// committed are simply removed from the lists.
         /// </summary>
-        public bool SetDocumentForDelete(int documentId, ItrisTableId forTableId, int forRecordId)
+        public bool SetDocumentForDelete(int documentId, DramevioTableId forTableId, int forRecordId)
         {
             var document = DocumentManager.ItemById(documentId);
 
@@ -918,7 +918,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// from tableId and recordId, unless tableId is Undefined.
         /// </summary>
         public List<ISingleInsertDocumentObject> GetNewSingleDocumentObjects(
-            ItrisTableId tableId = ItrisTableId.Undefined,
+            DramevioTableId tableId = DramevioTableId.Undefined,
             int recordId = 0)
         {
             var documentObjectList = new List<ISingleInsertDocumentObject>();
@@ -949,7 +949,7 @@ namespace Ixledor.Itris.BusinessLogic
 
                 if (docLinks == null || docLinks.Count == 0)
                 {
-                    if (tableId == ItrisTableId.Undefined)
+                    if (tableId == DramevioTableId.Undefined)
                     {
                         throw new Exception("GetNewSingleDocumentObjects() could not find the document record links relating to the given document");
                     }
@@ -996,7 +996,7 @@ namespace Ixledor.Itris.BusinessLogic
             return documentObjectList;
         }
 
-        public bool SetDocumentRecordLinkForDelete(int documentId, ItrisTableId linkedTableId, int linkedRecordId)
+        public bool SetDocumentRecordLinkForDelete(int documentId, DramevioTableId linkedTableId, int linkedRecordId)
         {
             return DocumentRecordLinkManager.SetDocumentRecordLinkForDelete(documentId, linkedTableId, linkedRecordId);
         }
@@ -1014,7 +1014,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// field. Record fields fall back to tableId and recordId only when no links are given.
         /// </summary>
         private bool AttachNewDocument(IWorkspace<IDocument> documentWorkspace, IDocumentFile documentFile, IEnumerable<ITableRecordId> tableRecordLinks, bool includeSearchText = false,
-            bool includeReadingText = false, string fileText = null, ItrisTableId tableId = ItrisTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
+            bool includeReadingText = false, string fileText = null, DramevioTableId tableId = DramevioTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true)
         {
             if (includeReadingText || includeSearchText)
             {

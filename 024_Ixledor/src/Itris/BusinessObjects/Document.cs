@@ -2,16 +2,16 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Lib.DocumentTemplates;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Lib.DocumentTemplates;
 using System;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// The Business Object for the Document
@@ -122,7 +122,7 @@ namespace Ixledor.Itris.BusinessObjects
         public long FileSize { get; set; }
 
         [DataMember(Name = "TableId")]
-        public ItrisTableId? TableId { get; set; }
+        public DramevioTableId? TableId { get; set; }
 
         [DataMember(Name = "RecordId")]
         public int? RecordId { get; set; }
@@ -138,7 +138,7 @@ namespace Ixledor.Itris.BusinessObjects
         #region Fetched Data Members
 
         [DataMember(Name = "PrimaryTableId")]
-        public ItrisTableId? PrimaryTableId { get; set; }
+        public DramevioTableId? PrimaryTableId { get; set; }
 
         [DataMember(Name = "PrimaryRecordId")]
         public int? PrimaryRecordId { get; set; }

@@ -2,11 +2,11 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using Ixledor.Common.Lib.Infrastructure.File;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using static Ixledor.Itris.Helpers.PermissionGroupHelper;
+using static Ixledor.Dramevio.Helpers.PermissionGroupHelper;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Attachment for a document. The file comes from a local path, a temporary copy or in-memory
@@ -190,7 +190,7 @@ namespace Ixledor.Itris.BusinessObjects
 
         public string ShortCut { get; set; }
 
-        public Ixledor.Itris.Lib.Common.ItrisTableId? TableId { get; set; }
+        public Ixledor.Dramevio.Lib.Common.DramevioTableId? TableId { get; set; }
 
         public string TempFilePath { get; set; }
 

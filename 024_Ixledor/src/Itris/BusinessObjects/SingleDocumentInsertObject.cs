@@ -5,11 +5,11 @@ using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Lib.DocumentTemplates;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Lib.DocumentTemplates;
 using Ixledor.Common.Lib.Extensions;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// This is a business object for a single document to insert for a single record.

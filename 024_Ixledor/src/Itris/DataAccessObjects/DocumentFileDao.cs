@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Documents.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects;
 
 #endregion
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// The class that will handle data access aspect of the DocumentFile business logic

@@ -4,17 +4,17 @@ using System.IO;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.DataTransferObjects.ItrisEntityFilters;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Documents;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.DataTransferObjects.DramevioEntityFilters;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     /// <summary>
-    /// Rules for which document types apply where, plus folder and path helpers for the ITRIS
+    /// Rules for which document types apply where, plus folder and path helpers for the DRAMEVIO
     /// document store.
     /// </summary>
     public static class DocumentHelper
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Helpers
         /// <summary>
         /// Says whether a document type may be attached to a record in the given table.
         /// </summary>
-        public static bool IsApplicableToTableId(ItrisTableId tableId, DocumentType documentType)
+        public static bool IsApplicableToTableId(DramevioTableId tableId, DocumentType documentType)
         {
             // Letter, RightToWorkShareCodeCheck and AttendanceForm apply to every table. This
             // check runs first, so the per-table lists below never need to name them.
@@ -64,7 +64,7 @@ namespace Ixledor.Itris.Helpers
 
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     return (documentType == DocumentType.Resume ||
                             documentType == DocumentType.WebCV ||
                             documentType == DocumentType.GenericAppDoc ||
@@ -78,18 +78,18 @@ namespace Ixledor.Itris.Helpers
                             documentType == DocumentType.TempsTimesheet ||
                             documentType == DocumentType.PortfolioWorkerDocument);
 
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     return (documentType == DocumentType.GenericAppDoc ||
                             documentType == DocumentType.SingleSignOn ||
                             documentType == DocumentType.Form);
 
-                case ItrisTableId.Client:
+                case DramevioTableId.Client:
                     return (documentType == DocumentType.PlacementFeedback ||
                             documentType == DocumentType.GenericAppDoc ||
                             documentType == DocumentType.SingleSignOn ||
                             documentType == DocumentType.Form);
 
-                case ItrisTableId.Requirement:
+                case DramevioTableId.Requirement:
                     return (documentType == DocumentType.ResumeComp ||
                             documentType == DocumentType.CoverLetter ||
                             documentType == DocumentType.PlacementCV ||
@@ -100,7 +100,7 @@ namespace Ixledor.Itris.Helpers
                             documentType == DocumentType.ContractDoc ||
                             documentType == DocumentType.RenewalRequest);
 
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     return (documentType == DocumentType.GenericAppDoc ||
                             documentType == DocumentType.SingleSignOn ||
                             documentType == DocumentType.Form ||
@@ -109,10 +109,10 @@ namespace Ixledor.Itris.Helpers
                             documentType == DocumentType.RenewalRequest ||
                             documentType == DocumentType.ExperianReport);
 
-                case ItrisTableId.Contract:
+                case DramevioTableId.Contract:
                     return (documentType == DocumentType.ContractDoc);
 
-                case ItrisTableId.StaffSelfService:
+                case DramevioTableId.StaffSelfService:
                     return (documentType == DocumentType.PortfolioWorkerDocument);
 
                 // A table with no case of its own, CvsSent among them, accepts the broad list
@@ -207,23 +207,23 @@ namespace Ixledor.Itris.Helpers
         }
 
         /// <summary>
-        /// The ITRIS document folder for the specified itris table
+        /// The DRAMEVIO document folder for the specified dramevio table
         /// </summary>
-        public static string GetItrisTableFolder(ItrisTableId itrisTableId, WorkType workType = WorkType.None)
+        public static string GetDramevioTableFolder(DramevioTableId dramevioTableId, WorkType workType = WorkType.None)
         {
-            switch (itrisTableId)
+            switch (dramevioTableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     return "APPLICANT";
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     return "COMPANY";
-                case ItrisTableId.Client:
+                case DramevioTableId.Client:
                     return "CLIENT";
-                case ItrisTableId.Requirement:
+                case DramevioTableId.Requirement:
                     return "REQUIREMENT";
-                case ItrisTableId.CvsSent:
+                case DramevioTableId.CvsSent:
                     return "CVS_SENT";
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     switch (workType)
                     {
                         case WorkType.Contract:
@@ -235,36 +235,36 @@ namespace Ixledor.Itris.Helpers
                         // For Job, a workType of None or any unlisted value throws, so callers
                         // must pass a real work type.
                         default:
-                            throw new InvalidDataException("GetItrisTableId workType ");
+                            throw new InvalidDataException("GetDramevioTableId workType ");
                     }
 
                 // Any table other than the six handled here, Contract and StaffSelfService among
                 // them, throws InvalidDataException rather than returning a default folder.
                 default:
-                    throw new InvalidDataException("itrisTableId value passed to GetItrisTableFolder is not defined");
+                    throw new InvalidDataException("dramevioTableId value passed to GetDramevioTableFolder is not defined");
             }
         }
 
         /// <summary>
-        ///  The ITRIS Document Full Path
+        ///  The DRAMEVIO Document Full Path
         /// </summary>
-        public static string GetItrisDocumentFullPath(string itrisDocumentPath, ItrisTableId itrisTableId, string documentPath)
+        public static string GetDramevioDocumentFullPath(string dramevioDocumentPath, DramevioTableId dramevioTableId, string documentPath)
         {
             // Both parts of the path must be non-empty, or InvalidDataException is thrown. An
             // empty root would otherwise give a relative path.
-            if (string.IsNullOrEmpty(itrisDocumentPath))
+            if (string.IsNullOrEmpty(dramevioDocumentPath))
             {
-                throw new InvalidDataException("itrisDocumentPath value passed to GetItrisDocumentFullPath must have a value");
+                throw new InvalidDataException("dramevioDocumentPath value passed to GetDramevioDocumentFullPath must have a value");
             }
 
             if (string.IsNullOrEmpty(documentPath))
             {
-                throw new InvalidDataException("itrisDocumentPath value passed to GetItrisDocumentFullPath must have a value");
+                throw new InvalidDataException("dramevioDocumentPath value passed to GetDramevioDocumentFullPath must have a value");
             }
 
             // No work type is passed here, so a Job table always throws. Example: root "D:\Docs",
             // Applicant and "A\cv.doc" give "D:\Docs\APPLICANT\A\cv.doc".
-            var filePath = Path.Combine(itrisDocumentPath, DocumentHelper.GetItrisTableFolder(itrisTableId), documentPath);
+            var filePath = Path.Combine(dramevioDocumentPath, DocumentHelper.GetDramevioTableFolder(dramevioTableId), documentPath);
             return filePath;
         }
 
@@ -272,9 +272,9 @@ namespace Ixledor.Itris.Helpers
         /// The sub-folder is a single character under the table folder. Example: Client with 'S'
         /// gives "CLIENT\S".
         /// </summary>
-        private static string GetNewFilePath(string sourceFileName, ItrisTableId tableId, char subFolder, string destinationRootFolder)
+        private static string GetNewFilePath(string sourceFileName, DramevioTableId tableId, char subFolder, string destinationRootFolder)
         {
-            var subFolderPath = Path.Combine(GetItrisTableFolder(tableId), subFolder.ToString(CultureInfo.InvariantCulture));
+            var subFolderPath = Path.Combine(GetDramevioTableFolder(tableId), subFolder.ToString(CultureInfo.InvariantCulture));
             // GetNextFileName receives the full target folder, so the name it picks is checked
             // against that folder.
             var fileName = FileIoHelper.GetNextFileName(Path.Combine(destinationRootFolder, subFolderPath), sourceFileName);
@@ -311,9 +311,9 @@ namespace Ixledor.Itris.Helpers
         /// Only applicant records hold searchable CVs, and only of the CV, Resume or WebCV types.
         /// Any other table returns false whatever the type.
         /// </summary>
-        public static bool IsSearchableCv(ItrisTableId itrisTableId, DocumentType documentType)
+        public static bool IsSearchableCv(DramevioTableId dramevioTableId, DocumentType documentType)
         {
-            if (itrisTableId != ItrisTableId.Applicant)
+            if (dramevioTableId != DramevioTableId.Applicant)
             {
                 return false;
             }

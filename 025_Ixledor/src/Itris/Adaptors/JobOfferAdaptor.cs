@@ -1,17 +1,17 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Placements;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Companies;
-using Ixledor.Itris.Interfaces.Common;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Companies;
+using Ixledor.Dramevio.Interfaces.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>Adaptor for JobOffer entities</summary>
 	public class JobOfferAdaptor : CommonWorkspaceAdaptor<IJobOffer, IJobOfferSelectDto, IJobOfferDto>
@@ -58,7 +58,7 @@ namespace Ixledor.Itris.Adaptors
 				PersonSubmissionId = item.PersonSubmissionId ?? default(int),
 				ReminderId = item.ReminderId,
 				ReminderDateTime =item.ReminderDateTime,
-				SourceTableId = (ItrisTableId?)item.SourceTableId,
+				SourceTableId = (DramevioTableId?)item.SourceTableId,
 				SourceRecordId = item.SourceRecordId,
 				MediaChannelListItemId = item.MediaChannelListItemId,
 				CompanyContactTitle = item.CompanyContactTitle,
@@ -112,7 +112,7 @@ namespace Ixledor.Itris.Adaptors
 				ObtainedByUserFirstName = item.ObtainedByUserFirstName,
 				ObtainedByUserLastName = item.ObtainedByUserLastName,
 				SuppliedByRecordId = item.SuppliedByRecordId,
-				SuppliedByTableId = (ItrisTableId?)item.SuppliedByTableId,
+				SuppliedByTableId = (DramevioTableId?)item.SuppliedByTableId,
 				SuppliedByPersonTitle = item.SuppliedByPersonTitle,
 				SuppliedByPersonFirstName = item.SuppliedByPersonFirstName,
 				SuppliedByPersonMiddleName = item.SuppliedByPersonMiddleName,
@@ -138,7 +138,7 @@ namespace Ixledor.Itris.Adaptors
 						ImageDocumentFileId = item.ImageDocumentFileId,
 						ImageDocumentId = item.ImageDocumentId,
 						ImageRecordId = item.ImageRecordId,
-						ImageTableId = (ItrisTableId?)item.ImageTableId,
+						ImageTableId = (DramevioTableId?)item.ImageTableId,
 					},
 					ImagePermissionGroupId = item.ImagePermissionGroupId,
 				},
@@ -152,7 +152,7 @@ namespace Ixledor.Itris.Adaptors
 						ImageDocumentFileId = item.CompanyImageDocumentFileId,
 						ImageDocumentId = item.CompanyImageDocumentId,
 						ImageRecordId = item.CompanyImageRecordId,
-						ImageTableId = (ItrisTableId?)item.CompanyImageTableId,
+						ImageTableId = (DramevioTableId?)item.CompanyImageTableId,
 					},
 					ImagePermissionGroupId = item.CompanyImagePermissionGroupId
 				},

@@ -3,16 +3,16 @@ using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Services;
 using Ixledor.DataTransferObjects;
-using Ixledor.Itris.Documents;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Documents;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Core.Lib.BusinessRules.Jobs;
+using Ixledor.Dramevio.Core.Lib.BusinessRules.Jobs;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// Adapter for objects that want to use the Ixledor framework

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Using Directives
     using System.Collections.Generic;
@@ -7,17 +7,17 @@ namespace Ixledor.Itris.Adaptors
 
     using Ixledor.Common.Adaptors;
     using Ixledor.Common.DataProxies;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.Actions;
-    using Ixledor.Itris.Interfaces.Common.Security;
-    using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Jobs;
-    using Ixledor.Itris.Lib.Placements;
-    using Ixledor.Itris.Lib.Security;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.Actions;
+    using Ixledor.Dramevio.Interfaces.Common.Security;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Jobs;
+    using Ixledor.Dramevio.Lib.Placements;
+    using Ixledor.Dramevio.Lib.Security;
     #endregion
 
     /// <summary>
@@ -57,13 +57,13 @@ namespace Ixledor.Itris.Adaptors
                         Likelihood = item.Likelihood,
                         StartDate = item.StartDate,
                         EndDate = item.EndDate,
-                        SuppliedByTableId = (ItrisTableId?)item.SuppliedByTableId,
+                        SuppliedByTableId = (DramevioTableId?)item.SuppliedByTableId,
                         SuppliedByRecordId = item.SuppliedByRecordId,
                         SuppliedDateTime = item.SuppliedDateTime,
                         RespondedUserId = item.RespondedUserId,
                         RespondedDateTime = item.RespondedDateTime,
                         RecordSourceId = item.RecordSourceId,
-                        SourceTableId = (ItrisTableId?)item.SourceTableId,
+                        SourceTableId = (DramevioTableId?)item.SourceTableId,
                         SourceRecordId = item.SourceRecordId,
                         MediaChannelListItemId = item.MediaChannelListItemId,
                         CvMarketingEventId = item.CvMarketingEventId,
@@ -170,7 +170,7 @@ namespace Ixledor.Itris.Adaptors
                            Likelihood = item.Likelihood,
                            StartDate = item.StartDate,
                            EndDate = item.EndDate,
-                           SuppliedByTableId = (ItrisTableId?)item.SuppliedByTableId,
+                           SuppliedByTableId = (DramevioTableId?)item.SuppliedByTableId,
                            SuppliedByRecordId = item.SuppliedByRecordId,
                            SuppliedDateTime = item.SuppliedDateTime,
                            RespondedUserId = item.RespondedUserId,

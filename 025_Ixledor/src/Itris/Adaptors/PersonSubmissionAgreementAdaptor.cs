@@ -1,19 +1,19 @@
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Using Directives
     using System.Data.Common;
     using System.Linq;
 
     using Ixledor.Common.Adaptors;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.Actions;
-    using Ixledor.Itris.Interfaces.Common.Security;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Jobs;
-    using Ixledor.Itris.Lib.Security;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.Actions;
+    using Ixledor.Dramevio.Interfaces.Common.Security;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Jobs;
+    using Ixledor.Dramevio.Lib.Security;
 
     #endregion
 

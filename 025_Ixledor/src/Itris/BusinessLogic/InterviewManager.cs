@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     using System;
     using System.Collections.Generic;
@@ -17,19 +17,19 @@ namespace Ixledor.Itris.BusinessLogic
     using Common.Lib.Enums;
 
     using Common.Interfaces.Adaptors;
-    using Itris.BusinessObjects;
+    using Dramevio.BusinessObjects;
     using Common.Managers;
-    using Itris.Interfaces.Common.BusinessObjects;
-    using Itris.Interfaces.Jobs.BusinessObjects;
-    using Itris.Interfaces.Jobs.BusinessLogic;
-    using Itris.Interfaces.Jobs.DataAccessObjects;
-    using Itris.Interfaces.Jobs.DataTransferObjects;
-    using Itris.Interfaces.Notifications.BusinessObjects;
-    using Itris.Interfaces.Companies.BusinessObjects;
-    using Itris.Lib.Common;
-    using Itris.Adaptors;
-    using Itris.DataAccessObjects;
-    using Itris.Validators;
+    using Dramevio.Interfaces.Common.BusinessObjects;
+    using Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Dramevio.Interfaces.Jobs.BusinessLogic;
+    using Dramevio.Interfaces.Jobs.DataAccessObjects;
+    using Dramevio.Interfaces.Jobs.DataTransferObjects;
+    using Dramevio.Interfaces.Notifications.BusinessObjects;
+    using Dramevio.Interfaces.Companies.BusinessObjects;
+    using Dramevio.Lib.Common;
+    using Dramevio.Adaptors;
+    using Dramevio.DataAccessObjects;
+    using Dramevio.Validators;
 
     public class InterviewManager : BaseBusinessObjectManager<IInterview, Interview, IInterviewSelectDto, IInterviewDto>, IInterviewManager
     {
@@ -117,7 +117,7 @@ namespace Ixledor.Itris.BusinessLogic
             return this.RunToListAdaptor(() => this._dao.Select(currentUserId, personId, jobId, companyId, companyContactId, startDate, endDate, startRowNumber, endRowNumber, filterText, includeHistoric, null));
         }
 
-        public ICollection<int> SelectIds(int? currentUserId, int? personId, int? jobId, int? companyId, int? companyContactId, DateTime? startDate, DateTime? endDate, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+        public ICollection<int> SelectIds(int? currentUserId, int? personId, int? jobId, int? companyId, int? companyContactId, DateTime? startDate, DateTime? endDate, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             // The DAO returns the ids as XML. A null result is passed on as null rather than as an
             // empty list, so callers must check for both.
@@ -138,7 +138,7 @@ namespace Ixledor.Itris.BusinessLogic
             return this.Select(StaticUserProxy.UserProxy.User.Id, null, jobId, null, null, startDate, endDate, startRowNumber, endRowNumber, filterText, includeHistoric);
         }
 
-        public ICollection<int> SelectIdsForJob(int jobId, DateTime? startDate, DateTime? endDate, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+        public ICollection<int> SelectIdsForJob(int jobId, DateTime? startDate, DateTime? endDate, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             // The date range is passed as null here even though startDate and endDate are
             // accepted, so job id lists are never limited by date. This differs from the other
@@ -156,7 +156,7 @@ namespace Ixledor.Itris.BusinessLogic
             return this.RunToListAdaptor(() => this._dao.SelectInterviewCompany(StaticUserProxy.UserProxy.User.Id, companyId, startDate, endDate, startRowNumber, endRowNumber, includeHistoric));
         }
 
-        public ICollection<int> SelectIdsForCompany(int companyId, DateTime? startDate, DateTime? endDate, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+        public ICollection<int> SelectIdsForCompany(int companyId, DateTime? startDate, DateTime? endDate, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             return this.SelectIds(StaticUserProxy.UserProxy.User.Id, null, null, companyId, null, startDate, endDate, tableId, filterText, includeHistoric);
         }
@@ -170,7 +170,7 @@ namespace Ixledor.Itris.BusinessLogic
             return this.RunToListAdaptor(() => this._dao.SelectInterviewCompanyContact(StaticUserProxy.UserProxy.User.Id, contactId, startDate, endDate, startRowNumber, endRowNumber, includeHistoric));
         }
 
-        public ICollection<int> SelectIdsForContact(int contactId, DateTime? startDate, DateTime? endDate, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+        public ICollection<int> SelectIdsForContact(int contactId, DateTime? startDate, DateTime? endDate, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             return this.SelectIds(StaticUserProxy.UserProxy.User.Id, null, null, null, contactId, startDate, endDate, tableId, filterText, includeHistoric);
         }
@@ -181,7 +181,7 @@ namespace Ixledor.Itris.BusinessLogic
             return this.Select(StaticUserProxy.UserProxy.User.Id, personId, null, null, null, startDate, endDate, startRowNumber, endRowNumber, filterText, includeHistoric);
         }
 
-        public ICollection<int> SelectIdsForPerson(int personId, DateTime? startDate, DateTime? endDate, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+        public ICollection<int> SelectIdsForPerson(int personId, DateTime? startDate, DateTime? endDate, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             return this.SelectIds(StaticUserProxy.UserProxy.User.Id, personId, null, null, null, startDate, endDate, tableId, filterText, includeHistoric);
         }
@@ -303,7 +303,7 @@ namespace Ixledor.Itris.BusinessLogic
             }
         }
 
-        public IEnumerable<IFeedback> SelectFeedback(ItrisTableId tableId, int recordId, bool whereFeedbackExists = true, bool isFeedbackContact = true)
+        public IEnumerable<IFeedback> SelectFeedback(DramevioTableId tableId, int recordId, bool whereFeedbackExists = true, bool isFeedbackContact = true)
         {
             return FeedbackAdaptor.ToFeedbackList(this._dao.SelectFeedback((int)tableId, recordId, whereFeedbackExists, isFeedbackContact));
         }

@@ -5,22 +5,22 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Notifications.BusinessLogic;
-using Ixledor.Itris.Lib.Compliance;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Notifications.BusinessLogic;
+using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.BusinessObjects;
 using System.Transactions;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Coordinates interview saves with the person submission and interviewer links they depend on.
@@ -169,9 +169,9 @@ namespace Ixledor.Itris.BusinessLogic
         public IRecordLink AddInterviewerFromContact(int interviewId, ICompanyContact contact, bool commitOnAdd)
         {
             var interviewerWorkspace = InterviewRecordLinkManager.CreateWorkSpaceForInsert(null);
-            interviewerWorkspace.Item.TargetTableId = ItrisTableId.Interview;
+            interviewerWorkspace.Item.TargetTableId = DramevioTableId.Interview;
             interviewerWorkspace.Item.TargetRecordId = interviewId;
-            interviewerWorkspace.Item.LinkedTableId = ItrisTableId.CompanyContact;
+            interviewerWorkspace.Item.LinkedTableId = DramevioTableId.CompanyContact;
             interviewerWorkspace.Item.LinkedRecordId = contact.Id;
             interviewerWorkspace.Item.RecordType = RecordLinkRecordType.Interviewer;
             interviewerWorkspace.Item.LinkedPersonFirstName = contact.FirstName;

@@ -5,19 +5,19 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Managers; 
 using Ixledor.Common.Lib.Enums;
 
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.Adaptors;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	/// Manager for links between jobs and agency companies, tied to table id 254.

@@ -11,37 +11,37 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.BusinessObjects.Common;
-using Ixledor.Itris.Core.Lib.Helpers;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Documents;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.Interfaces.Common.TaskEvent;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects.Common;
+using Ixledor.Dramevio.Core.Lib.Helpers;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Documents;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.Interfaces.Common.TaskEvent;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessAccessors;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessAccessors;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class JobManager : BaseMainRecordBusinessObjectManager<IJob, Job, IJobSelectDto, IJobDto>, IJobManager
     {
@@ -95,7 +95,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             _dao = dao;
             // Sets the table id used by the base class for this record type.
-            TableId = (int) ItrisTableId.Job;
+            TableId = (int) DramevioTableId.Job;
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="recordId">record that is associated with a scenario</param>
         /// <returns>Associated jobs</returns>
         [Obsolete("Not really implemented")]
-        public ICollection<IJob> SelectForScenario(ItrisTableId tableId, int recordId)
+        public ICollection<IJob> SelectForScenario(DramevioTableId tableId, int recordId)
         {
             DisableUpdates();
 
@@ -443,7 +443,7 @@ namespace Ixledor.Itris.BusinessLogic
                             ImageDocumentFileId = jobPersonSelectDto.ImageDocumentFileId,
                             ImageDocumentId = jobPersonSelectDto.ImageDocumentId,
                             ImageRecordId = jobPersonSelectDto.ImageRecordId,
-                            ImageTableId = (ItrisTableId?) jobPersonSelectDto.ImageTableId
+                            ImageTableId = (DramevioTableId?) jobPersonSelectDto.ImageTableId
                         },
                         ImagePermissionGroupId = jobPersonSelectDto.ImagePermissionGroupId
                     }
@@ -504,7 +504,7 @@ namespace Ixledor.Itris.BusinessLogic
                         ImageDocumentFileId = data.ImageDocumentFileId,
                         ImageDocumentId = data.ImageDocumentId,
                         ImageRecordId = data.ImageRecordId,
-                        ImageTableId = (ItrisTableId?) data.ImageTableId
+                        ImageTableId = (DramevioTableId?) data.ImageTableId
                     },
                     ImagePermissionGroupId = data.ImagePermissionGroupId
                 },
@@ -1645,7 +1645,7 @@ namespace Ixledor.Itris.BusinessLogic
             // The task event service is optional; if none is registered no event is raised but the
             // base handler still runs.
             var taskEventService = IoC.Resolve<ITaskEventService>();
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Job, LastCommittedId, TaskTriggerAreaAction.CreateFromJobUpdate,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Job, LastCommittedId, TaskTriggerAreaAction.CreateFromJobUpdate,
                                                         item.WorkType, item.CompanyId);
 
             return base.AfterInsert(dto, item);
@@ -1666,7 +1666,7 @@ namespace Ixledor.Itris.BusinessLogic
             // item.WorkType, so a null item fails there.
             if (item != null && id < 1) id = item.Id;
             var taskEventService = IoC.Resolve<ITaskEventService>();
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Job, id, TaskTriggerAreaAction.UpdateFromJobUpdate, 
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Job, id, TaskTriggerAreaAction.UpdateFromJobUpdate, 
                                                         item.WorkType, item.CompanyId);
 
             return base.AfterUpdate(dto, item);
@@ -1680,7 +1680,7 @@ namespace Ixledor.Itris.BusinessLogic
         protected override bool AfterDelete(IJob item)
         {
             var taskEventService = IoC.Resolve<ITaskEventService>();
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Job, LastCommittedId, TaskTriggerAreaAction.DeleteFromJobUpdate,item.WorkType, 
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Job, LastCommittedId, TaskTriggerAreaAction.DeleteFromJobUpdate,item.WorkType, 
                                                         item.CompanyId);
             return base.AfterDelete(item);
         }
@@ -1694,7 +1694,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             var taskEventService = IoC.Resolve<ITaskEventService>();
             // Archive marking raises the same update trigger as a normal job update.
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Job, LastCommittedId, TaskTriggerAreaAction.UpdateFromJobUpdate,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Job, LastCommittedId, TaskTriggerAreaAction.UpdateFromJobUpdate,
                                                         item.WorkType, item.CompanyId);
             return base.AfterMarkForArchive(item);
         }

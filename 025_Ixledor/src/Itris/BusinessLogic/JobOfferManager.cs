@@ -7,25 +7,25 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using System;
 using Ixledor.Common.Managers;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.Adaptors;
-using Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.Adaptors;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manages job offers for the table with id 219: selection through the DAO, in-memory ordering
@@ -145,7 +145,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         public ICollection<int> SelectIdsByPersonId(int currentUserId,
-                                                    int personId, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+                                                    int personId, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             var recordIdsResult = _dao.SelectIdsByPersonId(currentUserId, personId, (int)tableId, filterText,
                                                            includeHistoric);
@@ -163,7 +163,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         public ICollection<int> SelectIdsByJobId(int? currentUserId,
-                                                 int jobId, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+                                                 int jobId, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             var recordIdsResult = _dao.SelectIdsByJobId(currentUserId, jobId, (int)tableId, filterText,
                                                         includeHistoric);
@@ -179,7 +179,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         public ICollection<int> SelectIdsByCompanyId(int? currentUserId,
-                                                     int companyId, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+                                                     int companyId, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             var recordIdsResult = _dao.SelectIdsByCompanyId(currentUserId, companyId, (int)tableId, filterText,
                                                             includeHistoric);
@@ -195,7 +195,7 @@ namespace Ixledor.Itris.BusinessLogic
         }
 
         public ICollection<int> SelectIdsByContactId(int? currentUserId,
-                                                     int contactId, ItrisTableId tableId, string filterText = null, bool includeHistoric = true)
+                                                     int contactId, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
             var recordIdsResult = _dao.SelectIdsByContactId(currentUserId, contactId, (int)tableId, filterText,
                                                             includeHistoric);

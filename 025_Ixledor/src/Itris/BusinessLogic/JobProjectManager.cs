@@ -8,16 +8,16 @@ using Ixledor.Common.Interfaces.Exceptions;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.Adaptors;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager for the job projects of a client company, with loading, conversion and validation

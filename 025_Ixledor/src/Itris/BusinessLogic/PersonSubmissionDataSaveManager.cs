@@ -7,21 +7,21 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessLogic;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 using System;
 using System.Collections.Generic;
 using System.Transactions;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class PersonSubmissionDataSaveManager : DocumentCacheSaveManager, IPersonSubmissionDataSaveManager
     {
@@ -135,7 +135,7 @@ namespace Ixledor.Itris.BusinessLogic
 
                     // Update the record links.
                     SubmissionCacheLog.UpdateDocumentRecordLinkRecordId(
-                        Lib.Common.ItrisTableId.PersonSubmissionPostingHistory, 
+                        Lib.Common.DramevioTableId.PersonSubmissionPostingHistory, 
                         tempId, 
                         newId);
 
@@ -159,7 +159,7 @@ namespace Ixledor.Itris.BusinessLogic
             return true;
         }
 
-        private bool UpdatePostingHistoryStatus(int historyId, Ixledor.Itris.Lib.Jobs.SubmissionPostingStatus status)
+        private bool UpdatePostingHistoryStatus(int historyId, Ixledor.Dramevio.Lib.Jobs.SubmissionPostingStatus status)
         {
             try
             {
@@ -260,7 +260,7 @@ namespace Ixledor.Itris.BusinessLogic
                         reminder.RecordId = SubmissionCacheLog.MasterRecordId;
                     }
 
-                    if (reminder.TableId == Lib.Common.ItrisTableId.None)
+                    if (reminder.TableId == Lib.Common.DramevioTableId.None)
                     {
                         reminder.TableId = SubmissionCacheLog.SourceTableId;
                     }

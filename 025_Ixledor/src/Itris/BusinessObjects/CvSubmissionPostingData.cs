@@ -1,16 +1,16 @@
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
 
-namespace Ixledor.Itris.BusinessObjects {
+namespace Ixledor.Dramevio.BusinessObjects {
 
     /// <summary>
     /// Actual data to post,
-    /// as read from itris server cache log.
+    /// as read from dramevio server cache log.
     /// Created after first staff read.
     /// </summary>
     public class CvSubmissionPostingData : ICvSubmissionPostingData

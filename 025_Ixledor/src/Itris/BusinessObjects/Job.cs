@@ -1,21 +1,21 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-    using Ixledor.Itris.Interfaces.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Communications.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Communications;
-    using Ixledor.Itris.Lib.Companies;
-    using Ixledor.Itris.Lib.Jobs;
-    using Ixledor.Itris.Lib.People;
-    using Ixledor.Itris.Lib.Placements;
-    using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Communications.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Communications;
+    using Ixledor.Dramevio.Lib.Companies;
+    using Ixledor.Dramevio.Lib.Jobs;
+    using Ixledor.Dramevio.Lib.People;
+    using Ixledor.Dramevio.Lib.Placements;
+    using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
 
     using Interfaces.Common;
 
@@ -445,7 +445,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// </summary>
         public int? RecordSourceId { get; set; }
 
-        public ItrisTableId? SourceTableId { get; set; }
+        public DramevioTableId? SourceTableId { get; set; }
 
         public int? SourceRecordId { get; set; }
 
@@ -484,7 +484,7 @@ namespace Ixledor.Itris.BusinessObjects
                 // Without a company contact there is no record to look up, so null is returned
                 // instead of querying.
                 if (this.CompanyContactId.HasValue)
-                    return GetFirstOrDefaultCommunicationIfType(ItrisTableId.CompanyContacts, this.CompanyContactId.Value, CommunicationMethodRecordType.MobilePhone)?.Content;
+                    return GetFirstOrDefaultCommunicationIfType(DramevioTableId.CompanyContacts, this.CompanyContactId.Value, CommunicationMethodRecordType.MobilePhone)?.Content;
 
                 return null;
             }
@@ -496,13 +496,13 @@ namespace Ixledor.Itris.BusinessObjects
             {
                 // The same guard applies to the working-for contact. A missing id yields null.
                 if (this.WorkingForCompanyContactId.HasValue)
-                    return GetFirstOrDefaultCommunicationIfType(ItrisTableId.CompanyContacts, this.WorkingForCompanyContactId.Value, CommunicationMethodRecordType.MobilePhone)?.Content;
+                    return GetFirstOrDefaultCommunicationIfType(DramevioTableId.CompanyContacts, this.WorkingForCompanyContactId.Value, CommunicationMethodRecordType.MobilePhone)?.Content;
 
                 return null;
             }
         }
 
-        public string CompanyDefaultMobile => GetFirstOrDefaultCommunicationIfType(ItrisTableId.Companies, this.CompanyId, CommunicationMethodRecordType.MobilePhone, true)?.Content;
+        public string CompanyDefaultMobile => GetFirstOrDefaultCommunicationIfType(DramevioTableId.Companies, this.CompanyId, CommunicationMethodRecordType.MobilePhone, true)?.Content;
 
         public IAddressLink InvoiceAddressLink
         {

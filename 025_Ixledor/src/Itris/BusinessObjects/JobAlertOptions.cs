@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// Per-person alert settings. SMS and email are independent flags, so both or neither may be

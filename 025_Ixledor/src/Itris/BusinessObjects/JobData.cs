@@ -1,20 +1,20 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.Lib.Attributes;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-    using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-    using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Jobs;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Jobs;
     using System.Collections.Generic;
     using System.Linq;
-    using Ixledor.Itris.Interfaces.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 
     /// <summary>
     /// Class dato for job data
@@ -195,7 +195,7 @@ namespace Ixledor.Itris.BusinessObjects
         {
             // BookingRateType.None is passed as the rate type, so only rates whose RecordType is
             // None are considered.
-            return this.GetFirstStandardRateOfType(Ixledor.Itris.Lib.Placements.BookingRateType.None);
+            return this.GetFirstStandardRateOfType(Ixledor.Dramevio.Lib.Placements.BookingRateType.None);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace Ixledor.Itris.BusinessObjects
         /// </summary>
         /// <param name="rateType">The type of rate to return</param>
         /// <returns>The first standard rate of the specified type</returns>
-        private IBookingRate GetFirstStandardRateOfType(Ixledor.Itris.Lib.Placements.BookingRateType rateType)
+        private IBookingRate GetFirstStandardRateOfType(Ixledor.Dramevio.Lib.Placements.BookingRateType rateType)
         {
             // When no rates are loaded the result is null, the same as when no rate matches.
             if (this.BookingRates == null)

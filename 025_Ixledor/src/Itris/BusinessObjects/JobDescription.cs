@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using System.Runtime.Serialization;
     using System.Xml.Linq;
     using Ixledor.Common.BusinessObjects;
     using Ixledor.Common.DataProxies.Helpers;
-    using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
     /// <summary>
     /// A Business Object Class for JobDescriptions.

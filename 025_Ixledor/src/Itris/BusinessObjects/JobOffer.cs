@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using System;
     using System.Runtime.Serialization;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Jobs;
-    using Ixledor.Itris.Lib.Placements;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Jobs;
+    using Ixledor.Dramevio.Lib.Placements;
 
     /// <summary>
     /// A business object class to represent a job offer

@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
-    using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
     using System.Collections.Generic;
-    using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 
     /// <summary>
     /// The job offer data.

@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.Lib.Attributes;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Jobs;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Jobs;
 
     /// <summary>
     /// A class to represent Job People - used to contain the data to show the results of searches in the jobs tab

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-    using Ixledor.Itris.Lib.Jobs;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Jobs;
 
     /// <summary>
     /// Job Posting History

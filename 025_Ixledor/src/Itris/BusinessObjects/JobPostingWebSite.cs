@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
     /// <summary>
     /// Class dato for Job Posting Web Sites

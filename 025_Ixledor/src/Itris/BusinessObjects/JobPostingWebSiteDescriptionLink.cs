@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
     /// <summary>
     /// A Business Object class for Job posting web-site description links.

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Ixledor.Common.BusinessObjects;
     using Ixledor.Common.Lib.Helpers;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
     /// <summary>
     /// Data obejct class for JobProject 

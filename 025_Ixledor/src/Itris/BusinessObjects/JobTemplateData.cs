@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
-    using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-    using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-    using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
     /// <summary>
     /// Data class for Job Template Data

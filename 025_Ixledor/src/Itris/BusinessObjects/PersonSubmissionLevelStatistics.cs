@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// A count of submission levels for one record type.

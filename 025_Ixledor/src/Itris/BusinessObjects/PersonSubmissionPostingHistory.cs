@@ -2,13 +2,13 @@ using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Only members marked with DataMember are serialised under the names given; documents and
@@ -47,7 +47,7 @@ namespace Ixledor.Itris.BusinessObjects
         [DataMember(Name = "Status")]
         public SubmissionPostingStatus Status { get; set; }
         [DataMember(Name = "TargetTableId")]
-        public ItrisTableId TargetTableId { get; set; }
+        public DramevioTableId TargetTableId { get; set; }
         [DataMember(Name = "PostingType")]
         public PersonSubmissionPostingType PostingType { get; set; }
         /// <summary>

@@ -5,24 +5,24 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Common.BusinessObjects;
-using Ixledor.Itris.Core.Common;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.References.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Lib.UserFields;
-using DataFields = Ixledor.Itris.Lib.UserFields.DataFields;
+using Ixledor.Dramevio.Common.BusinessObjects;
+using Ixledor.Dramevio.Core.Common;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.UserFields;
+using DataFields = Ixledor.Dramevio.Lib.UserFields.DataFields;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>
 	/// SubmissionWarningData is a container for sharing 
@@ -79,7 +79,7 @@ namespace Ixledor.Itris.BusinessObjects
                         // A hard exclusion needs a real company (CompanyId > 0). Soft exclusions
                         // have no such test, so with CompanyId 0 an exclusion whose CompanyId is
                         // also 0 is counted as soft.
-                        if (exclusion.ExclusionType == Itris.Lib.People.PersonExclusionType.Hard
+                        if (exclusion.ExclusionType == Dramevio.Lib.People.PersonExclusionType.Hard
 						    && CompanyId > 0
 						    && exclusion.CompanyId == CompanyId)	// this is a company submission/placement
 						{
@@ -108,7 +108,7 @@ namespace Ixledor.Itris.BusinessObjects
                     foreach (var exclusion in Exclusions)
                     {
 						// if the exclusion is soft and it belongs to the job's company
-						if (exclusion.ExclusionType == Itris.Lib.People.PersonExclusionType.Soft
+						if (exclusion.ExclusionType == Dramevio.Lib.People.PersonExclusionType.Soft
 							&& exclusion.CompanyId == CompanyId)	// this is a company submission/placement
 						{
 							// Same contact rule as for hard exclusions.
@@ -138,7 +138,7 @@ namespace Ixledor.Itris.BusinessObjects
 
         /// <summary>
         /// A list of the associated (linked) contacts for the company submission.
-        /// In the use within the ITRIS jobs screen this would be essentially all the contacts
+        /// In the use within the DRAMEVIO jobs screen this would be essentially all the contacts
         /// </summary>
         private List<int> AssociatedContactIdList { get; set; }
 
@@ -421,13 +421,13 @@ namespace Ixledor.Itris.BusinessObjects
                 // if the single work type on the job matches one of the true ones
                 switch (WorkType)
                 {
-                    case Itris.Lib.Jobs.WorkType.Contract:
+                    case Dramevio.Lib.Jobs.WorkType.Contract:
                         return ContractWorkRequired;
 
-                    case Itris.Lib.Jobs.WorkType.Permanent:
+                    case Dramevio.Lib.Jobs.WorkType.Permanent:
                         return PermanentWorkRequired;
 
-                    case Itris.Lib.Jobs.WorkType.Temporary:
+                    case Dramevio.Lib.Jobs.WorkType.Temporary:
                         return TemporaryWorkRequired;
                 }
 
@@ -609,8 +609,8 @@ namespace Ixledor.Itris.BusinessObjects
         /// </summary>
         public IPlacement FirstRetainedPlacement => Placements?.FirstOrDefault(obj =>
                                                         obj.JobId == JobId &&
-                                                        obj.PlacementType == Itris.Lib.Jobs.JobType.Perm &&
-                                                        obj.Status != Itris.Lib.Common.PlacementStatus.Deleted);
+                                                        obj.PlacementType == Dramevio.Lib.Jobs.JobType.Perm &&
+                                                        obj.Status != Dramevio.Lib.Common.PlacementStatus.Deleted);
 
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace Ixledor.Itris.BusinessObjects
             this.ApplicantRecordStatus = RecordStatus.Normal;
             this.ApplicantRecordStatus = RecordStatus.Normal;
 
-            this.JobStatus = Itris.Lib.Common.JobStatus.Open;
+            this.JobStatus = Dramevio.Lib.Common.JobStatus.Open;
 
             // Lists that are null stay null; only existing lists are emptied.
             Placements?.Clear();
@@ -667,7 +667,7 @@ namespace Ixledor.Itris.BusinessObjects
                 {
                     // only consider placements of the same person, assumingly the same job, and are permanent and placements (and not submissions)
                     if (placement.PersonId == PersonId &&
-                        placement.WorkType == Itris.Lib.Jobs.WorkType.Permanent &&
+                        placement.WorkType == Dramevio.Lib.Jobs.WorkType.Permanent &&
                         placement.RecordType == PlacementSource.Placement &&
                         placement.EndDate == null &&
                         !this.IsInRebate(placement))

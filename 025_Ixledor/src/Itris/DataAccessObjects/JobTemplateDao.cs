@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
 
 	/// <summary>

@@ -3,11 +3,11 @@ using System.Data;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
 	/// <summary>
 	/// Data access for links between a job template and a record in another table, identified by a

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 using Ixledor.Common.BusinessObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
 	/// <summary>
 	/// Read-only access to live jobs: a filtered, paged and sorted list plus activity figures for a

@@ -2,11 +2,11 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Data access for submission stages. Every call goes through a stored procedure, and the

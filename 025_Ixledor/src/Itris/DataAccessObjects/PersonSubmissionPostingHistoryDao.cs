@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     #region Using Directives
     using System.Collections.Generic;
     using System.Data;
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-    using Interfaces = Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+    using Interfaces = Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
     #endregion
 
     /// <summary>
@@ -34,7 +34,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// </summary>
         /// <param name="id">The value for the last known Id</param>
         /// <returns>Selects or returns a single IPersonSubmissionPostingHistorySelectDto.</returns>
-        public Ixledor.Itris.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto SelectFirst(int id)
+        public Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto SelectFirst(int id)
         {
             // The same stored procedure serves the filtered Select overloads; here only Id is
             // passed, and the direction is stated as Input explicitly.
@@ -62,7 +62,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// <param name="includeFailed">The value for the Include Failed</param>
         /// <param name="activeOnly">The value for the Active Only</param>
         /// <returns>Selects or returns a collection of IPersonSubmissionPostingHistorySelectDto.</returns>
-        public ICollection<Ixledor.Itris.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> Select(int? personSubmissionId, int? jobId, int? userId, int? contactId, bool includeDraft, bool includeProcessing, bool includePending, bool includeSent, bool includeFailed, bool activeOnly)
+        public ICollection<Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> Select(int? personSubmissionId, int? jobId, int? userId, int? contactId, bool includeDraft, bool includeProcessing, bool includePending, bool includeSent, bool includeFailed, bool activeOnly)
         {
             // Null ids are passed through as they are, so each nullable filter can be left unset;
             // the five include flags and activeOnly are always sent, so a caller must choose true
@@ -91,7 +91,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// </summary>
         /// <param name="personSubmissionId">The value for the Person Submission Id.</param>
         /// <returns>Selects or returns a collection of IPersonSubmissionPostingHistorySelectDto.</returns>
-        public ICollection<Ixledor.Itris.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> SelectBySubmissionId(int personSubmissionId)
+        public ICollection<Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> SelectBySubmissionId(int personSubmissionId)
         {
             // Goes through the private overload, which sends only PersonSubmissionId and JobId;
             // the status flags and activeOnly are not passed here at all, so their values come
@@ -104,7 +104,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// </summary>
         /// <param name="jobId">The value for the Job Id.</param>
         /// <returns>Selects or returns a collection of IPersonSubmissionPostingHistorySelectDto.</returns>
-        public ICollection<Ixledor.Itris.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> SelectByJobId(int jobId)
+        public ICollection<Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> SelectByJobId(int jobId)
         {
             // Mirrors SelectBySubmissionId with the job filter instead; the submission filter is
             // left null.
@@ -243,7 +243,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// Sends only the two id filters to the shared select procedure, leaving out every status
         /// flag and activeOnly.
         /// </summary>
-        private ICollection<Ixledor.Itris.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> Select(int? personSubmissionId, int? jobId)
+        private ICollection<Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects.IPersonSubmissionPostingHistorySelectDto> Select(int? personSubmissionId, int? jobId)
         {
             IList<IDataParameter> parameters = new List<IDataParameter>()
             {

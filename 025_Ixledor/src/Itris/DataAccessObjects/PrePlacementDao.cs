@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     #region Using Directives
     using System.Collections.Generic;
     using System.Data;
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-    using Interfaces = Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+    using Interfaces = Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
     #endregion
     /// <summary>
     /// Data Integration class for the PrePlacement table

@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using IDataProxy = Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy;
 
-namespace Ixledor.Itris.DataAccessObjects {
+namespace Ixledor.Dramevio.DataAccessObjects {
 
     /// <summary>
     /// Data access for retained job fees, one row per billing stage of a job, read and written only

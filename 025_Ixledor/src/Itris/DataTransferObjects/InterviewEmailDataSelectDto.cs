@@ -1,8 +1,8 @@
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// The data needed to build an interview email.
@@ -16,7 +16,7 @@ namespace Ixledor.Itris.DataTransferObjects
 
         /// <summary>
         /// Delimited resulting records:
-        /// ItrisRecordImage, ContactId
+        /// DramevioRecordImage, ContactId
         /// 
         /// These are records linked to the interview record and also the person
         /// receiving the email.

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 using System;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// An interview row as listed, with its company, contact, job, person, status, supplier, image

@@ -1,9 +1,9 @@
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 using System;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// A bookable interview period for a job with one company contact.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
   using System;
   using Interfaces.Common.DataTransferObjects;

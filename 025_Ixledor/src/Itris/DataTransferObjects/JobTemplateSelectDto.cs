@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
-  using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+  using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
   /// <summary>
   /// Data transfer object that represents the table record for DBTABLEID_JobTemplate

@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
-  using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+  using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
   /// <summary>
   /// LiveJobActivity class

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
   using System;
   using Ixledor.Common.DataTransferObjects;
-  using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+  using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
   /// <summary>
   /// LiveJobSelectDto class

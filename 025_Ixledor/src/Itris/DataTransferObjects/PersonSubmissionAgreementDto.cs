@@ -1,7 +1,7 @@
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
   using Ixledor.Common.DataTransferObjects;
-  using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+  using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
   /// <summary>
   /// Data transfer object that represent the configuration for a PersonSubmissionAgreement

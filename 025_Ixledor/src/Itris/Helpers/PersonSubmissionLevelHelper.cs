@@ -1,16 +1,16 @@
 using System.Linq;
 using System.Collections.Generic;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Helpers;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Helpers;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.BusinessObjects;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     /// <summary>
     /// Static helpers that move person, job and source details between submission levels and rank
@@ -82,7 +82,7 @@ namespace Ixledor.Itris.Helpers
         /// Builds a new Person holding only the id, name parts and permission group found on the
         /// level. Every other Person member keeps its default.
         /// </summary>
-        public static Itris.Interfaces.Common.BusinessObjects.IPerson GetPersonRecord(IPersonSubmissionLevel item)
+        public static Dramevio.Interfaces.Common.BusinessObjects.IPerson GetPersonRecord(IPersonSubmissionLevel item)
         {
             return new BusinessObjects.Person()
             {
@@ -120,32 +120,32 @@ namespace Ixledor.Itris.Helpers
         /// </summary>
         public static bool IsLevelLowerThan(PersonSubmissionLevelRecordType sourceLevel, PersonSubmissionLevelRecordType targetLevel)
         {
-            return (ItrisEnumConverter.GetSubmissionComparisonLevelValue(sourceLevel) < ItrisEnumConverter.GetSubmissionComparisonLevelValue(targetLevel));
+            return (DramevioEnumConverter.GetSubmissionComparisonLevelValue(sourceLevel) < DramevioEnumConverter.GetSubmissionComparisonLevelValue(targetLevel));
         }
 
         /// <summary>
         /// Maps a submission or search agreement status list type to its submission level. Any
         /// other list item type gives None.
         /// </summary>
-        public static PersonSubmissionLevelRecordType ConvertListItemStatusRecordTypeToSubmissionLevel(ItrisListItemRecordType listItemRecordType)
+        public static PersonSubmissionLevelRecordType ConvertListItemStatusRecordTypeToSubmissionLevel(DramevioListItemRecordType listItemRecordType)
         {
             switch (listItemRecordType)
             {
-                case ItrisListItemRecordType.CandidateSubmissionStatus:
+                case DramevioListItemRecordType.CandidateSubmissionStatus:
                     return PersonSubmissionLevelRecordType.CandidateSubmission;
-                case ItrisListItemRecordType.ApplicantSubmissionStatus:
+                case DramevioListItemRecordType.ApplicantSubmissionStatus:
                     return PersonSubmissionLevelRecordType.ApplicantSubmission;
-                case ItrisListItemRecordType.CommercialApplicantSubmissionStatus:
+                case DramevioListItemRecordType.CommercialApplicantSubmissionStatus:
                     return PersonSubmissionLevelRecordType.CommercialSubmission;
-                case ItrisListItemRecordType.ContactSubmissionStatus:
+                case DramevioListItemRecordType.ContactSubmissionStatus:
                     return PersonSubmissionLevelRecordType.ContactSubmission;
-                case ItrisListItemRecordType.PublicSubmissionStatus:
+                case DramevioListItemRecordType.PublicSubmissionStatus:
                     return PersonSubmissionLevelRecordType.PublicSubmission;
-                case ItrisListItemRecordType.SearchAgreementStatus:
+                case DramevioListItemRecordType.SearchAgreementStatus:
                     return PersonSubmissionLevelRecordType.SearchAgreement;
-                case ItrisListItemRecordType.CommercialSearchAgreementStatus:
+                case DramevioListItemRecordType.CommercialSearchAgreementStatus:
                     return PersonSubmissionLevelRecordType.CommercialSearchAgreement;
-                case ItrisListItemRecordType.ContactSearchAgreementStatus:
+                case DramevioListItemRecordType.ContactSearchAgreementStatus:
                     return PersonSubmissionLevelRecordType.ContactSearchAgreement;
                 default:
                     return PersonSubmissionLevelRecordType.None;
@@ -161,7 +161,7 @@ namespace Ixledor.Itris.Helpers
         {
             // OrderBy is a stable sort, so items with an equal rank and an equal Name keep their
             // input order.
-            return submissionStatusListItems.OrderBy(obj => ItrisEnumConverter.GetSubmissionComparisonLevelValue(ConvertListItemStatusRecordTypeToSubmissionLevel(obj.RecordType)))
+            return submissionStatusListItems.OrderBy(obj => DramevioEnumConverter.GetSubmissionComparisonLevelValue(ConvertListItemStatusRecordTypeToSubmissionLevel(obj.RecordType)))
                 .ThenBy(obj => obj.Name)
                 .ToList();
         }

@@ -1,11 +1,11 @@
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Collections.Generic;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     /// <summary>
     /// Helpers for retained fees: whether the feature is on, comparing fee stages, and working out
@@ -70,7 +70,7 @@ namespace Ixledor.Itris.Helpers
                 }
                 else
                 {
-                    if (fee.ValueType != ItrisValuePercentageType.Percentage)
+                    if (fee.ValueType != DramevioValuePercentageType.Percentage)
                     {
                         isAllConfirmed = false;
                         totalAmountConfirmedOrEstimated += fee.Value;
@@ -85,14 +85,14 @@ namespace Ixledor.Itris.Helpers
                 }
             }
 
-            var balanceValueType = isAllConfirmed ? ItrisValuePercentageType.Percentage : ItrisValuePercentageType.Monetary;
+            var balanceValueType = isAllConfirmed ? DramevioValuePercentageType.Percentage : DramevioValuePercentageType.Monetary;
 
             // This can be negative when the fees add up to more than totalCharge.
             var chargeBalance = totalCharge - totalAmountConfirmedOrEstimated;
 
             // In Percentage mode the value is 100 less the summed percentages. For example, fees
             // of 25 and 30 give 45. In Monetary mode it is the money balance.
-            var balancePercentageValue = balanceValueType == ItrisValuePercentageType.Percentage ? 100 - totalPercentage : chargeBalance;
+            var balancePercentageValue = balanceValueType == DramevioValuePercentageType.Percentage ? 100 - totalPercentage : chargeBalance;
             return new RetainedCalculationData(
                 placementTotalCharge: totalCharge,
                 balanceValueType: balanceValueType,
@@ -111,13 +111,13 @@ namespace Ixledor.Itris.Helpers
         #region Public properties
 
         public decimal PlacementTotalCharge { get; }
-        public ItrisValuePercentageType BalanceValueType { get; }
+        public DramevioValuePercentageType BalanceValueType { get; }
         public decimal BalanceTypeValue { get; set; }
         public decimal ChargeBalance { get; }
         #endregion
 
         #region Constructor
-        public RetainedCalculationData(decimal placementTotalCharge, ItrisValuePercentageType balanceValueType, decimal balanceTypeValue, decimal chargeBalance)
+        public RetainedCalculationData(decimal placementTotalCharge, DramevioValuePercentageType balanceValueType, decimal balanceTypeValue, decimal chargeBalance)
         {
             this.PlacementTotalCharge = placementTotalCharge;
             this.BalanceValueType = balanceValueType;

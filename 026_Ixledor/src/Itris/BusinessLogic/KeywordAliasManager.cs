@@ -5,23 +5,23 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Extensions.System;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Extensions.Common;
 using Ixledor.Common.Interfaces.Adaptors;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Keeps the aliases for keywords and can load them from a local cache file, which it writes
@@ -53,7 +53,7 @@ namespace Ixledor.Itris.BusinessLogic
         public KeywordAliasManager(IKeywordAliasDao dao, ICommonWorkspaceAdaptor<IKeywordAlias, IKeywordAliasSelectDto, IKeywordAliasDto> adaptor = null, ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null) : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.KeywordAlias;
+            TableId = (int)DramevioTableId.KeywordAlias;
         }
 
         public IKeywordAlias SelectFirst(int id)
@@ -257,16 +257,16 @@ namespace Ixledor.Itris.BusinessLogic
 
         private void UseCache()
         {
-            if (_applicationDataManager.IsCacheAvailable(ItrisTableId.KeywordAlias))
+            if (_applicationDataManager.IsCacheAvailable(DramevioTableId.KeywordAlias))
             {
                 // Cached items are added without calling Select, so the database is not read here.
-                AddItems(_applicationDataManager.DeserialiseItemsFromFile<KeywordAlias>(ItrisTableId.KeywordAlias).ToList());
+                AddItems(_applicationDataManager.DeserialiseItemsFromFile<KeywordAlias>(DramevioTableId.KeywordAlias).ToList());
                 return;
             }
             Select();
             // Cloned copies are written to the file instead of the live items.
             var aliasToBeSerialized = Items.Select(item => ((KeywordAlias)item).Clone(true, false)).ToList();
-            _applicationDataManager.SerialiseItemsToFile(aliasToBeSerialized, ItrisTableId.KeywordAlias);
+            _applicationDataManager.SerialiseItemsToFile(aliasToBeSerialized, DramevioTableId.KeywordAlias);
 
         }
     }

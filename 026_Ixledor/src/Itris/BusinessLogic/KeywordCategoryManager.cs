@@ -6,16 +6,16 @@ using Ixledor.Common.Lib.Extensions.System;
 using System.Linq;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
@@ -23,7 +23,7 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Extensions.Common;
 using Ixledor.Common.Interfaces.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Keeps the keyword category tree and links each category to its parent object.
@@ -51,7 +51,7 @@ namespace Ixledor.Itris.BusinessLogic
         public KeywordCategoryManager(IKeywordCategoryDao dao, ICommonWorkspaceAdaptor<IKeywordCategory, IKeywordCategorySelectDto, IKeywordCategoryDto> adaptor = null, ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null):base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.KeywordCategory;
+            TableId = (int)DramevioTableId.KeywordCategory;
         }
 
         public ICollection<IKeywordCategory> Select()
@@ -212,12 +212,12 @@ namespace Ixledor.Itris.BusinessLogic
 
         private void UseCache()
         {
-            if (_applicationDataManager.IsCacheAvailable(ItrisTableId.KeywordCategory))
+            if (_applicationDataManager.IsCacheAvailable(DramevioTableId.KeywordCategory))
             {
                 Log.Info("KeywordCategory cache is available and up-to-date.");
                 // Cached items are added directly without calling Select, so AssignAllCategories
                 // is not run on this path.
-                AddItems(_applicationDataManager.DeserialiseItemsFromFile<KeywordCategory>(ItrisTableId.KeywordCategory).ToList());
+                AddItems(_applicationDataManager.DeserialiseItemsFromFile<KeywordCategory>(DramevioTableId.KeywordCategory).ToList());
                 return;
             }
             Log.Info("KeywordCategory cache does not exist or is out of date. Selecting from database.");
@@ -226,7 +226,7 @@ namespace Ixledor.Itris.BusinessLogic
             // cache file.
             var itemsToBeSerialized = Items.Select(item => ((KeywordCategory)item).Clone(true, false)).ToList();
             Log.Info("Caching KeywordCategory data to disk.");
-            _applicationDataManager.SerialiseItemsToFile(itemsToBeSerialized, ItrisTableId.KeywordCategory);
+            _applicationDataManager.SerialiseItemsToFile(itemsToBeSerialized, DramevioTableId.KeywordCategory);
 
         }
     }

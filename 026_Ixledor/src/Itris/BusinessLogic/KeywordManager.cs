@@ -11,20 +11,20 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Structs;
 using Ixledor.Common.Managers;
 
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using BusinessObjects = Ixledor.Itris.BusinessObjects;
-using DataAccessObjects = Ixledor.Itris.DataAccessObjects;
-using DataStructs = Ixledor.Itris.Lib.DataStructs;
-using Enums = Ixledor.Itris.Lib.Enums;
-using Validators = Ixledor.Itris.Validators;
-using Adaptors = Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using BusinessObjects = Ixledor.Dramevio.BusinessObjects;
+using DataAccessObjects = Ixledor.Dramevio.DataAccessObjects;
+using DataStructs = Ixledor.Dramevio.Lib.DataStructs;
+using Enums = Ixledor.Dramevio.Lib.Enums;
+using Validators = Ixledor.Dramevio.Validators;
+using Adaptors = Ixledor.Dramevio.Adaptors;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manages the caching, validating and saving of 
@@ -125,7 +125,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="filterName"></param>
         /// <param name="createdOnDate"></param>
         /// <returns></returns>
-        public ICollection<IKeyword> Select(int? keywordCategoryId = null, ItrisTableId? associatedTableId = null, bool includeAssigned = false, int? startRowNumber = null, int? endRowNumber = null, string keywordCategoryIds = null, int? sortColumn = null, SortOrder sortOrder = SortOrder.Ascending, string filterName = null, DateTime? createdOnDate = null)
+        public ICollection<IKeyword> Select(int? keywordCategoryId = null, DramevioTableId? associatedTableId = null, bool includeAssigned = false, int? startRowNumber = null, int? endRowNumber = null, string keywordCategoryIds = null, int? sortColumn = null, SortOrder sortOrder = SortOrder.Ascending, string filterName = null, DateTime? createdOnDate = null)
         {
             // The DAO takes the table id as a nullable int, so a missing table id is passed as
             // null rather than cast. The results are then sorted by name after paging, so the sort
@@ -224,12 +224,12 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="keywordNames"></param>
         /// <param name="areaTableIds"></param>
         /// <returns></returns>
-        public bool BulkInsert(int createdUserId, IEnumerable<string> keywordNames, IEnumerable<ItrisTableId> areaTableIds)
+        public bool BulkInsert(int createdUserId, IEnumerable<string> keywordNames, IEnumerable<DramevioTableId> areaTableIds)
         {
             List<int> areaTableIdList = new List<int>();
             // Each table id is converted to its integer value so the list can be passed to the DAO
             // as one comma-separated string.
-            foreach (ItrisTableId x in areaTableIds.ToList())
+            foreach (DramevioTableId x in areaTableIds.ToList())
             {
                 areaTableIdList.Add((int)x);
             }
@@ -250,7 +250,7 @@ namespace Ixledor.Itris.BusinessLogic
             return Items.Any(keyword => keyword.KeywordCategoryId == categoryId);
         }
 
-        public ICollection<IKeyword> SelectForRecord(ItrisTableId tableId)
+        public ICollection<IKeyword> SelectForRecord(DramevioTableId tableId)
         {
             return RunToListAdaptor(() => _dao.SelectForRecord((int)tableId), false);
         }
@@ -263,7 +263,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="keywordId"></param>
         /// <param name="tableId"></param>
         /// <returns></returns>
-        public int GetCountOfRecordsWithKeywordAssignedById(IEnumerable<int> recordIdList, int keywordId, ItrisTableId tableId)
+        public int GetCountOfRecordsWithKeywordAssignedById(IEnumerable<int> recordIdList, int keywordId, DramevioTableId tableId)
         {
             // The record ids are sent as one comma-separated string. An empty list becomes
             // whatever the helper returns for no items.
@@ -271,7 +271,7 @@ namespace Ixledor.Itris.BusinessLogic
                 keywordId, (int)tableId);
         }
 
-        public bool BulkAssignSingleKeyword(List<int> recordIdList, int userId, ItrisTableId tableId, int keywordId, DateTime? obtainedDate, double strength, bool isUpdatingStrength, bool isUpdatingStartDate, bool isAssigning)
+        public bool BulkAssignSingleKeyword(List<int> recordIdList, int userId, DramevioTableId tableId, int keywordId, DateTime? obtainedDate, double strength, bool isUpdatingStrength, bool isUpdatingStartDate, bool isAssigning)
         {
             // The three flags are passed to the DAO without change, which decides whether strength
             // and start date are updated and whether the keyword is assigned or removed.
@@ -307,7 +307,7 @@ namespace Ixledor.Itris.BusinessLogic
                 }
             }
         }
-        public ICollection<IKeyword> SelectKeywordsMostAssignedByUser(int userId, ItrisTableId tableId, int maxKeywords = 20)
+        public ICollection<IKeyword> SelectKeywordsMostAssignedByUser(int userId, DramevioTableId tableId, int maxKeywords = 20)
         {
             // At most maxKeywords rows are requested, 20 by default.
             return RunToListAdaptor(() => _dao.SelectKeywordsMostAssignedByUser(userId, (int)tableId, maxKeywords), true);
@@ -346,12 +346,12 @@ namespace Ixledor.Itris.BusinessLogic
                 Select();
             }
             //Check if the cache is already filled, otherwise reads the cache.
-            else if (_applicationDataManager.IsCacheAvailable(ItrisTableId.Keywords))
+            else if (_applicationDataManager.IsCacheAvailable(DramevioTableId.Keywords))
             {
                 // The file cache is cast to IKeyword and sorted by name so the items are added in
                 // the same order that Select returns.
                 IEnumerable<IKeyword> keywords = _applicationDataManager.DeserialiseItemsFromFile<BusinessObjects.Keyword>(
-                    ItrisTableId.Keywords).Cast<IKeyword>().OrderBy(x => x.Name);
+                    DramevioTableId.Keywords).Cast<IKeyword>().OrderBy(x => x.Name);
                 AddItems(keywords);
             }
             else
@@ -360,7 +360,7 @@ namespace Ixledor.Itris.BusinessLogic
                 Select();
                 // This writes the freshly selected items to file, so the next manager sharing this
                 // application data manager reads the file instead of the database.
-                _applicationDataManager.SerialiseItemsToFile(Items, ItrisTableId.Keywords);
+                _applicationDataManager.SerialiseItemsToFile(Items, DramevioTableId.Keywords);
             }
         }
 

@@ -6,19 +6,19 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
 
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using BusinessObjects = Ixledor.Itris.BusinessObjects;
-using DataAccessObjects = Ixledor.Itris.DataAccessObjects;
-using DataStructs = Ixledor.Itris.Lib.DataStructs;
-using Enums = Ixledor.Itris.Lib.Enums;
-using Validators = Ixledor.Itris.Validators;
-using Adaptors = Ixledor.Itris.Adaptors;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using BusinessObjects = Ixledor.Dramevio.BusinessObjects;
+using DataAccessObjects = Ixledor.Dramevio.DataAccessObjects;
+using DataStructs = Ixledor.Dramevio.Lib.DataStructs;
+using Enums = Ixledor.Dramevio.Lib.Enums;
+using Validators = Ixledor.Dramevio.Validators;
+using Adaptors = Ixledor.Dramevio.Adaptors;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manages the caching, validating and saving of 
@@ -100,7 +100,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="sortColumnId"></param>
 		/// <param name="sortOrder"></param>
 		/// <returns></returns>
-		public ICollection<IKeywordRecordLink> Select(ItrisTableId tableId, int recordId, int? sortColumnId, SortOrder? sortOrder)
+		public ICollection<IKeywordRecordLink> Select(DramevioTableId tableId, int recordId, int? sortColumnId, SortOrder? sortOrder)
 		{
 			return RunToListAdaptor(() => _dao.Select((int)tableId, recordId, sortColumnId, (int?)sortOrder), false);
 		}
@@ -112,7 +112,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="recordId">The RecordId of the object to look for.</param>
 		/// <param name="keywordId">The KeywordId of the object to look for.</param>
 		/// <returns></returns>
-		public IKeywordRecordLink ItemByKeywordRecordAndTableId(ItrisTableId tableId, int recordId, int keywordId)
+		public IKeywordRecordLink ItemByKeywordRecordAndTableId(DramevioTableId tableId, int recordId, int keywordId)
 		{
 			foreach (IKeywordRecordLink x in Items)
 			{
@@ -183,7 +183,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// </summary>
         /// <param name="tableId">The TableId of the keyword links to select.</param>
         /// <param name="recordId">The RecordId of the keyword links to select.</param>
-        public void LoadFromParent(ItrisTableId tableId, int recordId)
+        public void LoadFromParent(DramevioTableId tableId, int recordId)
         {
             //get the keyword links
             KeywordRecordLinkManager linkManager = new KeywordRecordLinkManager();
@@ -273,9 +273,9 @@ namespace Ixledor.Itris.BusinessLogic
 				return;
 			workspace.Item.KeywordId = targetId;
 			workspace.Item.RecordId = recordId;
-			// The int table id is cast straight to ItrisTableId, so it must be a value that the
+			// The int table id is cast straight to DramevioTableId, so it must be a value that the
 			// enum defines.
-			workspace.Item.TableId = (ItrisTableId)tableId;
+			workspace.Item.TableId = (DramevioTableId)tableId;
 		}
 
 		#endregion

@@ -10,18 +10,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.Keywords.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Keywords.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class KeywordRelationshipManager :
         BaseBusinessObjectManager<IKeywordRelationship, KeywordRelationship, IKeywordRelationshipSelectDto, IKeywordRelationshipDto>,
@@ -58,7 +58,7 @@ namespace Ixledor.Itris.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ItrisTableId.KeyWordRelationships;
+            TableId = (int)DramevioTableId.KeyWordRelationships;
         }
 
         private readonly IKeywordRelationshipDao _dao;
@@ -162,9 +162,9 @@ namespace Ixledor.Itris.BusinessLogic
         {
             // If a cache file exists, the database is not queried and the file's contents become
             // the items.
-            if (_applicationDataManager.IsCacheAvailable(ItrisTableId.KeyWordRelationships))
+            if (_applicationDataManager.IsCacheAvailable(DramevioTableId.KeyWordRelationships))
             {
-                AddItems(_applicationDataManager.DeserialiseItemsFromFile<KeywordRelationship>(ItrisTableId.KeyWordRelationships).ToList());
+                AddItems(_applicationDataManager.DeserialiseItemsFromFile<KeywordRelationship>(DramevioTableId.KeyWordRelationships).ToList());
                 return;
             }
             // On a cache miss the items are loaded from the database and then written to the file,
@@ -172,7 +172,7 @@ namespace Ixledor.Itris.BusinessLogic
             // items.
             Select();
             var itemsToSerialise = Items.Select(item => ((KeywordRelationship)item).Clone<KeywordRelationship>()).ToList<KeywordRelationship>();
-            _applicationDataManager.SerialiseItemsToFile(itemsToSerialise, ItrisTableId.KeyWordRelationships);
+            _applicationDataManager.SerialiseItemsToFile(itemsToSerialise, DramevioTableId.KeyWordRelationships);
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     #region using directives
 
@@ -6,9 +6,9 @@ namespace Ixledor.Itris.DataAccessObjects
     using System.Data;
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Keywords.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Keywords.DataTransferObjects;
+    using Ixledor.Dramevio.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
 
     #endregion // End of using directives
     /// <summary>

@@ -7,9 +7,9 @@ using System.Xml.Serialization;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Types;
-using Ixledor.Itris.Interfaces.Language.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Root of the XML file holding one language's texts, tagged with the server and database they

@@ -1,7 +1,7 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Language.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// An interface text together with its translation in one chosen language, when one exists.

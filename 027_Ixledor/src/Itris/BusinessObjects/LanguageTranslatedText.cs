@@ -1,7 +1,7 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Language.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// A translated text with the source key and text read back beside it.

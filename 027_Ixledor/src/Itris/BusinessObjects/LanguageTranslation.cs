@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Language.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// A translation language identified by name and local tag.

@@ -2,17 +2,17 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Language.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Language.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Language.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Language.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Maps interface texts to their stored procedures; parameter names must match the procedure
     /// parameter names.
     /// </summary>
-    public class LanguageStringDao : BaseDataAccessObject<ILanguageStringDto, Ixledor.Itris.DataTransferObjects.LanguageStringDto>, ILanguageStringDao
+    public class LanguageStringDao : BaseDataAccessObject<ILanguageStringDto, Ixledor.Dramevio.DataTransferObjects.LanguageStringDto>, ILanguageStringDao
     {
         public LanguageStringDao(IDataProxy dataProxy)
             : base(dataProxy)

@@ -2,16 +2,16 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Language.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Language.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Language.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Language.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Maps translation languages to their stored procedures.
     /// </summary>
-    public class LanguageTranslationDao : BaseDataAccessObject<ILanguageTranslationDto, Ixledor.Itris.DataTransferObjects.LanguageTranslationDto>, ILanguageTranslationDao
+    public class LanguageTranslationDao : BaseDataAccessObject<ILanguageTranslationDto, Ixledor.Dramevio.DataTransferObjects.LanguageTranslationDto>, ILanguageTranslationDao
     {
         public LanguageTranslationDao(IDataProxy dataProxy)
             : base(dataProxy)

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Language.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Language.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Row shape of an interface text; the four version numbers are written as separate columns.

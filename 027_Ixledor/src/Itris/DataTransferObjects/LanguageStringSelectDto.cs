@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Language.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Language.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
     /// <summary>
     /// Adds columns joined from one translation, so each row pairs a source text with its

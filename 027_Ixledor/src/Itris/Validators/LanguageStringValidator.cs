@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Itris.Interfaces.Language.BusinessLogic;
-using Ixledor.Itris.Interfaces.Language.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Language.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Adds no checks of its own, so interface texts are checked only by whatever the base

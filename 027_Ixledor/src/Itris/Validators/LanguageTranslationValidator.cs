@@ -3,9 +3,9 @@ using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Interfaces.Language.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Requires a name and local tag, and rejects a name already used by another translation.

@@ -1,38 +1,38 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.DataProxies;
 using Ixledor.Interfaces.Security.Core;
-using Ixledor.Itris.Business.Common;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.Managers;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.Managers;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
-using Ixledor.Itris.Lib.Companies;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Lib.Placements;
+using Ixledor.Dramevio.Business.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.Managers;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.Managers;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
+using Ixledor.Dramevio.Lib.Companies;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.Placements;
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.Managers.Selects;
-using Ixledor.Itris.Interfaces.Finance;
-using Ixledor.Itris.Interfaces.Finance.Managers;
-using Ixledor.Itris.Interfaces.Managers;
-using Ixledor.Itris.Interfaces.Managers.Selects;
-using Ixledor.Itris.Interfaces.Placements;
-using Ixledor.Itris.Interfaces.References.BusinessObjects;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.Managers;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.Managers.Selects;
+using Ixledor.Dramevio.Interfaces.Finance;
+using Ixledor.Dramevio.Interfaces.Finance.Managers;
+using Ixledor.Dramevio.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Managers.Selects;
+using Ixledor.Dramevio.Interfaces.Placements;
+using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.Managers;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Adaptor for handling conversions relating to the Placement Record Card options
@@ -178,7 +178,7 @@ namespace Ixledor.Itris.Adaptors
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId.HasValue ? (ItrisTableId?)item.ImageTableId.Value : null
+                        ImageTableId = item.ImageTableId.HasValue ? (DramevioTableId?)item.ImageTableId.Value : null
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
@@ -213,14 +213,14 @@ namespace Ixledor.Itris.Adaptors
                         ImageDocumentFileId = item.CompanyImageDocumentFileId,
                         ImageDocumentId = item.CompanyImageDocumentId,
                         ImageRecordId = item.CompanyImageRecordId,
-                        ImageTableId = item.CompanyImageTableId.HasValue ? (ItrisTableId?)item.CompanyImageTableId.Value : null
+                        ImageTableId = item.CompanyImageTableId.HasValue ? (DramevioTableId?)item.CompanyImageTableId.Value : null
                     },
                     ImagePermissionGroupId = item.CompanyImagePermissionGroupId
                 },
                 RecordSource = new RecordSourceItem
                 {
                     Id = item.RecordSourceId,
-                    SourceTableId = item.SourceTableId.HasValue ? (ItrisTableId?)item.SourceTableId.Value : null,
+                    SourceTableId = item.SourceTableId.HasValue ? (DramevioTableId?)item.SourceTableId.Value : null,
                     SourceRecordId = item.SourceRecordId,
                     MediaName = item.MediaName,
                     MediaChannelName = item.MediaChannelName,
@@ -240,7 +240,7 @@ namespace Ixledor.Itris.Adaptors
                 CompanyStatusColour = item.CompanyStatusColour,
                 CompanyStatusName = item.CompanyStatusName,
                 SuppliedByRecordId = item.SuppliedByRecordId,
-                SuppliedByTableId = item.SuppliedByTableId.HasValue ? (ItrisTableId?)item.SuppliedByTableId.Value : null,
+                SuppliedByTableId = item.SuppliedByTableId.HasValue ? (DramevioTableId?)item.SuppliedByTableId.Value : null,
                 SuppliedByPersonFirstName = item.SuppliedByPersonFirstName,
                 SuppliedByPersonLastName = item.SuppliedByPersonLastName,
                 PlacementValue = new EstimatedValueData
@@ -258,13 +258,13 @@ namespace Ixledor.Itris.Adaptors
                 SourceName1 = item.SourceName1,
                 SourceName2 = item.SourceName2,
                 JobJobTitle = item.JobJobTitle,
-                SourceTableId = item.SourceTableId.HasValue ? (ItrisTableId?)item.SourceTableId.Value : null,
+                SourceTableId = item.SourceTableId.HasValue ? (DramevioTableId?)item.SourceTableId.Value : null,
                 PoNumberOption = (CompanyPoNumberOption)item.PoNumberOption,
                 EmploymentTypeListItemId = item.EmploymentTypeListItemId,
                 EmploymentTypeName = item.EmploymentTypeName,
                 EmploymentTypeRecordId = item.EmploymentTypeRecordId,
                 EmploymentTypeTableId = item.EmploymentTypeTableId.HasValue
-                    ? (ItrisTableId?)item.EmploymentTypeTableId
+                    ? (DramevioTableId?)item.EmploymentTypeTableId
                     : null,
                 EmploymentTypeRecordName = item.EmploymentTypeRecordName,
                 PlacementType = (JobType)item.PlacementType,
@@ -312,7 +312,7 @@ namespace Ixledor.Itris.Adaptors
                 // stable, so ties keep the order the XML mapped them in. When no person telephone
                 // exists, the ?. leaves DefaultTelephone null rather than throwing.
                 placement.DefaultTelephone = placement.Communications.OrderByDescending(obj => obj.IsDefaultBaseType).FirstOrDefault(
-                       obj => obj.TableId == ItrisTableId.Person
+                       obj => obj.TableId == DramevioTableId.Person
                               && obj.RecordType == CommunicationMethodRecordType.Telephone)?.FullContent;
             }
             
@@ -348,7 +348,7 @@ namespace Ixledor.Itris.Adaptors
                     // the working-for contact and the placement contact are the same record, both
                     // fallbacks pick the same number.
                     placement.WorkingForContactDefaultTelephone = placement.Communications
-                        .FirstOrDefault(obj => obj.TableId == ItrisTableId.CompanyContact &&
+                        .FirstOrDefault(obj => obj.TableId == DramevioTableId.CompanyContact &&
                                                obj.RecordType == CommunicationMethodRecordType.Telephone &&
                                                obj.RecordId == placement.WorkingForCompanyContactId)?.FullContent;
                 }
@@ -357,7 +357,7 @@ namespace Ixledor.Itris.Adaptors
                     // This is the same rule as the working-for contact, keyed on CompanyContactId.
                     // It only fills the value when the query returned none.
                     placement.ContactDefaultTelephone = placement.Communications
-                        .FirstOrDefault(obj => obj.TableId == ItrisTableId.CompanyContact &&
+                        .FirstOrDefault(obj => obj.TableId == DramevioTableId.CompanyContact &&
                                                obj.RecordType == CommunicationMethodRecordType.Telephone &&
                                                obj.RecordId == placement.CompanyContactId)?.FullContent;
                 }
@@ -531,7 +531,7 @@ namespace Ixledor.Itris.Adaptors
                 DefaultChargeInterval = (ChargePaymentInterval)item.DefaultChargeInterval,
                 EmploymentTypeListItemId = item.EmploymentTypeListItemId,
                 EmploymentTypeTableId = item.EmploymentTypeTableId.HasValue
-                    ? (ItrisTableId?)item.EmploymentTypeTableId
+                    ? (DramevioTableId?)item.EmploymentTypeTableId
                     : null,
                 EmploymentTypeRecordId = item.EmploymentTypeRecordId,
                 WorkLocationArrangement = (WorkLocationArrangement?)item.WorkLocationArrangement,

@@ -1,10 +1,10 @@
 using System.Data.SqlClient;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Placements
     /// <summary>
@@ -46,7 +46,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IPlacementAwrDetailsDto CreateDataTransferObject(IPlacementAwrDetails item)
         {
-            return new Ixledor.Itris.DataTransferObjects.PlacementAwrDetailsDto
+            return new Ixledor.Dramevio.DataTransferObjects.PlacementAwrDetailsDto
             {
                 PlacementId = item.PlacementId,
                 AwrNotifiedDate = item.AwrNotifiedDate,

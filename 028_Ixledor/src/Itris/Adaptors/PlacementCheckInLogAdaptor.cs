@@ -1,10 +1,10 @@
 using System.Data.SqlClient;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Placements
     /// <summary>
@@ -26,7 +26,7 @@ namespace Ixledor.Itris.Adaptors
                 PlacementId = item.PlacementId,
                 CheckedForDate = item.CheckedForDate,
                 Comment = item.Comment,
-                Result = (Ixledor.Itris.Lib.Placements.PlacementCheckinLogResult)item.Result,
+                Result = (Ixledor.Dramevio.Lib.Placements.PlacementCheckinLogResult)item.Result,
                 PersonTitle = item.PersonTitle,
                 PersonFirstName = item.PersonFirstName,
                 PersonMiddleName = item.PersonMiddleName,
@@ -40,7 +40,7 @@ namespace Ixledor.Itris.Adaptors
                 PlacementId = item.PlacementId,
                 CheckedForDate = item.CheckedForDate,
                 Comment = item.Comment,
-                Result = (Ixledor.Itris.Lib.Placements.PlacementCheckinLogResult)item.Result
+                Result = (Ixledor.Dramevio.Lib.Placements.PlacementCheckinLogResult)item.Result
        };
         }
 
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IPlacementCheckInLogDto CreateDataTransferObject(IPlacementCheckInLog item)
         {
-            return new Ixledor.Itris.DataTransferObjects.PlacementCheckInLogDto
+            return new Ixledor.Dramevio.DataTransferObjects.PlacementCheckInLogDto
             {
                 PlacementId = item.PlacementId,
                 CheckedForDate = item.CheckedForDate,

@@ -1,10 +1,10 @@
 using System.Data.SqlClient;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Placements
     /// <summary>
@@ -26,7 +26,7 @@ namespace Ixledor.Itris.Adaptors
                 PlacementId = item.PlacementId,
                 Percentage = item.Percentage,
                 Reason = item.Reason,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
 			    RecordId = item.RecordId,
 			    CompanyId = item.CompanyId,
                 CompanyName = item.CompanyName,
@@ -64,7 +64,7 @@ namespace Ixledor.Itris.Adaptors
                 PlacementId = item.PlacementId,
                 Percentage = item.Percentage,
                 Reason = item.Reason,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
 			    RecordId = item.RecordId
             };
         }
@@ -75,7 +75,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IPlacementCommissionDto CreateDataTransferObject(IPlacementCommission item)
         {
-            return new Ixledor.Itris.DataTransferObjects.PlacementCommissionDto
+            return new Ixledor.Dramevio.DataTransferObjects.PlacementCommissionDto
             {
                 PlacementId = item.PlacementId,
                 Percentage = item.Percentage,

@@ -1,10 +1,10 @@
 using System.Data.SqlClient;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Placements
     /// <summary>
@@ -58,7 +58,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IPlacementCoverOptionDto CreateDataTransferObject(IPlacementCoverOption item)
         {
-            return new Ixledor.Itris.DataTransferObjects.PlacementCoverOptionDto
+            return new Ixledor.Dramevio.DataTransferObjects.PlacementCoverOptionDto
             {
                 PlacementId = item.PlacementId,
                 CoverPlacementId = item.CoverPlacementId,

@@ -1,10 +1,10 @@
 using System.Data.SqlClient;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Placements
     /// <summary>
@@ -55,7 +55,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override IPlacementRefundDto CreateDataTransferObject(IPlacementRefund item)
         {
-            return new Ixledor.Itris.DataTransferObjects.PlacementRefundDto
+            return new Ixledor.Dramevio.DataTransferObjects.PlacementRefundDto
             {
                 PlacementId = item.PlacementId,
                 RefundValue = item.RefundValue,

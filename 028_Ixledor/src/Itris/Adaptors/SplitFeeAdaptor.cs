@@ -1,11 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     #region Placements
     /// <summary>
@@ -26,12 +26,12 @@ namespace Ixledor.Itris.Adaptors
             return new SplitFee
             {
                 PersonId = item.PersonId,
-                SourceTableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.SourceTableId,
+                SourceTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.SourceTableId,
                 SourceRecordId = item.SourceRecordId,
-                RecipientTableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.RecipientTableId,
+                RecipientTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.RecipientTableId,
                 RecipientRecordId = item.RecipientRecordId,
                 Value = item.Value,
-                ValueType = (Ixledor.Itris.Lib.Common.ItrisValuePercentageType)item.ValueType,
+                ValueType = (Ixledor.Dramevio.Lib.Common.DramevioValuePercentageType)item.ValueType,
                 Reason = item.Reason,
                 CompanyId = item.CompanyId,
                 CompanyName = item.CompanyName,
@@ -50,15 +50,15 @@ namespace Ixledor.Itris.Adaptors
                 CreatedUserLastName = item.CreatedUserLastName,
                 ModifiedUserFirstName = item.ModifiedUserFirstName,
                 ModifiedUserLastName = item.ModifiedUserLastName,
-                RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup
+                RecordImagePermissionGroup = new Ixledor.Dramevio.Lib.Common.RecordImagePermissionGroup
                 {
-                    RecordImage = new Ixledor.Itris.Lib.Common.RecordImage
+                    RecordImage = new Ixledor.Dramevio.Lib.Common.RecordImage
                     {
                         ImageDateTime = item.ImageDateTime,
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId == null ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null : (Ixledor.Itris.Lib.Common.ItrisTableId)item.ImageTableId,
+                        ImageTableId = item.ImageTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ImageTableId,
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId,
                 },
@@ -86,12 +86,12 @@ namespace Ixledor.Itris.Adaptors
             return new SplitFee
             {
                 PersonId = item.PersonId,
-                SourceTableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.SourceTableId,
+                SourceTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.SourceTableId,
                 SourceRecordId = item.SourceRecordId,
-                RecipientTableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.RecipientTableId,
+                RecipientTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.RecipientTableId,
                 RecipientRecordId = item.RecipientRecordId,
                 Value = item.Value,
-                ValueType = (Ixledor.Itris.Lib.Common.ItrisValuePercentageType)item.ValueType,
+                ValueType = (Ixledor.Dramevio.Lib.Common.DramevioValuePercentageType)item.ValueType,
                 Reason = item.Reason,
             };
         }
@@ -102,7 +102,7 @@ namespace Ixledor.Itris.Adaptors
         /// </summary>
         public override ISplitFeeDto CreateDataTransferObject(ISplitFee item)
         {
-            return new Ixledor.Itris.DataTransferObjects.SplitFeeDto
+            return new Ixledor.Dramevio.DataTransferObjects.SplitFeeDto
             {
                 PersonId = item.PersonId,
                 SourceTableId = (int)item.SourceTableId,

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	using System;
 	using Ixledor.Common.Interfaces;
@@ -9,22 +9,22 @@ namespace Ixledor.Itris.BusinessLogic
 	using Ixledor.Common.Lib.Enums;
 	using Ixledor.Common.Manager.Interfaces;
 	using Ixledor.Common.Managers;
-	using Ixledor.Itris.Adaptors;
-	using Ixledor.Itris.BusinessObjects;
-	using Ixledor.Itris.DataAccessObjects;
-	using Ixledor.Itris.Interfaces.BusinessObjects;
-	using Ixledor.Itris.Interfaces.DataAccessObjects;
-	using Ixledor.Itris.Interfaces.DataTransferObjects;
-	using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-	using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-	using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-	using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-	using Ixledor.Itris.Interfaces.Security.BusinessLogic;
-	using Ixledor.Itris.Lib.Common;
-	using Ixledor.Itris.Lib.Placements;
+	using Ixledor.Dramevio.Adaptors;
+	using Ixledor.Dramevio.BusinessObjects;
+	using Ixledor.Dramevio.DataAccessObjects;
+	using Ixledor.Dramevio.Interfaces.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+	using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+	using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+	using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+	using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+	using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+	using Ixledor.Dramevio.Interfaces.Security.BusinessLogic;
+	using Ixledor.Dramevio.Lib.Common;
+	using Ixledor.Dramevio.Lib.Placements;
 	using System.Collections.Generic;
 	using Ixledor.Common.Interfaces.Validators;
-	using Ixledor.Itris.Validators;
+	using Ixledor.Dramevio.Validators;
 	using Ixledor.Common.Lib.Helpers;
 	using Ixledor.Common.Lib.Attributes;
 
@@ -130,7 +130,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="recipientTableId">The table the contract is for?</param>
 		/// <param name="recipientRecordId">The Id of this table?</param>
 		/// <returns>The newly created item or null if it failed</returns>
-		public IContractPeriodActivity AddActivity(int contractPeriodId, ItrisTableId recipientTableId, int recipientRecordId)
+		public IContractPeriodActivity AddActivity(int contractPeriodId, DramevioTableId recipientTableId, int recipientRecordId)
 		{
 			var workspace = this.CreateWorkSpaceForInsert();
 			workspace.Item.ContractPeriodId = contractPeriodId;
@@ -158,7 +158,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="instructionText">Instruction text to use in the email</param>
 		/// <param name="notes">Additional notes</param>
 		/// <returns>True for success or false if it failed</returns>
-		public bool CreateNewContract(int contractPeriodId, ItrisTableId recipientTableId, int recipientRecordId, string instructionText, string notes)
+		public bool CreateNewContract(int contractPeriodId, DramevioTableId recipientTableId, int recipientRecordId, string instructionText, string notes)
 		{
 			var workspace = this.CreateWorkSpaceForInsert();
 			workspace.Item.ContractPeriodId = contractPeriodId;
@@ -181,7 +181,7 @@ namespace Ixledor.Itris.BusinessLogic
 		{
 			// Applicant contracts are recognised by the Person recipient table. Client contracts
 			// use the Company table.
-			return this.HasContractForPeriodAndRecipient(contractPeriodId, ItrisTableId.Person);
+			return this.HasContractForPeriodAndRecipient(contractPeriodId, DramevioTableId.Person);
 		}
 
 		/// <summary>
@@ -191,7 +191,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <returns>True if there's a client</returns>
 		public bool HasClientContractForPeriod(int contractPeriodId)
 		{
-			return this.HasContractForPeriodAndRecipient(contractPeriodId, ItrisTableId.Company);
+			return this.HasContractForPeriodAndRecipient(contractPeriodId, DramevioTableId.Company);
 		}
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace Ixledor.Itris.BusinessLogic
 		{
 			// Workers are the Person recipient table. Only activities of this contract period that
 			// are held in memory are deleted.
-			return this.DeleteByRecipientAndPeriod(contractPeriodId, ItrisTableId.Person);
+			return this.DeleteByRecipientAndPeriod(contractPeriodId, DramevioTableId.Person);
 		}
 
 		/// <summary>
@@ -213,7 +213,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <returns>True for success</returns>
 		public bool DeleteAllClientEntries(int contractPeriodId)
 		{
-			return this.DeleteByRecipientAndPeriod(contractPeriodId, ItrisTableId.Company);
+			return this.DeleteByRecipientAndPeriod(contractPeriodId, DramevioTableId.Company);
 		}
 
 		/// <summary>
@@ -244,7 +244,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="contractPeriodId">The contract period Id</param>
 		/// <param name="recipientTableId">The recipient table</param>
 		/// <returns>The IItem or null if none is found</returns>
-		public IContractPeriodActivity GetFirstActivityForContractPeriod(int contractPeriodId, ItrisTableId recipientTableId)
+		public IContractPeriodActivity GetFirstActivityForContractPeriod(int contractPeriodId, DramevioTableId recipientTableId)
 		{
 			// The search covers in-memory Items only, with no DAO lookup. The first match in
 			// enumeration order is returned, or null when nothing matching is loaded.
@@ -266,7 +266,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="contractPeriodId">The contract period id</param>
 		/// <param name="recipientTableId">Either people or company table Id</param>
 		/// <returns>True if there's an applicant</returns>
-		private bool HasContractForPeriodAndRecipient(int contractPeriodId, ItrisTableId recipientTableId)
+		private bool HasContractForPeriodAndRecipient(int contractPeriodId, DramevioTableId recipientTableId)
 		{
 			// Only the activities already held in memory are searched. Activities that were never
 			// loaded into Items count as absent.
@@ -288,7 +288,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// <param name="contractPeriodId">The contract period id</param>
 		/// <param name="recipientTableId">Either people or company table Id</param>
 		/// <returns>True or false for success</returns>
-		private bool DeleteByRecipientAndPeriod(int contractPeriodId, ItrisTableId recipientTableId)
+		private bool DeleteByRecipientAndPeriod(int contractPeriodId, DramevioTableId recipientTableId)
 		{
 			// Spot applicants or companies and delete them
 			foreach (var contractPeriodActivity in this.Items)

@@ -10,17 +10,17 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class ContractPeriodManager : BaseBusinessObjectManager<IContractPeriod, BusinessObjects.ContractPeriod, IContractPeriodSelectDto, IContractPeriodDto>, IContractPeriodManager
     {

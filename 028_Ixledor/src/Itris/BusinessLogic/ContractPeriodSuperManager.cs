@@ -3,14 +3,14 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Linq;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Coordinates periods with their contract activities, so a new extension gets its client and
@@ -75,12 +75,12 @@ namespace Ixledor.Itris.BusinessLogic
         public bool AddWorkerContract(int contractPeriodId, int applicantId)
         {
             // Null from AddActivity means the activity was not created.
-            return ContractPeriodActivityManager.AddActivity(contractPeriodId, ItrisTableId.Applicant, applicantId) != null;
+            return ContractPeriodActivityManager.AddActivity(contractPeriodId, DramevioTableId.Applicant, applicantId) != null;
         }
 
         public bool AddClientContract(int contractPeriodId, int contactId)
         {
-            return ContractPeriodActivityManager.AddActivity(contractPeriodId, ItrisTableId.Contact, contactId) != null;
+            return ContractPeriodActivityManager.AddActivity(contractPeriodId, DramevioTableId.Contact, contactId) != null;
         }
 
         public void SelectForPlacement(int placementId)

@@ -11,32 +11,32 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Accounting.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessObjects;
-using Ixledor.Itris.Interfaces.People.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessObjects;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Accounting;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.People;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Accounting.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Accounting;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class PlacementManager : BaseMainRecordBusinessObjectManager<IPlacement, Placement, IPlacementSelectDto, IPlacementDto>, IPlacementManager
     {
@@ -66,7 +66,7 @@ namespace Ixledor.Itris.BusinessLogic
             this._dao = dao;
             // The table id links this manager's records to the placement table for shared
             // base-class behaviour.
-            TableId = (int)ItrisTableId.Placement;
+            TableId = (int)DramevioTableId.Placement;
         }
 
         #region Properties
@@ -174,7 +174,7 @@ namespace Ixledor.Itris.BusinessLogic
             return RunToListAdaptor(() => _dao.SelectAdvancedFind(searchText, activeState, workTypes, associatedUserId, includeOwnerUser, includeCreatedUser, includeFilledByUser));
         }
 
-        public ICollection<IPlacement> SelectBasic(IEnumerable<int> idList, ItrisTableId tableId, int recordId, bool includeExternal)
+        public ICollection<IPlacement> SelectBasic(IEnumerable<int> idList, DramevioTableId tableId, int recordId, bool includeExternal)
         {
             DisableUpdates();
             return RunToListAdaptor(() => _dao.SelectBasic(idList.ConvertIntListToCommaString(), (int)tableId, recordId, includeExternal));
@@ -185,19 +185,19 @@ namespace Ixledor.Itris.BusinessLogic
             return RunToListAdaptor(() => _dao.SelectForPersonsTradeAssignments(personId, tradeDetailId));
         }
 
-        public ICollection<IPlacement> SelectLightweight(ItrisTableId tableId, int recordId, bool includeExternal = true, bool includeNotStarted = false)
+        public ICollection<IPlacement> SelectLightweight(DramevioTableId tableId, int recordId, bool includeExternal = true, bool includeNotStarted = false)
         {
             DisableUpdates();
             return RunToListAdaptor(() => _dao.SelectLightweight((int)tableId, recordId, includeExternal, includeNotStarted));
         }
 
-        public ICollection<IPlacement> SelectForRecord(ItrisTableId tableId, int recordId, int? currencyId, IPlacementFilterParameters parameters, string filterText = null, int? startRow = null, int? endRow = null)
+        public ICollection<IPlacement> SelectForRecord(DramevioTableId tableId, int recordId, int? currencyId, IPlacementFilterParameters parameters, string filterText = null, int? startRow = null, int? endRow = null)
         {
             DisableUpdates();
             return RunToListAdaptor(() => _dao.SelectForRecord((int)tableId, recordId, currencyId, parameters.IncludeLive, parameters.IncludeEnded, parameters.IncludeDidNotStart, parameters.IncludePermanent, parameters.IncludeContract, parameters.IncludeTemporary, filterText, startRow, endRow));
         }
 
-        public ICollection<int> SelectIdsForRecord(ItrisTableId tableId, int recordId, int? currencyId, IPlacementFilterParameters parameters, string filterText = null)
+        public ICollection<int> SelectIdsForRecord(DramevioTableId tableId, int recordId, int? currencyId, IPlacementFilterParameters parameters, string filterText = null)
         {
             // The ids arrive as an XML value list. A null result is passed back as null, not as an
             // empty collection.
@@ -445,7 +445,7 @@ namespace Ixledor.Itris.BusinessLogic
             return RunToListAdaptor(() => _dao.SelectCheckInRequired(date, userId, includeTeam, includeFilledByUser, includeJobOwner));
         }
 
-        public bool UpdateEmploymentType(IPlacement placement, int modifiedUserId, int? employmentTypeListItemId, ItrisTableId? employmentTypeTableId, int? employmentTypeRecordId)
+        public bool UpdateEmploymentType(IPlacement placement, int modifiedUserId, int? employmentTypeListItemId, DramevioTableId? employmentTypeTableId, int? employmentTypeRecordId)
         {
             // Each single-field update changes the in-memory placement only after the data layer
             // reports success.
@@ -794,7 +794,7 @@ namespace Ixledor.Itris.BusinessLogic
         /// <param name="recordId">the id of the record to be retrieved</param>
         /// <param name="whereFeedbackExists">set to true to select only placements where they have had a feedback submitted</param>
         /// <param name="isFeedbackContact">set to true to select only placements where they have had a feedback submitted by a company contact</param>
-        public IEnumerable<IFeedback> SelectFeedback(ItrisTableId tableId, int recordId, bool whereFeedbackExists = true, bool isFeedbackContact = true)
+        public IEnumerable<IFeedback> SelectFeedback(DramevioTableId tableId, int recordId, bool whereFeedbackExists = true, bool isFeedbackContact = true)
         {
             // The default filters return only placements with feedback, and only feedback
             // submitted by a company contact.
@@ -1019,7 +1019,7 @@ namespace Ixledor.Itris.BusinessLogic
             var taskEventService = IoC.Resolve<ITaskEventService>();
             // The task event is raised before the base hook runs. When no ITaskEventService is
             // registered, no event is raised and the base result is still returned.
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Placement,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Placement,
                 LastCommittedId, TaskTriggerAreaAction.FirstCommit, item.WorkType, item.CompanyId);
             return base.AfterInsert(dto, item);
         }
@@ -1036,7 +1036,7 @@ namespace Ixledor.Itris.BusinessLogic
             }
 
             var taskEventService = IoC.Resolve<ITaskEventService>();
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Placement,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Placement,
                 myLastCommittedId, TaskTriggerAreaAction.Update, item.WorkType, item.CompanyId);
             return base.AfterUpdate(dto, item);
         }
@@ -1045,7 +1045,7 @@ namespace Ixledor.Itris.BusinessLogic
         {
             var taskEventService = IoC.Resolve<ITaskEventService>();
             // The event uses LastCommittedId rather than item.Id to identify the deleted record.
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Placement,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Placement,
                 LastCommittedId, TaskTriggerAreaAction.Delete, item.WorkType, item.CompanyId);
             return base.AfterDelete(item);
         }
@@ -1055,7 +1055,7 @@ namespace Ixledor.Itris.BusinessLogic
             var taskEventService = IoC.Resolve<ITaskEventService>();
             // Archiving raises an Update trigger, not a Delete one, so archive rules are handled
             // as updates.
-            taskEventService?.CreateTaskEventFromTrigger(ItrisTableId.Placement,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Placement,
                 LastCommittedId, TaskTriggerAreaAction.Update, item.WorkType, item.CompanyId);
             return base.AfterMarkForArchive(item);
         }

@@ -12,16 +12,16 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.OperationResult;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
     /// Manager clsss for <see cref="IPlacementRefund"/> and <see cref="IPlacementRefundDto"/> objects

@@ -11,37 +11,37 @@ using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces;
-using Ixledor.Itris.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Services;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordOwnership.BusinessLogic;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
-using Ixledor.Itris.Interfaces.Keywords.BusinessLogic;
-using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessLogic;
-using Ixledor.Itris.Interfaces.Comments.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Interfaces.MediaAdvertising.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Services;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Comments.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     public class PlacementSuperManager : BaseMainRecordWorkShiftRateSuperManager<IPlacement, IMandatoryFieldsPlacement>, IPlacementSuperManager
     {
@@ -61,7 +61,7 @@ namespace Ixledor.Itris.BusinessLogic
             IUserProxy userProxy = null, IDataProxy dataProxy = null)
             : base(
                 cacheService,
-                ItrisTableId.Placement, userProxy, dataProxy, mandatoryFields, workShiftRateSuperManager, keywordRecordLinkManager, userFieldValueManager, recordSourceManager,
+                DramevioTableId.Placement, userProxy, dataProxy, mandatoryFields, workShiftRateSuperManager, keywordRecordLinkManager, userFieldValueManager, recordSourceManager,
                 commentSuperManager, documentSuperManager, recordGroupLinkManager, binaryDataHelper, recordOwnerManager, rebateStageManager, usersCurrencyId)
         {
             _validateOnCommit = validateOnCommit;
@@ -322,7 +322,7 @@ namespace Ixledor.Itris.BusinessLogic
                     // the previous standard rate.
                     if (!bookingRateManager.IsLoaded)
                     {
-                        bookingRateManager.Select(ItrisTableId.Placement, placement.Id, UsersCurrencyId);
+                        bookingRateManager.Select(DramevioTableId.Placement, placement.Id, UsersCurrencyId);
                     }
                     var currentRate = bookingRateManager.GetLastStandardRate();
                     // add new rate based on previous one
@@ -364,7 +364,7 @@ namespace Ixledor.Itris.BusinessLogic
             {
                 if (RecordSourceManager?.WorkSpaceCount > 0)
                 {
-                    RecordSourceManager.WorkSpaces[0].Item.TableId = ItrisTableId.Person;
+                    RecordSourceManager.WorkSpaces[0].Item.TableId = DramevioTableId.Person;
                     RecordSourceManager.WorkSpaces[0].Item.RecordId = CurrentWorkSpace.Item.PersonId;
                     var ws = RecordSourceManager.WorkSpaces[0];
                     if (!ws.Commit(true))
@@ -374,7 +374,7 @@ namespace Ixledor.Itris.BusinessLogic
                     CurrentWorkSpace.Item.RecordSource = new RecordSourceItem()
                     {
                         Id = ws.Item.Id,
-                        SourceTableId = ItrisTableId.RecordSource,
+                        SourceTableId = DramevioTableId.RecordSource,
                         SourceRecordId = RecordSourceId,
                     };
                     // The source lists are cleared so the workspace just committed is not
@@ -431,7 +431,7 @@ namespace Ixledor.Itris.BusinessLogic
 
             if (IsPlacingMultiplePeople)
             {
-                var placements = IoC.Resolve<IPlacementManager>().SelectBasic(new[] { CommittedRecordId }, default(ItrisTableId), 0, false);
+                var placements = IoC.Resolve<IPlacementManager>().SelectBasic(new[] { CommittedRecordId }, default(DramevioTableId), 0, false);
                 if (placements.Count > 0)
                 {
                     var placement = placements.FirstOrDefault();
@@ -484,7 +484,7 @@ namespace Ixledor.Itris.BusinessLogic
             // this loop.
             foreach (var rate in list)
             {
-                rate.TableId = ItrisTableId.Placement;
+                rate.TableId = DramevioTableId.Placement;
                 rate.RecordId = 0;
                 rate.Id = 0;
                 rate.CreatedUserId = null;
@@ -504,7 +504,7 @@ namespace Ixledor.Itris.BusinessLogic
             // it counts in WorkShiftManager.Count, which IsWorkShiftValid checks.
             foreach (var shift in shifts)
             {
-                shift.TableId = ItrisTableId.Placement;
+                shift.TableId = DramevioTableId.Placement;
                 shift.RecordId = 0;
                 shift.Id = 0;
                 shift.CreatedUserId = null;
@@ -745,7 +745,7 @@ namespace Ixledor.Itris.BusinessLogic
                 var addressLink = AddressSuperManager.AddressLinkManager.CreateWorkSpaceForInsert();
                 addressLink.Item.IsInvoicing = true;
                 addressLink.Item.AddressId = CurrentWorkSpace.Item.InvoiceCompanyAddressId.Value;
-                addressLink.Item.TableId = CurrentItrisTableId;
+                addressLink.Item.TableId = CurrentDramevioTableId;
             }
         }
 

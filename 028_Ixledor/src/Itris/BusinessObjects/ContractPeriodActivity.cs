@@ -1,14 +1,14 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Placements;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Placements;
 
 using Ixledor.Common.Lib.Helpers;
 
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// One sent/received document exchange within a contract period. Each document side (sent and
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.BusinessObjects
             set;
         }
         
-        public ItrisTableId RecipientTableId
+        public DramevioTableId RecipientTableId
         {
             get;
             set;

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// An expense claim on a placement. It holds the amount, tax and currency, payment and approval

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     public class ExtensionWarningTag
     {

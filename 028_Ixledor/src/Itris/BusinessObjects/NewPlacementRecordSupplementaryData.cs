@@ -1,6 +1,6 @@
-using Ixledor.Itris.BusinessObjects.MediatorServiceMessages;
+using Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     /// <summary>
     /// Adds no members. It carries only what CommonNewRecordSupplementaryData defines.

@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	using Ixledor.Common.BusinessObjects;
 	using Ixledor.Common.Lib.Attributes;
-	using Ixledor.Itris.BusinessObjects;
-	using Ixledor.Itris.DataTransferObjects;
-	using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-	using Ixledor.Itris.Lib.Common;
+	using Ixledor.Dramevio.BusinessObjects;
+	using Ixledor.Dramevio.DataTransferObjects;
+	using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+	using Ixledor.Dramevio.Lib.Common;
 	using System;
 	using System.Xml.Linq;
 
@@ -30,7 +30,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// <summary>
 		/// Private type of the split value
 		/// </summary>
-		private ItrisValuePercentageType _valueType;
+		private DramevioValuePercentageType _valueType;
 
 		/// <summary>
 		/// Private total value of the entity being split
@@ -44,7 +44,7 @@ namespace Ixledor.Itris.BusinessObjects
 		{
 			// New splits default to a percentage. This goes through the setter, so the cache
 			// starts cleared.
-			this.ValueType = ItrisValuePercentageType.Percentage;
+			this.ValueType = DramevioValuePercentageType.Percentage;
 		}
 
 		/// <summary>
@@ -55,7 +55,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// <summary>
 		/// Which table is being split?
 		/// </summary>
-		public ItrisTableId SourceTableId { get; set; }
+		public DramevioTableId SourceTableId { get; set; }
 
 		/// <summary>
 		/// The record Id of the source
@@ -65,7 +65,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// <summary>
 		/// Which table should be the recipient of the split?
 		/// </summary>
-		public ItrisTableId RecipientTableId { get; set; }
+		public DramevioTableId RecipientTableId { get; set; }
 
 		/// <summary>
 		/// The recipient record Id
@@ -91,7 +91,7 @@ namespace Ixledor.Itris.BusinessObjects
 		/// <summary>
 		/// Type of the split value (percentage or flat amount)
 		/// </summary>
-		public ItrisValuePercentageType ValueType
+		public DramevioValuePercentageType ValueType
 		{
 			get { return this._valueType; }
 
@@ -119,14 +119,14 @@ namespace Ixledor.Itris.BusinessObjects
 				// every read.
 				if (!this._splitValue.HasValue)
 				{
-					if (this.ValueType == ItrisValuePercentageType.Percentage)
+					if (this.ValueType == DramevioValuePercentageType.Percentage)
 					{
 						// With a total of 2500 and a Value of 20, the split is 2500 * 20 / 100 =
 						// 500. The result is cached until Value, ValueType or TotalEntityValue
 						// changes.
 						this._splitValue = this.TotalEntityValue * this.Value / 100M;
 					}
-					else if (this.ValueType == ItrisValuePercentageType.Value)
+					else if (this.ValueType == DramevioValuePercentageType.Value)
 					{
 						// A flat amount is taken as it stands and does not depend on
 						// TotalEntityValue.

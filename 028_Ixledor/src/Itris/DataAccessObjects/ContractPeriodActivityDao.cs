@@ -1,12 +1,12 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Reads and writes contract period activities through stored procedures. Each DataParameter

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// Provides functionality to communicate with the database for Placement Cover Option

@@ -5,14 +5,14 @@ using System.Linq;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
     /// <summary>
     /// IPlacement data access object: Performs generic database operations for the IPlacementDto data transfer object.
@@ -517,7 +517,7 @@ namespace Ixledor.Itris.DataAccessObjects
         /// Gets the basic records light weight.
         /// </summary>
         /// <remarks>Change will need to be made in any procedures implementing this. We have not used the security procs as from
-        /// experiance this procedure will be the most pointed at procedure in the majority of ITRIS instances and we need to make it performant.</remarks>
+        /// experiance this procedure will be the most pointed at procedure in the majority of DRAMEVIO instances and we need to make it performant.</remarks>
         /// <param name="tableId">The table id.</param>
         /// <param name="recordId">The record id.</param>
         /// <param name="includeExternal">if set to <c>true</c> [include external].</param>

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
 	/// <summary>
 	/// Refund row as read back for display, adding the currency of its value to the stored refund

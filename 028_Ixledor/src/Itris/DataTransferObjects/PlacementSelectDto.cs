@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
 	/// <summary>
 	/// Placement row for lists and grids. It joins contact, company, job, rate and person details

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects	
+namespace Ixledor.Dramevio.DataTransferObjects	
 {
 	/// <summary>
 	/// Time off row for display, adding the ids of the applicant, job and job company so the row

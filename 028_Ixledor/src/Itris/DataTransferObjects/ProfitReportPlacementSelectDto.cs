@@ -1,8 +1,8 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
 	/// <summary>
 	/// Placement row feeding the profit report, restricted to the fields used to filter by period,

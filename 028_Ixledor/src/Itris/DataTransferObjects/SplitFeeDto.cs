@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
 	/// <summary>
 	/// One share of a placement fee. A source record passes part of the fee to a recipient record,

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System;
 
-namespace Ixledor.Itris.DataTransferObjects
+namespace Ixledor.Dramevio.DataTransferObjects
 {
 	/// <summary>
 	/// Split fee row for display, with names for the people, company, job and recipient, and a

@@ -5,24 +5,24 @@ using Ixledor.Common.Interfaces.Models;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.BusinessLogic;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessLogic;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.Helpers;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Lib.Compliance;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.Helpers;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Lib.Compliance;
 
-namespace Ixledor.Itris.Helpers
+namespace Ixledor.Dramevio.Helpers
 {
     public static class PlacementHelper
     {
@@ -484,7 +484,7 @@ namespace Ixledor.Itris.Helpers
                     complianceData.UpdateEndDate(newEndDate);
 
                     List<ComplianceItemStatus> items = ComplianceHelper.GetComplianceStatusItems(
-                        ItrisTableId.Job,
+                        DramevioTableId.Job,
                         placement.WorkType,
                         placement.IsFixedTermContract,
                         complianceData.GetComplianceItemsForJob(placement.JobId.GetValueOrDefault()),
@@ -513,10 +513,10 @@ namespace Ixledor.Itris.Helpers
             // Each manager is loaded only when it is not already loaded, so data a caller has
             // already loaded or edited is kept.
             if (!bookingRateManager.IsLoaded)
-                bookingRateManager.Select(ItrisTableId.Placement, placementId, defaultCurrencyId);
+                bookingRateManager.Select(DramevioTableId.Placement, placementId, defaultCurrencyId);
 
             if (!workShiftManager.IsLoaded)
-                workShiftManager.Select(ItrisTableId.Placement, placementId);
+                workShiftManager.Select(DramevioTableId.Placement, placementId);
 
             if (!contractPeriodSuperManager.ContractPeriodManager.IsLoaded)
                 contractPeriodSuperManager.SelectForPlacement(placementId);

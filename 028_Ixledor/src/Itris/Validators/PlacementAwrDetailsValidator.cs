@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using System;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Validator for placement Assignments Working Regulations details object.

@@ -1,11 +1,11 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 
-namespace Ixledor.Itris.Validators
+namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
     /// Validator for ISplitFee object.
@@ -29,7 +29,7 @@ namespace Ixledor.Itris.Validators
             Add(new RequiredValidator("PersonId", null, ValidationAction.All, false, true));
             Add(new StringLengthValidator("Reason", null, ValidationAction.All, 0, 500));
             Add(new RequiredValidator("Value", null, ValidationAction.All));
-            Add(new EqualsValidator("ValueType", null, ValidationAction.All, EqualValidationOption.NotEquals, ItrisValuePercentageType.None));
+            Add(new EqualsValidator("ValueType", null, ValidationAction.All, EqualValidationOption.NotEquals, DramevioValuePercentageType.None));
         }
 
         #endregion
@@ -40,7 +40,7 @@ namespace Ixledor.Itris.Validators
         {
             // The recipient must be a person, associate, billing level or company record, and its
             // id must not be 0. The method returns at the first failure.
-            if ((item.RecipientTableId != ItrisTableId.Person && item.RecipientTableId != ItrisTableId.Associate && item.RecipientTableId != ItrisTableId.BillingLevel && item.RecipientTableId != ItrisTableId.Company) ||
+            if ((item.RecipientTableId != DramevioTableId.Person && item.RecipientTableId != DramevioTableId.Associate && item.RecipientTableId != DramevioTableId.BillingLevel && item.RecipientTableId != DramevioTableId.Company) ||
                 item.RecipientRecordId == 0)
             {
                 AddCustomExceptionMessage("RecipientRecordId", ValidationType.NotSet);

@@ -1,12 +1,12 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Adaptors.Concrete_Classes;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors.Concrete_Classes;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 
-using Ixledor.Itris.Lib.Common;
-namespace Ixledor.Itris.Adaptors
+using Ixledor.Dramevio.Lib.Common;
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// Converts record groups between the select form, the write form and the business object.
@@ -19,7 +19,7 @@ namespace Ixledor.Itris.Adaptors
 			var bo = new RecordGroup
 			{
 				Name = item.Name,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				OwnerUserId = item.OwnerUserId,
 				RecordType = (RecordGroupRecordType)item.RecordType,
 				IsShared = item.IsShared,
@@ -49,7 +49,7 @@ namespace Ixledor.Itris.Adaptors
 			var bo = new RecordGroup
 			{
 				Name = item.Name,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				OwnerUserId = item.OwnerUserId,
 				RecordType = (RecordGroupRecordType)item.RecordType,
                

@@ -1,12 +1,12 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Adaptors.Concrete_Classes;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Adaptors.Concrete_Classes;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
 	/// <summary>
 	/// Converts group-to-record links between their stored and in-memory forms. Read-only details
@@ -20,7 +20,7 @@ namespace Ixledor.Itris.Adaptors
 			{
 				RecordGroupId = item.RecordGroupId,
 				RecordId = item.RecordId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordType = (RecordGroupRecordType)item.RecordType,
 				OwnerUserId = item.OwnerUserId,
 				RecordGroupName = item.RecordGroupName,
@@ -41,7 +41,7 @@ namespace Ixledor.Itris.Adaptors
 			{
 				RecordGroupId = item.RecordGroupId,
 				RecordId = item.RecordId,
-				TableId = (ItrisTableId)item.TableId
+				TableId = (DramevioTableId)item.TableId
 			};
 			return bo;
 		}

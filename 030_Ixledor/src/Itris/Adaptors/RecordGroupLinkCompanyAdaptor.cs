@@ -1,10 +1,10 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.DataProxies;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Turns one company row of a record group query into the business object shown in the group,
@@ -25,7 +25,7 @@ namespace Ixledor.Itris.Adaptors
             RecordGroupLinkCompany companyLinkedToGroup = new RecordGroupLinkCompany()
             {
                   RecordGroupId = item.RecordGroupId,
-                  TableId = (Lib.Common.ItrisTableId)item.TableId,
+                  TableId = (Lib.Common.DramevioTableId)item.TableId,
                   RecordId = item.RecordId,
                   Flag = (Lib.Common.SearchResultStatus)item.Flag,
                   AccessUserGroupId = item.AccessUserGroupId,
@@ -91,14 +91,14 @@ namespace Ixledor.Itris.Adaptors
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId == null ? null : (Lib.Common.ItrisTableId?)item.ImageTableId
+                        ImageTableId = item.ImageTableId == null ? null : (Lib.Common.DramevioTableId?)item.ImageTableId
                       },
                       ImagePermissionGroupId = item.ImagePermissionGroupId
                   },
                   RowNumber = item.RowNumber,
                   RecordCount = item.RecordCount,
                   LastAccessDateTime = item.LastAccessDateTime,
-                   Communications = XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.Common.BusinessObjects.ICommunication>(item.CommunicationData),
+                   Communications = XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.Common.BusinessObjects.ICommunication>(item.CommunicationData),
                    IsCommunicationsLoaded = true                  
             };
             // The image object and its permission group are always created, even when the row has

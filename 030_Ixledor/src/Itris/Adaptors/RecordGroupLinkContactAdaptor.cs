@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.DataProxies;
 
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Turns one contact row of a record group query into the business object shown in the group.
@@ -29,11 +29,11 @@ namespace Ixledor.Itris.Adaptors
             RecordGroupLinkContact contactLinkedToGroup = new RecordGroupLinkContact()
             {
                   RecordGroupId = item.RecordGroupId,
-                  TableId = (Lib.Common.ItrisTableId)item.TableId,
+                  TableId = (Lib.Common.DramevioTableId)item.TableId,
                   RecordId = item.RecordId,
                   Flag = (Lib.Common.SearchResultStatus)item.Flag,
                   PersonId = item.PersonId,
-                  RegistrationType = (Ixledor.Itris.Lib.People.RegistrationType)(int)item.RegistrationType,
+                  RegistrationType = (Ixledor.Dramevio.Lib.People.RegistrationType)(int)item.RegistrationType,
                   PrimaryAddressId = item.PrimaryAddressId,
                   PrimaryAddress = item.PrimaryAddress,
                   PrimaryPostCode = item.PrimaryPostCode,
@@ -63,7 +63,7 @@ namespace Ixledor.Itris.Adaptors
                   StatusListItemId = item.StatusListItemId,
                   StatusName = item.StatusName,
                   StatusColour = item.StatusColour,
-                  PreferredCommunicationMethod = (Ixledor.Itris.Lib.People.PreferredCommunicationMethodType)(int)item.PreferredCommunicationMethod,
+                  PreferredCommunicationMethod = (Ixledor.Dramevio.Lib.People.PreferredCommunicationMethodType)(int)item.PreferredCommunicationMethod,
                   LastContactedDateTime = item.LastContactedDateTime,
                   NextContactDate =item.NextContactDate,
                   ShortComment = item.ShortComment,
@@ -71,7 +71,7 @@ namespace Ixledor.Itris.Adaptors
                   AccessUserGroupId = item.AccessUserGroupId,
                   IsHiringManager = item.IsHiringManager,
                   IsInvoiceContact = item.IsInvoiceContact,
-                  ContactLevel = (Ixledor.Itris.Lib.Companies.ContactLevel)(int)item.ContactLevel,
+                  ContactLevel = (Ixledor.Dramevio.Lib.Companies.ContactLevel)(int)item.ContactLevel,
                   WorkingForCompanyContactId = item.WorkingForCompanyContactId,
                   WorkingForTitle = item.WorkingForTitle,
                   WorkingForFirstName = item.WorkingForFirstName,
@@ -121,7 +121,7 @@ namespace Ixledor.Itris.Adaptors
                           ImageDocumentFileId = item.ImageDocumentFileId,
                           ImageDocumentId = item.ImageDocumentId,
                           ImageRecordId = item.ImageRecordId,
-                          ImageTableId = item.ImageTableId == null ? null : (Lib.Common.ItrisTableId?)item.ImageTableId
+                          ImageTableId = item.ImageTableId == null ? null : (Lib.Common.DramevioTableId?)item.ImageTableId
                       },
                       ImagePermissionGroupId = item.ImagePermissionGroupId
                   },
@@ -129,7 +129,7 @@ namespace Ixledor.Itris.Adaptors
                   RecordCount = item.RecordCount,
                   IsCommunicationsLoaded = true,
                   LastAccessDateTime = item.LastAccessDateTime,
-                  Communications = XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.Common.BusinessObjects.ICommunication>(item.CommunicationData)
+                  Communications = XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.Common.BusinessObjects.ICommunication>(item.CommunicationData)
             };
             // RecordImagePermissionGroup and its RecordImage are always created, whether or not
             // the contact has a photo. Code that shows the image should test ImageDocumentId or

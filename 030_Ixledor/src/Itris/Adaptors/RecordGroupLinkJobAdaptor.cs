@@ -1,8 +1,8 @@
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
     /// Adapts saved record-group job rows into job business objects for the group's results.
@@ -22,9 +22,9 @@ namespace Ixledor.Itris.Adaptors
             BusinessObjects.RecordGroupLinkJob businessObject = new BusinessObjects.RecordGroupLinkJob()
             {
                 RecordGroupId = item.RecordGroupId,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
                 RecordId = item.RecordId,
-                Flag = (Ixledor.Itris.Lib.Common.SearchResultStatus)item.Flag,
+                Flag = (Ixledor.Dramevio.Lib.Common.SearchResultStatus)item.Flag,
                 CompanyId = item.CompanyId,
                 Probability = item.Probability,
                 CompanyName = item.CompanyName,
@@ -69,12 +69,12 @@ namespace Ixledor.Itris.Adaptors
             // The stored interval goes through int to become the typed pay interval. An enum cast
             // does not check its value, so a stored code with no matching member still gets
             // through unchanged.
-            businessObject.PaymentInterval = (Ixledor.Itris.Lib.Placements.ChargePaymentInterval)(int)item.PaymentInterval;
+            businessObject.PaymentInterval = (Ixledor.Dramevio.Lib.Placements.ChargePaymentInterval)(int)item.PaymentInterval;
             businessObject.ChargeCurrency = item.ChargeCurrency;
             businessObject.ChargeCurrencyCode = item.ChargeCurrencyCode;
             businessObject.ChargeCurrencyId = item.ChargeCurrencyId;
             businessObject.CurrentCharge = item.CurrentCharge;
-            businessObject.ChargeInterval = (Ixledor.Itris.Lib.Placements.ChargePaymentInterval)(int)item.ChargeInterval;
+            businessObject.ChargeInterval = (Ixledor.Dramevio.Lib.Placements.ChargePaymentInterval)(int)item.ChargeInterval;
             businessObject.EstimatedRoleValue = item.EstimatedRoleValue;
             businessObject.EstimatedValueCurrency = item.EstimatedValueCurrency;
             businessObject.EstimatedValueCurrencyCode = item.EstimatedValueCurrencyCode;
@@ -89,10 +89,10 @@ namespace Ixledor.Itris.Adaptors
             // Work type, check-in option, job type, business type and base type are all converted
             // through int with no range check. An unknown code therefore becomes an unnamed enum
             // value instead of an error.
-            businessObject.WorkType = (Ixledor.Itris.Lib.Jobs.WorkType)(int)item.WorkType;
-            businessObject.CheckInOption = (Ixledor.Itris.Lib.Placements.PlacementCheckInOption)(int)item.CheckInOption;
+            businessObject.WorkType = (Ixledor.Dramevio.Lib.Jobs.WorkType)(int)item.WorkType;
+            businessObject.CheckInOption = (Ixledor.Dramevio.Lib.Placements.PlacementCheckInOption)(int)item.CheckInOption;
             businessObject.PoNumberRequired = item.PoNumberRequired;
-            businessObject.JobType = (Ixledor.Itris.Lib.Jobs.JobType)(int)item.JobType;
+            businessObject.JobType = (Ixledor.Dramevio.Lib.Jobs.JobType)(int)item.JobType;
             businessObject.PrePlacementCharges = item.PrePlacementCharges;
             businessObject.LeadId = item.LeadId;
             businessObject.PurchaseOrderNumber = item.PurchaseOrderNumber;
@@ -104,9 +104,9 @@ namespace Ixledor.Itris.Adaptors
             businessObject.JobFunctionName = item.JobFunctionName;
             // A null sector stays null; the value is converted to a typed sector only when one is
             // stored. Casting a null straight to int would throw, so keep this null check.
-            businessObject.BusinessSector = item.BusinessSector == null ? (Ixledor.Itris.Lib.Common.BusinessSector?)null : (Ixledor.Itris.Lib.Common.BusinessSector)(int)item.BusinessSector;
+            businessObject.BusinessSector = item.BusinessSector == null ? (Ixledor.Dramevio.Lib.Common.BusinessSector?)null : (Ixledor.Dramevio.Lib.Common.BusinessSector)(int)item.BusinessSector;
             businessObject.IndustryName = item.IndustryName;
-            businessObject.BusinessType = (Ixledor.Itris.Lib.Common.BusinessType)(int)item.BusinessType;
+            businessObject.BusinessType = (Ixledor.Dramevio.Lib.Common.BusinessType)(int)item.BusinessType;
             businessObject.BusinessTypeName = item.BusinessTypeName;
             businessObject.AssignedOn = item.AssignedOn;
             businessObject.AssignedUserFirstName = item.AssignedUserFirstName;
@@ -119,25 +119,25 @@ namespace Ixledor.Itris.Adaptors
             businessObject.PrimaryAddressName = item.PrimaryAddressName;
             // A null address type stays null, and the null check guards the int cast in the same
             // way. The image table id inside the record image below follows the same rule.
-            businessObject.PrimaryAddressType = item.PrimaryAddressType == null ? (Ixledor.Itris.Lib.Common.AddressType?)null : (Ixledor.Itris.Lib.Common.AddressType)(int)item.PrimaryAddressType;
-            businessObject.BaseType = (Ixledor.Itris.Lib.Common.JobPlacementBaseType)(int)item.BaseType;
+            businessObject.PrimaryAddressType = item.PrimaryAddressType == null ? (Ixledor.Dramevio.Lib.Common.AddressType?)null : (Ixledor.Dramevio.Lib.Common.AddressType)(int)item.PrimaryAddressType;
+            businessObject.BaseType = (Ixledor.Dramevio.Lib.Common.JobPlacementBaseType)(int)item.BaseType;
             // Work capacity is cast straight to the typed value, without going through int first.
-            businessObject.WorkCapacity = (Ixledor.Itris.Lib.Common.WorkCapacity)item.WorkCapacity;
+            businessObject.WorkCapacity = (Ixledor.Dramevio.Lib.Common.WorkCapacity)item.WorkCapacity;
             // A null work-location arrangement stays null rather than being forced to a typed
             // value.
-            businessObject.WorkLocationArrangement = item.WorkLocationArrangement == null ? (Ixledor.Itris.Lib.Common.WorkLocationArrangement?)null : (Ixledor.Itris.Lib.Common.WorkLocationArrangement)(int)item.WorkLocationArrangement;
+            businessObject.WorkLocationArrangement = item.WorkLocationArrangement == null ? (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement?)null : (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement)(int)item.WorkLocationArrangement;
             // The permission group and its record image are always created, even when the job has
             // no image. Callers get an object whose image fields are null rather than a null
             // group.
-            businessObject.RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup()
+            businessObject.RecordImagePermissionGroup = new Ixledor.Dramevio.Lib.Common.RecordImagePermissionGroup()
             {
-                RecordImage = new Ixledor.Itris.Lib.Common.RecordImage()
+                RecordImage = new Ixledor.Dramevio.Lib.Common.RecordImage()
                 {
                     ImageDateTime = item.ImageDateTime,
                     ImageDocumentFileId = item.ImageDocumentFileId,
                     ImageDocumentId = item.ImageDocumentId,
                     ImageRecordId = item.ImageRecordId,
-                    ImageTableId = item.ImageTableId == null ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null : (Ixledor.Itris.Lib.Common.ItrisTableId)(int)item.ImageTableId,
+                    ImageTableId = item.ImageTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)(int)item.ImageTableId,
                 },
                 ImagePermissionGroupId = item.ImagePermissionGroupId
             };

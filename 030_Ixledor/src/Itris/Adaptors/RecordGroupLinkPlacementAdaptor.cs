@@ -1,23 +1,23 @@
 #region Using...
 using System.Linq;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Jobs.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 using Ixledor.Common.Lib;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Companies;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Placements.xmlDataTypes;
-using Ixledor.Itris.Interfaces.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Companies;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Placements.xmlDataTypes;
+using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 using Ixledor.Common.DataProxies;
 #endregion // using ...
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Creates <see cref="IRecordGroupLinkPlacement" /> business objects from their data transfer objects.
@@ -32,7 +32,7 @@ namespace Ixledor.Itris.Adaptors
 			var result = new RecordGroupLinkPlacement
 			{
 				RecordGroupId = item.RecordGroupId,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
 				Flag = (SearchResultStatus)item.Flag,
 				IsActive = item.IsActive,
@@ -156,7 +156,7 @@ namespace Ixledor.Itris.Adaptors
 					JobFunctionName = item.JobFunctionName,
 					BusinessSector = (BusinessSector)item.BusinessSector,
 					IndustryName = item.IndustryName,
-					BusinessType = (Ixledor.Itris.Lib.Common.BusinessType)item.BusinessType,
+					BusinessType = (Ixledor.Dramevio.Lib.Common.BusinessType)item.BusinessType,
 					BusinessTypeName = item.BusinessTypeName,
 					AssignedOn = item.AssignedOn,
 					AssignedUserFirstName = item.AssignedUserFirstName,
@@ -170,13 +170,13 @@ namespace Ixledor.Itris.Adaptors
 							ImageDocumentFileId = item.ImageDocumentFileId,
 							ImageDocumentId = item.ImageDocumentId,
 							ImageRecordId = item.ImageRecordId,
-							ImageTableId = item.ImageTableId == null ? (ItrisTableId?)null : (ItrisTableId)item.ImageTableId.Value,
+							ImageTableId = item.ImageTableId == null ? (DramevioTableId?)null : (DramevioTableId)item.ImageTableId.Value,
 						},
 						ImagePermissionGroupId = item.ImagePermissionGroupId,
 					},
 					RecordSource = new RecordSourceItem()
 					{
-						SourceTableId = item.SourceTableId == null ? (ItrisTableId?)null : (ItrisTableId)item.SourceTableId.Value,
+						SourceTableId = item.SourceTableId == null ? (DramevioTableId?)null : (DramevioTableId)item.SourceTableId.Value,
 						SourceRecordId = item.SourceRecordId,
 						MediaName = item.MediaName,
 						MediaChannelName = item.MediaChannelName,

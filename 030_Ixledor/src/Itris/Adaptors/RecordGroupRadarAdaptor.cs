@@ -1,16 +1,16 @@
 #region Using...
 using System.Linq;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.Interfaces.RecordGroups.xmlDataTypes;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.Interfaces.RecordGroups.xmlDataTypes;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 #endregion // using ...
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Converts <see cref="IRecordGroupRadar" /> business objects to and from their data transfer objects.
@@ -30,7 +30,7 @@ namespace Ixledor.Itris.Adaptors
 				RadarMode = (RecordGroupRadarType)item.RadarMode,
 				Definition = item.Definition,
 				LastRunDateTime = item.LastRunDateTime,
-				TableId = (ItrisTableId)item.TableId,
+				TableId = (DramevioTableId)item.TableId,
 				LastViewedDateTime = item.LastViewedDateTime,
 				RadarNotificationEnabled = item.RadarNotificationEnabled,
 				RadarNotificationId = item.RadarNotificationId,

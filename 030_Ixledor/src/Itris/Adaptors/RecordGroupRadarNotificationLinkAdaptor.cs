@@ -1,14 +1,14 @@
 #region Using...
 using System.Linq;
-using Ixledor.Itris.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 #endregion // using ...
 
-namespace Ixledor.Itris.Adaptors
+namespace Ixledor.Dramevio.Adaptors
 {
   /// <summary>
   /// Converts <see cref="IRecordGroupRadarNotificationLink" /> business objects to and from their data transfer objects.

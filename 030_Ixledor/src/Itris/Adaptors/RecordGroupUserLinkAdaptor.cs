@@ -1,16 +1,16 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 
-namespace Ixledor.Itris.Adaptors {
+namespace Ixledor.Dramevio.Adaptors {
     public class RecordGroupUserLinkAdaptor : CommonWorkspaceAdaptor<IRecordGroupUserLink, IRecordGroupUserLinkSelectDto, IRecordGroupUserLinkDto> {
         /// <summary>
         /// Maps a query row, including joined user, owner and paging details, into a business
         /// object.
         /// </summary>
         public override IRecordGroupUserLink CreateBusinessObject(IRecordGroupUserLinkSelectDto item) {
-            return new Ixledor.Itris.BusinessObjects.RecordGroupUserLink {
+            return new Ixledor.Dramevio.BusinessObjects.RecordGroupUserLink {
                 RecordGroupId = item.RecordGroupId,
                 UserId = item.UserId,
                 CanAssign = item.CanAssign,
@@ -24,13 +24,13 @@ namespace Ixledor.Itris.Adaptors {
                 DepartmentUserGroupId = item.DepartmentUserGroupId,
                 DivisionUserGroupId = item.DivisionUserGroupId,
                 IsOwner = item.IsOwner,
-                TableId = (Ixledor.Itris.Lib.Common.ItrisTableId)item.TableId,
-                RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup() {
-                    RecordImage = new Ixledor.Itris.Lib.Common.RecordImage() {
+                TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
+                RecordImagePermissionGroup = new Ixledor.Dramevio.Lib.Common.RecordImagePermissionGroup() {
+                    RecordImage = new Ixledor.Dramevio.Lib.Common.RecordImage() {
                         ImageDateTime = item.ImageDateTime,
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
-                        ImageRecordId = item.ImageRecordId, ImageTableId = (Ixledor.Itris.Lib.Common.ItrisTableId?)item.ImageTableId },
+                        ImageRecordId = item.ImageRecordId, ImageTableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId?)item.ImageTableId },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
                 OwnerUserId = item.OwnerUserId,
@@ -44,7 +44,7 @@ namespace Ixledor.Itris.Adaptors {
         /// and paging counts stay at their defaults on an object built from stored data.
         /// </summary>
         public override IRecordGroupUserLink CreateBusinessObjectFromDto(IRecordGroupUserLinkDto item) {
-            return new Ixledor.Itris.BusinessObjects.RecordGroupUserLink {
+            return new Ixledor.Dramevio.BusinessObjects.RecordGroupUserLink {
                 RecordGroupId = item.RecordGroupId,
                 UserId = item.UserId,
                 CanAssign = item.CanAssign,
@@ -59,7 +59,7 @@ namespace Ixledor.Itris.Adaptors {
         /// back by CreateBusinessObjectFromDto, so a round trip through the DTO drops them.
         /// </summary>
         public override IRecordGroupUserLinkDto CreateDataTransferObject(IRecordGroupUserLink item) {
-            return new Ixledor.Itris.DataTransferObjects.RecordGroupUserLinkDto {
+            return new Ixledor.Dramevio.DataTransferObjects.RecordGroupUserLinkDto {
                 RecordGroupId = item.RecordGroupId,
                 UserId = item.UserId,
                 CanAssign = item.CanAssign,

@@ -10,19 +10,19 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataAccessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic { 
+namespace Ixledor.Dramevio.BusinessLogic { 
 
 	/// <summary>
 	/// Manager for saved record groups, each tied to one table and optionally owned by a user. The
@@ -46,7 +46,7 @@ namespace Ixledor.Itris.BusinessLogic {
 		public IRecordGroup SelectFirst(int id, bool noUserId = false) {
 			return RunToAdaptor(() => _dao.SelectFirst(id, noUserId));
 		}
-		public ICollection<IRecordGroup> Select(ItrisTableId? tableId = null, int? recordId = null, RecordGroupRecordType? recordType = null, bool noUserId = false) {
+		public ICollection<IRecordGroup> Select(DramevioTableId? tableId = null, int? recordId = null, RecordGroupRecordType? recordType = null, bool noUserId = false) {
 			return RunToListAdaptor(() => {
 				// The three true flags are passed positionally to the data access object, so their
 				// order must match its signature. Results are sorted by table, then name, so
@@ -67,7 +67,7 @@ namespace Ixledor.Itris.BusinessLogic {
 		/// <summary>
 		/// Returns all record groups based upon the record type and user id
 		/// </summary>
-		public ICollection<IRecordGroup> ItemByTableIdUserAndRecordType(int? userId, ItrisTableId? tableId, RecordGroupRecordType? recordGroupRecordType) {
+		public ICollection<IRecordGroup> ItemByTableIdUserAndRecordType(int? userId, DramevioTableId? tableId, RecordGroupRecordType? recordGroupRecordType) {
 			var items = new Collection<IRecordGroup>();
 			foreach (var recordGroup in Items) {
 				// A group is hidden from the given user only when it is unshared, owned by someone
@@ -76,7 +76,7 @@ namespace Ixledor.Itris.BusinessLogic {
 				if (userId != null && recordGroup.IsShared == false && recordGroup.OwnerUserId != userId && recordGroup.OwnerUserId != null && recordGroup.CreatedUserId != userId) {
 					continue;
 				}
-				if (tableId != null && recordGroup.TableId != (ItrisTableId) tableId) {
+				if (tableId != null && recordGroup.TableId != (DramevioTableId) tableId) {
 					continue;
 				}
 				if (recordGroupRecordType != null && recordGroup.RecordType != (RecordGroupRecordType) recordGroupRecordType) {
@@ -90,7 +90,7 @@ namespace Ixledor.Itris.BusinessLogic {
 		/// <summary>
 		/// Returns all record groups based upon the table id
 		/// </summary>
-		public ICollection<IRecordGroup> ItemsByTableId(ItrisTableId tableId) {
+		public ICollection<IRecordGroup> ItemsByTableId(DramevioTableId tableId) {
 			var items = new Collection<IRecordGroup>();
 			foreach (var recordGroup in Items) {
 				if (recordGroup.TableId == tableId) {

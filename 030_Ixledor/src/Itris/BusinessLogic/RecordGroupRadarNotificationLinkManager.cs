@@ -7,19 +7,19 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataAccessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Validators;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Validators;
 
-namespace Ixledor.Itris.BusinessLogic { 
+namespace Ixledor.Dramevio.BusinessLogic { 
 	/// <summary>
 	/// Manager for the links between a radar and the users it notifies. Each link is filtered by
 	/// record group and user.

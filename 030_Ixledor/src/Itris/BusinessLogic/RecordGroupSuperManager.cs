@@ -1,26 +1,26 @@
 using System.Linq;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Applicants.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.BusinessLogic;
-using Ixledor.Itris.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Contacts.BusinessLogic;
-using Ixledor.Itris.Interfaces.Contacts.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.BusinessLogic;
-using Ixledor.Itris.Interfaces.Placements.DataTransferObjects;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Contacts.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Contacts.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
 using System.Data;
 using System.Data.SqlClient;
 using System.Transactions;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	///
@@ -238,7 +238,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// Creates a user-type group owned by the current user, with no records in it. The result
 		/// is the Commit outcome of the workspace.
 		/// </summary>
-		public bool CreateNewFavouritesRecordGroup(ItrisTableId tableId, string groupName)
+		public bool CreateNewFavouritesRecordGroup(DramevioTableId tableId, string groupName)
 		{
 			var recordGroup = new RecordGroup { Name = groupName, TableId = tableId, OwnerUserId = UserProxy.User.Id, RecordType = RecordGroupRecordType.User };
 
@@ -252,7 +252,7 @@ namespace Ixledor.Itris.BusinessLogic
 		/// one ReadCommitted transaction, so a failure in either step returns false instead of
 		/// leaving an empty group behind.
 		/// </summary>
-		public bool CreateNewFavouritesRecordGroupForRecord(ItrisTableId tableId, int recordId, string recordName)
+		public bool CreateNewFavouritesRecordGroupForRecord(DramevioTableId tableId, int recordId, string recordName)
 		{
 			return ExecuteIntoTransaction(() =>
 			{

@@ -7,18 +7,18 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Adaptors;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.DataAccessObjects;
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessLogic;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataAccessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
-using Ixledor.Itris.Validators;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.Validators;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
 	/// <summary>
 	///

@@ -1,9 +1,9 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
 	/// <summary>Record Group</summary>
 	public class RecordGroup : CommonBusinessObject, IRecordGroup
@@ -12,7 +12,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// <summary>
     /// Which table's records the group holds; CanHaveRadar depends on it.
     /// </summary>
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
     public int? OwnerUserId { get; set; }
     public RecordGroupRecordType RecordType { get; set; }
 
@@ -56,7 +56,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// <value>
     /// <c>true</c> if this instance can have radar; otherwise, <c>false</c>.
     /// </value>
-    public bool CanHaveRadar => TableId == ItrisTableId.Job;
+    public bool CanHaveRadar => TableId == DramevioTableId.Job;
 
     #endregion
 

@@ -1,11 +1,11 @@
 using System.Runtime.Serialization;
 
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
 
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Record Group Link Business Object
@@ -38,7 +38,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// The table identifier.
     /// </value>
     [DataMember(Name = "TableId")]
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
 
     /// <summary>
     /// Gets or sets the name of the record group.

@@ -1,12 +1,12 @@
 using System;
 
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.RecordGroups.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
   /// <summary>
   /// Record Group Link Company Business Object
@@ -27,7 +27,7 @@ namespace Ixledor.Itris.BusinessObjects
     /// <value>
     /// The table identifier.
     /// </value>
-    public ItrisTableId TableId { get; set; }
+    public DramevioTableId TableId { get; set; }
 
     /// <summary>
     /// Gets or sets the record identifier.

@@ -4,11 +4,11 @@ using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 
-using Ixledor.Itris.DataTransferObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataAccessObjects;
-using Ixledor.Itris.Interfaces.RecordGroups.DataTransferObjects;
+using Ixledor.Dramevio.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 
-namespace Ixledor.Itris.DataAccessObjects
+namespace Ixledor.Dramevio.DataAccessObjects
 {
 	/// <summary>Record Group Radar Notification Link Data Access Object</summary>
 	public class RecordGroupRadarNotificationLinkDao : BaseDataAccessObject<IRecordGroupRadarNotificationLinkDto, RecordGroupRadarNotificationLinkDto>, IRecordGroupRadarNotificationLinkDao

@@ -1,12 +1,12 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Compliance.Adaptors
+namespace Ixledor.Dramevio.Compliance.Adaptors
 {
     /// <summary>
     /// Converts compliance assignment scenarios between stored rows, DTOs and business objects.
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Compliance.Adaptors
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId.HasValue ? (ItrisTableId?)item.ImageTableId.Value : null
+                        ImageTableId = item.ImageTableId.HasValue ? (DramevioTableId?)item.ImageTableId.Value : null
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
@@ -62,7 +62,7 @@ namespace Ixledor.Itris.Compliance.Adaptors
                         ImageDocumentFileId = item.CompanyImageDocumentFileId,
                         ImageDocumentId = item.CompanyImageDocumentId,
                         ImageRecordId = item.CompanyImageRecordId,
-                        ImageTableId = item.CompanyImageTableId.HasValue ? (ItrisTableId?)item.CompanyImageTableId.Value : null
+                        ImageTableId = item.CompanyImageTableId.HasValue ? (DramevioTableId?)item.CompanyImageTableId.Value : null
                     },
                     ImagePermissionGroupId = item.CompanyImagePermissionGroupId
                 },

@@ -1,14 +1,14 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Compliance;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Compliance;
 
-namespace Ixledor.Itris.Compliance.Adaptors
+namespace Ixledor.Dramevio.Compliance.Adaptors
 {
     /// <summary>
     /// Maps compliance requirements between the select row, the editable transfer object and the
@@ -22,13 +22,13 @@ namespace Ixledor.Itris.Compliance.Adaptors
             // stored value becomes an undefined enum member rather than an error.
             IComplianceItem bo = new ComplianceItem
             {
-                ParentTableId = (ItrisTableId)item.ParentTableId,
+                ParentTableId = (DramevioTableId)item.ParentTableId,
                 ParentRecordId = item.ParentRecordId,
                 UserFieldId = item.UserFieldId,
                 CompliantLevel = (CompliantLevel)item.CompliantLevel,
                 ComplianceItemType = (ComplianceRequiredOption)item.ComplianceItemType,
                 CustomFieldName = item.CustomFieldName,
-                CustomFieldDataType = (ItrisDataType?)item.CustomFieldDataType,
+                CustomFieldDataType = (DramevioDataType?)item.CustomFieldDataType,
                 RequiresVerification = item.RequiresVerification,
                 AllowPartialCompliance = item.AllowPartialCompliance,
                 AllowUnverified = item.AllowUnverified,
@@ -74,7 +74,7 @@ namespace Ixledor.Itris.Compliance.Adaptors
         {
             return new ComplianceItem
             {
-                ParentTableId = (ItrisTableId)item.ParentTableId,
+                ParentTableId = (DramevioTableId)item.ParentTableId,
                 ParentRecordId = item.ParentRecordId,
                 UserFieldId = item.UserFieldId,
                 CompliantLevel = (CompliantLevel)item.CompliantLevel,

@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Compliance.Adaptors
+namespace Ixledor.Dramevio.Compliance.Adaptors
 {
     /// <summary>
     /// Maps the link between a compliance item and a record in another table. All three directions
@@ -15,12 +15,12 @@ namespace Ixledor.Itris.Compliance.Adaptors
     {
         public override IComplianceRecordLink CreateBusinessObject(IComplianceRecordLinkSelectDto item)
         {
-            // TableId is cast straight to ItrisTableId, so an unrecognised table number passes
+            // TableId is cast straight to DramevioTableId, so an unrecognised table number passes
             // through unchecked.
             return new ComplianceRecordLink
             {
                 ComplianceItemId = item.ComplianceItemId,
-                TableId = (ItrisTableId)item.TableId,
+                TableId = (DramevioTableId)item.TableId,
                 RecordId = item.RecordId
             };
         }
@@ -30,7 +30,7 @@ namespace Ixledor.Itris.Compliance.Adaptors
             return new ComplianceRecordLink
             {
                 ComplianceItemId = item.ComplianceItemId,
-                TableId = (ItrisTableId)item.TableId,
+                TableId = (DramevioTableId)item.TableId,
                 RecordId = item.RecordId
             };
         }

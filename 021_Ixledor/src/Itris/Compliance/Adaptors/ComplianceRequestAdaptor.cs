@@ -1,12 +1,12 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.Compliance.Adaptors
+namespace Ixledor.Dramevio.Compliance.Adaptors
 {
     /// <summary>
     /// Maps compliance requests. Only the select row carries the joined display data (names,
@@ -20,9 +20,9 @@ namespace Ixledor.Itris.Compliance.Adaptors
             // consumers test the inner values rather than the group for null.
             return new ComplianceRequest
             {
-                SourceTableId = (ItrisTableId)item.SourceTableId,
+                SourceTableId = (DramevioTableId)item.SourceTableId,
                 SourceRecordId = item.SourceRecordId,
-                TargetTableId = (ItrisTableId)item.TargetTableId,
+                TargetTableId = (DramevioTableId)item.TargetTableId,
                 TargetRecordId = item.TargetRecordId,
                 RequestedUserId = item.RequestedUserId,
                 RequiredByDateTime = item.RequiredByDateTime,
@@ -56,7 +56,7 @@ namespace Ixledor.Itris.Compliance.Adaptors
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId= item.ImageRecordId,
-                        ImageTableId = (ItrisTableId?)item.ImageTableId
+                        ImageTableId = (DramevioTableId?)item.ImageTableId
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
@@ -68,7 +68,7 @@ namespace Ixledor.Itris.Compliance.Adaptors
                         ImageDocumentFileId = item.CompanyImageDocumentFileId,
                         ImageDocumentId = item.CompanyImageDocumentId,
                         ImageRecordId = item.CompanyImageRecordId,
-                        ImageTableId = (ItrisTableId?)item.CompanyImageTableId
+                        ImageTableId = (DramevioTableId?)item.CompanyImageTableId
                     },
                     ImagePermissionGroupId = item.CompanyImagePermissionGroupId
                 },
@@ -85,9 +85,9 @@ namespace Ixledor.Itris.Compliance.Adaptors
         {
             return new ComplianceRequest
             {
-                SourceTableId = (ItrisTableId)item.SourceTableId,
+                SourceTableId = (DramevioTableId)item.SourceTableId,
                 SourceRecordId = item.SourceRecordId,
-                TargetTableId = (ItrisTableId)item.TargetTableId,
+                TargetTableId = (DramevioTableId)item.TargetTableId,
                 TargetRecordId = item.TargetRecordId,
                 RequestedUserId = item.RequestedUserId,
                 RequiredByDateTime = item.RequiredByDateTime,

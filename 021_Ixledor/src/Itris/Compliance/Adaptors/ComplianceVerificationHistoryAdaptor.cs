@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Compliance.Adaptors
+namespace Ixledor.Dramevio.Compliance.Adaptors
 {
     /// <summary>
     /// Maps verification decisions recorded against a user field value.

@@ -1,9 +1,9 @@
 using System;
-using Ixledor.Itris.Lib.Compliance;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Compliance;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Common.Interfaces.BusinessObjects;
-namespace Ixledor.Itris.Compliance.Arguments
+namespace Ixledor.Dramevio.Compliance.Arguments
 {
     /// <summary>
     /// Describes what a compliance check targets: a table and record, or a job function, together
@@ -13,7 +13,7 @@ namespace Ixledor.Itris.Compliance.Arguments
     {
         #region Properties
 
-        public ItrisTableId ComplianceTargetTableId { get; set; }
+        public DramevioTableId ComplianceTargetTableId { get; set; }
         public int? ComplianceRecordId { get; set; }
         public int? GlobalComplianceRecordId { get; set; }
         public int? ComplianceJobFunctionListItemId { get; set; }

@@ -13,29 +13,29 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataAccessObjects;
-using Ixledor.Itris.Compliance.DataAccessObjects.Common.Compliance;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.Attachments;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Invoices.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.References.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Compliance;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataAccessObjects;
+using Ixledor.Dramevio.Compliance.DataAccessObjects.Common.Compliance;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.Attachments;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Invoices.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Compliance;
+using Ixledor.Dramevio.Lib.Jobs;
 
-namespace Ixledor.Itris.Compliance.BusinessLogic
+namespace Ixledor.Dramevio.Compliance.BusinessLogic
 {
     /// <summary>
     /// Provides an object that manages the communication between business and data access objects,
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         private readonly IComplianceDao _dao;
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="Ixledor.Itris.Compliance.BusinessLogic.ComplianceManager"/> class.
+        /// Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceManager"/> class.
         /// </summary>
         public ComplianceManager()
             : base(new ComplianceDao())
@@ -174,7 +174,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         /// <param name="industryListItemIdList">The list of industries used for filtering on compliance items with the same industry.</param>
         /// <param name="businessTypeListItemIdIdList">The list of business types used for filtering on compliance items with the same business type.</param>
         /// <returns>An instance of <see cref="IComplianceData"/> populated with any results.</returns>
-        public IComplianceData SelectManagementComplianceData(ItrisTableId? sourceUserTableId, int? sourceUserRecordId, int? globalComplianceGroupId, PersonSubmissionLevelRecordType? globalSubmissionTriggerLevel, bool includeRequests, IEnumerable<int> userIdList, bool includeApplications, bool includeLonglist, bool includeShortlist, bool includeSubmissions, bool includeInterviews, bool includeJobOffers, bool includePlacements, DateTime? fromCreatedDate, DateTime? toCreatedDate, IEnumerable<int> jobIdList, bool excludeCompliantRecords, IEnumerable<int> jobFunctionListItemIdList, IEnumerable<int> industryListItemIdList, IEnumerable<int> businessTypeListItemIdIdList)
+        public IComplianceData SelectManagementComplianceData(DramevioTableId? sourceUserTableId, int? sourceUserRecordId, int? globalComplianceGroupId, PersonSubmissionLevelRecordType? globalSubmissionTriggerLevel, bool includeRequests, IEnumerable<int> userIdList, bool includeApplications, bool includeLonglist, bool includeShortlist, bool includeSubmissions, bool includeInterviews, bool includeJobOffers, bool includePlacements, DateTime? fromCreatedDate, DateTime? toCreatedDate, IEnumerable<int> jobIdList, bool excludeCompliantRecords, IEnumerable<int> jobFunctionListItemIdList, IEnumerable<int> industryListItemIdList, IEnumerable<int> businessTypeListItemIdIdList)
         {
             // Every id list is flattened to a comma-separated string and every enum is cast to a
             // nullable int, so a null trigger level or source table stays null. The include flags
@@ -226,7 +226,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
                                                             // instead of becoming a default member.
                                                             targetData.Add(new CompliancePersonComplianceScenario
                                                                  {
-                                                                     SourceTableId = (ItrisTableId?) item.SourceTableId,
+                                                                     SourceTableId = (DramevioTableId?) item.SourceTableId,
                                                                      JobId = item.JobId,
                                                                      OwnerUserId = item.OwnerUserId,
                                                                      OwnerUserFirstName = item.OwnerUserFirstName,
@@ -275,7 +275,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
                                                                      PersonId = item.PersonId,
                                                                      PersonFirstName = item.PersonFirstName,
                                                                      PersonLastName = item.PersonLastName,
-                                                                     SourceTableId = (ItrisTableId) item.SourceTableId,
+                                                                     SourceTableId = (DramevioTableId) item.SourceTableId,
                                                                      ComplianceRequestId = item.ComplianceRequestId,
                                                                      JobId = item.JobId,
                                                                      SubmissionLevel = (PersonSubmissionLevelRecordType?) item.SubmissionLevel,
@@ -301,7 +301,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         /// Returns only whether matching compliance exists. Work type goes to the data layer as a
         /// nullable byte and required level as a nullable int; null arguments are sent as null.
         /// </summary>
-        public bool HasComplianceForEntity(ItrisTableId? parentTableId, int? parentRecordId, int? globalParentRecordId, int? jobFunctionListItemId, WorkType? complianceWorkType, CompliantLevel? requiredCompliantLevel)
+        public bool HasComplianceForEntity(DramevioTableId? parentTableId, int? parentRecordId, int? globalParentRecordId, int? jobFunctionListItemId, WorkType? complianceWorkType, CompliantLevel? requiredCompliantLevel)
         {
             // Every argument is nullable and passed on unchanged, so leaving a filter null is left
             // for the data layer to handle.

@@ -6,18 +6,18 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Compliance.Adaptors;
-using Ixledor.Itris.Compliance.DataAccessObjects;
-using Ixledor.Itris.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.Validators;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Compliance.Adaptors;
+using Ixledor.Dramevio.Compliance.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.Validators;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
-namespace Ixledor.Itris.Compliance.BusinessLogic
+namespace Ixledor.Dramevio.Compliance.BusinessLogic
 {
     /// <summary>
     /// Provides an object that manages the communication between business and data access objects,
@@ -34,14 +34,14 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         private readonly IComplianceRecordLinkDao _dao;
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="Ixledor.Itris.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class without user, session and database proxies.
+        /// Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class without user, session and database proxies.
         /// </summary>
         public ComplianceRecordLinkManager()
             : this(new ComplianceRecordLinkDao(), new ComplianceRecordLinkAdaptor())
         {
         }
         /// <summary>
-        ///  Initializes a new instance of the <see cref="Ixledor.Itris.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class without user and session proxies.
+        ///  Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class without user and session proxies.
         /// </summary>
         /// <param name="dataProxy">An instance of IDataProxy if data proxies will be utilized. Pass <see langword="null"/> if data proxies will not be used.</param>
         /// <param name="managerOptionMode">Manager specifiers to manage in which mode manager should be operating on.</param>
@@ -50,7 +50,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         {
         }
         /// <summary>
-        ///  Initializes a new instance of the <see cref="Ixledor.Itris.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class with user, session and database proxies.
+        ///  Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class with user, session and database proxies.
         /// </summary>
         /// <param name="userProxy">Current user information within instance of IUserProxy.</param>
         /// <param name="dataProxy">An instance of IDataProxy if data proxies will be utilized. Pass <see langword="null"/> if data proxies will not be used.</param>
@@ -60,7 +60,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         {
         }
         /// <summary>
-        /// Initializes a new instance of the <see cref="Ixledor.Itris.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class with the specified instances of IComplianceRecordLinkDao and IBusinessObjectBaseAdaptor.
+        /// Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceRecordLinkManager"/> class with the specified instances of IComplianceRecordLinkDao and IBusinessObjectBaseAdaptor.
         /// </summary>
         /// <param name="dao">An instance of type IComplianceRecordLinkDao using ComplianceRecordLinkDao built on top of base class.</param>
         /// <param name="adaptor">An instance of type IBusinessObjectBaseAdaptor using ComplianceRecordLinkAdaptor built on top of base class.</param>
@@ -98,7 +98,7 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         /// <param name="tableId">Identifies the table id of the parent record of the link.</param>
         /// <param name="recordId">Parent record identifier, on which the actual link is made to.</param>
         /// <returns>A populated instance of ICollection of compliance record links.</returns>
-        public ICollection<IComplianceRecordLink> Select(int? id, int? complianceItemId, ItrisTableId? tableId, int? recordId)
+        public ICollection<IComplianceRecordLink> Select(int? id, int? complianceItemId, DramevioTableId? tableId, int? recordId)
         {
             // Every filter is optional; a null filter is passed to the data layer as null. The
             // table id enum is cast to a nullable int. The false argument is passed to the base

@@ -6,17 +6,17 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Compliance.Adaptors;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataAccessObjects;
-using Ixledor.Itris.Compliance.Validators;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Compliance.Adaptors;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataAccessObjects;
+using Ixledor.Dramevio.Compliance.Validators;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Compliance.BusinessLogic
+namespace Ixledor.Dramevio.Compliance.BusinessLogic
 {
     /// <summary>
     /// Manages compliance requests: selects them through the request DAO and converts rows to
@@ -89,8 +89,8 @@ namespace Ixledor.Itris.Compliance.BusinessLogic
         /// Every filter is optional; a null filter is passed through as null. Table ids are cast
         /// from the enum to int for the DAO.
         /// </summary>
-        public ICollection<IComplianceRequest> Select(ItrisTableId? sourceTableId = null, int? sourceRecordId = null,
-            ItrisTableId? targetTableId = null, int? targetRecordId = null, int? requestedUserId = null, bool isIncomplete = false, bool includeRecordName = true)
+        public ICollection<IComplianceRequest> Select(DramevioTableId? sourceTableId = null, int? sourceRecordId = null,
+            DramevioTableId? targetTableId = null, int? targetRecordId = null, int? requestedUserId = null, bool isIncomplete = false, bool includeRecordName = true)
         {
             // Nullable enums are converted explicitly so that an unset table id stays null rather
             // than becoming zero.

@@ -6,16 +6,16 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Compliance.Adaptors;
-using Ixledor.Itris.Compliance.BusinessObjects;
-using Ixledor.Itris.Compliance.DataAccessObjects;
-using Ixledor.Itris.Compliance.Validators;
-using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.DataAccessObjects;
-using Ixledor.Itris.Interfaces.UserFields.DataTransferObjects;
+using Ixledor.Dramevio.Compliance.Adaptors;
+using Ixledor.Dramevio.Compliance.BusinessObjects;
+using Ixledor.Dramevio.Compliance.DataAccessObjects;
+using Ixledor.Dramevio.Compliance.Validators;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects;
 
-namespace Ixledor.Itris.Compliance.BusinessLogic
+namespace Ixledor.Dramevio.Compliance.BusinessLogic
 {
     /// <summary>
     /// Manages compliance verification history: loads a single entry by id, or all entries for one

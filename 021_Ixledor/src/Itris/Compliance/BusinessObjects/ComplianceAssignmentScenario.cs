@@ -1,14 +1,14 @@
-namespace Ixledor.Itris.Compliance.BusinessObjects
+namespace Ixledor.Dramevio.Compliance.BusinessObjects
 {
     using System;
-    using Ixledor.Itris.Lib.Common;
+    using Ixledor.Dramevio.Lib.Common;
 
     using Ixledor.Common.BusinessObjects;
 
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-    using Ixledor.Itris.Lib.Compliance;
-	using Ixledor.Itris.Compliance.DataTransferObjects;
-	using Ixledor.Itris.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+    using Ixledor.Dramevio.Lib.Compliance;
+	using Ixledor.Dramevio.Compliance.DataTransferObjects;
+	using Ixledor.Dramevio.DataTransferObjects;
 	using Ixledor.Common.Lib.Enums;
 	using Ixledor.Common.Lib.Helpers;
     using Ixledor.Common.Lib.Attributes;

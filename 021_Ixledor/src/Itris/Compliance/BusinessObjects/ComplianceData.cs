@@ -2,21 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Banking.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Companies.BusinessObjects;
-using Ixledor.Itris.Interfaces.Documents.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Interfaces.Placements.BusinessObjects;
-using Ixledor.Itris.Interfaces.References.BusinessObjects;
-using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Compliance;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Banking.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Compliance;
 
 
-namespace Ixledor.Itris.Compliance.BusinessObjects
+namespace Ixledor.Dramevio.Compliance.BusinessObjects
 {
     public class ComplianceData : IComplianceData
     {
@@ -157,7 +157,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             {
                 // Only values on the People table match. GetCustomFieldValuesForPerson and
                 // GetCustomFieldValue check RecordId alone, whatever the table.
-                if (customField.UserFieldId == userFieldId && customField.TableId == ItrisTableId.People && customField.RecordId == personId)
+                if (customField.UserFieldId == userFieldId && customField.TableId == DramevioTableId.People && customField.RecordId == personId)
                     return customField;
             }
 
@@ -271,26 +271,26 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             // People and Placement targets, and any table not listed, give an empty list.
             switch (request.TargetTableId)
             {
-                case ItrisTableId.People:
-                case ItrisTableId.Placement:
+                case DramevioTableId.People:
+                case DramevioTableId.Placement:
                     break;
 
-                case ItrisTableId.Unassigned:
+                case DramevioTableId.Unassigned:
                     complianceItems.AddRange(GetComplianceItemsForGlobal());
                     break;
                 
-                case ItrisTableId.JobFunctionListItem:
+                case DramevioTableId.JobFunctionListItem:
                     complianceItems.AddRange(GetComplianceItemsForJobFunction(request.JobFunctionListItemId));
                     break;
                 
-                case ItrisTableId.Jobs:
+                case DramevioTableId.Jobs:
                     // A null, zero or negative JobId fails this lifted comparison, so no job items
                     // are added.
                     if(request.JobId > 0)
                         complianceItems.AddRange(GetComplianceItemsForJob((int)request.JobId));
                     break;
                 
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     complianceItems.AddRange(GetComplianceItemsForCompany(request.CompanyId));
                     break;
             }
@@ -322,7 +322,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             {
                 // Only accounts on the People table count. If a person has several, the first is
                 // returned.
-                if (bankAccount.TableId == ItrisTableId.People && bankAccount.RecordId == personId)
+                if (bankAccount.TableId == DramevioTableId.People && bankAccount.RecordId == personId)
                     return bankAccount;
             }
 
@@ -595,18 +595,18 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             {
                 // Requests that target People, Placement or any other table are never subject to
                 // compliance.
-                case ItrisTableId.Unassigned:
+                case DramevioTableId.Unassigned:
                     return HasGlobalCompliance;
                     
-                case ItrisTableId.JobFunctionListItem:
+                case DramevioTableId.JobFunctionListItem:
                     return IsJobFunctionSubjectToCompliance(request.JobFunctionListItemId);
                     
-                case ItrisTableId.Jobs:
+                case DramevioTableId.Jobs:
                     // A missing JobId becomes 0, so the answer then rests on global and job
                     // function compliance.
                     return IsJobSubjectToCompliance(request.JobId.GetValueOrDefault(), request.JobFunctionListItemId);
 
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     return IsCompanySubjectToCompliance(request.CompanyId);
                 
                 default:
@@ -717,7 +717,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
 
             foreach (var permissionOverride in PermissionOverrides)
             {
-                if (permissionOverride.TableId == ItrisTableId.PersonSubmissionStatus && permissionOverride.RecordId == personSubmissionId)
+                if (permissionOverride.TableId == DramevioTableId.PersonSubmissionStatus && permissionOverride.RecordId == personSubmissionId)
                     return permissionOverride;
             }
 
@@ -841,7 +841,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             {
                 foreach (var item in ComplianceItems)
                 {
-                    if (item.ParentTableId == ItrisTableId.Jobs && item.ParentRecordId == jobId)
+                    if (item.ParentTableId == DramevioTableId.Jobs && item.ParentRecordId == jobId)
                         return item;
                 }
             }
@@ -859,7 +859,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
                 // The root global item must match all three: an Unassigned parent, ParentRecordId
                 // 0, and ComplianceItemType Global. Only GlobalComplianceItems is searched, not
                 // ComplianceItems.
-                if (item.ParentTableId == ItrisTableId.Unassigned && item.ParentRecordId == 0 &&
+                if (item.ParentTableId == DramevioTableId.Unassigned && item.ParentRecordId == 0 &&
                     item.ComplianceItemType == ComplianceRequiredOption.Global)
                     return item;
             }
@@ -913,7 +913,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
 
             foreach (var item in ComplianceItems)
             {
-                if (item.ParentTableId == ItrisTableId.Jobs && item.ParentRecordId == jobId)
+                if (item.ParentTableId == DramevioTableId.Jobs && item.ParentRecordId == jobId)
                     return true;
             }
 
@@ -998,7 +998,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
 
             // With ifParented true, only a child of an item already in the list is added. Items
             // parented on jobs, companies or other tables are refused.
-            if (complianceItem.ParentTableId == ItrisTableId.ComplianceItem)
+            if (complianceItem.ParentTableId == DramevioTableId.ComplianceItem)
             {
                 foreach (var item in ComplianceItems)
                 {
@@ -1225,12 +1225,12 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             // Any item with an Unassigned parent counts as global, whatever its ParentRecordId or
             // type. GetRootGlobalComplianceItem is stricter and also needs ParentRecordId 0 and
             // the Global type.
-            return item.ParentTableId == ItrisTableId.Unassigned;
+            return item.ParentTableId == DramevioTableId.Unassigned;
         }
 
         private bool IsCompany(IComplianceItem item, int? companyId)
         {
-            return item.ParentTableId == ItrisTableId.Company && item.ParentRecordId == companyId;
+            return item.ParentTableId == DramevioTableId.Company && item.ParentRecordId == companyId;
         }
 
         private bool IsJobFunction(IComplianceItem item, int? jobFunctionListItemId)
@@ -1240,12 +1240,12 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             if (jobFunctionListItemId == null)
                 return false;
 
-            return item.ParentTableId == ItrisTableId.JobFunctionListItem && item.ParentRecordId == jobFunctionListItemId;
+            return item.ParentTableId == DramevioTableId.JobFunctionListItem && item.ParentRecordId == jobFunctionListItemId;
         }
 
         private bool IsJob(IComplianceItem item, int jobId)
         {
-            return item.ParentTableId == ItrisTableId.Jobs && item.ParentRecordId == jobId;
+            return item.ParentTableId == DramevioTableId.Jobs && item.ParentRecordId == jobId;
         }
         
         private bool IsJobFunctionSubjectToCompliance(int? jobFunctionListItemId)
@@ -1256,7 +1256,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             if (jobFunctionListItemId == null)
                 return false;
 
-            return HasComplianceItemsForRecordTableId(ItrisTableId.JobFunctionListItem, jobFunctionListItemId);
+            return HasComplianceItemsForRecordTableId(DramevioTableId.JobFunctionListItem, jobFunctionListItemId);
         }
         
         private bool IsJobSubjectToCompliance(int jobId, int? jobFunctionListItemId)
@@ -1266,17 +1266,17 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
             if (HasGlobalCompliance || IsJobFunctionSubjectToCompliance(jobFunctionListItemId))
                 return true;
 
-            return HasComplianceItemsForRecordTableId(ItrisTableId.Jobs, jobId);
+            return HasComplianceItemsForRecordTableId(DramevioTableId.Jobs, jobId);
         }
         
         private bool IsCompanySubjectToCompliance(int? companyId)
         {
             // A company is subject to compliance only through items parented on that company.
             // Global items are not considered here, unlike for jobs and job functions.
-            return companyId != null && HasComplianceItemsForRecordTableId(ItrisTableId.Company, companyId);
+            return companyId != null && HasComplianceItemsForRecordTableId(DramevioTableId.Company, companyId);
         }
     
-        private bool HasComplianceItemsForRecordTableId(ItrisTableId tableId, int? recordId)
+        private bool HasComplianceItemsForRecordTableId(DramevioTableId tableId, int? recordId)
         {
             // A null record id never matches, for the same reason as in IsJobFunction.
             if (recordId == null || ComplianceItems == null)
@@ -1319,7 +1319,7 @@ namespace Ixledor.Itris.Compliance.BusinessObjects
                     // ComplianceItems list is scanned for every item on every level.
                     foreach (var compliance in ComplianceItems)
                     {
-                        if (compliance.ParentTableId == ItrisTableId.ComplianceItem
+                        if (compliance.ParentTableId == DramevioTableId.ComplianceItem
                             && compliance.ParentRecordId == indexItem.Id)
                         {
                             // A level's list is created only when its first child is found, so

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Compliance.BusinessObjects
+namespace Ixledor.Dramevio.Compliance.BusinessObjects
 {
     /// <summary>
     /// Values are explicit so stored numbers keep their meaning if members are reordered.

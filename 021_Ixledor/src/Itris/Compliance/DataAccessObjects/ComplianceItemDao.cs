@@ -1,8 +1,8 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,7 +10,7 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.Compliance.DataAccessObjects
+namespace Ixledor.Dramevio.Compliance.DataAccessObjects
 {
     /// <summary>
     /// Data access for compliance items, wrapping stored procedures through the shared data proxy.

@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 
-namespace Ixledor.Itris.Compliance.DataAccessObjects
+namespace Ixledor.Dramevio.Compliance.DataAccessObjects
 {
     /// <summary>
     /// Read-only summary of one person's compliance case as returned by a select procedure. The

@@ -1,12 +1,12 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Compliance.DataTransferObjects;
-using Ixledor.Itris.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.DataTransferObjects;
+using Ixledor.Dramevio.Compliance.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Ixledor.Itris.Compliance.DataAccessObjects
+namespace Ixledor.Dramevio.Compliance.DataAccessObjects
 {
     /// <summary>
     /// Data access for links between a compliance item and a record in another table, named by

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Compliance.DataAccessObjects
+namespace Ixledor.Dramevio.Compliance.DataAccessObjects
 {
     using System.Collections.Generic;
     using System.Data;
@@ -6,9 +6,9 @@ namespace Ixledor.Itris.Compliance.DataAccessObjects
     using Ixledor.Common.Interfaces.DataAccessObjects;
     using Ixledor.Common.Interfaces.DataTransferObjects;
     using Ixledor.Common.DataProxies;
-    using Ixledor.Itris.Compliance.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.Common.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.Common.DataTransferObjects;
+    using Ixledor.Dramevio.Compliance.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
     /// <summary>
     /// Represents the ComplianceRequest data access object class.

@@ -1,13 +1,13 @@
-namespace Ixledor.Itris.Compliance.DataAccessObjects
+namespace Ixledor.Dramevio.Compliance.DataAccessObjects
 {
     using System.Collections.Generic;
     using System.Data;
     using Ixledor.Common.Interfaces.DataAccessObjects;
     using Ixledor.Common.Interfaces.DataTransferObjects;
     using Ixledor.Common.DataProxies;
-    using Ixledor.Itris.Compliance.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.UserFields.DataTransferObjects;
-    using Ixledor.Itris.Interfaces.UserFields.DataAccessObjects;
+    using Ixledor.Dramevio.Compliance.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects;
 
     /// <summary>
     /// Represents the ComplianceVerificationHistory data access object class.

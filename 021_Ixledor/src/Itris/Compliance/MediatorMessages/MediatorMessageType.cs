@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Compliance.MediatorMessages
+namespace Ixledor.Dramevio.Compliance.MediatorMessages
 {
     /// <summary>
     /// No explicit values, so the members are numbered by their order; reordering changes any

@@ -3,9 +3,9 @@ using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
 using Ixledor.Common.Lib.Extensions;
 using System.Linq;
-using Ixledor.Itris.Lib.Email;
+using Ixledor.Dramevio.Lib.Email;
 
-namespace Ixledor.Itris.BusinessObjects.Email
+namespace Ixledor.Dramevio.BusinessObjects.Email
 {
     [DataContract]
     public class EmailRecipients
@@ -16,18 +16,18 @@ namespace Ixledor.Itris.BusinessObjects.Email
         {
             // The three lists start empty rather than null, so Any, AllRecipients and the
             // ShouldSerialize methods can enumerate them without a null check.
-            BccRecipients = new ObservableCollection<ItrisEmailRecipient>();
-            CcRecipients = new ObservableCollection<ItrisEmailRecipient>();
-            ToRecipients = new ObservableCollection<ItrisEmailRecipient>();
+            BccRecipients = new ObservableCollection<DramevioEmailRecipient>();
+            CcRecipients = new ObservableCollection<DramevioEmailRecipient>();
+            ToRecipients = new ObservableCollection<DramevioEmailRecipient>();
         }
         
         public EmailRecipients(EmailRecipients item)
         {
             // Copies each list into a new collection, so adding or removing recipients here leaves
             // the source unchanged; the recipient objects themselves are shared.
-            BccRecipients = new ObservableCollection<ItrisEmailRecipient>(item.BccRecipients);
-            CcRecipients = new ObservableCollection<ItrisEmailRecipient>(item.CcRecipients);
-            ToRecipients = new ObservableCollection<ItrisEmailRecipient>(item.ToRecipients);
+            BccRecipients = new ObservableCollection<DramevioEmailRecipient>(item.BccRecipients);
+            CcRecipients = new ObservableCollection<DramevioEmailRecipient>(item.CcRecipients);
+            ToRecipients = new ObservableCollection<DramevioEmailRecipient>(item.ToRecipients);
         }
 
         #endregion
@@ -36,11 +36,11 @@ namespace Ixledor.Itris.BusinessObjects.Email
         /// Builds a new list on every read in To, Cc, Bcc order; changes to the returned list do
         /// not reach the recipient collections.
         /// </summary>
-        public IList<ItrisEmailRecipient> AllRecipients
+        public IList<DramevioEmailRecipient> AllRecipients
         {
             get
             {
-                var result = new List<ItrisEmailRecipient>();
+                var result = new List<DramevioEmailRecipient>();
 
                 result.AddRange(ToRecipients);
                 result.AddRange(CcRecipients);
@@ -59,15 +59,15 @@ namespace Ixledor.Itris.BusinessObjects.Email
         /// Serialized as "Bcc", written third after To and Cc.
         /// </summary>
         [DataMember(Name = "Bcc", Order = 3)]
-        public ObservableCollection<ItrisEmailRecipient> BccRecipients { get; set; }
+        public ObservableCollection<DramevioEmailRecipient> BccRecipients { get; set; }
 
         [DataMember(Name = "Cc", Order = 2)]
-        public ObservableCollection<ItrisEmailRecipient> CcRecipients { get; set; }
+        public ObservableCollection<DramevioEmailRecipient> CcRecipients { get; set; }
 
         [DataMember(Name = "To", Order = 1)]
-        public ObservableCollection<ItrisEmailRecipient> ToRecipients { get; set; }
+        public ObservableCollection<DramevioEmailRecipient> ToRecipients { get; set; }
 
-        public void RemoveInvalidRecipients(ObservableCollection<ItrisEmailRecipient> recipients)
+        public void RemoveInvalidRecipients(ObservableCollection<DramevioEmailRecipient> recipients)
         {
             // The matches are copied to a list first, so the collection is not changed while it is
             // still being enumerated.

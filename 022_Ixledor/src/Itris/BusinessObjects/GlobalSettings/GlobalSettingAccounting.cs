@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
 
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 {
     /// <summary>
     /// Most setters here skip the notification when the value does not change. FiscalStartDate

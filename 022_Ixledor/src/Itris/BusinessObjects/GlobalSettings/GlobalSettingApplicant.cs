@@ -1,10 +1,10 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 {
     /// <summary>
     /// Candidate rules. Setters return early when the value does not change, so a notification is

@@ -1,10 +1,10 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.People;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
 
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 { 
     /// <summary>
     /// Data contract: only members marked DataMember are serialized. DataContractSerializer does

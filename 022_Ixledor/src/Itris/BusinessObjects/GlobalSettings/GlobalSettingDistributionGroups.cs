@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 { 
     /// <summary>
     /// Distribution group ids are plain ints, so a value that is never assigned or is missing from

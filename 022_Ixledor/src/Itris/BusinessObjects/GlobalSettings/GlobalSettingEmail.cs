@@ -1,9 +1,9 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
-using Ixledor.Itris.Lib.Comments;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
+using Ixledor.Dramevio.Lib.Comments;
 
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 { 
     /// <summary>
     /// Data contract: on deserialization the constructor does not run, so the threshold of 100, the

@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 {
     /// <summary>
     /// Only the four format strings have DataMember properties. The colour fields have no property

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 {
     using System.Collections.Generic;
     using System.Linq;
@@ -6,7 +6,7 @@ namespace Ixledor.Itris.BusinessObjects.GlobalSettings
     using System.Collections.ObjectModel;
     using Ixledor.Common.BusinessObjects;
     using Ixledor.Common.Lib.Extensions;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 
     /// <summary>
     /// Global Setting Id Assignment

@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 {
     using System;
     using System.Runtime.Serialization;
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 
     /// <summary>
     /// Global Settings

@@ -1,8 +1,8 @@
-namespace Ixledor.Itris.BusinessObjects.GlobalSettings
+namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 {
     using System.Runtime.Serialization;
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.Itris.Interfaces.Common.BusinessObjects.GlobalSettings;
+    using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
 
     /// <summary>
     /// Global Setting Open AI

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings;
 using Ixledor.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
 {
     /// <summary>
     /// Empty; it inherits change notification and implements the interface only.

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Lib.Settings.Integrations;
+using Ixledor.Dramevio.Lib.Settings.Integrations;
 
-namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
 {
     /// <summary>
     /// Data contract for the bulk-load integration. Every setter raises a change notification, even

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings;
 using Ixledor.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
 {
     /// <summary>
     /// Not marked as a data contract, unlike the Cube19 settings. Each setter raises a notification

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings;
 using Ixledor.Common.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects.IntegrationSettings
+namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
 {
     /// <summary>
     /// Holds no settings of its own here; it only raises change notifications.

@@ -1,8 +1,8 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard;
 using System;
 using System.Xml.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects.JobBoard
+namespace Ixledor.Dramevio.BusinessObjects.JobBoard
 {
     /// <summary>
     /// Broadbean company settings; Name doubles as the XML element name used in JobBoardSettings.

@@ -1,8 +1,8 @@
 using System;
 using System.Xml.Serialization;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard;
 
-namespace Ixledor.Itris.BusinessObjects.JobBoard
+namespace Ixledor.Dramevio.BusinessObjects.JobBoard
 {
     /// <summary>
     /// Broadbean per-user settings; flags are XML strings exposed as bools through the interface.

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard;
 
-namespace Ixledor.Itris.BusinessObjects.JobBoard
+namespace Ixledor.Dramevio.BusinessObjects.JobBoard
 {
     /// <summary>
     /// Idibu per-user settings hold only the inherited UserName.

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard;
 using System.Xml.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects.JobBoard
+namespace Ixledor.Dramevio.BusinessObjects.JobBoard
 {
     /// <summary>
     /// LogicMelon company settings carry only the inherited UserName.

@@ -1,11 +1,11 @@
 using Ixledor.Common.Lib.Types;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.JobBoard;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects.JobBoard
+namespace Ixledor.Dramevio.BusinessObjects.JobBoard
 {
     /// <summary>
     /// Company-wide job board settings serialized as XML, one element per board type.

@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields {
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields {
     /// <summary>
     /// Person-specific mandatory field settings added on top of the shared ones.
     /// </summary>

@@ -4,13 +4,13 @@ using System.Runtime.Serialization;
 
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.Settings;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Communications;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Settings;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields {
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields {
     /// <summary>
     /// Serialized settings saying which record fields are mandatory, with checks of form entries
     /// against them.
@@ -630,9 +630,9 @@ namespace Ixledor.Itris.BusinessObjects.MandatoryFields {
         /// </summary>
         /// <param name="sourceTableId">Table id where source data comes from.</param>
         /// <returns>Returns a count of the number of required address items.</returns>
-        public int NumberOfAddressItemsRequired(ItrisTableId sourceTableId) {
+        public int NumberOfAddressItemsRequired(DramevioTableId sourceTableId) {
             // If meet any criteria leave as is.
-            if(sourceTableId == ItrisTableId.Person && IsPostCodeRequired == false &&
+            if(sourceTableId == DramevioTableId.Person && IsPostCodeRequired == false &&
                 IsAddressLocationRequired == false && !(AddressTextMinimumLength > 0)) {
                 // This getter-like method changes state: for a person with no address part
                 // required it forces address text to a 1 character minimum, raising a change

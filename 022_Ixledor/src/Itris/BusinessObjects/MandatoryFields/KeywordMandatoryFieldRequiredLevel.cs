@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields {
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields {
     /// <summary>
     /// How many keywords must be chosen from one category; CategoryId may be null.
     /// </summary>

@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 {
     /// <summary>
     /// Settings for which reference details staff must supply. Each setter raises a change

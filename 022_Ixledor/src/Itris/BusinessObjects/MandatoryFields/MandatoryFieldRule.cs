@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Settings;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.Interfaces.Settings;
+using Ixledor.Dramevio.Lib.Settings;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 {
     /// <summary>
     /// One validation rule of a given type, with separate switches for insert and update and an

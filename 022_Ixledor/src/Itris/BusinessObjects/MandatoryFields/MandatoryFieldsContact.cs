@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 {
     /// <summary>
     /// Contact settings on top of the shared person settings.

@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.Settings.MandatoryFields;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 {
     /// <summary>
     /// Interview settings; unlike the other mandatory-field classes, every setter here calls

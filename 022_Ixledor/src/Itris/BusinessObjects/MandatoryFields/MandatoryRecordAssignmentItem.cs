@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Settings;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Settings;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects.MandatoryFields
+namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 {
     /// <summary>
     /// Plain data holder for a record's assignment limits; it raises no change notification.
@@ -18,6 +18,6 @@ namespace Ixledor.Itris.BusinessObjects.MandatoryFields
         public int MinimumAssignments { get; set; }
         public int MaximumAssignments { get; set; }
         public string Name { get; set; }
-        public ItrisDataType DataType { get; set; }
+        public DramevioDataType DataType { get; set; }
     }
 }

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Interfaces.Diary.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Diary;
+using Ixledor.Dramevio.Interfaces.Diary.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Diary;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
 {
     /// <summary>
     /// Mediator Message relating to appointments
@@ -37,7 +37,7 @@ namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages
         /// </summary>
         public List<IAppointment> Appointments { get; private set; }
 
-        public ItrisTableId TargetTableId { get; set; }
+        public DramevioTableId TargetTableId { get; set; }
         public int TargetRecordId { get; set; }
 
         /// <summary>

@@ -1,9 +1,9 @@
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Interfaces.Diary.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Diary.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
 {
     /// <summary>
     /// Mediator Message relating to appointments
@@ -21,7 +21,7 @@ namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages
 
         public IAppointment Appointment { get; }
 
-	    public ItrisTableId TableId { get; set; }
+	    public DramevioTableId TableId { get; set; }
 
 	    public int RecordId { get; set; }
 

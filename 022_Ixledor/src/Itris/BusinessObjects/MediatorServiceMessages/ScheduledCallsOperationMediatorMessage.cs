@@ -1,6 +1,6 @@
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages {
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages {
     /// <summary>
     /// Message carrying scheduled calls window state between screens; a new message always starts
     /// in Activate mode for the operation type given.

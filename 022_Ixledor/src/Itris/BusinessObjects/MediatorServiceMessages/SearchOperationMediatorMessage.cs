@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages {
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages {
     /// <summary>
     /// Message carrying search window state between screens; a new message always starts in
     /// Activate mode for the operation type given.
@@ -35,7 +35,7 @@ namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages {
             private set;
         }
 
-        public ItrisSearchArea SearchArea {
+        public DramevioSearchArea SearchArea {
             get;
             set;
         }

@@ -1,7 +1,7 @@
 using System;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages {
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages {
     /// <summary>
     /// Message asking for a semi-modal dialog action; the object and action are read-only once
     /// built.

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Sms.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages {
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages {
     /// <summary>
     /// Message for an SMS action; the recipient list is created empty here and is never null.
     /// </summary>

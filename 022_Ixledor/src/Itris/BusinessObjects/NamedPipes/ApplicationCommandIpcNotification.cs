@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.NamedPipes.BusinessObjects;
-using Ixledor.Itris.Lib.NamedPipes;
+using Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects;
+using Ixledor.Dramevio.Lib.NamedPipes;
 
-namespace Ixledor.Itris.BusinessObjects.NamedPipes
+namespace Ixledor.Dramevio.BusinessObjects.NamedPipes
 {
 
     /// <summary>
@@ -13,7 +13,7 @@ namespace Ixledor.Itris.BusinessObjects.NamedPipes
 	{
 
 		[DataMember(Name = "NotificationType")]
-		public ItrisIpcNotificationType NotificationType { get; set; }
+		public DramevioIpcNotificationType NotificationType { get; set; }
 
 		[DataMember(Name = "Command")]
 		public ApplicationCommandType Command { get; set; }

@@ -1,19 +1,19 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.NamedPipes.BusinessObjects;
-using Ixledor.Itris.Lib.NamedPipes;
+using Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects;
+using Ixledor.Dramevio.Lib.NamedPipes;
 
-namespace Ixledor.Itris.BusinessObjects.NamedPipes
+namespace Ixledor.Dramevio.BusinessObjects.NamedPipes
 {
 	/// <summary>
 	/// The other notification classes shown do not derive from this one; each declares
 	/// NotificationType itself.
 	/// </summary>
 	[DataContract]
-	public class BaseItrisIpcNotification : IBaseItrisIpcNotification
+	public class BaseDramevioIpcNotification : IBaseDramevioIpcNotification
 	{
 
 		[DataMember(Name = "NotificationType")]
-		public ItrisIpcNotificationType NotificationType { get; set; }
+		public DramevioIpcNotificationType NotificationType { get; set; }
 
 	}
 }

@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.NamedPipes.BusinessObjects;
-using Ixledor.Itris.Lib.NamedPipes;
+using Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects;
+using Ixledor.Dramevio.Lib.NamedPipes;
 
-namespace Ixledor.Itris.BusinessObjects.NamedPipes
+namespace Ixledor.Dramevio.BusinessObjects.NamedPipes
 {
     /// <summary>
     /// Carries one progress text per notification, under the same NotificationType member name.
@@ -12,7 +12,7 @@ namespace Ixledor.Itris.BusinessObjects.NamedPipes
     {
 
         [DataMember(Name = "NotificationType")]
-        public ItrisIpcNotificationType NotificationType { get; set; }
+        public DramevioIpcNotificationType NotificationType { get; set; }
 
         [DataMember(Name = "Message")]
         public string Message { get; set; }

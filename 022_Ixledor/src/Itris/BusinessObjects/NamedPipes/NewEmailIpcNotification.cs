@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Ixledor.Itris.Interfaces.NamedPipes.BusinessObjects;
-using Ixledor.Itris.Lib.NamedPipes;
+using Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects;
+using Ixledor.Dramevio.Lib.NamedPipes;
 
-namespace Ixledor.Itris.BusinessObjects.NamedPipes
+namespace Ixledor.Dramevio.BusinessObjects.NamedPipes
 {
     /// <summary>
     /// Describes one email together with the records it is linked to.
@@ -13,7 +13,7 @@ namespace Ixledor.Itris.BusinessObjects.NamedPipes
     {
 
         [DataMember(Name = "NotificationType")]
-        public ItrisIpcNotificationType NotificationType { get; set; }
+        public DramevioIpcNotificationType NotificationType { get; set; }
 
         [DataMember(Name = "SenderAddress")]
         public string SenderAddress { get; set; }
@@ -39,7 +39,7 @@ namespace Ixledor.Itris.BusinessObjects.NamedPipes
         /// </summary>
         public NewEmailIpcNotification()
         {
-            NotificationType = ItrisIpcNotificationType.AppointmentSaved;
+            NotificationType = DramevioIpcNotificationType.AppointmentSaved;
             AssociatedRecords = new List<TableRecordId>();
         }
     }

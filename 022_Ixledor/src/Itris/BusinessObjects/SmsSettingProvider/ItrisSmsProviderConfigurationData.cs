@@ -2,17 +2,17 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums.Sms;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.SmsSettingProvider;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.SmsSettingProvider;
 
-namespace Ixledor.Itris.BusinessObjects.SmsSettingProvider
+namespace Ixledor.Dramevio.BusinessObjects.SmsSettingProvider
 {
     /// <summary>
     /// Provider settings for text messages. Members without DataMember, such as IsConfigured and
     /// the two IgnoreDataMember ones, are computed and not stored.
     /// </summary>
     [DataContract]
-    public class ItrisSmsProviderConfigurationData : IItrisSmsProviderConfigurationData
+    public class DramevioSmsProviderConfigurationData : IDramevioSmsProviderConfigurationData
     {
 
         /// <summary>

@@ -1,12 +1,12 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.UserPermissions;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Common.Attributes;
-using Ixledor.Itris.Lib.Common.Extensions;
-using Ixledor.Itris.Lib.Settings;
+using Ixledor.Dramevio.Interfaces.Settings.UserPermissions;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Common.Attributes;
+using Ixledor.Dramevio.Lib.Common.Extensions;
+using Ixledor.Dramevio.Lib.Settings;
 
-namespace Ixledor.Itris.BusinessObjects.UserPermissions
+namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
 {
     /// <summary>
     /// Holds one user's general permissions. The field initialisers below set the defaults for an

@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.UserPermissions;
+using Ixledor.Dramevio.Interfaces.Settings.UserPermissions;
 
-namespace Ixledor.Itris.BusinessObjects.UserPermissions
+namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
 {
     /// <summary>
     /// Groups the per-area permission objects. Each getter fills its field on first read, and each

@@ -1,7 +1,7 @@
 using System;
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     /// <summary>
     /// Base for saved criteria with a fixed Identifier set at construction. Subclasses copy values

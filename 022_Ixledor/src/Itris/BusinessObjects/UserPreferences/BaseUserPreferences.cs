@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     /// <summary>
     /// Empty DataContract base so that user preference types share change notification and the

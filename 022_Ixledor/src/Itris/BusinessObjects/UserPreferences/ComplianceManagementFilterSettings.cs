@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.FeatureSettingGuids;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.FeatureSettingGuids;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     /// <summary>
     /// Saved Compliance Hub filters. Values are stored and restored as JSON through GetJson and

@@ -1,8 +1,8 @@
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     [DataContract]
     public class UserCompanyPreferences : BaseUserPreferences, IUserCompanyPreferences

@@ -1,7 +1,7 @@
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     [DataContract]
     public class UserContactPreferences : BaseUserPreferences, IUserContactPreferences

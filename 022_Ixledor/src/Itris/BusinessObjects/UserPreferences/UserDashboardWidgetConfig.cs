@@ -1,7 +1,7 @@
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     /// <summary>
     /// Not a DataContract, so none of these properties carry DataMember names.

@@ -1,12 +1,12 @@
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 using System.Runtime.Serialization;
 using System.IO;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     [DataContract]
     public class UserEmailPreferences : BaseUserPreferences, IUserEmailPreferences

@@ -1,16 +1,16 @@
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     [DataContract]
     public class UserEnvironmentPreferences : BaseUserPreferences, IUserEnvironmentPreferences
     {
-        private ItrisTableId _initialLaunchArea;
+        private DramevioTableId _initialLaunchArea;
 
         [DataMember(Name = "InitialLaunchArea")]
-        public ItrisTableId InitialLaunchArea
+        public DramevioTableId InitialLaunchArea
         {
             get => _initialLaunchArea;
             set

@@ -1,11 +1,11 @@
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 using System.Linq;
 using System.Runtime.Serialization;
-using Ixledor.Itris.Helpers;
+using Ixledor.Dramevio.Helpers;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     [DataContract]
     public class UserFeaturePreferences : BaseUserPreferences, IUserFeaturePreferences
@@ -117,7 +117,7 @@ namespace Ixledor.Itris.BusinessObjects.UserPreferences
         /// Brings the list for one table and location into line with fixedFeatureIds: adds missing
         /// features, positions them, and drops extras.
         /// </summary>
-        public void CheckAllFeaturesAssigned(ItrisTableId tableId, MainRecordFeatureLocation location, IList<ItrisFeature> fixedFeatureIds)
+        public void CheckAllFeaturesAssigned(DramevioTableId tableId, MainRecordFeatureLocation location, IList<DramevioFeature> fixedFeatureIds)
         {
             var features = GetFeatureListByTableId(tableId);
             List<UserMainRecordConfigurationPreferences> addedFeatures = null;
@@ -205,7 +205,7 @@ namespace Ixledor.Itris.BusinessObjects.UserPreferences
             }
         }
 
-        public void MoveFeature(ItrisTableId tableId, ItrisFeature sourceFeatureId, MainRecordFeatureLocation toLocation, ItrisFeature afterFeatureId)
+        public void MoveFeature(DramevioTableId tableId, DramevioFeature sourceFeatureId, MainRecordFeatureLocation toLocation, DramevioFeature afterFeatureId)
         {
             var features = GetFeatureListByTableId(tableId);
 
@@ -232,24 +232,24 @@ namespace Ixledor.Itris.BusinessObjects.UserPreferences
             OnChanged();
         }
 
-        public List<IUserMainRecordConfigurationPreferences> GetFeatureSettingsForTableId(ItrisTableId tableId)
+        public List<IUserMainRecordConfigurationPreferences> GetFeatureSettingsForTableId(DramevioTableId tableId)
         {
             List<UserMainRecordConfigurationPreferences> ret;
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     ret = ApplicantMainRecord;
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     ret = CompanyMainRecord;
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     ret = ContactMainRecord;
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     ret = JobMainRecord;
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     ret = PlacementMainRecord;
                     break;
                 default:
@@ -259,24 +259,24 @@ namespace Ixledor.Itris.BusinessObjects.UserPreferences
             return new List<IUserMainRecordConfigurationPreferences>(ret);
         }
 
-        public void UpdateFeatures(ItrisTableId tableId, List<IUserMainRecordConfigurationPreferences> features)
+        public void UpdateFeatures(DramevioTableId tableId, List<IUserMainRecordConfigurationPreferences> features)
         {
             List<UserMainRecordConfigurationPreferences> to;
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     to = ApplicantMainRecord;
                     break;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     to = CompanyMainRecord;
                     break;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     to = ContactMainRecord;
                     break;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     to = JobMainRecord;
                     break;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     to = PlacementMainRecord;
                     break;
                 default:
@@ -293,19 +293,19 @@ namespace Ixledor.Itris.BusinessObjects.UserPreferences
             OnChanged();
         }
 
-        private List<UserMainRecordConfigurationPreferences> GetFeatureListByTableId(ItrisTableId tableId)
+        private List<UserMainRecordConfigurationPreferences> GetFeatureListByTableId(DramevioTableId tableId)
         {
             switch (tableId)
             {
-                case ItrisTableId.Applicant:
+                case DramevioTableId.Applicant:
                     return ApplicantMainRecord;
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     return CompanyMainRecord;
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     return ContactMainRecord;
-                case ItrisTableId.Job:
+                case DramevioTableId.Job:
                     return JobMainRecord;
-                case ItrisTableId.Placement:
+                case DramevioTableId.Placement:
                     return PlacementMainRecord;
                 default:
                     // Unlike the public switches, this passes the text as the parameter name, not

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.UserPreferences;
+using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 
-namespace Ixledor.Itris.BusinessObjects.UserPreferences
+namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {
     /// <summary>
     /// Each preference group is serialized under a fixed DataMember name. Renaming a C# property is

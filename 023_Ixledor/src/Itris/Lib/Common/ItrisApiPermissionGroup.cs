@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Values are explicit so that stored or transmitted numbers keep their meaning; add new groups
 	/// at the end.
 	/// </summary>
-	public enum ItrisApiPermissionGroup
+	public enum DramevioApiPermissionGroup
     {
         Undefined = 0,
         ApplicantRegistration = 1,

@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Every member has a fixed number, so a command can be stored or passed as an integer. Add new
 	/// commands after the highest value and never renumber or reuse one, or stored values would map
 	/// to a different command. None stays zero so an unset field means no command.
 	/// </summary>
-	public enum ItrisApplicationCommand
+	public enum DramevioApplicationCommand
 	{
 		None = 0,
 		Save = 1,

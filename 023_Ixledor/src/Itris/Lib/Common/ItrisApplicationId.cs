@@ -1,17 +1,17 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Core applications are numbered from 1; values from 100 up are kept apart from them.
 	/// </summary>
-	public enum ItrisApplicationId
+	public enum DramevioApplicationId
 	{
 		None = 0,
-		Itris = 1,
-		ItrisManagementUtility = 2,
-		ItrisReporter = 3,
+		Dramevio = 1,
+		DramevioManagementUtility = 2,
+		DramevioReporter = 3,
 		DataImporter = 4,
 		OutlookAddIn = 5,
-		ItrisLauncher = 6,
+		DramevioLauncher = 6,
 		/// <summary>
 		/// CustomerSpecific and DatPack start at 100, which leaves 7 to 99 free for further core
 		/// applications.

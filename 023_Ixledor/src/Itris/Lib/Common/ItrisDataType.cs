@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Serializable with a byte base, so values must stay within 0 to 255 and keep their numbers
 	/// once persisted.
 	/// </summary>
 	[System.Serializable]
-	public enum ItrisDataType : byte
+	public enum DramevioDataType : byte
 	{
 		None = 0,
 		Char = 1,

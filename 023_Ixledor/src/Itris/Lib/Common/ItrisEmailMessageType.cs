@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// The number is the message type's identity; append new types rather than reordering them.
 	/// </summary>
-	public enum ItrisEmailMessageType
+	public enum DramevioEmailMessageType
 	{
 		Undefined = 0,
 		Applicant = 1,

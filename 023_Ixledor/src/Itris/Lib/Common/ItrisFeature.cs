@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Each feature has a fixed number, so the value can be stored or compared as an integer. Add
 	/// new features after the highest value, 129 here, and never renumber existing ones or reuse a
 	/// gap.
 	/// </summary>
-	public enum ItrisFeature
+	public enum DramevioFeature
 	{
 		None = 0,
 		Applicants = 1,
@@ -139,7 +139,7 @@ namespace Ixledor.Itris.Lib.Common
 		EstimatedValue = 125,
         FinancialExports = 126,
         /// <summary>
-        /// ApplicantInbox also appears in ItrisApiPermissionGroup and ItrisMainRecordSection with
+        /// ApplicantInbox also appears in DramevioApiPermissionGroup and DramevioMainRecordSection with
         /// different numbers, so never convert between these enums by casting.
         /// </summary>
         ApplicantInbox = 127,

@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// These numbers identify feature actions and must stay stable; append new actions after 125.
 	/// </summary>
-	public enum ItrisFeatureCommandAction
+	public enum DramevioFeatureCommandAction
 	{
 		None = 0,
 		SendEmail = 1,

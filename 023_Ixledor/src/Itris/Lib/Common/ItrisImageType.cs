@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// The values are fixed and the last member has no trailing comma, so a new member needs one
 	/// added before it.
 	/// </summary>
-	public enum ItrisImageType
+	public enum DramevioImageType
 	{
 		None = 0,
 		Applicant = 1,

@@ -1,11 +1,11 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Serialized with explicit numbers. The gaps and the DummyN placeholders hold their slots, so
 	/// removing a placeholder or reusing a missing number would change what stored values mean.
 	/// </summary>
 	[System.Serializable]
-	public enum ItrisListItemRecordType
+	public enum DramevioListItemRecordType
 	{
 		None = 0,
 		JobTitle = 1,

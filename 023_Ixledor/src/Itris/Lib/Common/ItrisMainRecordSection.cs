@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// The numbers are fixed; append new sections after 18 and never renumber existing ones.
 	/// </summary>
-	public enum ItrisMainRecordSection
+	public enum DramevioMainRecordSection
 	{
 		None = 0,
 		Comments = 1,

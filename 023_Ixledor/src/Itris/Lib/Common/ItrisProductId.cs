@@ -1,18 +1,18 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
     /// <summary>
-    /// This enum has no zero member, so default(ItrisProductId) matches no product. The 100 and 200
+    /// This enum has no zero member, so default(DramevioProductId) matches no product. The 100 and 200
     /// ranges hold integrations apart from the core products.
     /// </summary>
-    public enum ItrisProductId
+    public enum DramevioProductId
 	{
-		Itris = 1,
+		Dramevio = 1,
 		ApplicantRegistration = 10,
 		JobPosting = 11,
 		BroadbeanJobPosting = 12,
 		EmailToAccounts = 13,
 		Powerboard = 14,
-        ItrisApi = 15,
+        DramevioApi = 15,
         LogicMelonJobPosting = 16,
         SmartRouting = 17,
         MeritExport = 18,

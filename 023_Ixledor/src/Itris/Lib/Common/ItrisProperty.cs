@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// There are no explicit values, so the numbers depend on declaration order; inserting a member
 	/// shifts every member after it.
 	/// </summary>
-	public enum ItrisProperty
+	public enum DramevioProperty
 	{
 		Name,
 		Company,

@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// None is zero, so an unset value means no permitted action.
 	/// </summary>
-	public enum ItrisRecordGroupActionCommand
+	public enum DramevioRecordGroupActionCommand
 	{
 		None = 0,
 		CanAssign = 1,

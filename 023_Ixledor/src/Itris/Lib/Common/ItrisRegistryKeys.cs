@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
-	/// These hold value names only; pair each with a path from ItrisRegistryPaths to read the
+	/// These hold value names only; pair each with a path from DramevioRegistryPaths to read the
 	/// registry.
 	/// </summary>
-	public struct ItrisRegistryKeys
+	public struct DramevioRegistryKeys
 	{
-		public struct Itris
+		public struct Dramevio
 		{
 			/// <summary>
 			/// Home is the value name holding the home folder.
@@ -15,7 +15,7 @@ namespace Ixledor.Itris.Lib.Common
             public const string LastEmailReceivedDateTimeKey        = "LastEmailReceivedDateTime";
             public const string LastEmailSentDateTimeKey	        = "LastEmailSentDateTime";
 			public const string OutlookDataFolder					= "OutlookDataFolder";
-            public const string ItrisProcessId                      = "ItrisProcessId";
+            public const string DramevioProcessId                      = "DramevioProcessId";
 		}
 	}
 }

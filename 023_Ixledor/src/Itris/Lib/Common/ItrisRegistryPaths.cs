@@ -1,19 +1,19 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Paths are relative to a registry root that the caller chooses. Each nested path extends
-	/// ItrisPath, so renaming that base means editing every path.
+	/// DramevioPath, so renaming that base means editing every path.
 	/// </summary>
-	public struct ItrisRegistryPaths
+	public struct DramevioRegistryPaths
 	{
-		public struct Itris
+		public struct Dramevio
 		{
-			public const string ItrisPath							= @"SOFTWARE\Ixledor\Itris";
-			public const string FolderPathsPath						= @"SOFTWARE\Ixledor\Itris\FolderPaths";
-            public const string Processes                           = @"SOFTWARE\Ixledor\Itris\Processes";
+			public const string DramevioPath							= @"SOFTWARE\Ixledor\Dramevio";
+			public const string FolderPathsPath						= @"SOFTWARE\Ixledor\Dramevio\FolderPaths";
+            public const string Processes                           = @"SOFTWARE\Ixledor\Dramevio\Processes";
             public struct Agent
             {
-                public const string ItrisAgentPath						= @"SOFTWARE\Ixledor\Itris\Agent";
+                public const string DramevioAgentPath						= @"SOFTWARE\Ixledor\Dramevio\Agent";
             }
         }
 	}

@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// These enums are numbered implicitly, so reordering members changes their stored or compared
 	/// values; append new members only.
 	/// </summary>
-	public enum ItrisReportGroup
+	public enum DramevioReportGroup
 	{
 		None,
 		Company,
@@ -22,7 +22,7 @@ namespace Ixledor.Itris.Lib.Common
 	/// StartersAndFinishers is one type, while the feature actions open starters and finishers
 	/// reports separately.
 	/// </summary>
-	public enum ItrisReportType
+	public enum DramevioReportType
 	{
 		None,
 		Bespoke,

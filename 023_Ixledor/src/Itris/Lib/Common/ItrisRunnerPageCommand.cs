@@ -1,10 +1,10 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Implicit values from 0: LeftOne, LeftPage, RightOne, RightPage; the order fixes those
 	/// values.
 	/// </summary>
-	public enum ItrisRunnerPageCommand
+	public enum DramevioRunnerPageCommand
 	{
 		LeftOne,
 		LeftPage,

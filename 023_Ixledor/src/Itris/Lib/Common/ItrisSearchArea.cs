@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Implicit numbering, with None at 0; add new areas only at the end.
 	/// </summary>
-	public enum ItrisSearchArea
+	public enum DramevioSearchArea
 	{
 		None,
 		Applicant,

@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Common
+namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
 	/// Implicit values 0 to 2; Small is the default, since it is zero.
 	/// </summary>
-	public enum ItrisSizes
+	public enum DramevioSizes
 	{
 		Small,
 		Medium,

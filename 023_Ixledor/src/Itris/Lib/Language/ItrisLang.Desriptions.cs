@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.Lib.Language {
-    #region ItrisLang
-    public static partial class ItrisLang  {
+namespace Ixledor.Dramevio.Lib.Language {
+    #region DramevioLang
+    public static partial class DramevioLang  {
 
         /// <summary>
         /// Each weekday has a key in three widths: Long, Medium and Short. Every key follows
@@ -327,10 +327,10 @@ namespace Ixledor.Itris.Lib.Language {
                 public const string GracePeriod = "Language.Description.Settings.GracePeriod";
                 /// <summary>
                 /// This member name starts with a lower-case letter, and the key keeps that exact
-                /// case: "Language.Description.Settings.itrisMobileAppAccess". It is a different
+                /// case: "Language.Description.Settings.dramevioMobileAppAccess". It is a different
                 /// string from the key for AllowMobileAppAccess.
                 /// </summary>
-                public const string itrisMobileAppAccess = "Language.Description.Settings.itrisMobileAppAccess";
+                public const string dramevioMobileAppAccess = "Language.Description.Settings.dramevioMobileAppAccess";
                 public const string JobActivityCardSize = "Language.Description.Settings.JobActivityCardSize";
                 public const string LapsedPeriod = "Language.Description.Settings.LapsedPeriod";
                 public const string MapView = "Language.Description.Settings.MapView";

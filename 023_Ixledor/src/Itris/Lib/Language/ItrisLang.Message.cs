@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime;
 
-namespace Ixledor.Itris.Lib.Language
+namespace Ixledor.Dramevio.Lib.Language
 {
-    public static partial class ItrisLang
+    public static partial class DramevioLang
     {
         public static partial class Message
         {
@@ -153,7 +153,7 @@ namespace Ixledor.Itris.Lib.Language
                 /// This key sits alongside MustLaunchImu but resolves to a separate entry. Each one
                 /// needs its own translation.
                 /// </summary>
-                public const string MustLaunchItris = "Language.Message.Launcher.MustLaunchItris";
+                public const string MustLaunchDramevio = "Language.Message.Launcher.MustLaunchDramevio";
             }
 
             /// <summary>
@@ -533,7 +533,7 @@ namespace Ixledor.Itris.Lib.Language
                     // Keys
                     //---------------------------------------------------------------
                     /// <summary>
-                    /// Checking if the ItrisPlacement is extending...
+                    /// Checking if the DramevioPlacement is extending...
                     /// </summary>
                     public const string CheckIfExtending = "Language.Message.Placement.Extension.CheckIfExtending";
                 }

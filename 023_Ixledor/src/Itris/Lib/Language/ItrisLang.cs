@@ -1,6 +1,6 @@
-namespace Ixledor.Itris.Lib.Language
+namespace Ixledor.Dramevio.Lib.Language
 {
-    public static partial class ItrisLang
+    public static partial class DramevioLang
     {
         #region Tooltip
 

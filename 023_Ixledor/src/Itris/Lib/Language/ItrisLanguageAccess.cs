@@ -1,12 +1,12 @@
 #region Using Directives
 #endregion
 
-namespace Ixledor.Itris.Lib.Language
+namespace Ixledor.Dramevio.Lib.Language
 {
     /// <summary>
     /// language constants
     /// </summary>
-    public static partial class ItrisLang
+    public static partial class DramevioLang
     {
         #region Messages
         /// <summary>
@@ -237,11 +237,11 @@ namespace Ixledor.Itris.Lib.Language
             /// <summary> Language string, Message, ConfirmSetMaster</summary>
             public const string ConfirmSetMaster = "Language.Message.ConfirmSetMaster";
 
-            /// <summary> Language string, Message, CurrentItrisVersionNotRepairedNoFiles</summary>
-            public const string CurrentItrisVersionNotRepairedNoFiles = "Language.Message.CurrentItrisVersionNotRepairedNoFiles";
+            /// <summary> Language string, Message, CurrentDramevioVersionNotRepairedNoFiles</summary>
+            public const string CurrentDramevioVersionNotRepairedNoFiles = "Language.Message.CurrentDramevioVersionNotRepairedNoFiles";
 
-            /// <summary> Language string, Message, CurrentItrisVersionRepaired</summary>
-            public const string CurrentItrisVersionRepaired = "Language.Message.CurrentItrisVersionRepaired";
+            /// <summary> Language string, Message, CurrentDramevioVersionRepaired</summary>
+            public const string CurrentDramevioVersionRepaired = "Language.Message.CurrentDramevioVersionRepaired";
 
             /// <summary> Language string, Message, CvDocAlreadyAttachedAsType</summary>
             public const string CvDocAlreadyAttachedAsType = "Language.Message.CvDocAlreadyAttachedAsType";
@@ -744,8 +744,8 @@ namespace Ixledor.Itris.Lib.Language
             /// <summary> Language string, Message, TextExtractionFailed</summary>
             public const string TextExtractionFailed = "Language.Message.TextExtractionFailed";
 
-            /// <summary> Language string, Message, The_following_data_does_not_match_itris_data</summary>
-            public const string The_following_data_does_not_match_itris_data = "Language.Message.The_following_data_does_not_match_itris_data";
+            /// <summary> Language string, Message, The_following_data_does_not_match_dramevio_data</summary>
+            public const string The_following_data_does_not_match_dramevio_data = "Language.Message.The_following_data_does_not_match_dramevio_data";
 
             /// <summary> Language string, Message, Timesheets_CannotLockUnapproved</summary>
             public const string Timesheets_CannotLockUnapproved = "Language.Message.Timesheets_CannotLockUnapproved";

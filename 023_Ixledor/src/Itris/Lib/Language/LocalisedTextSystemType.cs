@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Ixledor.Itris.Lib.Language
+namespace Ixledor.Dramevio.Lib.Language
 {
     /// <summary>
     /// Values representing different types of messages that can be stored in the database.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Licensing
+namespace Ixledor.Dramevio.Lib.Licensing
 {
     /// <summary>
     /// Enumerates the locations where license data is stored.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Licensing
+namespace Ixledor.Dramevio.Lib.Licensing
 {
     /// <summary>
     /// Enumerates the different states the license can be in.

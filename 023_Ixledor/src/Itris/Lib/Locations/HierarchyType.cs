@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Locations
+namespace Ixledor.Dramevio.Lib.Locations
 {
     /// <summary>
     /// Enumerator for hierarchy types.

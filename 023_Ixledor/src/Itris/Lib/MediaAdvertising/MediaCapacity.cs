@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.MediaAdvertising
+namespace Ixledor.Dramevio.Lib.MediaAdvertising
 {
     /// <summary>
     /// The type of capacity a media has.

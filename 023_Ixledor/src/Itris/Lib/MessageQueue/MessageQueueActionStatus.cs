@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.MessageQueue
+namespace Ixledor.Dramevio.Lib.MessageQueue
 {
     /// <summary>
     /// Action statuses for ITris message queue.

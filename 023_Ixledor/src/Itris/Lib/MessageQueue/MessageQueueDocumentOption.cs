@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.MessageQueue {
+namespace Ixledor.Dramevio.Lib.MessageQueue {
     /// <summary>
     /// Possible options of attaching document to messages by ITris message queue.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.MessageQueue {
+namespace Ixledor.Dramevio.Lib.MessageQueue {
     /// <summary>
     /// Type of message queue recipient record.
     /// </summary>

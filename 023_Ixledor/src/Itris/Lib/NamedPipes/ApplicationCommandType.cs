@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.NamedPipes {
+namespace Ixledor.Dramevio.Lib.NamedPipes {
     /// <summary>
     /// Represents the different types of commands that can be sent to ITris.
     /// </summary>

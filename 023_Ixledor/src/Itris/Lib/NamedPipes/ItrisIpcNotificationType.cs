@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.NamedPipes
+namespace Ixledor.Dramevio.Lib.NamedPipes
 {
     /// <summary>
     /// Different types of internal process communication (IPC) notifications which can be sent between ITris assemblies.
     /// </summary>
-    public enum ItrisIpcNotificationType
+    public enum DramevioIpcNotificationType
     {
         /// <summary>
         /// Indicates that a new email has been received.

@@ -1,18 +1,18 @@
-namespace Ixledor.Itris.Lib.NamedPipes
+namespace Ixledor.Dramevio.Lib.NamedPipes
 {
     /// <summary>
     /// Target named pipe.
     /// </summary>
-    public enum ItrisNamedPipeTarget
+    public enum DramevioNamedPipeTarget
     {
         /// <summary>
         /// ITris target.
         /// </summary>
-        Itris,
+        Dramevio,
 
         /// <summary>
         /// ITris Launcher target.
         /// </summary>
-        ItrisLauncher
+        DramevioLauncher
     }
 }

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Notifications
+namespace Ixledor.Dramevio.Lib.Notifications
 {
     /// <summary>
     /// Values representing different frequencies at which a screen or windows service task

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Notifications
+namespace Ixledor.Dramevio.Lib.Notifications
 {
     /// <summary>
     /// Values representing different types of notification records which exist

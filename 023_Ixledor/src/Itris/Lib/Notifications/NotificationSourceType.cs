@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Notifications
+namespace Ixledor.Dramevio.Lib.Notifications
 {
     /// <summary>
     /// The different source types that can be used to identify where a notification came from.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Notifications
+namespace Ixledor.Dramevio.Lib.Notifications
 {
     /// <summary>
     /// Values representing the different types of actions which can be taken on a notification.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Notifications
+namespace Ixledor.Dramevio.Lib.Notifications
 {
     /// <summary>
     /// Values representing the types of records the UserAlertQueue table can be working with.

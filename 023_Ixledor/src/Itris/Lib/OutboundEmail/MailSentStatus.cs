@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.OutboundEmail
+namespace Ixledor.Dramevio.Lib.OutboundEmail
 {
     /// <summary>
     /// Value representing the result of sending an email.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Outlook
+namespace Ixledor.Dramevio.Lib.Outlook
 {
     /// <summary>
     /// Enumerates the different issue types the outlook window puts up when trying to

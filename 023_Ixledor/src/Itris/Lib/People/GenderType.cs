@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.People
+namespace Ixledor.Dramevio.Lib.People
 {
     /// <summary>
     /// Values representing the possible gender options for a person.

@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.Lib.People
+namespace Ixledor.Dramevio.Lib.People
 {
     /// <summary>
     /// Enumerates the number of different marital status' a person can have.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.People {
+namespace Ixledor.Dramevio.Lib.People {
     /// <summary>
     /// Defines the actual values if the people tables, keep in sync with tbl.Type.
     /// </summary>

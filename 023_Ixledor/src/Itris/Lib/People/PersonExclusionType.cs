@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.People
+namespace Ixledor.Dramevio.Lib.People
 {
     /// <summary>
     /// Values representing different types of exclusion relationships.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.People
+namespace Ixledor.Dramevio.Lib.People
 {
     /// <summary>
     /// Values representing the different types of follow up options for a

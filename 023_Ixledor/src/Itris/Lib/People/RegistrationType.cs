@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.Lib.People
+namespace Ixledor.Dramevio.Lib.People
 {
     /// <summary>
     /// Enumeration for the RegistrationTypes for a person.

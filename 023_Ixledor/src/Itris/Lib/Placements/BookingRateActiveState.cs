@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// Values representing the different styles the RAT control can display.

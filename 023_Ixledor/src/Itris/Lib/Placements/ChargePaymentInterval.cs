@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// Values are stored, so new intervals go after FixedFee (7).

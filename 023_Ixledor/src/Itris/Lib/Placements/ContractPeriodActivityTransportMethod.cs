@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// AdobeSign is 10, leaving 4 to 9 free, so it is not the next number after HandDeliver.

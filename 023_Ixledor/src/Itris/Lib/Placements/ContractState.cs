@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// Values representing different states for documents sent

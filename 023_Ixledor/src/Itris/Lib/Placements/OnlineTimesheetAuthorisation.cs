@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// Zero is Undefined; a set value picks ordered, single or all approvers.

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// Values representing the different statuses that is used for timesheets and expenses.

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Ixledor.Itris.Lib.Placements
+namespace Ixledor.Dramevio.Lib.Placements
 {
     /// <summary>
     /// Values representing different types of records on the PlacementWorkShiftTime table.

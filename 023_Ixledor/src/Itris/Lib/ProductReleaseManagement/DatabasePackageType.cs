@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.ProductReleaseManagement
+namespace Ixledor.Dramevio.Lib.ProductReleaseManagement
 {
     /// <summary>
     /// Values representing types of ITris database packages.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.RecordOwners {
+namespace Ixledor.Dramevio.Lib.RecordOwners {
     /// <summary>
     /// The type of record that a RecordOwner record is against.
     /// </summary>

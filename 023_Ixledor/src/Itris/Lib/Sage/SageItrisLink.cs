@@ -1,9 +1,9 @@
-namespace Ixledor.Itris.Lib.Sage
+namespace Ixledor.Dramevio.Lib.Sage
 {
     /// <summary>
     /// No zero member, so a default value of this type matches none of the links.
     /// </summary>
-    public enum SageItrisLink
+    public enum SageDramevioLink
     {
         CompanyContact = 1,
         UmbrellaCompany = 2,

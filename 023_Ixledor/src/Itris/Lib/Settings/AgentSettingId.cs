@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// Identifies the agent associated with a setting.

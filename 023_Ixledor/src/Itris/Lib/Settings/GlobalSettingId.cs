@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// Identifies the global setting that applies to a global setting value in the database.
@@ -28,9 +28,9 @@ namespace Ixledor.Itris.Lib.Settings
 
         Compliance = 10,
 
-        ItrisLicenseData = 28,
+        DramevioLicenseData = 28,
 
-        ItrisLicenseMetadata = 29,
+        DramevioLicenseMetadata = 29,
 
         ReferenceContinuityDays = 30,
 
@@ -168,7 +168,7 @@ namespace Ixledor.Itris.Lib.Settings
 
         JobMandatoryFieldsData = 227,
 
-        ItrisVersionNumber = 240,
+        DramevioVersionNumber = 240,
 
         IsUpdateInProgress = 241,
 
@@ -198,7 +198,7 @@ namespace Ixledor.Itris.Lib.Settings
 
         OnlineTimesheetEntryMode = 1201,
 
-        ItrisWebApiHostUrl = 1210,
+        DramevioWebApiHostUrl = 1210,
 
         JobBoards = 1211,
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// Serializable so the rule type can be stored with the setting record.

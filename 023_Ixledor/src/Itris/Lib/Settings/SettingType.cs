@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// The types of setting as described in the Type field on the Setting table.

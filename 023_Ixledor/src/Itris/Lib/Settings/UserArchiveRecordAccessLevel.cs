@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// Zero grants the most access, so a default value gives archive and restore.

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// Administrator is 10, leaving 4 to 9 free between group members and administrator.

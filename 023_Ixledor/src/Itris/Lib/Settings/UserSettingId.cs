@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Settings
+namespace Ixledor.Dramevio.Lib.Settings
 {
     /// <summary>
     /// Represents the identifiers for settings which are revelant to a user.

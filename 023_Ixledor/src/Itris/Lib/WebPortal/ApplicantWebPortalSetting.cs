@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.WebPortal {
+namespace Ixledor.Dramevio.Lib.WebPortal {
     /// <summary>
     /// Identifies the applicant web portal setting that applies to a web portal setting value in the database.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.WebPortal {
+namespace Ixledor.Dramevio.Lib.WebPortal {
     /// <summary>
     /// Joins both portal enums in one list; each value must stay equal to its member there.
     /// </summary>

@@ -6,22 +6,22 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessLogic;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
-using Ixledor.Itris.ProductReleaseManagement.Adaptors;
-using Ixledor.Itris.ProductReleaseManagement.DataAccessObjects;
-using Ixledor.Itris.ProductReleaseManagement.Validators;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.ProductReleaseManagement.Adaptors;
+using Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects;
+using Ixledor.Dramevio.ProductReleaseManagement.Validators;
 
-namespace Ixledor.Itris.ProductReleaseManagement.BusinessLogic
+namespace Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic
 {
   /// <summary>
   /// Manages installation log entries through the base manager, and adds queries and clearing by
   /// release.
   /// </summary>
   public class InstallationLogManager :
-    BaseBusinessObjectManager<IInstallationLog, Ixledor.Itris.ProductReleaseManagement.BusinessObjects.InstallationLog, IInstallationLogSelectDto,
+    BaseBusinessObjectManager<IInstallationLog, Ixledor.Dramevio.ProductReleaseManagement.BusinessObjects.InstallationLog, IInstallationLogSelectDto,
       IInstallationLogDto>, IInstallationLogManager
   {
     private readonly IInstallationLogDao _dao;

@@ -1,8 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.ProductReleaseManagement.BusinessObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.BusinessObjects
 {
   /// <summary>
   /// One installation log entry for a product release, holding plain and error text and an optional

@@ -1,10 +1,10 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.Assembly;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.ProductReleaseManagement.BusinessObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.BusinessObjects
 {
   /// <summary>
   /// Describes a release: its four-part version, its release date and when it is scheduled to be

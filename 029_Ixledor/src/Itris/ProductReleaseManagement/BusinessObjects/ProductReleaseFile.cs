@@ -1,9 +1,9 @@
 using System.IO;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Enums.Deployment;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
 
-namespace Ixledor.Itris.ProductReleaseManagement.BusinessObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.BusinessObjects
 {
   /// <summary>
   /// One file belonging to a release, with its raw bytes and its deployment type.

@@ -1,13 +1,13 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
-using Ixledor.Itris.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Ixledor.Itris.ProductReleaseManagement.DataAccessObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
 {
     /// <summary>
     /// Data access for installation log entries, going through stored procedures only.

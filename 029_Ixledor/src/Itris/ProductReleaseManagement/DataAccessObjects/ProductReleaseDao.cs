@@ -1,12 +1,12 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
-using Ixledor.Itris.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-namespace Ixledor.Itris.ProductReleaseManagement.DataAccessObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
 {
 	/// <summary>
 	/// Data access for product releases, including the upgrade lookup and bulk removal of older

@@ -2,11 +2,11 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataAccessObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
-using Ixledor.Itris.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects;
 
-namespace Ixledor.Itris.ProductReleaseManagement.DataAccessObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
 {
   /// <summary>
   /// Data access for release files, mapping each operation onto a stored procedure whose parameter

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
 
-namespace Ixledor.Itris.ProductReleaseManagement.DataTransferObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects
 {
     /// <summary>
     /// Row shape of an installation log entry, as passed to the log insert and update procedures.

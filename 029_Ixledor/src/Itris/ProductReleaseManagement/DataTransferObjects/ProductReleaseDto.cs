@@ -1,8 +1,8 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
 using System;
 
-namespace Ixledor.Itris.ProductReleaseManagement.DataTransferObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects
 {
     /// <summary>
     /// Row shape of a product release. The four version parts together identify a release in

@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
 
-namespace Ixledor.Itris.ProductReleaseManagement.DataTransferObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects
 {
     /// <summary>
     /// Row shape of a file attached to a release, holding its full content in FileData.

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
 
-namespace Ixledor.Itris.ProductReleaseManagement.DataTransferObjects
+namespace Ixledor.Dramevio.ProductReleaseManagement.DataTransferObjects
 {
     /// <summary>
     /// File row as returned by the select procedure, which adds the size.

@@ -1,10 +1,10 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessLogic;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
 
-namespace Ixledor.Itris.ProductReleaseManagement.Validators
+namespace Ixledor.Dramevio.ProductReleaseManagement.Validators
 {
     /// <summary>
     /// Validates installation log entries before they are saved; the only rule is that Information

@@ -2,11 +2,11 @@ using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessLogic;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
 using System;
 
-namespace Ixledor.Itris.ProductReleaseManagement.Validators
+namespace Ixledor.Dramevio.ProductReleaseManagement.Validators
 {
     /// <summary>
     /// Validates a release's version fields and its scheduled install time.

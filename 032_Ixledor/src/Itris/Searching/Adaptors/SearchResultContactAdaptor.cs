@@ -1,9 +1,9 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.Adaptors
+namespace Ixledor.Dramevio.Searching.Adaptors
 {
     /// <summary>
     /// Maps one contact row from global search into an ISearchResultContact, so callers work with
@@ -47,13 +47,13 @@ namespace Ixledor.Itris.Searching.Adaptors
                 Address = item.Address,
                 PostCode = item.PostCode,
                 Location = item.Location,
-                RegistrationType = (Ixledor.Itris.Lib.People.RegistrationType)item.RegistrationType,
+                RegistrationType = (Ixledor.Dramevio.Lib.People.RegistrationType)item.RegistrationType,
                 TypeListItemId = item.TypeListItemId,
                 TypeName = item.TypeName,
                 IsInvoiceContact = item.IsInvoiceContact,
                 IsHiringManager = item.IsHiringManager,
                 ShortComment = item.ShortComment,
-                ShortCommentType = (Ixledor.Itris.Lib.Common.ShortCommentType)item.ShortCommentType,
+                ShortCommentType = (Ixledor.Dramevio.Lib.Common.ShortCommentType)item.ShortCommentType,
                 CategoryListItemId = item.CategoryListItemId,
                 CategoryName = item.CategoryName,
                 ExcludeEmail = item.ExcludeEmail,
@@ -79,19 +79,19 @@ namespace Ixledor.Itris.Searching.Adaptors
                 CompanyDepartmentId = item.CompanyDepartmentId,
                 CompanyDepartmentName = item.CompanyDepartmentName,
                 Profile = item.Profile,
-                ContactLevel = (Ixledor.Itris.Lib.Companies.ContactLevel)item.ContactLevel,
+                ContactLevel = (Ixledor.Dramevio.Lib.Companies.ContactLevel)item.ContactLevel,
                 PersonId = item.PersonId,
-                BusinessSector = (Ixledor.Itris.Lib.Common.BusinessSector)item.BusinessSector,
+                BusinessSector = (Ixledor.Dramevio.Lib.Common.BusinessSector)item.BusinessSector,
                 IndustryName = item.IndustryName,
-                BusinessType = (Ixledor.Itris.Lib.Common.BusinessType)item.BusinessType,
+                BusinessType = (Ixledor.Dramevio.Lib.Common.BusinessType)item.BusinessType,
                 BusinessTypeName = item.BusinessTypeName,
                 JobCount = item.JobCount,
                 LiveJobCount = item.LiveJobCount,
                 PlacementCount = item.PlacementCount,
                 LivePlacementCount = item.LivePlacementCount,
                 TermsStatus = item.TermsStatus == null 
-                    ? (Ixledor.Itris.Lib.Common.BusinessTermsStatus?)null 
-                    : (Ixledor.Itris.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
+                    ? (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)null 
+                    : (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
                 TermsStatusName = item.TermsStatusName,
                 TermsStatusColour = item.TermsStatusColour,
                 TermsAgreedDateTime = item.TermsAgreedDateTime,
@@ -101,7 +101,7 @@ namespace Ixledor.Itris.Searching.Adaptors
                 BirthMonth = item.BirthMonth,
                 BirthDay = item.BirthDay,
                 Rank = item.Rank,
-                SearchStatus = (Ixledor.Itris.Lib.Common.SearchResultStatus)item.SearchStatus,
+                SearchStatus = (Ixledor.Dramevio.Lib.Common.SearchResultStatus)item.SearchStatus,
                 SearchRecordId = item.Id,
                 TableId = item.TableId,
                 RecordId = item.RecordId,
@@ -112,17 +112,17 @@ namespace Ixledor.Itris.Searching.Adaptors
                 StatusColour = item.StatusColour,
                 IsMarketingAllowed = item.IsMarketingAllowed,
                 IsCommunicationsLoaded = true,
-                RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup
+                RecordImagePermissionGroup = new Ixledor.Dramevio.Lib.Common.RecordImagePermissionGroup
                 {
-                    RecordImage = new Ixledor.Itris.Lib.Common.RecordImage
+                    RecordImage = new Ixledor.Dramevio.Lib.Common.RecordImage
                     {
                         ImageDateTime = item.ImageDateTime,
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
                         ImageTableId = item.ImageTableId == null 
-                            ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null 
-                            : (Ixledor.Itris.Lib.Common.ItrisTableId?)item.ImageTableId.GetValueOrDefault()
+                            ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null 
+                            : (Ixledor.Dramevio.Lib.Common.DramevioTableId?)item.ImageTableId.GetValueOrDefault()
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
@@ -130,7 +130,7 @@ namespace Ixledor.Itris.Searching.Adaptors
                 FilteredCount = item.FilteredCount,
                 AccessUserGroupId = item.AccessUserGroupId
             };
-            ( (Ixledor.Itris.Interfaces.Common.BusinessObjects.IBaseMainRecord)contact ).Communications = Ixledor.Common.DataProxies.XmlDataHelper.MapXmlData<Ixledor.Itris.Interfaces.Common.BusinessObjects.ICommunication>(item.CommunicationData);
+            ( (Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IBaseMainRecord)contact ).Communications = Ixledor.Common.DataProxies.XmlDataHelper.MapXmlData<Ixledor.Dramevio.Interfaces.Common.BusinessObjects.ICommunication>(item.CommunicationData);
             // The Communications value is whatever MapXmlData returns for CommunicationData; this
             // method does not replace a null or empty result with anything else.
             return contact;

@@ -1,9 +1,9 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.Adaptors
+namespace Ixledor.Dramevio.Searching.Adaptors
 {
     /// <summary>
     /// Maps a document search row into an ISearchResultDocument. Unlike the contact, job and person
@@ -25,7 +25,7 @@ namespace Ixledor.Itris.Searching.Adaptors
             {
                 Name = item.Name,
                 Description = item.Description,
-                RecordType = (Ixledor.Itris.Lib.Documents.DocumentType)item.RecordType,
+                RecordType = (Ixledor.Dramevio.Lib.Documents.DocumentType)item.RecordType,
                 FileName = item.FileName,
                 FileExtension = item.FileExtension,
                 CategoryListItemId = item.CategoryListItemId,
@@ -34,7 +34,7 @@ namespace Ixledor.Itris.Searching.Adaptors
                 IsDefault = item.IsDefault,
                 DocumentFileId = item.DocumentFileId,
                 Rank = item.Rank,
-                SearchStatus = (Ixledor.Itris.Lib.Common.SearchResultStatus)item.SearchStatus,
+                SearchStatus = (Ixledor.Dramevio.Lib.Common.SearchResultStatus)item.SearchStatus,
                 TableId = item.TableId,
                 RecordId = item.RecordId,
                 Distance = item.Distance,

@@ -1,9 +1,9 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.Adaptors
+namespace Ixledor.Dramevio.Searching.Adaptors
 {
     /// <summary>
     /// Maps a job search row into an ISearchResultJob. Codes become Lib enums, and the flat picture
@@ -25,11 +25,11 @@ namespace Ixledor.Itris.Searching.Adaptors
             // whether a picture exists, not test the group for null.
             return new SearchResultJob
             {
-                WorkType = (Ixledor.Itris.Lib.Jobs.WorkType)item.WorkType,
-                WorkCapacity = (Ixledor.Itris.Lib.Common.WorkCapacity)item.WorkCapacity,
+                WorkType = (Ixledor.Dramevio.Lib.Jobs.WorkType)item.WorkType,
+                WorkCapacity = (Ixledor.Dramevio.Lib.Common.WorkCapacity)item.WorkCapacity,
                 WorkLocationArrangement = item.WorkLocationArrangement == null 
-                    ? (Ixledor.Itris.Lib.Common.WorkLocationArrangement?)null 
-                    : (Ixledor.Itris.Lib.Common.WorkLocationArrangement?)item.WorkLocationArrangement.GetValueOrDefault(),
+                    ? (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement?)null 
+                    : (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement?)item.WorkLocationArrangement.GetValueOrDefault(),
                 CompanyId = item.CompanyId,
                 CompanyName = item.CompanyName,
                 CompanyContactId = item.CompanyContactId,
@@ -64,17 +64,17 @@ namespace Ixledor.Itris.Searching.Adaptors
                 JobOfferCount = item.JobOfferCount,
                 PlacementCount = item.PlacementCount,
                 WorkLocation = item.WorkLocation,
-                JobType = (Ixledor.Itris.Lib.Jobs.JobType)item.JobType,
+                JobType = (Ixledor.Dramevio.Lib.Jobs.JobType)item.JobType,
                 PrePlacementCharges = item.PrePlacementCharges,
                 IsHotJob = item.IsHotJob,
                 CurrentPayment = item.CurrentPayment,
-                PaymentInterval = (Ixledor.Itris.Lib.Placements.ChargePaymentInterval)item.PaymentInterval,
+                PaymentInterval = (Ixledor.Dramevio.Lib.Placements.ChargePaymentInterval)item.PaymentInterval,
                 PaymentCurrency = item.PaymentCurrency,
                 PaymentCurrencyCode = item.PaymentCurrencyCode,
                 PaymentCurrencyId = item.PaymentCurrencyId,
                 UpperPayment = item.UpperPayment,
                 CurrentCharge = item.CurrentCharge,
-                ChargeInterval = (Ixledor.Itris.Lib.Placements.ChargePaymentInterval)item.ChargeInterval,
+                ChargeInterval = (Ixledor.Dramevio.Lib.Placements.ChargePaymentInterval)item.ChargeInterval,
                 ChargeCurrency = item.ChargeCurrency,
                 ChargeCurrencyCode = item.ChargeCurrencyCode,
                 ChargeCurrencyId = item.ChargeCurrencyId,
@@ -97,17 +97,17 @@ namespace Ixledor.Itris.Searching.Adaptors
                 PrimaryGeoLocationId = item.PrimaryGeoLocationId,
                 PrimaryAddressName = item.PrimaryAddressName,
                 PrimaryAddressType = item.PrimaryAddressType == null 
-                    ? (Ixledor.Itris.Lib.Common.AddressType?)null 
-                    : (Ixledor.Itris.Lib.Common.AddressType?)item.PrimaryAddressType.GetValueOrDefault(),
+                    ? (Ixledor.Dramevio.Lib.Common.AddressType?)null 
+                    : (Ixledor.Dramevio.Lib.Common.AddressType?)item.PrimaryAddressType.GetValueOrDefault(),
                 InvoiceContactTitle = item.InvoiceContactTitle,
                 InvoiceContactFirstName = item.InvoiceContactFirstName,
                 InvoiceContactMiddleName = item.InvoiceContactMiddleName,
                 InvoiceContactLastName = item.InvoiceContactLastName,
                 InvoiceAddress = item.InvoiceAddress,
                 InvoicePostCode = item.InvoicePostCode,
-                BusinessSector = (Ixledor.Itris.Lib.Common.BusinessSector)item.BusinessSector,
+                BusinessSector = (Ixledor.Dramevio.Lib.Common.BusinessSector)item.BusinessSector,
                 IndustryName = item.IndustryName,
-                BusinessType = (Ixledor.Itris.Lib.Common.BusinessType)item.BusinessType,
+                BusinessType = (Ixledor.Dramevio.Lib.Common.BusinessType)item.BusinessType,
                 BusinessTypeName = item.BusinessTypeName,
                 OwnerFirstName = item.OwnerFirstName,
                 OwnerLastName = item.OwnerLastName,
@@ -115,26 +115,26 @@ namespace Ixledor.Itris.Searching.Adaptors
                 TermsStatusColour = item.TermsStatusColour,
                 TermsAgreedDateTime = item.TermsAgreedDateTime,
                 TermsStatus = item.TermsStatus == null 
-                    ? (Ixledor.Itris.Lib.Common.BusinessTermsStatus?)null 
-                    : (Ixledor.Itris.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
+                    ? (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)null 
+                    : (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
                 PurchaseOrderNumber = item.PurchaseOrderNumber,
-                BaseType = (Ixledor.Itris.Lib.Common.JobPlacementBaseType)item.BaseType,
-                RecordImagePermissionGroup = new Ixledor.Itris.Lib.Common.RecordImagePermissionGroup
+                BaseType = (Ixledor.Dramevio.Lib.Common.JobPlacementBaseType)item.BaseType,
+                RecordImagePermissionGroup = new Ixledor.Dramevio.Lib.Common.RecordImagePermissionGroup
                 {
-                    RecordImage = new Ixledor.Itris.Lib.Common.RecordImage
+                    RecordImage = new Ixledor.Dramevio.Lib.Common.RecordImage
                     {
                         ImageDateTime = item.ImageDateTime,
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
                         ImageTableId = item.ImageTableId == null 
-                            ? (Ixledor.Itris.Lib.Common.ItrisTableId?)null 
-                            : (Ixledor.Itris.Lib.Common.ItrisTableId?)item.ImageTableId.GetValueOrDefault()
+                            ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null 
+                            : (Ixledor.Dramevio.Lib.Common.DramevioTableId?)item.ImageTableId.GetValueOrDefault()
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
                 Rank = item.Rank,
-                SearchStatus = (Ixledor.Itris.Lib.Common.SearchResultStatus)item.SearchStatus,
+                SearchStatus = (Ixledor.Dramevio.Lib.Common.SearchResultStatus)item.SearchStatus,
                 SearchRecordId = item.Id,
                 TableId = item.TableId,
                 RecordId = item.RecordId,

@@ -1,9 +1,9 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.Adaptors
+namespace Ixledor.Dramevio.Searching.Adaptors
 {
     /// <summary>
     /// Maps a person search row into an ISearchResultPerson. It carries neither picture details nor
@@ -30,10 +30,10 @@ namespace Ixledor.Itris.Searching.Adaptors
                 Title = item.Title,
                 GenderListItemId = item.GenderListItemId,
                 GenderName = item.GenderName,
-                MaritalStatus = (Ixledor.Itris.Lib.People.MaritalStatusType)item.MaritalStatus,
+                MaritalStatus = (Ixledor.Dramevio.Lib.People.MaritalStatusType)item.MaritalStatus,
                 JobTitle = item.JobTitle,
                 LastContactedDateTime = item.LastContactedDateTime,
-                RegistrationType = (Ixledor.Itris.Lib.People.RegistrationType)item.RegistrationType,
+                RegistrationType = (Ixledor.Dramevio.Lib.People.RegistrationType)item.RegistrationType,
                 IsStudent = item.IsStudent,
                 BirthDate = item.BirthDate,
                 Profile = item.Profile,
@@ -42,7 +42,7 @@ namespace Ixledor.Itris.Searching.Adaptors
                 TypeListItemId = item.TypeListItemId,
                 WarningText = item.WarningText,
                 StatusListItemId = item.StatusListItemId,
-                PreferredCommunicationMethod = (Ixledor.Itris.Lib.People.PreferredCommunicationMethodType)item.PreferredCommunicationMethod,
+                PreferredCommunicationMethod = (Ixledor.Dramevio.Lib.People.PreferredCommunicationMethodType)item.PreferredCommunicationMethod,
                 ExcludeFromEmail = item.ExcludeFromEmail,
                 ExcludeFromMailShot = item.ExcludeFromMailShot,
                 ExcludeFromSms = item.ExcludeFromSms,
@@ -56,7 +56,7 @@ namespace Ixledor.Itris.Searching.Adaptors
                 TableId = item.TableId,
                 RecordId = item.RecordId,
                 Rank = item.Rank,
-                SearchStatus = (Ixledor.Itris.Lib.Common.SearchResultStatus)item.SearchStatus,
+                SearchStatus = (Ixledor.Dramevio.Lib.Common.SearchResultStatus)item.SearchStatus,
                 Distance = item.Distance,
                 Latitude = item.Latitude,
                 Longitude = item.Longitude

@@ -1,11 +1,11 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.DataProxies;
-using Ixledor.Itris.Interfaces.Common;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.Adaptors
+namespace Ixledor.Dramevio.Searching.Adaptors
 {
     /// <summary>
     /// Maps one search result row for a placement into the business object shown on the search
@@ -90,7 +90,7 @@ namespace Ixledor.Itris.Searching.Adaptors
                 EstimatedValue = item.EstimatedValue,
 
                 // Additional properties
-                PlacementValueData = new Itris.BusinessObjects.EstimatedValueData
+                PlacementValueData = new Dramevio.BusinessObjects.EstimatedValueData
                 {
                     EstimatedValue = item.EstimatedValue,
                     OriginalEstimatedValue = item.OriginalEstimatedValue,
@@ -141,13 +141,13 @@ namespace Ixledor.Itris.Searching.Adaptors
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId != null ? (Lib.Common.ItrisTableId?)item.ImageTableId : null
+                        ImageTableId = item.ImageTableId != null ? (Lib.Common.DramevioTableId?)item.ImageTableId : null
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId
                 },
-                RecordSource = new Itris.BusinessObjects.RecordSourceItem
+                RecordSource = new Dramevio.BusinessObjects.RecordSourceItem
                 {
-                    SourceTableId = item.SourceTableId != null ? (Lib.Common.ItrisTableId?)item.SourceTableId : null,
+                    SourceTableId = item.SourceTableId != null ? (Lib.Common.DramevioTableId?)item.SourceTableId : null,
                     SourceRecordId = item.SourceRecordId,
                     MediaName = item.MediaName,
                     MediaChannelName = item.MediaChannelName,

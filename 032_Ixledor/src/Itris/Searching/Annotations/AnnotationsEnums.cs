@@ -1,6 +1,6 @@
 using System;
 
-namespace Ixledor.Itris.Searching.Annotations
+namespace Ixledor.Dramevio.Searching.Annotations
 {
     /// <summary>
     /// Defines the assertion condition types.

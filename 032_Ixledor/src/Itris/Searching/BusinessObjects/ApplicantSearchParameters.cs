@@ -1,24 +1,24 @@
 using System;
 using System.Collections.Generic;
 using Ixledor.Interfaces.Repositories.Entities;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common.Constants;
-using Ixledor.Itris.Lib.Common.Enums;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Search.Parameters;
-using Ixledor.Itris.Lib.Applicants.Interfaces.Placements;
-using Ixledor.Itris.Lib.Placements.Interfaces;
-using Ixledor.Itris.Lib.SearchGlobal.Search.Parameters;
-using Ixledor.Itris.Lib.Settings;
-using Ixledor.Itris.Placements;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common.Constants;
+using Ixledor.Dramevio.Lib.Common.Enums;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Search.Parameters;
+using Ixledor.Dramevio.Lib.Applicants.Interfaces.Placements;
+using Ixledor.Dramevio.Lib.Placements.Interfaces;
+using Ixledor.Dramevio.Lib.SearchGlobal.Search.Parameters;
+using Ixledor.Dramevio.Lib.Settings;
+using Ixledor.Dramevio.Placements;
+using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Search.Factory;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
 	[DataContract()]
     public class ApplicantSearchParameters : BaseSearchParameters, IApplicantSearchParameters
@@ -131,7 +131,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         public YearsExperienceSearchParameters YearsExperience { get; set; }
 
         [DataMember()]
-        public ItrisTableId ComplianceTableId { get; set; }
+        public DramevioTableId ComplianceTableId { get; set; }
 
         [DataMember()]
         public int? ComplianceRecordId { get; set; }
@@ -210,7 +210,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
                 // Only jobs and placements map to a table id for the compliance search. A licence
                 // compliance search sends null here and goes by job function and work type
                 // instead.
-                if (ComplianceTableId != ItrisTableId.Jobs && ComplianceTableId != ItrisTableId.Placements)
+                if (ComplianceTableId != DramevioTableId.Jobs && ComplianceTableId != DramevioTableId.Placements)
                     return null;
                 return (int) ComplianceTableId;
             }
@@ -230,9 +230,9 @@ namespace Ixledor.Itris.Searching.BusinessObjects
             {
                 // The global record id is valid for licences, jobs and placements. Any other
                 // table, including the default, gives null.
-                if (ComplianceTableId != ItrisTableId.ApplicantLicences &&
-                    ComplianceTableId != ItrisTableId.Jobs && 
-                    ComplianceTableId != ItrisTableId.Placements)
+                if (ComplianceTableId != DramevioTableId.ApplicantLicences &&
+                    ComplianceTableId != DramevioTableId.Jobs && 
+                    ComplianceTableId != DramevioTableId.Placements)
                     return null;
                 return GlobalComplianceRecordId;
             }
@@ -243,7 +243,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         {
             get
             {
-                if (ComplianceTableId != ItrisTableId.ApplicantLicences)
+                if (ComplianceTableId != DramevioTableId.ApplicantLicences)
                     return null;
                 return ComplianceJobFunctionListItemId;
             }
@@ -256,7 +256,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
             {
                 // The work type only applies to licence compliance. For other tables the Casual
                 // default is never sent.
-                if (ComplianceTableId != ItrisTableId.ApplicantLicences)
+                if (ComplianceTableId != DramevioTableId.ApplicantLicences)
                     return null;
                 return (int)ComplianceWorkType;
             }
@@ -269,7 +269,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
             {
                 // The placement start and end dates are sent only for placement compliance, so
                 // they are ignored for jobs and licences even if they are set.
-                if (ComplianceTableId != ItrisTableId.Placements)
+                if (ComplianceTableId != DramevioTableId.Placements)
                     return null;
                 return ComplianceStartDate;
             }
@@ -280,7 +280,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         {
             get
             {
-                if (ComplianceTableId != ItrisTableId.Placements)
+                if (ComplianceTableId != DramevioTableId.Placements)
                     return null;
                 return ComplianceEndDate;
             }
@@ -587,7 +587,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         /// Email, Telephone and Skills come from the base class and are set here after the base
         /// constructor has run.
         /// </summary>
-        public ApplicantSearchParameters() : base(ItrisTableId.Applicants)
+        public ApplicantSearchParameters() : base(DramevioTableId.Applicants)
         {
 			// Read once and stored in a readonly field, so a change to the setting only affects
 			// instances created afterwards. The nationality and age getters and serializer checks
@@ -630,10 +630,10 @@ namespace Ixledor.Itris.Searching.BusinessObjects
             {
                 switch (ComplianceTableId)
                 {
-                    case ItrisTableId.ApplicantLicences:
+                    case DramevioTableId.ApplicantLicences:
                         return ComplianceJobFunctionListItemId > 0;
-                    case ItrisTableId.Jobs:
-                    case ItrisTableId.Placements:
+                    case DramevioTableId.Jobs:
+                    case DramevioTableId.Placements:
                         return ComplianceRecordId > 0;
                     default:
                         return false;

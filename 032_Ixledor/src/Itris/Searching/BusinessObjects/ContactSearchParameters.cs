@@ -1,9 +1,9 @@
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
 	/// <summary>
 	/// Search parameters for client contacts, tied to the contact table through the base
@@ -18,7 +18,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
 		/// can read HasValue without a null check. An empty search starts with all of them present
 		/// but unset.
 		/// </summary>
-		public ContactSearchParameters() : base(ItrisTableId.Contact)
+		public ContactSearchParameters() : base(DramevioTableId.Contact)
 		{
 			Name = new TextSearchOptionString();
 			ContactLevels = new TextSearchOptionString();

@@ -1,12 +1,12 @@
 using System.Runtime.Serialization;
 using Ixledor.DataTransferObjects;
-using Ixledor.Itris.Core.Lib.ContactSearch.Model.StructuralModel;
-using Ixledor.Itris.Core.Lib.Common.Constants.RegistrationType;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Core.Lib.ContactSearch.Model.BehaviourModel;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Core.Lib.ContactSearch.Model.StructuralModel;
+using Ixledor.Dramevio.Core.Lib.Common.Constants.RegistrationType;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Core.Lib.ContactSearch.Model.BehaviourModel;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
 	/// <summary>
 	/// Contact-type filter made of five independent flags. A search may combine any number of them.

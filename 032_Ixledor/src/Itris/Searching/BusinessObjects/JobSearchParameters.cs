@@ -1,15 +1,15 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Core.Lib.Menu;
-using Ixledor.Itris.Interfaces.Common.BusinessObjects.DBTable;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Base;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
-using Ixledor.Itris.Lib.Placements;
-using Ixledor.Itris.Searching.Constants;
+using Ixledor.Dramevio.Core.Lib.Menu;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.DBTable;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Base;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Searching.Constants;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
 	[DataContract]
 	public class JobSearchParameters : BaseSearchParameters, IJobSearchParameters, IPlacementJobSearchParametersShared, IBaseSearchParameters
@@ -26,7 +26,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
 		/// constructor.
 		/// </summary>
 		public JobSearchParameters(int? userId = null)
-			: base(ItrisTableId.Jobs, userId)
+			: base(DramevioTableId.Jobs, userId)
 		{
 			// Every option object is created here, so callers and HasSearchCriteria can read them
 			// without null checks. CompanyName is not declared in this class, so it must come from

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Core.Common.Common;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Core.Common.Common;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
   /// <summary>
   /// Saved search criteria for keywords, custom fields and CV text; empty parts are left out of the
@@ -100,15 +100,15 @@ namespace Ixledor.Itris.Searching.BusinessObjects
     }
 
     public string CvTextSql => LastCvDateRange.ValueType != SearchValueType.Not
-      ? SearchHelper.ConvertToSqlContainQueryForDocument(CvSearchText, ItrisTableId.Person)
+      ? SearchHelper.ConvertToSqlContainQueryForDocument(CvSearchText, DramevioTableId.Person)
       : null;
 
     public string CvTextSqlFirst => LastCvDateRange.ValueType != SearchValueType.Not
-      ? SearchHelper.ConvertToSqlContainQueryForDocument(CvSearchText, ItrisTableId.Person, true)
+      ? SearchHelper.ConvertToSqlContainQueryForDocument(CvSearchText, DramevioTableId.Person, true)
       : null;
 
     public string CvTextSqlNext => LastCvDateRange.ValueType != SearchValueType.Not
-      ? SearchHelper.ConvertToSqlContainQueryForDocument(CvSearchText, ItrisTableId.Person, false)
+      ? SearchHelper.ConvertToSqlContainQueryForDocument(CvSearchText, DramevioTableId.Person, false)
       : null;
 
     /// <summary>
@@ -182,13 +182,13 @@ namespace Ixledor.Itris.Searching.BusinessObjects
       set => LastCvDateRange = (SearchDateRange)value;
     }
 
-    public string UserFieldSql(ItrisTableId tableId, bool? isFirst = null)
+    public string UserFieldSql(DramevioTableId tableId, bool? isFirst = null)
     {
       // Serialized items are cast back to the interface list the helper expects.
       return SearchSqlHelper.CustomFileSearchSql(tableId, UserFields.ToList<ISearchUserField>(), isFirst);
     }
 
-    public string KeywordSql(ItrisTableId tableId, bool? isFirst = null)
+    public string KeywordSql(DramevioTableId tableId, bool? isFirst = null)
     {
       // Not on the keyword option suppresses keyword SQL entirely; items without a Name are
       // dropped before building it.

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
   [Serializable]
   public class KeywordSearchLine
@@ -23,7 +23,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
     /// Builds one EXISTS test against KeywordRecordLink for the outer alias tbl; several items
     /// match any of their ids with IN.
     /// </summary>
-    public string SqlLine(ItrisTableId tableId)
+    public string SqlLine(DramevioTableId tableId)
     {
       var line = IsNot ? "NOT " : "";
 
@@ -49,7 +49,7 @@ $@"EXISTS(SELECT 1 FROM KeywordRecordLink lnk WHERE lnk.TableId = {((int)tableId
   [Serializable]
   public class KeywordSearchSqlObject
   {
-    public KeywordSearchSqlObject(ItrisTableId tableId)
+    public KeywordSearchSqlObject(DramevioTableId tableId)
     {
       TableId = tableId;
       Lines = new List<KeywordSearchLine>();
@@ -65,7 +65,7 @@ $@"EXISTS(SELECT 1 FROM KeywordRecordLink lnk WHERE lnk.TableId = {((int)tableId
 
     [XmlElement("Lines")] public List<KeywordSearchLine> Lines { get; set; }
 
-    [XmlElement("TableId")] public ItrisTableId TableId { get; set; }
+    [XmlElement("TableId")] public DramevioTableId TableId { get; set; }
 
     /// <summary>
     /// Lines are joined with AND, each on its own line, e.g. two lines give "WHERE\r  EXISTS(...)\r
@@ -77,10 +77,10 @@ $@"EXISTS(SELECT 1 FROM KeywordRecordLink lnk WHERE lnk.TableId = {((int)tableId
       get
       {
         // None has no table name to select from, so it is rejected before building SQL.
-        if (TableId == ItrisTableId.None)
+        if (TableId == DramevioTableId.None)
           throw new InvalidDataException($"Table Id passed to KeywordSearchSqlObject.Sql was invalid {TableId}");
 
-        var sql = $"SELECT DISTINCT \r  tbl.Id, \r  0 \rFROM {Helpers.ItrisHelper.TableNameForTableId(TableId)} tbl \rWHERE";
+        var sql = $"SELECT DISTINCT \r  tbl.Id, \r  0 \rFROM {Helpers.DramevioHelper.TableNameForTableId(TableId)} tbl \rWHERE";
 
         // With no lines the statement ends in a bare WHERE.
         for (var i = 0; i < Lines.Count; i++)

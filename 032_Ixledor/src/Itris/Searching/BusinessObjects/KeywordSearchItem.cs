@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
   [DataContract]
   public class KeywordSearchItem : IKeywordSearchItem

@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Core.Common.Common;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Core.Common.Common;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
   /// <summary>
   /// Person filters saved as XML; each nullable role flag and date range is written only when it
@@ -16,7 +16,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
   public class PersonSearchParameters : BaseSearchParameters, IPersonSearchParameters
   {
 
-    public PersonSearchParameters() : base(ItrisTableId.Person)
+    public PersonSearchParameters() : base(DramevioTableId.Person)
     {
       // Email defaults to Like matching while Name keeps the default text option.
       Email = new TextSearchOptionString {Option = SearchTextOption.Like};

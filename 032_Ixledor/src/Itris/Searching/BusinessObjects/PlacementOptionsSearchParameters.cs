@@ -1,11 +1,11 @@
 #region Using Directives
 
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using System.Runtime.Serialization;
 
 #endregion
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Sub-search of placement flags. Each nullable flag is a tri-state: null means not filtered,

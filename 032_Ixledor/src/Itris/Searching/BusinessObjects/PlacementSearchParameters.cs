@@ -1,14 +1,14 @@
 #region Using Directives
 
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Lib.Jobs;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
 using System.Runtime.Serialization;
 
 #endregion
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Placement search criteria over the Placements table. Each sub-criterion is created in the
@@ -26,7 +26,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         /// <summary>
         /// Create the search parameters.
         /// </summary>
-        public PlacementSearchParameters() : base(ItrisTableId.Placements)
+        public PlacementSearchParameters() : base(DramevioTableId.Placements)
         {
             // Every sub-object must be non-null. HasSearchCriteria calls HasValue on most of them
             // directly, and would throw if one were missing.

@@ -1,12 +1,12 @@
 #region Using Directives
 
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using System.Runtime.Serialization;
 
 #endregion
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Six placement-type buckets, external and internal crossed with past, current and future,

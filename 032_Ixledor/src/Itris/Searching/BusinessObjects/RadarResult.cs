@@ -1,11 +1,11 @@
 #region Using Directives
 
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
 #endregion
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Outcome of a search run: rows inserted and run time in milliseconds, for example RunTime 250

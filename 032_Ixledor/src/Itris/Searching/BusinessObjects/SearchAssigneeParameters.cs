@@ -1,13 +1,13 @@
 #region Using Directives
 
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 
 #endregion
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Record-owner filter that applies to a single assignee type. Queries for any other type see
@@ -21,7 +21,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         public SearchAssigneeParameters()
         {
             // The owner list is tied to the RecordOwners table, and AssigneeType starts at None.
-            RecordOwnerList = new SearchListOption(false) { TableId = ItrisTableId.RecordOwners };
+            RecordOwnerList = new SearchListOption(false) { TableId = DramevioTableId.RecordOwners };
             AssigneeType = SearchAssigneeType.None;
         }
 
@@ -53,7 +53,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
 
         #region explicit
 
-        Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects.ISearchListOption ISearchAssigneeParameters.RecordOwnerList
+        Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects.ISearchListOption ISearchAssigneeParameters.RecordOwnerList
         {
             get => RecordOwnerList;
             set => RecordOwnerList = (SearchListOption)value;

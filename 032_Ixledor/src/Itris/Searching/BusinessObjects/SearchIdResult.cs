@@ -1,10 +1,10 @@
 using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// One row returned by a search, with a display name and a one-line address.

@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// A filter made from a list of selected ids for one table, with a value type that can also
@@ -39,7 +39,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
 
 
         [DataMember(Name = "TableId")]
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
 
         public bool ShouldSerializeTableId()
         {
-            return TableId != ItrisTableId.Unknown;
+            return TableId != DramevioTableId.Unknown;
         }
 
 
@@ -206,7 +206,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
                 ids.Remove((int) excludeId);
 
 
-            if (TableId != ItrisTableId.Unknown)
+            if (TableId != DramevioTableId.Unknown)
             {
 
                 // The count checks Items, not the filtered copy, so excluding the only id still

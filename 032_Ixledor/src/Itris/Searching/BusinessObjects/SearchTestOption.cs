@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Comparison a search test applies to a value; None means no test.

@@ -1,10 +1,10 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Helpers;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Summary full-text criterion. The option None means "records with no summary" and counts as a
@@ -53,25 +53,25 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         /// treat null as "no condition". Buzzwords are turned into codes before the table-specific
         /// contains query is built.
         /// </summary>
-        public string SummarySearchTextSql(ItrisTableId tableId, bool? isFirst = null)
+        public string SummarySearchTextSql(DramevioTableId tableId, bool? isFirst = null)
         {
             if (SummaryOption == SearchValueType.None) return null;
             var text = SearchHelper.ConvertBuzzWordToCode(SummarySearchText, true);
             switch (tableId)
             {
-                case ItrisTableId.Profile:
+                case DramevioTableId.Profile:
                     {
                         return SearchHelper.ConvertToSqlContainQueryForProfile(text, isFirst);
                     }
-                case ItrisTableId.Company:
+                case DramevioTableId.Company:
                     {
                         return SearchHelper.ConvertToSqlContainQueryForCompany(text, isFirst);
                     }
-                case ItrisTableId.Contact:
+                case DramevioTableId.Contact:
                     {
                         return SearchHelper.ConvertToSqlContainQueryForContact(text, isFirst);
                     }
-                case ItrisTableId.JobDescription:
+                case DramevioTableId.JobDescription:
                     {
                         return SearchHelper.ConvertToSqlContainQueryForJobDescription(text, isFirst);
                     }

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Agreed-terms criterion. The date, status, user and attachment filters apply only while

@@ -2,9 +2,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
-using Ixledor.Itris.Lib.Common;
+using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Itris.Searching.BusinessObjects
+namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
     /// <summary>
     /// Builds a SQL fragment that tests one user-field value against the column matching its data
@@ -28,7 +28,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         public object UpperValue { get; set; }
 
         [XmlElement("DataType")]
-        public ItrisDataType DataType { get; set; }
+        public DramevioDataType DataType { get; set; }
 
 
         private string SearchOptionText
@@ -78,7 +78,7 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         {
             // DateTime, Date and Time values are already quoted by GetValueStringFromObject, so
             // only String is wrapped here.
-            if (DataType == ItrisDataType.String)
+            if (DataType == DramevioDataType.String)
             {
                 return string.Format("'{0}'", value);
             }
@@ -91,39 +91,39 @@ namespace Ixledor.Itris.Searching.BusinessObjects
             {
                 switch (DataType)
                 {
-                    case ItrisDataType.Decimal:
+                    case DramevioDataType.Decimal:
                         {
                             return "DecimalValue";
                         }
-                    case ItrisDataType.Int:
+                    case DramevioDataType.Int:
                         {
                             return "IntegerValue";
                         }
-                    case ItrisDataType.Bool:
+                    case DramevioDataType.Bool:
                         {
                             return "BoolValue";
                         }
-                    case ItrisDataType.DateTime:
+                    case DramevioDataType.DateTime:
                         {
                             return "DateTimeValue";
                         }
-                    case ItrisDataType.String:
+                    case DramevioDataType.String:
                         {
                             return "StringValue";
                         }
-                    case ItrisDataType.Text:
+                    case DramevioDataType.Text:
                         {
                             return "TextValue";
                         }
-                    case ItrisDataType.Date:
+                    case DramevioDataType.Date:
                         {
                             return "DateValue";
                         }
-                    case ItrisDataType.Time:
+                    case DramevioDataType.Time:
                         {
                             return "TimeValue";
                         }
-                    case ItrisDataType.Record:
+                    case DramevioDataType.Record:
                         {
                             return "AssociatedRecordId";
                         }
@@ -150,46 +150,46 @@ namespace Ixledor.Itris.Searching.BusinessObjects
         {
             switch (DataType)
             {
-                case ItrisDataType.Decimal:
+                case DramevioDataType.Decimal:
                     {
                         // A value of another boxed type gives a null decimal, whose ToString is an
                         // empty string.
                         return (obj as decimal?).ToString();
                     }
-                case ItrisDataType.Int:
+                case DramevioDataType.Int:
                     {
                         return (obj as int?).ToString();
                     }
-                case ItrisDataType.Bool:
+                case DramevioDataType.Bool:
                     {
                         // Bools become 1 or 0. A null or non-bool value throws.
                         return ((bool)obj ? 1 : 0).ToString(CultureInfo.InvariantCulture);
                     }
-                case ItrisDataType.DateTime:
+                case DramevioDataType.DateTime:
                     {
                         // Dates use the yyyyMMdd format, so they do not depend on the culture of
                         // the server.
                         return string.Format("'{0}'", ((DateTime)obj).ToString("yyyyMMdd HH:mm"));
                     }
-                case ItrisDataType.String:
+                case DramevioDataType.String:
                     {
                         // Doubles the single quotes so the value can sit inside a quoted SQL
                         // string.
                         return string.Format("{0}", ((string)obj).Replace("'", "''"));
                     }
-                case ItrisDataType.Text:
+                case DramevioDataType.Text:
                     {
-                        throw new NotImplementedException("ItrisDataType.Text in UserFieldValueSearchItem is not available yet");
+                        throw new NotImplementedException("DramevioDataType.Text in UserFieldValueSearchItem is not available yet");
                     }
-                case ItrisDataType.Date:
+                case DramevioDataType.Date:
                     {
                         return string.Format("'{0}'", ((DateTime)obj).ToString("yyyyMMdd"));
                     }
-                case ItrisDataType.Time:
+                case DramevioDataType.Time:
                     {
                         return string.Format("'{0}'", Convert.ToString(obj, CultureInfo.InvariantCulture).Replace("'", "''"));
                     }
-                case ItrisDataType.Record:
+                case DramevioDataType.Record:
                     {
                         return (obj as int?).ToString();
                     }

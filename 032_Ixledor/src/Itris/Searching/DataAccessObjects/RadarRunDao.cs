@@ -1,26 +1,26 @@
-namespace Ixledor.Itris.Searching.DataAccessObjects
+namespace Ixledor.Dramevio.Searching.DataAccessObjects
 {
     using System.Collections.Generic;
     using System.Data;
 
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Interfaces.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-    using Ixledor.Itris.Searching.DataTransferObjects;
+    using Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+    using Ixledor.Dramevio.Searching.DataTransferObjects;
     using Ixledor.Common.BusinessObjects;
     using Ixledor.DataTransferObjects;
 
     /// <summary>
         /// Class RadarRunDao.
-        /// Implements the <see cref="Ixledor.Common.DataProxies.BaseDataAccessObject{Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects.IRadarResultDto, Ixledor.Itris.Searching.DataTransferObjects.RadarResultDto}" />
-        /// Implements the <see cref="Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects.IRadarRunDao" />
+        /// Implements the <see cref="Ixledor.Common.DataProxies.BaseDataAccessObject{Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects.IRadarResultDto, Ixledor.Dramevio.Searching.DataTransferObjects.RadarResultDto}" />
+        /// Implements the <see cref="Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects.IRadarRunDao" />
         /// </summary>
-        /// <seealso cref="Ixledor.Common.DataProxies.BaseDataAccessObject{Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects.IRadarResultDto, Ixledor.Itris.Searching.DataTransferObjects.RadarResultDto}" />
-        /// <seealso cref="Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects.IRadarRunDao" />
+        /// <seealso cref="Ixledor.Common.DataProxies.BaseDataAccessObject{Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects.IRadarResultDto, Ixledor.Dramevio.Searching.DataTransferObjects.RadarResultDto}" />
+        /// <seealso cref="Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects.IRadarRunDao" />
         public class RadarRunDao : BaseDataAccessObject<IRadarResultDto, RadarResultDto>, IRadarRunDao
     {
-        /// <summary>Initializes a new instance of the <see cref="T:Ixledor.Itris.Searching.DataAccessObjects.RadarRunDao" /> class.</summary>
+        /// <summary>Initializes a new instance of the <see cref="T:Ixledor.Dramevio.Searching.DataAccessObjects.RadarRunDao" /> class.</summary>
         /// <param name="dataProxy">The data proxy.</param>
         public RadarRunDao(IDataProxy dataProxy)
             : base(dataProxy)
@@ -33,7 +33,7 @@ namespace Ixledor.Itris.Searching.DataAccessObjects
         /// <param name="dto">The dto.</param>
         /// <param name="radarId">The radar identifier.</param>
         /// <returns>IRadarResultDto.</returns>
-        public IRadarResultDto RunApplicantRadar(Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects.IApplicantSearchParameters dto, int radarId)
+        public IRadarResultDto RunApplicantRadar(Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects.IApplicantSearchParameters dto, int radarId)
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
                                                {

@@ -3,14 +3,14 @@ using System.Data;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.DataTransferObjects;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 
-namespace Ixledor.Itris.Searching.DataAccessObjects
+namespace Ixledor.Dramevio.Searching.DataAccessObjects
 {
     public partial class SearchRunDao : BaseDataAccessObject<ISearchRecordResultDto, SearchRecordResultDto>, ISearchRunDao
     {

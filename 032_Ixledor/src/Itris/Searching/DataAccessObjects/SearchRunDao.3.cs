@@ -3,13 +3,13 @@ using System.Data;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Lib.Common;
-using Ixledor.Itris.Searching.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Searching.DataTransferObjects;
 
-namespace Ixledor.Itris.Searching.DataAccessObjects
+namespace Ixledor.Dramevio.Searching.DataAccessObjects
 {
     public partial class SearchRunDao : BaseDataAccessObject<ISearchRecordResultDto, SearchRecordResultDto>, ISearchRunDao
     {
@@ -70,8 +70,8 @@ namespace Ixledor.Itris.Searching.DataAccessObjects
                                      new DataParameter("AccessGroupIdList", dto.AccessGroupList.IdStringList, ParameterDirection.Input),
                                      new DataParameter("AccessGroupOption", (int)dto.AccessGroupList.SearchValueType, ParameterDirection.Input),
                                      new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id, ParameterDirection.Input),
-                                     new DataParameter("AboutSqlFirst", dto.Summary.SummarySearchTextSql(ItrisTableId.Contact, true), ParameterDirection.Input),
-                                     new DataParameter("AboutSqlNext", dto.Summary.SummarySearchTextSql(ItrisTableId.Contact, false), ParameterDirection.Input),
+                                     new DataParameter("AboutSqlFirst", dto.Summary.SummarySearchTextSql(DramevioTableId.Contact, true), ParameterDirection.Input),
+                                     new DataParameter("AboutSqlNext", dto.Summary.SummarySearchTextSql(DramevioTableId.Contact, false), ParameterDirection.Input),
                                      new DataParameter("AboutOption", dto.Summary.SummaryOption, ParameterDirection.Input),
                                      new DataParameter("CreatedFrom", dto.CreatedDateRange.SearchFrom, ParameterDirection.Input),
                                      new DataParameter("CreatedTo", dto.CreatedDateRange.SearchTo, ParameterDirection.Input),

@@ -1,10 +1,10 @@
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataAccessObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Itris.Searching.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Searching.DataTransferObjects;
 
-namespace Ixledor.Itris.Searching.DataAccessObjects {
+namespace Ixledor.Dramevio.Searching.DataAccessObjects {
 
   public partial class SearchRunDao : BaseDataAccessObject<ISearchRecordResultDto, SearchRecordResultDto>, ISearchRunDao {
 

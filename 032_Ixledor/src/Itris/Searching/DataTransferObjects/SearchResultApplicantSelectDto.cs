@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
 
-namespace Ixledor.Itris.Searching.DataTransferObjects
+namespace Ixledor.Dramevio.Searching.DataTransferObjects
 {
     /// <summary>
     /// Candidate row returned by global search. It carries display fields plus the members for

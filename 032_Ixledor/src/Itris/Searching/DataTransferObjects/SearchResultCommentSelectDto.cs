@@ -1,7 +1,7 @@
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
 
-namespace Ixledor.Itris.Searching.DataTransferObjects
+namespace Ixledor.Dramevio.Searching.DataTransferObjects
 {
     /// <summary>
     /// Note (comment) row returned by global search. TableId/RecordId identify the record the

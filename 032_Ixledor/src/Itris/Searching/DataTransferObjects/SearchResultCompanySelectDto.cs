@@ -1,8 +1,8 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
 
-namespace Ixledor.Itris.Searching.DataTransferObjects
+namespace Ixledor.Dramevio.Searching.DataTransferObjects
 {
     /// <summary>
     /// Client company row returned by global search. CompanyId and RecordId are separate

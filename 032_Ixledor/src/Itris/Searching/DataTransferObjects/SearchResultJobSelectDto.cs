@@ -1,9 +1,9 @@
 using System;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Itris.Interfaces.SearchGlobal.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
 
-namespace Ixledor.Itris.Searching.DataTransferObjects
+namespace Ixledor.Dramevio.Searching.DataTransferObjects
 {
     /// <summary>
     /// Vacancy row returned by global search. IRecordImageSelectDto is listed explicitly so image

@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.BusinessLogic
+namespace Ixledor.Dramevio.BusinessLogic
 {
     #region Using Statements
     using System.Collections.Generic;
@@ -8,15 +8,15 @@ namespace Ixledor.Itris.BusinessLogic
     using Ixledor.Common.Interfaces.Validators;
     using Ixledor.Common.Lib;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Itris.BusinessObjects;
-    using Ixledor.Itris.DataAccessObjects;
-    using Ixledor.Itris.Interfaces.UserFields.BusinessObjects;
-    using Ixledor.Itris.Interfaces.UserFields.BusinessLogic;
-    using Ixledor.Itris.Interfaces.UserFields.DataAccessObjects;
-    using Ixledor.Itris.Adaptors;
-    using Ixledor.Itris.Interfaces.UserFields.DataTransferObjects;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Validators;
+    using Ixledor.Dramevio.BusinessObjects;
+    using Ixledor.Dramevio.DataAccessObjects;
+    using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+    using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
+    using Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects;
+    using Ixledor.Dramevio.Adaptors;
+    using Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Validators;
     using Ixledor.Common.Managers;
     #endregion
 
@@ -294,7 +294,7 @@ namespace Ixledor.Itris.BusinessLogic
                     // count as duplicates.
                     switch (item.DataType)
                     {
-                        case ItrisDataType.String:
+                        case DramevioDataType.String:
                             // This uses invariant culture, while IsDuplicateStringValue uses the
                             // current culture, so the two checks can disagree on culture-sensitive
                             // casing. A null StringValue on item throws here.
@@ -303,25 +303,25 @@ namespace Ixledor.Itris.BusinessLogic
                                 return true;
                             }
                             break;
-                        case ItrisDataType.DateTime:
+                        case DramevioDataType.DateTime:
                             if (item.DateTimeValue.Equals(workspace.Item.DateTimeValue))
                             {
                                 return true;
                             }
                             break;
-                        case ItrisDataType.Date:
+                        case DramevioDataType.Date:
                             if (item.DateValue.Equals(workspace.Item.DateValue))
                             {
                                 return true;
                             }
                             break;
-                        case ItrisDataType.Integer:
+                        case DramevioDataType.Integer:
                             if (item.IntegerValue.Equals(workspace.Item.IntegerValue))
                             {
                                 return true;
                             }
                             break;
-                        case ItrisDataType.Decimal:
+                        case DramevioDataType.Decimal:
                             if (item.DecimalValue.Equals(workspace.Item.DecimalValue))
                             {
                                 return true;
@@ -356,22 +356,22 @@ namespace Ixledor.Itris.BusinessLogic
             // share StringValue. Other types, including Boolean, leave every slot null.
             switch (sourceItem.DataType)
             {
-                case ItrisDataType.Integer:
-                case ItrisDataType.UserField:
+                case DramevioDataType.Integer:
+                case DramevioDataType.UserField:
                     workSpaceItem.IntegerValue = sourceItem.IntegerValue;
                     break;
-                case ItrisDataType.DateTime:
-                case ItrisDataType.Time:
+                case DramevioDataType.DateTime:
+                case DramevioDataType.Time:
                     workSpaceItem.DateTimeValue = sourceItem.DateTimeValue;
                     break;
-                case ItrisDataType.Date:
+                case DramevioDataType.Date:
                     workSpaceItem.DateValue = sourceItem.DateValue;
                     break;
-                case ItrisDataType.Decimal:
+                case DramevioDataType.Decimal:
                     workSpaceItem.DecimalValue = sourceItem.DecimalValue;
                     break;
-                case ItrisDataType.Character:
-                case ItrisDataType.String:
+                case DramevioDataType.Character:
+                case DramevioDataType.String:
                     workSpaceItem.StringValue = sourceItem.StringValue;
                     break;
             }

@@ -1,12 +1,12 @@
-namespace Ixledor.Itris.BusinessObjects
+namespace Ixledor.Dramevio.BusinessObjects
 {
     using Common.BusinessObjects;
     using Interfaces.Documents.BusinessObjects;
     using Interfaces.UserFields.BusinessObjects;
     using Ixledor.Common.DataProxies.Helpers;
-    using Ixledor.Itris.Helpers;
-    using Ixledor.Itris.Lib.Common;
-    using Ixledor.Itris.Lib.Compliance;
+    using Ixledor.Dramevio.Helpers;
+    using Ixledor.Dramevio.Lib.Common;
+    using Ixledor.Dramevio.Lib.Compliance;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
     using System.Xml.Linq;
@@ -27,7 +27,7 @@ namespace Ixledor.Itris.BusinessObjects
         public int UserFieldId { get; set; }
 
         [DataMember(Name = "TableId")]
-        public ItrisTableId TableId { get; set; }
+        public DramevioTableId TableId { get; set; }
 
         [DataMember(Name = "RecordId")]
         public int RecordId { get; set; }
@@ -86,27 +86,27 @@ namespace Ixledor.Itris.BusinessObjects
             get
             {
                 // DataType is held as a number on the base class and cast here, so a value outside
-                // ItrisDataType falls through to default and gets no format.
-                switch ((ItrisDataType)DataType)
+                // DramevioDataType falls through to default and gets no format.
+                switch ((DramevioDataType)DataType)
                 {
-                    case ItrisDataType.DateTime:
+                    case DramevioDataType.DateTime:
                         // "hh" is the 12-hour clock with no AM/PM marker, so 14:30 renders as
                         // "02:30".
                         return "dd-MMM-yyyy hh:mm";
-                    case ItrisDataType.Date:
+                    case DramevioDataType.Date:
                         return "dd-MMM-yyyy";
-                    case ItrisDataType.DateRange:
+                    case DramevioDataType.DateRange:
                         return "dd-MMM-yyyy";
-                    case ItrisDataType.Time:
+                    case DramevioDataType.Time:
                         return "hh:mm";
-                    case ItrisDataType.Decimal:
+                    case DramevioDataType.Decimal:
                         // Drops trailing zeros and keeps at most two decimals, so 3.10 shows as
                         // "3.1" and 2.456 as "2.46".
                         return "0.##";
-                    case ItrisDataType.Boolean:
-                    case ItrisDataType.Integer:
-                    case ItrisDataType.String:
-                    case ItrisDataType.Text:
+                    case DramevioDataType.Boolean:
+                    case DramevioDataType.Integer:
+                    case DramevioDataType.String:
+                    case DramevioDataType.Text:
                     default:
                         return null;
                 }

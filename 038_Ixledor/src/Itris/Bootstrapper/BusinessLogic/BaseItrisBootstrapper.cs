@@ -16,74 +16,74 @@ using Ixledor.Common.Lib.Infrastructure.Assembly;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Itris.Bootstrapper.BusinessObjects;
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessLogic;
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessObjects;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.ProductReleaseManagement.BusinessObjects;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Mediator;
+using Ixledor.Dramevio.Bootstrapper.BusinessObjects;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Mediator;
 
-namespace Ixledor.Itris.Bootstrapper.BusinessLogic
+namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
 {
     /// <summary>
     /// Shared version checks, file saving and launching; subclasses decide where release files come
     /// from by overriding the download methods.
     /// </summary>
-    public abstract class BaseItrisBootstrapper : IItrisBootstrapper
+    public abstract class BaseDramevioBootstrapper : IDramevioBootstrapper
     {
-        private IxledorVersion _currentItrisVersion;
+        private IxledorVersion _currentDramevioVersion;
         private Release _currentRelease;
-        private readonly IItrisMediatorMessageService _itrisMediatorMessageService;
+        private readonly IDramevioMediatorMessageService _dramevioMediatorMessageService;
         
-        protected BaseItrisBootstrapper(IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IItrisMediatorMessageService mediatorMessageService)
+        protected BaseDramevioBootstrapper(IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IDramevioMediatorMessageService mediatorMessageService)
         {
             GlobalSettingManager = globalSettingManager;
             ApplicationDataManager = applicationDataManager;
-            _itrisMediatorMessageService = mediatorMessageService;
+            _dramevioMediatorMessageService = mediatorMessageService;
         }
         
         protected IGlobalSettingManager GlobalSettingManager { get; }
         protected IApplicationDataManager ApplicationDataManager { get; }
-        protected IxledorVersion CurrentDatabaseVersion => IxledorVersion.Parse(GlobalSettingManager.ItrisVersionNumber, false);
+        protected IxledorVersion CurrentDatabaseVersion => IxledorVersion.Parse(GlobalSettingManager.DramevioVersionNumber, false);
 
         /// <summary>
         /// Cached after the first successful read; null while the client file is absent, and that
         /// null is not cached, so a later install is picked up.
         /// </summary>
-        protected IxledorVersion CurrentItrisVersion
+        protected IxledorVersion CurrentDramevioVersion
         {
             get
             {
-                if (_currentItrisVersion != null)
+                if (_currentDramevioVersion != null)
                 {
-                    return _currentItrisVersion;
+                    return _currentDramevioVersion;
                 }
 
-                if (!File.Exists(ApplicationDataManager.ItrisApplicationFilePath))
+                if (!File.Exists(ApplicationDataManager.DramevioApplicationFilePath))
                 {
                     return null;
                 }
 
-                _currentItrisVersion = AssemblyInfo.GetIxledorVersionForAssembly(ApplicationDataManager.ItrisApplicationFilePath);
+                _currentDramevioVersion = AssemblyInfo.GetIxledorVersionForAssembly(ApplicationDataManager.DramevioApplicationFilePath);
 
-                return _currentItrisVersion;
+                return _currentDramevioVersion;
             }
         }
 
-        protected bool HasExistingItrisVersion => CurrentItrisVersion != null;
-        public string ItrisApplicationFilePath => ApplicationDataManager.ItrisApplicationFilePath;
-        public string ItrisApplicationFolderPath => ApplicationDataManager.ItrisApplicationFolderPath;
+        protected bool HasExistingDramevioVersion => CurrentDramevioVersion != null;
+        public string DramevioApplicationFilePath => ApplicationDataManager.DramevioApplicationFilePath;
+        public string DramevioApplicationFolderPath => ApplicationDataManager.DramevioApplicationFolderPath;
         protected Release CurrentRelease => _currentRelease ?? (_currentRelease = GetReleaseFromReleaseIndexFile());
 
         protected string GetLaunchConfigurationFilePath(string launchConfigurationFile)
         {
-            return Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, launchConfigurationFile);
+            return Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, launchConfigurationFile);
         }
 
         public string GetApplicationFilePath(string executableFileName)
         {
-            return Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, executableFileName);
+            return Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, executableFileName);
         }
 
         /// <summary>
@@ -97,11 +97,11 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
 
         public bool IsUpdateRequired()
         {
-            var itrisDatabaseVersion = CurrentDatabaseVersion;
+            var dramevioDatabaseVersion = CurrentDatabaseVersion;
 
             // An update is needed when no client is installed or the database version is newer; an
             // older database never triggers a downgrade.
-            return !HasExistingItrisVersion || itrisDatabaseVersion.IsGreaterThan(CurrentItrisVersion);
+            return !HasExistingDramevioVersion || dramevioDatabaseVersion.IsGreaterThan(CurrentDramevioVersion);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
             return new DeploymentResult { Success = false };
         }
 
-        public virtual bool DownloadItris()
+        public virtual bool DownloadDramevio()
         {
             SendApplicationStartUpMessage("Downloading Update");
 
@@ -132,7 +132,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
             }
             else
             {
-                filePath = Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, configurationFileName);
+                filePath = Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, configurationFileName);
             }
 
             return DeserialiseApplicationFileDependenciesFromConfigurationFile(FileIoHelper.GetBytesFromFile(filePath));
@@ -157,7 +157,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
                 
                 if (altTargetFolderPath == null)
                 {
-                    destPath = Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, productReleaseFile.FileName);
+                    destPath = Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, productReleaseFile.FileName);
                 }
                 else
                 {
@@ -170,7 +170,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
                 {
                     SendApplicationStartUpMessage($"Extracting {productReleaseFile.FileName}");
 
-                    ZipCompressionHelper.Extract(destPath, ApplicationDataManager.ItrisApplicationFolderPath, true);
+                    ZipCompressionHelper.Extract(destPath, ApplicationDataManager.DramevioApplicationFolderPath, true);
 
                     SendApplicationStartUpMessage($"Deleting {productReleaseFile.FileName}");
                     File.Delete(destPath);
@@ -184,7 +184,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
         /// </summary>
         protected bool IsFileMissingOrOldVersion(ApplicationItemFileDependency applicationItemFileDependency)
         {
-            var destPath = Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, applicationItemFileDependency.FileName);
+            var destPath = Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, applicationItemFileDependency.FileName);
 
             if (!File.Exists(destPath))
             {
@@ -248,7 +248,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
         {
             Log.Info(message);
             // The mediator is optional; without it messages only go to the log.
-            _itrisMediatorMessageService?.SendApplicationStartupMessage(this, message);
+            _dramevioMediatorMessageService?.SendApplicationStartupMessage(this, message);
         }
 
         /// <summary>
@@ -265,18 +265,18 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
             LaunchApplication(applicationExecutable.ExecutableFileName);
         }
 
-        public void LaunchItris()
+        public void LaunchDramevio()
         {
-            Process.Start(new ProcessStartInfo(ItrisApplicationFilePath)
+            Process.Start(new ProcessStartInfo(DramevioApplicationFilePath)
                           {
-                              Arguments = Credential.CredentialAsBase64(UserProxy.LoginCredentials, ItrisApplicationFilePath),
-                              WorkingDirectory = ItrisApplicationFolderPath
+                              Arguments = Credential.CredentialAsBase64(UserProxy.LoginCredentials, DramevioApplicationFilePath),
+                              WorkingDirectory = DramevioApplicationFolderPath
                           });
         }
 
         public void LaunchApplication(string executableFileName)
         {
-            var filePath = Path.Combine(ItrisApplicationFolderPath, executableFileName);
+            var filePath = Path.Combine(DramevioApplicationFolderPath, executableFileName);
 
             // A missing executable is silently skipped rather than reported.
             if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath))
@@ -287,7 +287,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
             Process.Start(new ProcessStartInfo(filePath)
                           {
                               Arguments = Credential.CredentialAsBase64(UserProxy.LoginCredentials, filePath),
-                              WorkingDirectory = ItrisApplicationFolderPath
+                              WorkingDirectory = DramevioApplicationFolderPath
                           });
         }
 
@@ -316,7 +316,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
                     DisplayName = "Management Utility (Debug)", 
                     DependenciesFileName = null,
                     IsUpdateRequired = false,
-                    ExecutableFileName = "ItrisManagementUtility.exe"
+                    ExecutableFileName = "DramevioManagementUtility.exe"
                 });
             }
             else
@@ -333,7 +333,7 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
                         DisplayName = applicationItem.DisplayName,
                         DependenciesFileName = applicationItem.DependenciesFileName,
                         ExecutableFileName = applicationItem.FileName,
-                        IsUpdateRequired = CurrentDatabaseVersion.IsGreaterThan(GetCurrentIxledorVersion(Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, applicationItem.FileName)))
+                        IsUpdateRequired = CurrentDatabaseVersion.IsGreaterThan(GetCurrentIxledorVersion(Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, applicationItem.FileName)))
                     });
                 }
             }
@@ -371,13 +371,13 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
                 DisplayName = app.DisplayName,
                 DependenciesFileName = app.DependenciesFileName,
                 ExecutableFileName = app.FileName,
-                IsUpdateRequired = CurrentDatabaseVersion.IsGreaterThan(GetCurrentIxledorVersion(Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, app.FileName)))
+                IsUpdateRequired = CurrentDatabaseVersion.IsGreaterThan(GetCurrentIxledorVersion(Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, app.FileName)))
             };
         }
 
         private string GetReleaseIndexFile()
         {
-            var releaseFilePath = Path.Combine(ApplicationDataManager.ItrisApplicationFolderPath, "index.json");
+            var releaseFilePath = Path.Combine(ApplicationDataManager.DramevioApplicationFolderPath, "index.json");
             Log.Info($"GetReleaseFromReleaseIndexFile path: {releaseFilePath}");
             return releaseFilePath;
         }

@@ -1,23 +1,23 @@
 using System;
 using Ixledor.Common.Lib.Enums.Customer;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Mediator;
-using Ixledor.Itris.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Mediator;
+using Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic;
 
-namespace Ixledor.Itris.Bootstrapper.BusinessLogic
+namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
 {
     /// <summary>
     /// Chooses the bootstrapper for the hosting environment; forcing internet download always uses
     /// the hosted one.
     /// </summary>
-    public static class ItrisBootstrapperSelector
+    public static class DramevioBootstrapperSelector
     {
         private static readonly object StrapperLock = new object();
 
-        public static IItrisBootstrapper GetBootstrapper(IIxledorHttpClientWrapper httpClient, IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IItrisMediatorMessageService mediatorMessageService,
+        public static IDramevioBootstrapper GetBootstrapper(IIxledorHttpClientWrapper httpClient, IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IDramevioMediatorMessageService mediatorMessageService,
             bool forceInternetDownload)
         {
             // Construction happens under a shared lock so concurrent callers build bootstrappers
@@ -33,9 +33,9 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
                 {
                     case HostingEnvironmentType.SelfHosted:
                     case HostingEnvironmentType.TieHosted:
-                        return new ItrisSelfHostedBootstrapper(globalSettingManager, applicationDataManager, new ProductReleaseSuperManager(httpClient, globalSettingManager), mediatorMessageService);
+                        return new DramevioSelfHostedBootstrapper(globalSettingManager, applicationDataManager, new ProductReleaseSuperManager(httpClient, globalSettingManager), mediatorMessageService);
                     case HostingEnvironmentType.IxledorHosted:
-                        return new ItrisHostedBootstrapper(httpClient, globalSettingManager, applicationDataManager, mediatorMessageService);
+                        return new DramevioHostedBootstrapper(httpClient, globalSettingManager, applicationDataManager, mediatorMessageService);
                     default:
                         // Any hosting type not listed above is rejected here rather than falling
                         // back to a default.

@@ -9,30 +9,30 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Itris.Bootstrapper.BusinessLogic;
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessLogic;
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessObjects;
-using Ixledor.Itris.BusinessLogic.IxledorApi.v1;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Interfaces.Utilities.BusinessLogic;
-using Ixledor.Itris.Mediator;
-using Ixledor.Itris.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.BusinessLogic.IxledorApi.v1;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic;
+using Ixledor.Dramevio.Mediator;
+using Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic;
 
-namespace Ixledor.Itris.Bootstrapper.BusinessLogic
+namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
 {
     /// <summary>
     /// Downloads releases over the internet, gated by the customer's support status reported by the
     /// API.
     /// </summary>
-    public class ItrisHostedBootstrapper : BaseItrisBootstrapper, IItrisBootstrapper
+    public class DramevioHostedBootstrapper : BaseDramevioBootstrapper, IDramevioBootstrapper
     {   
         private readonly IIxledorHttpClientWrapper _httpClient;
         private ICustomerStatus _releaseDownload;
         private IIxledorApiClientManager _ixledorApiClientManager;
         private ProductReleaseDownloadManager _productReleaseDownloadManager;
         
-        public ItrisHostedBootstrapper(IIxledorHttpClientWrapper httpClient, IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IItrisMediatorMessageService mediatorMessageService) : base(globalSettingManager,
+        public DramevioHostedBootstrapper(IIxledorHttpClientWrapper httpClient, IGlobalSettingManager globalSettingManager, IApplicationDataManager applicationDataManager, IDramevioMediatorMessageService mediatorMessageService) : base(globalSettingManager,
             applicationDataManager, mediatorMessageService)
         {
             _httpClient = httpClient;
@@ -100,9 +100,9 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
             throw new Exception("DownloadByDeploymentFileType not currently implemented for Hosted clients");
         }
 
-        public override bool DownloadItris()
+        public override bool DownloadDramevio()
         {
-            base.DownloadItris();
+            base.DownloadDramevio();
 
             // just validates the current status, of throws an exception if its not ok
             ValidateReleaseDownloadStatus();
@@ -117,10 +117,10 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
 
             try
             {
-                SendApplicationStartUpMessage($"Downloading Itris from {ProductReleaseDownloadManager.BaseUrl}. Updating to version: {CurrentDatabaseVersion} batch: {ReleaseDownloadStatus.BatchNumber}");
+                SendApplicationStartUpMessage($"Downloading Dramevio from {ProductReleaseDownloadManager.BaseUrl}. Updating to version: {CurrentDatabaseVersion} batch: {ReleaseDownloadStatus.BatchNumber}");
 
                 var productReleaseDownload = ProductReleaseDownloadManager.DownloadApplicationRelease(CurrentDatabaseVersion,
-                    ReleaseDownloadStatus.BatchNumber, DeploymentFileType.ItrisApplicationDirectory, true);
+                    ReleaseDownloadStatus.BatchNumber, DeploymentFileType.DramevioApplicationDirectory, true);
 
                 SaveProductReleaseFiles(productReleaseDownload.Value);
 
@@ -128,12 +128,12 @@ namespace Ixledor.Itris.Bootstrapper.BusinessLogic
             }
             catch (ArgumentException e)
             {
-                SendApplicationStartUpMessage($"Failed to download the Itris update. {e.Message}");
+                SendApplicationStartUpMessage($"Failed to download the Dramevio update. {e.Message}");
             }
             catch (Exception e)
             {
                 Log.Exception(e);
-                SendApplicationStartUpMessage($"Failed to download the Itris update. The following error occurred: {e.Message}");
+                SendApplicationStartUpMessage($"Failed to download the Dramevio update. The following error occurred: {e.Message}");
             }
 
             return false;

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.Bootstrapper.BusinessObjects
+namespace Ixledor.Dramevio.Bootstrapper.BusinessObjects
 {
     /// <summary>
     /// Describes one launchable executable and the dependency file used to bring it up to date.

@@ -1,6 +1,6 @@
-using Ixledor.Itris.Bootstrapper.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessObjects;
 
-namespace Ixledor.Itris.Bootstrapper.BusinessObjects
+namespace Ixledor.Dramevio.Bootstrapper.BusinessObjects
 {
     /// <summary>
     /// Success false means ApplicationExeName should not be used.

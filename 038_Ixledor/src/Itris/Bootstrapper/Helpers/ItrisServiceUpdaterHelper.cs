@@ -8,19 +8,19 @@ using Ixledor.Common.Lib.Enums.Deployment;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Itris.Bootstrapper.BusinessLogic;
-using Ixledor.Itris.Interfaces.Common.BusinessLogic;
-using Ixledor.Itris.Interfaces.Settings.BusinessLogic;
-using Ixledor.Itris.Mediator;
-using Ixledor.Itris.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Mediator;
+using Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic;
 
-namespace Ixledor.Itris.Bootstrapper.Helpers
+namespace Ixledor.Dramevio.Bootstrapper.Helpers
 {
     /// <summary>
     /// Launches a separate updater process that can replace this application's files while this
     /// process is told, by id, which process to wait on.
     /// </summary>
-    public static class ItrisServiceUpdaterHelper
+    public static class DramevioServiceUpdaterHelper
     {
         private const string UpdaterFolder = "updater_dir";
         private const string ProcessIdArg = "--processId";
@@ -46,14 +46,14 @@ namespace Ixledor.Itris.Bootstrapper.Helpers
                 return false;
             }
 
-            var itrisBootstrapper = new ItrisSelfHostedBootstrapper(IoC.Resolve<IGlobalSettingManager>(), IoC.Resolve<IApplicationDataManager>(),
-                new ProductReleaseSuperManager(IoC.Resolve<IIxledorHttpClientWrapper>(), IoC.Resolve<IGlobalSettingManager>()), IoC.Resolve<IItrisMediatorMessageService>());
+            var dramevioBootstrapper = new DramevioSelfHostedBootstrapper(IoC.Resolve<IGlobalSettingManager>(), IoC.Resolve<IApplicationDataManager>(),
+                new ProductReleaseSuperManager(IoC.Resolve<IIxledorHttpClientWrapper>(), IoC.Resolve<IGlobalSettingManager>()), IoC.Resolve<IDramevioMediatorMessageService>());
 
             Log.Info("Bootstrapping service updater...");
 
             // The updater executable itself is fetched into the updater folder first, so it runs
             // from outside the application folder it will overwrite.
-            var result = itrisBootstrapper.DownloadByDeploymentFileType(DeploymentFileType.ServiceUpdaterExecutable, UpdaterPath);
+            var result = dramevioBootstrapper.DownloadByDeploymentFileType(DeploymentFileType.ServiceUpdaterExecutable, UpdaterPath);
 
             if (!result.Success)
             {

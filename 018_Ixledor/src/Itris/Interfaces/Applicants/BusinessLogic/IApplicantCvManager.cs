@@ -1,9 +1,9 @@
 using Ixledor.Common.Interfaces.Managers;
-using Ixledor.Itris.Interfaces.Applicants.BusinessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataAccessObjects;
-using Ixledor.Itris.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 
-namespace Ixledor.Itris.Interfaces.Applicants.BusinessLogic
+namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic
 {
 	/// <summary>
 	/// Manager class for <see cref="IApplicantCv"/> business objects.

@@ -1,8 +1,8 @@
 using System;
-using Ixledor.Itris.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Newtonsoft.Json;
 
-namespace Ixledor.Itris.Interfaces.Applicants.BusinessObjects
+namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
 	/// <summary>
 	/// Interface for applicant Inbox search parameters

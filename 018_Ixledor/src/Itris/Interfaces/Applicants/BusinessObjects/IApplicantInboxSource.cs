@@ -1,7 +1,7 @@
 using System;
 using Newtonsoft.Json;
 
-namespace Ixledor.Itris.Interfaces.Applicants.BusinessObjects
+namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
     public interface IApplicantInboxSource
     {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using Ixledor.Itris.Interfaces.ShiftsAndRates.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
 
-namespace Ixledor.Itris.BusinessObjects.MediatorServiceMessages.Classes {
+namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages.Classes {
     /// <summary>
     /// Extra data for a new placement; shift and rate lists stay null until the first item is
     /// added.

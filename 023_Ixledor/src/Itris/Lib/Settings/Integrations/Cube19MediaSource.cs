@@ -1,4 +1,4 @@
-namespace Ixledor.Itris.Lib.Settings.Integrations
+namespace Ixledor.Dramevio.Lib.Settings.Integrations
 {
     /// <summary>
     /// Enumerates the different types of media sources Cube19 data files can be linked to.
