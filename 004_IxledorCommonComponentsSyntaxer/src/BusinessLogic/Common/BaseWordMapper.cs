@@ -27,6 +27,11 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
 
         protected abstract void WordAdded(WordItem<TTypes> item);
 
+        public IList<WordItem<TTypes>> WordItems
+        {
+            get { return _wordItems; }
+        }
+
         public BaseWordMapper(string text, CommentMarker<TTypes>[] commentMarkers, WordType<TTypes>[] wordTypeMap)
         {
             _text = text;
@@ -47,9 +52,14 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
             while (_index < _length)
             {
                 char ch = _text[_index];
-                // A configured marker can move _index to the end of a comment before the switch
-                // sees the character, so the built-in checks below only see what remains.
-                CheckCommentExtraction(ch);
+                // A configured marker moves _index to the end of a comment, and the next word
+                // starts after it.
+                if (CheckCommentExtraction(ch))
+                {
+                    startIndex = _index + 1;
+                    _index++;
+                    continue;
+                }
                 switch (ch)
                 {
                     case '/':
@@ -93,14 +103,13 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
 
 
         /// <summary>
-        /// The marker items are built but not added, so the calling code receives no comment items
-        /// from this path. A marker is matched only when at least one character follows it.
+        /// A marker is matched only when at least one character follows it.
         /// </summary>
-        private void CheckCommentExtraction(char ch)
+        private bool CheckCommentExtraction(char ch)
         {
             if (_commentMarkers == null)
             {
-                return;
+                return false;
             }
 
             foreach (var marker in _commentMarkers)
@@ -122,17 +131,19 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
 
                         if (markerFound)
                         {
-                            // _index lands on the first character of the end marker, or on the
+                            // _index lands on the last character of the end marker, or on the
                             // last character of the text when there is no end.
                             int index = GetCommentEndIndex(marker);
-                            var item = new WordItem<TTypes>(_text.Substring(_index, index - _index), true);
-                            _index = index;
-                            break;
-                            
+                            var item = new WordItem<TTypes>(_text.Substring(_index, index - _index), true) { Index = _index, WordType = marker.CommentType };
+                            AddWordItem(item);
+                            _index = Math.Min(index + marker.End.Length, _length) - 1;
+                            return true;
                         }
                     }
                 }
             }
+
+            return false;
         }
 
         private int GetCommentEndIndex(CommentMarker<TTypes> marker)
@@ -165,7 +176,14 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
 
         private void AddWord(int startIndex, int endIndex)
         {
-            var item = new WordItem<TTypes>(_text.Substring(startIndex, endIndex - startIndex), false);
+            var item = new WordItem<TTypes>(_text.Substring(startIndex, endIndex - startIndex), false) { Index = startIndex };
+            foreach (var wordType in _wordTypeMap ?? new WordType<TTypes>[0])
+            {
+                if (wordType.Equals(item.Word))
+                {
+                    item.WordType = wordType.Type;
+                }
+            }
             AddWordItem(item);
         }
 

@@ -1,0 +1,38 @@
+using System.Linq;
+using Ixledor.Common.Components.Syntaxer.BusinessLogic.Common;
+using Ixledor.Common.Components.Syntaxer.BusinessObjects.RichText;
+using Ixledor.Common.Components.Syntaxer.Enums;
+using Ixledor.Internal.Demo.Wpf.Lib.Helpers;
+using Xunit;
+
+namespace Ixledor.Tests.Syntaxer
+{
+    public class SyntaxerTests
+    {
+        [Fact]
+        public void CSharpSnippetParsesIntoTypedWordsAndHighlightsIntoRtf()
+        {
+            var parser = new CSharpWordParserManager("public class A // note\r\n{ private int b; }");
+
+            var words = parser.WordItems.Select(w => w.Word).ToList();
+            Assert.Equal(new[] { "public", "class", "A", "// note", "private", "int", "b" }, words);
+            var comment = parser.WordItems.Single(w => w.IsComment);
+            Assert.Equal(CSharpTypes.BlockComment, comment.WordType);
+            Assert.Equal(CSharpTypes.Public, parser.WordItems[0].WordType);
+            Assert.Equal(CSharpTypes.Private, parser.WordItems.Single(w => w.Word == "private").WordType);
+
+            var highlighter = new RichTextHighlighter();
+            foreach (var item in parser.WordItems)
+            {
+                var colour = item.IsComment ? "CommentText" : item.WordType.Equals(CSharpTypes.Public) || item.WordType.Equals(CSharpTypes.Private) ? "Token" : "Default";
+                highlighter.AppendBody(item.Word + " ", new RichTextColour(highlighter.ColourIndex(colour)));
+            }
+
+            var rtf = highlighter.RichText;
+            Assert.StartsWith(@"{\rtf1\ansi\deff0 {\colortbl;\red0\green0\blue0;", rtf);
+            Assert.Contains(@"{\cf4public }", rtf);
+            Assert.Contains(@"{\cf7// note }", rtf);
+            Assert.Contains(@"{\cf1class }", rtf);
+        }
+    }
+}
