@@ -3,7 +3,7 @@ using Ixledor.Common.Interfaces.BusinessObjects.Task;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Types;
-using Ixledor.Common.Task.Triggers;
+using Ixledor.Common.Lib.Enums.Task;
 
 namespace Ixledor.Common.BusinessObjects.Task
 {

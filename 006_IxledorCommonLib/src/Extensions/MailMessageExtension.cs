@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Net.Mail;
 using System.Reflection;
-using Ixledor.Common.Lib.Helpers.Check;
+using static Ixledor.Common.Lib.Helpers.Check;
 
 namespace Ixledor.Common.Lib.Extensions
 {

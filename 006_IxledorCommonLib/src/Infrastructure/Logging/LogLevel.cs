@@ -11,6 +11,16 @@ namespace Ixledor.Common.Lib.Infrastructure.Logging
   Undefined = 0,
   Disabled = 1,
   Minimal = 16,
-  Detailed = 512
+  Detailed = 512,
+  /// <summary>
+  /// Below every level a message is written at, so nothing is logged.
+  /// </summary>
+  None = -1,
+  Current = 2,
+  Basic = 32,
+  Operation = 64,
+  OutlookAddin = 128,
+  Debug = 256,
+  All = int.MaxValue
  }
 }

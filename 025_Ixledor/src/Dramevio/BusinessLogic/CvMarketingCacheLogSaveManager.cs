@@ -5,7 +5,7 @@ using System.Linq;
 using System.Transactions;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Common.Lib.Helpers.Check;
+using static Ixledor.Common.Lib.Helpers.Check;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Dramevio.BusinessObjects;

@@ -1,4 +1,4 @@
-namespace Ixledor.Common.Task.Triggers
+namespace Ixledor.Common.Lib.Enums.Task
 {
     /// <summary>
     /// Byte-backed, and only values 2 and 3 are defined.
@@ -7,5 +7,7 @@ namespace Ixledor.Common.Task.Triggers
     {
         TaskTriggerDaily = 2,
         TaskTriggerWeekly = 3,
+        Daily = TaskTriggerDaily,
+        EverySpecificDays = TaskTriggerWeekly,
     }
 }

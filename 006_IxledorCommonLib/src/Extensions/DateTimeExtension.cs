@@ -1,0 +1,33 @@
+using System;
+using System.Data.SqlTypes;
+using Ixledor.Common.Lib.Helpers;
+
+namespace Ixledor.Common.Lib.Extensions
+{
+    /// <summary>
+    /// Extensions for DateTime values.
+    /// </summary>
+    public static class DateTimeExtension
+    {
+        /// <summary>
+        /// The earliest value an SQL Server datetime holds: 1753-01-01.
+        /// </summary>
+        public static readonly DateTime SqlMinValue = SqlDateTime.MinValue.Value;
+
+        /// <summary>
+        /// Compared with SystemTime.Now, the clock the library reads.
+        /// </summary>
+        public static bool IsInThePast(this DateTime target)
+        {
+            return target < SystemTime.Now();
+        }
+
+        /// <summary>
+        /// The time of day, or null for no date.
+        /// </summary>
+        public static TimeSpan? ToTimeSpan(this DateTime? target)
+        {
+            return target?.TimeOfDay;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixledor.Common.Lib.Infrastructure.NamedPipes
+{
+    public class ClientEventArgs : EventArgs
+    {
+        public string ClientId { get; set; }
+    }
+}
