@@ -15,6 +15,26 @@ namespace Ixledor.Common.Lib.Enums
     MarkForDelete,
     Archived,
     Reset,
-    Restored
+    Restored,
+    None,
+    DeleteRecord,
+    SelectedItemChanged,
+    Create,
+    Modify,
+    Duplicate,
+    AddRecord,
+    DeleteRecordFromList,
+    TransactionCommitted,
+    NoAction,
+    ResetRecordStatus,
+    MarkForArchive,
+    RestoreRecord,
+    Add,
+    Update,
+    Delete,
+    Cancel,
+    View,
+    Merged,
+    PendingDeletion
   };
 }

@@ -9,6 +9,13 @@ namespace Ixledor.Common.Lib.Enums
     New,
     Updating,
     Dirty,
-    Deleting
+    Deleting,
+    NotValidated,
+    Committed,
+    None = Normal,
+    Unchanged = Normal,
+    Untouched = Normal,
+    Modified = Dirty,
+    Deleted = Deleting
   }
 }

@@ -12,6 +12,12 @@ namespace Ixledor.Common.Lib.Enums
     Days,
     Weeks,
     Months,
-    Years
+    Years,
+    HoursAndMinutes,
+    ShortWeeks,
+    ExactTimeStamp,
+    TimeAndDate,
+    LongWeeks,
+    Year = Years
   }
 }

@@ -7,6 +7,9 @@ namespace Ixledor.Common.Lib.Enums
   {
     PlainText,
     HtmlText,
-    WordDocx
+    WordDocx,
+    Text = PlainText,
+    Html = HtmlText,
+    WordDocument = WordDocx
   }
 }

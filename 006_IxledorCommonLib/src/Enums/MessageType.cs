@@ -11,6 +11,8 @@ namespace Ixledor.Common.Lib.Enums
     Warning,
     NonFatalError,
     FatalError,
-    DramevioApiError
+    DramevioApiError,
+    Error = NonFatalError,
+    ErrorIsFatal = FatalError
   }
 }

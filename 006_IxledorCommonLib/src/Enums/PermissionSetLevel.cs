@@ -11,6 +11,11 @@ namespace Ixledor.Common.Lib.Enums
     CreateOrAssign,
     Modify,
     RemoveOrDelete,
-    FullAccess = RemoveOrDelete
+    FullAccess = RemoveOrDelete,
+    NoAccess = None,
+    ViewOnly = View,
+    List = View,
+    CreateAndAssign = CreateOrAssign,
+    RemoveAndDelete = RemoveOrDelete
   }
 }

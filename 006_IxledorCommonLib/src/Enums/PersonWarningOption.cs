@@ -7,6 +7,7 @@ namespace Ixledor.Common.Lib.Enums
   {
     Any,
     NoWarning,
-    HasWarning
+    HasWarning,
+    None = Any
   }
 }

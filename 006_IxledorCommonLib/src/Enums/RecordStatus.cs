@@ -17,5 +17,17 @@ namespace Ixledor.Common.Lib.Enums
     [XmlEnum("4")] ApiInsert,
     [XmlEnum("5")] ApiDeletion,
     [XmlEnum("6")] DeletionConfirmed,
+    [XmlEnum("7")] NotExist = 7,
+    [XmlEnum("8")] Restricted = 8,
+    [XmlIgnore] Active = None,
+    [XmlIgnore] Normal = None,
+    [XmlIgnore] ActiveRecord = None,
+    [XmlIgnore] Enabled = None,
+    [XmlIgnore] Live = None,
+    [XmlIgnore] Inactive = Archived,
+    [XmlIgnore] MarkForArchive = Archived,
+    [XmlIgnore] PendingDelete = MarkedForDeletion,
+    [XmlIgnore] MarkForCompleteDeletion = EncryptedDeletion,
+    [XmlIgnore] Deleted = DeletionConfirmed
   }
 }

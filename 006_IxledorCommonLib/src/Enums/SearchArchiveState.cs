@@ -12,6 +12,17 @@ namespace Ixledor.Common.Lib.Enums
     Any,
     Archived,
     NotArchived,
-    NotAssigned
+    NotAssigned,
+    Both,
+    NormalAndArchive,
+    None,
+    IncludeArchived,
+    Normal,
+    FutureAndArchived,
+    All,
+    ArchiveOnly,
+    NotUsed,
+    OnlyNotArchived,
+    ActivesAndArchives
   }
 }

@@ -11,6 +11,7 @@ namespace Ixledor.Common.Lib.Enums
   {
     Owner,
     Fao,
-    Watcher
+    Watcher,
+    None
   }
 }

@@ -7,6 +7,8 @@ namespace Ixledor.Common.Lib.Enums
   {
     Any,
     HasAttachment,
-    NoAttachment
+    NoAttachment,
+    HaveAttachment = HasAttachment,
+    DoNotHaveAttachment = NoAttachment
   }
 }

@@ -11,6 +11,7 @@ namespace Ixledor.Common.Lib.Enums
   {
     Either,
     Address,
-    Preference
+    Preference,
+    CurrentLocation
   }
 }

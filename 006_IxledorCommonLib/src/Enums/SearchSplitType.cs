@@ -10,6 +10,8 @@ namespace Ixledor.Common.Lib.Enums
   public enum SearchSplitType
   {
     User,
-    Agency
+    Agency,
+    Company,
+    ByUserList = User
   }
 }

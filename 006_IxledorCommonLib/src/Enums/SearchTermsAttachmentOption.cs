@@ -7,6 +7,7 @@ namespace Ixledor.Common.Lib.Enums
   {
     Any,
     HasAttachment,
-    NoAttachment
+    NoAttachment,
+    None = Any
   }
 }

@@ -8,6 +8,9 @@ namespace Ixledor.Common.Lib.Enums
     Ignore,
     Any,
     NoTerms,
-    HasTerms
+    HasTerms,
+    EnteredByUserLimacId,
+    None = Ignore,
+    SearchTerms = HasTerms
   }
 }

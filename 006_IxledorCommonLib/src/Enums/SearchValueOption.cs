@@ -12,6 +12,8 @@ namespace Ixledor.Common.Lib.Enums
     GreaterThan,
     LessThan,
     Between,
-    AnyValue
+    AnyValue,
+    NotExists,
+    OneOf
   }
 }

@@ -85,5 +85,27 @@ namespace Ixledor.Common.Lib.Enums
     /// The user session state is no longer valid and must be terminated.
     /// </summary>
     SessionHasExpired = 18,
+    ErrorLoggingOn = 19,
+    LicenseDataRemoved = 20,
+    PasswordChangeRequired = 21,
+    DramevioNotRunning = 22,
+    BeginSessionError = 23,
+    UserSetToArchived = 24,
+    UnableToUpdateDatabase = 25,
+    UserSetToPending = 26,
+    SessionIsCurrentlyOpen = 27,
+    RemoteSessionNotFound = 28,
+    PasswordPeriodExpired = 29,
+    Ok = SessionOk,
+    Success = SessionOk,
+    ValidSession = SessionOk,
+    DatabaseIsBeingUpdated = UpdateInProgress,
+    InvalidUser = NoUserExists,
+    DuplicateUser = DuplicateSession,
+    UserAccessRevoked = UserLoginRevoked,
+    MaxLicensesAllocated = LicenseCountExceeded,
+    ApplicationHasBeenLocked = ApplicationLockout,
+    LicenceItemionValidationExceeded = LicenseValidationTimeframeExceded,
+    NoActiveLicenses = ZeroLicenses
   }
 }

@@ -7,6 +7,11 @@ namespace Ixledor.Common.Lib.Enums
   {
     Valid,
     Required,
-    StartDateAfterEndDate
+    StartDateAfterEndDate,
+    Invalid,
+    None = Valid,
+    Mandatory = Required,
+    ValueRequired = Required,
+    SecondDateSmallerThanFirstDate = StartDateAfterEndDate
   }
 }

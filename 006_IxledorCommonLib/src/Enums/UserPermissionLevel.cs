@@ -11,6 +11,9 @@ namespace Ixledor.Common.Lib.Enums
     Add,
     Archive,
     MarkForDelete,
-    Delete
+    Delete,
+    NotSet = -1,
+    MustModify = Edit,
+    FullAccess = Delete
   }
 }

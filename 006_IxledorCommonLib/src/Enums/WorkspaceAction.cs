@@ -9,6 +9,17 @@ namespace Ixledor.Common.Lib.Enums
     Modify,
     Delete,
     MarkForDelete,
-    MarkForArchive
+    MarkForArchive,
+    View = -1,
+    ReadOnly = -2,
+    Duplicate = -3,
+    Calculate = -4,
+    Insert = New,
+    Add = New,
+    Create = New,
+    Edit = Modify,
+    Update = Modify,
+    Deleted = Delete,
+    MarkForDeletion = MarkForDelete
   }
 }

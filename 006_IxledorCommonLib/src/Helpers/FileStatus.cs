@@ -14,6 +14,7 @@ namespace Ixledor.Common.Lib.Helpers
         FileExists,
         OperationFailed,
         DirectoryNotFound,
-        AccessRestricted
+        AccessRestricted,
+        FileIsOpen = IsOpen
     }
 }

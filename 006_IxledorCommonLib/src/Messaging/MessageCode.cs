@@ -20,6 +20,10 @@ namespace Ixledor.Common.Lib.Messaging
         TransactionFailed = 1108,
         Validation = 1109,
         FileNotFound = 1201,
-        NetWorkError = 1301
+        NetWorkError = 1301,
+        DataActionError = 1302,
+        TransactionTimeout = 1303,
+        DataValidationFailed = 1304,
+        RetrieveListError = 1305
     }
 }

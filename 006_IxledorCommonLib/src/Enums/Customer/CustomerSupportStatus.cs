@@ -8,6 +8,11 @@ namespace Ixledor.Common.Lib.Enums.Customer
     Undefined = 0,
     SupportStop = 1,
     Okay = 2,
-    Invalid = 3
+    Invalid = 3,
+    Trial = 4,
+    Unknown = Undefined,
+    Disabled = SupportStop,
+    Active = Okay,
+    GreenUpToDate = Okay
   }
 }

@@ -8,6 +8,11 @@ namespace Ixledor.Common.Lib.Enums.Customer
     Undefined = 0,
     ClientServer = 1,
     SelfHosted = 2,
-    FullyHosted = 3
+    FullyHosted = 3,
+    TieHosted = 4,
+    SharedManaged = 5,
+    Local = 6,
+    IsHostedByLocal = 7,
+    IxledorHosted = FullyHosted
   }
 }

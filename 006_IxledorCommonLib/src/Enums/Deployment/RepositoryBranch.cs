@@ -12,6 +12,7 @@ namespace Ixledor.Common.Lib.Enums.Deployment
     HotFix = 4,
     Release = 5,
     Master = 6,
-    Bugfix = 7
+    Bugfix = 7,
+    Production = Master
   }
 }

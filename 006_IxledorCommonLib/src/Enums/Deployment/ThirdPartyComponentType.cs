@@ -7,6 +7,8 @@ namespace Ixledor.Common.Lib.Enums.Deployment
   {
     None = 0,
     CefSharp = 1,
-    TikaDotNet = 2
+    TikaDotNet = 2,
+    Server = 3,
+    Client = 4
   }
 }

@@ -6,6 +6,8 @@ namespace Ixledor.Common.Lib.Enums.Deployment
   public enum VstoAddinType
   {
     Outlook = 0,
-    Word = 1
+    Word = 1,
+    OutlookAddin = Outlook,
+    WordAddin = Word
   }
 }

@@ -6,6 +6,7 @@ namespace Ixledor.Common.Lib.Enums.Email
   public enum EmailBodyFormat
   {
     PlainText = 1,
-    Html = 2
+    Html = 2,
+    Text = PlainText
   }
 }

@@ -10,6 +10,7 @@ namespace Ixledor.Common.Lib.Enums.Mediator
     MainMenus,
     CurrentView,
     CurrentViewMenus,
-    SecurityLock
+    SecurityLock,
+    LockScreen
   }
 }

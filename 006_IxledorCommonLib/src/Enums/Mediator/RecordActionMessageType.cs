@@ -33,6 +33,14 @@ namespace Ixledor.Common.Lib.Enums.Mediator
     ReloadMainRecordData,
     DefaultChargeIntervalChanged,
     PlacementDidNotStartChanged,
-    ShowFailedSmsMessages
+    ShowFailedSmsMessages,
+    Attached,
+    Modified,
+    Deleted,
+    AfterLoaded,
+    New,
+    Edit,
+    RefreshRecord,
+    RefreshRecordData
   }
 }

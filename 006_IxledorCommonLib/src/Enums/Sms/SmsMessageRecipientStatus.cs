@@ -11,6 +11,13 @@ namespace Ixledor.Common.Lib.Enums.Sms
     JustOneOtherUser,
     MultipleOtherUsersOnly,
     SingleRecipient,
-    MultipleRecipients
+    MultipleRecipients,
+    None,
+    MyselfOnly,
+    OtherUser,
+    MatchedRecord,
+    MultipleRecords,
+    MyselfIncluded,
+    None_OnSelectData
   }
 }

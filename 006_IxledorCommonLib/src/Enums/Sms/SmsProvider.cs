@@ -16,6 +16,13 @@ namespace Ixledor.Common.Lib.Enums.Sms
     [XmlEnum("2")] Icetrak = 2,
     [XmlEnum("3")] Esendex = 3,
     [XmlEnum("4")] FireText = 4,
-    [XmlEnum("5")] FastSms = 5
+    [XmlEnum("5")] FastSms = 5,
+    [XmlEnum("6")] Dramevio = 6,
+    [XmlEnum("7")] None = 7,
+    [XmlEnum("8")] TheSMSWorks = 8,
+    [XmlEnum("9")] Alfanet = 9,
+    [XmlEnum("10")] Planetekk = 10,
+    [XmlEnum("11")] Active24 = 11,
+    [XmlEnum("12")] SmsGateway = 12
   }
 }

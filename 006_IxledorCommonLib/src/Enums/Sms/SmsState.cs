@@ -12,6 +12,8 @@ namespace Ixledor.Common.Lib.Enums.Sms
     InsufficientCredit = 51,
     DestinationError = 52,
     FailedSendError = 53,
-    AuthenticationError = 54
+    AuthenticationError = 54,
+    New = NotActioned,
+    SentOrReceived = Sent
   }
 }

@@ -11,6 +11,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Logging
         Info,
         Warning,
         Error,
-        Fatal
+        Fatal,
+        CriticalError = Fatal
     }
 }

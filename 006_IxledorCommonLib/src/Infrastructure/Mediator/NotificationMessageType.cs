@@ -4,6 +4,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
     {
         Warning,
         Information,
-        Error
+        Error,
+        Line3
     }
 }
