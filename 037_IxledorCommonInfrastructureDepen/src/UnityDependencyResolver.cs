@@ -1,7 +1,10 @@
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
+using Unity.Resolution;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
