@@ -4,12 +4,12 @@ namespace Ixledor.Common.Lib.Infrastructure.BinaryData
 {
 	public class PackHeader
 	{
-	    private const int LengthHeader = 14;
+	    private const int LengthHeader = 17;
 
 		const string HeaderTemplate = "<[[IXLEDOR-\0\0\0]]>";
-		const int PackTypeIndex = 8;
-		const int PackVersionIndex1 = 9;
-		const int PackVersionIndex2 = 10;
+		const int PackTypeIndex = 11;
+		const int PackVersionIndex1 = 12;
+		const int PackVersionIndex2 = 13;
 
 	    public byte[] Bytes { get; private set; }
 
