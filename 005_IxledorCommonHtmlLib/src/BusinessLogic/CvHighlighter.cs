@@ -1,37 +1,38 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Ixledor.Common.Html.Lib.BusinessLogic
 {
     public class CvHighlighter
     {
         /// <summary>
-        /// The words argument is never read. The search looks for cvText inside itself, which
-        /// matches only at index 0, and that first match is never recorded.
+        /// Wraps every occurrence of each word in cvText, ignoring case, in a red span.
         /// </summary>
         public string Parse(string cvText, string[] words)
         {
-            var startIndex = 0;
-            var idx = cvText.IndexOf(cvText, startIndex, System.StringComparison.CurrentCultureIgnoreCase);
-            var indexes = new List<int>();
-            while (idx >= 0)
+            var indexes = new List<KeyValuePair<int, int>>();
+            foreach (var word in words)
             {
-                // The next search starts 4 characters past the match.
-                startIndex = idx + 4;
-                idx = cvText.IndexOf(cvText, startIndex, System.StringComparison.CurrentCultureIgnoreCase);
-                if (idx >= 0)
+                var startIndex = 0;
+                var idx = cvText.IndexOf(word, startIndex, System.StringComparison.CurrentCultureIgnoreCase);
+                while (idx >= 0)
                 {
-                    indexes.Add(idx);
+                    indexes.Add(new KeyValuePair<int, int>(idx, word.Length));
+                    // The next search starts past the match.
+                    startIndex = idx + word.Length;
+                    idx = cvText.IndexOf(word, startIndex, System.StringComparison.CurrentCultureIgnoreCase);
                 }
             }
 
+            indexes = indexes.OrderBy(i => i.Key).ToList();
             // Insertions run from the last index to the first so that earlier indexes do not
             // shift.
             for (int i = indexes.Count - 1; i >= 0; i--)
             {
-                // The closing tag goes in first, 5 characters after the match start, before the
-                // opening tag moves the text.
-                cvText = cvText.Insert(indexes[i] + 5, "</span>");
-                cvText = cvText.Insert(indexes[i], "<span style=\" color: Red;\">");
+                // The closing tag goes in first, after the matched word, before the opening tag
+                // moves the text.
+                cvText = cvText.Insert(indexes[i].Key + indexes[i].Value, "</span>");
+                cvText = cvText.Insert(indexes[i].Key, "<span style=\" color: Red;\">");
             }
 
             return cvText;

@@ -1,0 +1,9 @@
+namespace Ixledor.Common.Html.Lib.Enums
+{
+    public enum HtmlFontVariant
+    {
+        Normal,
+        SmallCaps,
+        Inherited
+    }
+}

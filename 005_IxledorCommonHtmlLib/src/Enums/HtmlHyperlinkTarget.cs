@@ -1,0 +1,11 @@
+namespace Ixledor.Common.Html.Lib.Enums
+{
+    public enum HtmlHyperlinkTarget
+    {
+        Undefined,
+        Blank,
+        Self,
+        Parent,
+        Top
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ixledor.Common.Html.Lib.Enums
+{
+    public enum ListOrderType
+    {
+        Ordered,
+        Unordered
+    }
+}
