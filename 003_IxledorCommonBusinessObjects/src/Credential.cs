@@ -169,7 +169,7 @@ namespace Ixledor.Common.BusinessObjects
                 ? binaryHelper.PackBase64String(
                     Convert.ToBase64String(
                         System.Text.Encoding.UTF8.GetBytes(
-                            JsonConvertHelper.Serialise(credential, false, true))))
+                            JsonConvertHelper.Serialise(credential, false, true))), true, true)
                 : Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(JsonConvertHelper.Serialise(credential, false, true)));
         }
 

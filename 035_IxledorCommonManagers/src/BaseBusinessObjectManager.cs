@@ -1,7 +1,10 @@
 using System;
+using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 using Ixledor.Common.Interfaces.Validators;
+using Ixledor.Common.Lib.Enums;
 
 namespace Ixledor.Common.Managers {
 	/// <summary>
@@ -12,6 +15,10 @@ namespace Ixledor.Common.Managers {
 		where TInterface : class, ICommonBusinessObject
 		where TClass : TInterface, new()
 		where TSelectDtoInterface : class, ICommonDataTransferObject {
+		protected BaseBusinessObjectManager(IDataAccessObject dao, IAdaptor<TInterface, TSelectDtoInterface> adaptor, ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null)
+			: base(dao, adaptor, managerOptionMode, userProxy) {
+		}
+
 		/// <summary>
 		/// Always throws NotSupportedException, so managers built on this class supply no
 		/// validator.

@@ -4,7 +4,6 @@ using System.Net.Http;
 using Ixledor.Common.Interfaces.Components;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Common.Lib.Wrappers;
 
 namespace Ixledor.Common.BusinessObjects.Sms
 {

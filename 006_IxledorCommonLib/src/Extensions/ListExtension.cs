@@ -381,6 +381,20 @@ namespace Ixledor.Common.Lib.Extensions
         }
 
         /// <summary>
+        /// The same for collections typed by their items, which need not be lists.
+        /// </summary>
+        public static void AddRange<T>(this ICollection<T> target, IEnumerable<T> items, bool skipDuplicate = false)
+        {
+            foreach (var entity in items)
+            {
+                if (!skipDuplicate || !target.Contains(entity))
+                {
+                    target.Add(entity);
+                }
+            }
+        }
+
+        /// <summary>
         /// An extension method for collections which can be used in all places for a nice Linq feeling.
         /// </summary>
         /// <param name="target">The target.</param>

@@ -8,7 +8,6 @@ using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Common.Lib.Json;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -11,7 +11,8 @@ using Microsoft.VisualBasic.FileIO;
 namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
 {
   /// <summary>
-  /// This reader parses the file from its path with TextFieldParser, split on commas. It does not
+  /// This reader parses the file from its path with TextFieldParser, in the column widths that the
+  /// header line sets: each column starts where a header name starts. It does not
   /// use the connection's stream or encoding, and a MemoryStream connection has no path to give it.
   /// Only FieldCount, Read, GetValue, GetName and GetOrdinal work.
   /// </summary>
@@ -238,8 +239,9 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
       // stream.
       this._parser = new TextFieldParser(this._connection.Database)
       {
-        Delimiters = new[] { "," }
+        TextFieldType = FieldType.FixedWidth
       };
+      this._parser.SetFieldWidths(GetFieldWidths(this._parser.PeekChars(int.MaxValue) ?? string.Empty));
 
       // The first line is the header. Blank or whitespace names are dropped, so the ordinals count
       // only the non-empty headers. A blank header in the middle therefore shifts the ordinals
@@ -280,6 +282,16 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
 
       // The row position is reset so that a GetValue before the next Read fails.
       this._position = -1;
+    }
+
+    /// <summary>
+    /// The widths of the header's columns; the last column takes the rest of the line. Header
+    /// "Nr Name  Age" gives 3, 6 and -1.
+    /// </summary>
+    private static int[] GetFieldWidths(string header)
+    {
+      var starts = Enumerable.Range(1, Math.Max(header.Length - 1, 0)).Where(i => header[i] != ' ' && header[i - 1] == ' ').Prepend(0).ToList();
+      return starts.Skip(1).Select((start, i) => start - starts[i]).Append(-1).ToArray();
     }
 
     private bool ContainsNeutralAliasField(string fixedWidthField, string sqlField)

@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Api.Interfaces
+{
+    public interface IThrottlePolicyRateLimit
+    {
+    }
+}

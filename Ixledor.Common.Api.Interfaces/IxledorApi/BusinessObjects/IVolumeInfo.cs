@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Api.Interfaces.IxledorApi.BusinessObjects
+{
+    public interface IVolumeInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.BusinessLogic
+{
+    public interface IBaseListSerialiser<T>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.BusinessObjects.Email
+{
+    public interface IEmailRecipient
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Common.Interfaces.BusinessObjects
+{
+    public interface ICredentialCloudQr
+    {
+        ICredentialCloudQrDatabase Credential { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.BusinessObjects
+{
+    public interface ICredentialCloudQrDatabase
+    {
+    }
+}

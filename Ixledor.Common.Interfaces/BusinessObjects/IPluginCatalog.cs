@@ -1,0 +1,11 @@
+namespace Ixledor.Common.Interfaces.BusinessObjects
+{
+    public interface IPluginCatalog<TPluginInterface>
+    {
+        bool IsAssemblyModuleNameValid();
+
+        object PluginKey { get; }
+
+        string PluginName { get; }
+    }
+}

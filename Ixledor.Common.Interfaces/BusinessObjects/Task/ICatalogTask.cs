@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.BusinessObjects.Task
+{
+    public interface ICatalogTask<TTaskInterface>
+    {
+    }
+}

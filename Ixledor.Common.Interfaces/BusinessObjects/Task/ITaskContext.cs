@@ -1,0 +1,11 @@
+using Ixledor.Common.Interfaces.DataAccessObjects;
+
+namespace Ixledor.Common.Interfaces.BusinessObjects.Task
+{
+    public interface ITaskContext
+    {
+        IDataProxy DataProxy { get; }
+
+        IUserProxy UserProxy { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.BusinessObjects.Task
+{
+    public interface ITrigger
+    {
+    }
+}

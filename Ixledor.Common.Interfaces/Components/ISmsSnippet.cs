@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.Components
+{
+    public interface ISmsSnippet
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Common.Interfaces.DataAccessObjects
+{
+    public interface IDataAccessObject
+    {
+        IDataProxy DataProxy { get; set; }
+    }
+}

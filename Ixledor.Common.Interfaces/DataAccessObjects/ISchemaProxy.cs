@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.DataAccessObjects
+{
+    public interface ISchemaProxy
+    {
+    }
+}

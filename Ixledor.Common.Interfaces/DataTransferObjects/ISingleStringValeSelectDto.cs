@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.DataTransferObjects
+{
+    public interface ISingleStringValeSelectDto
+    {
+    }
+}

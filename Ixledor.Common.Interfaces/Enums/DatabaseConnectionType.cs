@@ -1,0 +1,10 @@
+namespace Ixledor.Common.Interfaces.Enums
+{
+    public enum DatabaseConnectionType
+    {
+        Server,
+        Cloud,
+        Api,
+        SqlServer
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Common.Interfaces.Managers
+{
+    public interface IBaseBusinessObjectManager<TInterface>
+        where TInterface : class, ICommonBusinessObject
+    {
+        IWorkspace<TInterface> CreateWorkSpaceForDelete(TInterface sourceItem);
+
+        IWorkspace<TInterface> CreateWorkSpaceForInsert(TInterface sourceItem = null);
+
+        void CancelAll();
+
+        void ClearAllLists();
+
+        bool CommitNonSave(IWorkspace<TInterface> workspace = null);
+
+        IWorkspace<TInterface> CreateWorkSpaceForModification(TInterface sourceItem);
+
+        bool DeleteItem(TInterface item);
+
+        bool IsLoaded { get; }
+
+        TInterface ItemById(int? id);
+
+        IList<TInterface> Items { get; }
+
+        TInterface LastCommittedItem { get; }
+
+        bool MarkItemForArchive(TInterface item, string reasonForArchive = null);
+
+        bool MarkItemForDelete(TInterface item, string reasonForDeletion = null);
+
+        void MergeItems(IEnumerable<TInterface> items);
+
+        bool ResetRecordStatus(TInterface item);
+
+        bool RestoreItem(TInterface item);
+
+        void SetAsLoaded();
+
+        int WorkSpaceCount { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.Managers
+{
+    public interface IBaseSuperManager
+    {
+    }
+}

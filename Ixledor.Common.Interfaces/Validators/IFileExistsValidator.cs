@@ -1,0 +1,6 @@
+namespace Ixledor.Common.Interfaces.Validators
+{
+    public interface IFileExistsValidator
+    {
+    }
+}

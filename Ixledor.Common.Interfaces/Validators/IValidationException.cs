@@ -1,0 +1,9 @@
+namespace Ixledor.Common.Interfaces.Validators
+{
+    public interface IValidationException
+    {
+        string PropertyName { get; set; }
+
+        object Tag { get; set; }
+    }
+}
