@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlTypes;
+using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 
 namespace Ixledor.Common.Lib.Extensions
@@ -20,6 +21,16 @@ namespace Ixledor.Common.Lib.Extensions
         public static bool IsInThePast(this DateTime target)
         {
             return target < SystemTime.Now();
+        }
+
+        /// <summary>
+        /// True when the date's weekday is one of the flagged days.
+        /// </summary>
+        public static bool IsDaysOfWeek(this DateTime target, DaysOfWeek days)
+        {
+            // DaysOfWeek counts from Monday (1) to Sunday (64); DayOfWeek counts from Sunday (0).
+            var day = (DaysOfWeek)(1 << (((int)target.DayOfWeek + 6) % 7));
+            return (days & day) == day;
         }
 
         /// <summary>

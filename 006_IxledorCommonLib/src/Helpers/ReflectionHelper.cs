@@ -62,7 +62,7 @@ namespace Ixledor.Common.Lib.Helpers
             prop.SetValue(obj, value, null);
         }
 
-        public static int? GetIntegerValue(object obj, string propertyName)
+        public static int? GetIntegerValue(this object obj, string propertyName)
         {
             object innerObject = GetLastPropertyValue(obj, propertyName);
 
@@ -88,7 +88,7 @@ namespace Ixledor.Common.Lib.Helpers
         /// The value is written before the type check, so a property of another type may already be
         /// changed, or SetValue itself throws, before the InvalidCastException.
         /// </summary>
-        public static bool UpdateIntegerProperty(object obj, string propertyName, int value)
+        public static bool UpdateIntegerProperty(this object obj, string propertyName, int value)
         {
             PropertyInfo propertyInfo = obj.GetType().GetProperty(propertyName);
 
