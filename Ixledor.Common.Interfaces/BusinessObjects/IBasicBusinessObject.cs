@@ -1,6 +1,9 @@
 namespace Ixledor.Common.Interfaces.BusinessObjects
 {
-    public interface IBasicBusinessObject
+    /// <summary>
+    /// A business object with only the common fields.
+    /// </summary>
+    public interface IBasicBusinessObject : ICommonBusinessObject
     {
     }
 }

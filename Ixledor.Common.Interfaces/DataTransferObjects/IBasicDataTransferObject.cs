@@ -1,6 +1,9 @@
 namespace Ixledor.Common.Interfaces.DataTransferObjects
 {
-    public interface IBasicDataTransferObject
+    /// <summary>
+    /// A data transfer object with only the common columns.
+    /// </summary>
+    public interface IBasicDataTransferObject : ICommonDataTransferObject
     {
     }
 }

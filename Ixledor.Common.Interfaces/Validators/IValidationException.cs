@@ -5,5 +5,7 @@ namespace Ixledor.Common.Interfaces.Validators
         string PropertyName { get; set; }
 
         object Tag { get; set; }
+
+        string CustomMessage { get; set; }
     }
 }
