@@ -10,13 +10,26 @@ namespace Ixledor.Common.DataProxies
     /// </summary>
     public abstract class BaseDataAccessObject : IDataAccessObject
     {
+        private IDataProxy _dataProxy;
+
+        protected BaseDataAccessObject()
+        {
+        }
+
         protected BaseDataAccessObject(IDataProxy dataProxy, int? userId = null)
         {
-            DataProxy = dataProxy;
+            _dataProxy = dataProxy;
             UserId = userId;
         }
 
-        public IDataProxy DataProxy { get; set; }
+        /// <summary>
+        /// Without a proxy of its own the object uses the program's proxy, set at logon.
+        /// </summary>
+        public IDataProxy DataProxy
+        {
+            get => _dataProxy ?? DataProxies.DataProxy.StaticDataProxy;
+            set => _dataProxy = value;
+        }
 
         /// <summary>
         /// The user who performs this object's database operations, as given to the constructor.

@@ -15,6 +15,10 @@ namespace Ixledor.Common.DataProxies
         where TDtoInterface : class, ICommonDataTransferObject
         where TDto : class, TDtoInterface, new()
     {
+        protected BaseDataAccessObject()
+        {
+        }
+
         protected BaseDataAccessObject(IDataProxy dataProxy, int? userId = null) : base(dataProxy, userId)
         {
         }

@@ -1,7 +1,7 @@
 #nullable enable
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using System.Collections.Generic;
 
 namespace Ixledor.Common.Interfaces.Adaptors
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Ixledor.Common.Adaptors;
+using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Tests.BusinessObjects;
@@ -13,22 +14,9 @@ namespace Ixledor.Tests.Adaptors
         string Name { get; set; }
     }
 
-    public class ThingDto : IThingDto
+    public class ThingDto : CommonDataTransferObject, IThingDto
     {
         public string Name { get; set; }
-        public int Id { get; set; }
-        public int? CreatedUserId { get; set; }
-        public int? ApiIntegrationId { get; set; }
-        public DateTime? CreatedDateTime { get; set; }
-        public DateTimeOffset? CreatedDateTimeOffset { get; set; }
-        public int? ModifiedUserId { get; set; }
-        public DateTime? ModifiedDateTime { get; set; }
-        public DateTimeOffset? ModifiedDateTimeOffset { get; set; }
-        public byte RecordStatus { get; set; }
-        public string CreatedUserFirstName { get; set; }
-        public string CreatedUserLastName { get; set; }
-        public string ModifiedUserFirstName { get; set; }
-        public string ModifiedUserLastName { get; set; }
     }
 
     public class ThingAdaptor : CommonWorkspaceAdaptor<IThing, IThingDto, IThingDto>

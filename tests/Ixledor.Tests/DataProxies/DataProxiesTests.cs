@@ -8,6 +8,8 @@ using Ixledor.Common.DataProxies.Csv;
 using Ixledor.Common.DataProxies.Csv.CsvClient;
 using Ixledor.Common.DataProxies.FixedWidth;
 using Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient;
+using Ixledor.Common.DataTransferObjects;
+using Ixledor.Common.Interfaces.DataTransferObjects;
 using Xunit;
 
 namespace Ixledor.Tests.DataProxies
@@ -24,6 +26,22 @@ namespace Ixledor.Tests.DataProxies
         public int Nr { get; set; }
         public string Name { get; set; }
         public int? Age { get; set; }
+    }
+
+    public interface IContactDto : IContactRow, ICommonDataTransferObject
+    {
+    }
+
+    public class ContactDto : CommonDataTransferObject, IContactDto
+    {
+        public int Nr { get; set; }
+        public string Name { get; set; }
+        public int? Age { get; set; }
+    }
+
+    public class ContactDao : BaseDataAccessObject<IContactDto, ContactDto>
+    {
+        public ICollection<IContactDto> Select() => Execute("contacts");
     }
 
     public class DataProxiesTests : IDisposable
@@ -57,6 +75,21 @@ namespace Ixledor.Tests.DataProxies
             Assert.True(appended);
             Assert.Equal("3,\"Cid \"\"C\"\"\",27", File.ReadAllLines(file).Last());
             Assert.Equal("3 Cid \"C\" 27", Describe(new CsvProxy(new CsvConnection(file)).Execute<IContactRow, ContactRow>("contacts")).Last());
+        }
+
+        [Fact]
+        public void DataAccessObjectWithoutAProxyOfItsOwnReadsThroughTheProgramsProxy()
+        {
+            var previous = DataProxy.StaticDataProxy;
+            DataProxy.StaticDataProxy = new CsvProxy(new CsvConnection(WriteFile("contacts.csv", "Nr,Name,Age\n1,Ann,31\n")));
+            try
+            {
+                Assert.Equal(new[] { "1 Ann 31" }, Describe(new ContactDao().Select()));
+            }
+            finally
+            {
+                DataProxy.StaticDataProxy = previous;
+            }
         }
 
         [Fact]
