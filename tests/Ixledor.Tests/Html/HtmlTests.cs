@@ -35,7 +35,7 @@ namespace Ixledor.Tests.Html
             var cidImages = manager.ConvertBase64EmbedImagesToCidImages();
 
             var cid = Assert.Single(cidImages).Key;
-            Assert.Matches("^Image_[0-9a-fA-F]{32}\\.png$", cid);
+            Assert.Matches("^Image_[0-9a-f]{32}\\.png$", cid);
             Assert.Equal(Png, cidImages[cid]);
             Assert.Contains($"src=\"cid:{cid}\"", manager.OuterHtml);
 
