@@ -41,5 +41,20 @@ namespace Ixledor.Common.Interfaces.Managers
         void SetAsLoaded();
 
         int WorkSpaceCount { get; }
+
+        void AddItem(TInterface item, bool forceAdd = false);
+
+        void SynchroniseItem(TInterface item);
+
+        /// <summary>
+        /// Removes the item form the current Items list by the ID of the row/item/object
+        /// </summary>
+        /// <param name="id">Id of the row/item/object to be removed</param>
+        /// <returns>Returns true when the item is removed</returns>
+        bool RemoveItemById(int id);
+
+        IWorkspace<TInterface> CurrentWorkspace { get; }
+
+        IWorkspace<TInterface> SingleWorkspace { get; }
     }
 }

@@ -13,5 +13,7 @@ namespace Ixledor.Common.Interfaces.Validators
         IList<IValidationException> Exceptions { get; }
 
         int FailCount { get; }
+
+        bool IsCreatingDuplicate { get; }
     }
 }

@@ -7,5 +7,7 @@ namespace Ixledor.Common.Interfaces.Validators
         object Tag { get; set; }
 
         string CustomMessage { get; set; }
+
+        string ReferencePropertyName { get; set; }
     }
 }

@@ -1,0 +1,13 @@
+namespace Ixledor.Common.Interfaces.Resources
+{
+    /// <summary>
+    /// Finds the application's resources by key.
+    /// </summary>
+    public interface IApplicationResourceLocator
+    {
+        /// <summary>
+        /// The resource under the key, or the default of T when there is none.
+        /// </summary>
+        T FindResource<T>(string resourceKey);
+    }
+}
