@@ -19,7 +19,7 @@ namespace Ixledor.Common.DataProxies
 
         public string ConnectionString { get; set; }
 
-        public IDbConnection NextConnection
+        public virtual IDbConnection NextConnection
         {
             get
             {

@@ -1,4 +1,7 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Common.Lib.Infrastructure.Configuration;
+using System.Data;
+using System.Data.Common;
 using System.Data.SqlClient;
 
 namespace Ixledor.Common.DataProxies.SqlClient
@@ -11,6 +14,9 @@ namespace Ixledor.Common.DataProxies.SqlClient
     {
         #region Fields
         private SqlConnectionStringBuilder _sqlConnectionStringBuilder;
+        // SqlClient, unless the app setting SqlClientProvider names another registered provider,
+        // such as the SQL Server stand-in on a machine without SQL Server.
+        private static readonly DbProviderFactory Provider = DbProviderFactories.GetFactory(new ConfigurationManagerWrapper().GetAppSetting("SqlClientProvider", "System.Data.SqlClient"));
         #endregion
 
 
@@ -25,6 +31,16 @@ namespace Ixledor.Common.DataProxies.SqlClient
 
 
         #region Methods
+        public override IDbConnection NextConnection
+        {
+            get
+            {
+                var connection = Provider.CreateConnection();
+                connection.ConnectionString = ConnectionString;
+                return connection;
+            }
+        }
+
         public override string ToString()
         {
             // The parameterless constructor leaves the builder unset, so it is created here from

@@ -8,8 +8,10 @@ using Ixledor.Common.DataProxies.Csv;
 using Ixledor.Common.DataProxies.Csv.CsvClient;
 using Ixledor.Common.DataProxies.FixedWidth;
 using Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient;
+using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
+using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.DataProxies
@@ -44,6 +46,7 @@ namespace Ixledor.Tests.DataProxies
         public ICollection<IContactDto> Select() => Execute("contacts");
     }
 
+    [Collection(nameof(DataProxy.StaticDataProxy))]
     public class DataProxiesTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ixledor-proxies-" + Guid.NewGuid().ToString("N"));
@@ -90,6 +93,23 @@ namespace Ixledor.Tests.DataProxies
             {
                 DataProxy.StaticDataProxy = previous;
             }
+        }
+
+        [Fact]
+        public void DatabaseProxyMapsTheRowsColumnsOntoTheObjectsProperties()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Nr", typeof(int));
+            rows.Columns.Add("FullName", typeof(string));
+            rows.Columns.Add("Age", typeof(int));
+            rows.Rows.Add(1, " Ann ", 31);
+            rows.Rows.Add(2, "Bob", DBNull.Value);
+            StandInDatabase.Named("Mapping").Results["ip_ContactList"] = rows;
+            var proxy = new DatabaseProxy(new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=Mapping"));
+
+            var contacts = proxy.Execute<IContactRow, ContactRow>("ip_ContactList", alternativeFieldMapping: new Dictionary<string, string> { ["FullName"] = "Name" });
+
+            Assert.Equal(new[] { "1 Ann 31", "2 Bob " }, Describe(contacts));
         }
 
         [Fact]

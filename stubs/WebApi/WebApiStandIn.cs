@@ -1,0 +1,121 @@
+// Stand-in for the cloud web API (not the vendor's service): serves the routes that
+// WebApiGenericProxy posts to, {host}/api/data/proxy/generic/{scalar|nonquery|single|list}, on
+// 127.0.0.1, and runs each posted command (Text, Type, Parameters, Connection) on the SQL Server
+// stand-in. Rows go back as name/value objects; a failure as HTTP 500 with {"Error":{"Message"}}.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using SqlServer.StandIn;
+
+namespace WebApi.StandIn
+{
+    public sealed class WebApiStandIn : IDisposable
+    {
+        private const string RoutePrefix = "/api/data/proxy/generic/";
+        private readonly HttpListener _listener = new HttpListener();
+
+        /// <summary>
+        /// Starts serving on a free port of 127.0.0.1.
+        /// </summary>
+        public WebApiStandIn()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            _listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
+            _listener.Start();
+            Task.Run(Serve);
+        }
+
+        public int Port { get; }
+
+        public void Dispose() => _listener.Close();
+
+        private void Serve()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = _listener.GetContext();
+                }
+                catch (Exception) when (!_listener.IsListening)
+                {
+                    return;
+                }
+                Task.Run(() => Answer(context));
+            }
+        }
+
+        private static void Answer(HttpListenerContext context)
+        {
+            var path = context.Request.Url.AbsolutePath;
+            var route = path.StartsWith(RoutePrefix, StringComparison.OrdinalIgnoreCase) ? path.Substring(RoutePrefix.Length).ToLowerInvariant() : null;
+            object body = null;
+            context.Response.StatusCode = 200;
+            try
+            {
+                if (!new[] { "scalar", "nonquery", "single", "list" }.Contains(route))
+                    context.Response.StatusCode = 404;
+                else
+                    using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                        body = Run(route, JObject.Parse(reader.ReadToEnd()));
+            }
+            catch (Exception ex)
+            {
+                context.Response.StatusCode = 500;
+                body = new { Error = new { ex.Message } };
+            }
+
+            var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private static object Run(string route, JObject container)
+        {
+            using (var connection = new StandInConnection { ConnectionString = (string)container["Connection"] })
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = (string)container["Text"];
+                command.CommandType = container["Type"]?.ToObject<CommandType>() ?? CommandType.StoredProcedure;
+                foreach (var item in container["Parameters"]?.Children() ?? Enumerable.Empty<JToken>())
+                {
+                    var parameter = command.CreateParameter();
+                    parameter.ParameterName = (string)item["ParameterName"];
+                    parameter.Value = (item["Value"] as JValue)?.Value ?? DBNull.Value;
+                    parameter.Direction = item["Direction"]?.ToObject<ParameterDirection>() ?? ParameterDirection.Input;
+                    command.Parameters.Add(parameter);
+                }
+                connection.Open();
+
+                switch (route)
+                {
+                    case "scalar":
+                        var value = command.ExecuteScalar();
+                        return value is DBNull ? null : value;
+                    case "nonquery":
+                        return command.ExecuteNonQuery() > 0;
+                    default:
+                        var rows = new List<IDictionary<string, object>>();
+                        using (var reader = command.ExecuteReader())
+                            while (reader.Read())
+                                rows.Add(Enumerable.Range(0, reader.FieldCount).ToDictionary(reader.GetName, i => reader.IsDBNull(i) ? null : reader.GetValue(i)));
+                        return route == "single" ? (object)rows.FirstOrDefault() : rows;
+                }
+            }
+        }
+    }
+}
