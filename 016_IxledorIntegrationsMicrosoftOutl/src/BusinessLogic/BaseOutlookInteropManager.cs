@@ -4,7 +4,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces;
-using Ixledor.Interfaces.BusinessLogic;
 using Ixledor.Integrations.Microsoft.Outlook.Interfaces.BusinessLogic;
 
 #endregion

@@ -3,7 +3,6 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Integrations.Microsoft.Outlook.Enums;
 using Ixledor.Integrations.Microsoft.Outlook.Interfaces.BusinessLogic;
 using Ixledor.Integrations.Microsoft.Outlook.Interfaces.BusinessObjects;
-using Ixledor.Integrations.Microsoft.Outlook.Interfaces.EventArgs;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces;
 

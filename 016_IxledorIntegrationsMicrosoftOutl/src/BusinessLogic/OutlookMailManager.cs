@@ -650,7 +650,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessLogic
             {
                 foreach (IFolder folder in folders.OrderBy(i => i.Name))
                 {
-                    if (folder.DefaultItemType == OlItemType.olMailItem && folder.IsVisible && !specialFolderIds.Contains(folder.EntryId))
+                    if (folder.DefaultItemType == OlItemType.OlMailItem && folder.IsVisible && !specialFolderIds.Contains(folder.EntryId))
                     {
                         folderList.Add(new OutlookEmailFolder()
                         {

@@ -74,7 +74,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			// Only HTML maps to Html; every other format, rich text included, is reported as Text.
 			outlookMessage.BodyFormat = outlookMailItem.BodyFormat == OlBodyFormat.OlFormatHtml
 					                            ? EmailBodyFormat.Html
-					                            : EmailBodyFormat.Text;
+					                            : EmailBodyFormat.PlainText;
 			outlookMessage.BodyPlainText = outlookMailItem.Body;
 			outlookMessage.CreatedDateTime = outlookMailItem.CreationTime;
 			outlookMessage.EntryId = outlookMailItem.EntryId;
@@ -135,7 +135,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			{
 				if (!string.IsNullOrEmpty(recipient.Address))
 				{
-					result.Add(new OutlookRecipient(recipient.DisplayName, recipient.Address, recipient.MailItemType));
+					result.Add(new OutlookRecipient(recipient.DisplayName, recipient.Address, (EmailRecipientType)recipient.MailItemType));
 				}
 			}
 			return result;
@@ -186,7 +186,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			// this runs.
 			foreach (var attachment in message.Attachments)
 			{
-				oMessage.Attachments.Add(attachment.FilePath, OlAttachmentType.OlByValue, fileName: attachment.FileName);
+				oMessage.Attachments.Add(attachment.FilePath, OlAttachmentType.OlByValue, displayName: attachment.FileName);
 			}
 
 			oMessage.Subject = message.Subject;
@@ -230,7 +230,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 		{
 			switch (emailBodyFormat)
 			{
-				case EmailBodyFormat.Text:
+				case EmailBodyFormat.PlainText:
 					return OlBodyFormat.OlFormatPlain;
 				case EmailBodyFormat.Html:
 					return OlBodyFormat.OlFormatHtml;

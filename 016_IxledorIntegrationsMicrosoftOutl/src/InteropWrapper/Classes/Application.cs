@@ -5,7 +5,6 @@ using Ixledor.Common.Lib.Registry;
 using Ixledor.Integrations.Microsoft.Outlook.Enums;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Args;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Enums;
-using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Extensions;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Win32Api;
 using Microsoft.Win32;

@@ -6,7 +6,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
 {
 	public class Attachments : BaseObjectEnumerable<IAttachment>,IAttachments 
 	{
-		internal Attachments(dynamic comObject, IApplication application) : base(comObject, application)
+		internal Attachments(dynamic comObject, IApplication application) : base((object)comObject, application)
 		{
 
 		}

@@ -17,7 +17,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
         private IUserProperties _userProperties;
         private string _sentTag;
 
-        protected BaseBasicEntryItem(dynamic comObject, IApplication application) : base(comObject, application) { }
+        protected BaseBasicEntryItem(dynamic comObject, IApplication application) : base((object)comObject, application) { }
 
         /// <summary>
         /// The wrappers are created on first use and kept until Dispose.

@@ -116,7 +116,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
                 {
                     return null;
                 }
-                return _parent ?? (_parent = Application.GetItemWrapper(typeof(ItemWrapperFactory), ComObject.Parent, Application));
+                return _parent ?? (_parent = ItemWrapperFactory.GetItemWrapper(ComObject.Parent, Application));
             }
         }
 

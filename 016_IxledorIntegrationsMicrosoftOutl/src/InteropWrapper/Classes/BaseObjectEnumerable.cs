@@ -6,7 +6,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
     /// <summary>
     /// Abstract class representing a generic Outlook enumerable item wrapper
     /// </summary>
-    public abstract class BaseObjectEnumerable : BaseObjectEnumerable<object>
+    public abstract class BaseObjectEnumerable : BaseObjectEnumerable<object>, IBaseObjectEnumerable
     {
         #region Constructors
 
@@ -21,7 +21,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
         /// </summary>
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return Application.GetEnumeratorWrapper<object>(typeof(ItemWrapperFactory), ComObject, Application);
+            return ItemWrapperFactory.GetEnumeratorWrapper(ComObject, Application);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
 		}
 
 		internal Explorer(dynamic comObject, IApplication application) :
-			base(comObject, application)
+			base((object)comObject, application)
 		{
 			// Held in a field so that adding and removing use the same delegate instance.
 			_comClosedEventHandler = OnClosed;

@@ -6,7 +6,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
 	public class Explorers :BaseObjectEnumerable<IExplorer> , IExplorers
 	{
 		internal Explorers(dynamic comObject, IApplication application) :
-			base(comObject, application)
+			base((object)comObject, application)
 		{
 		}
 

@@ -7,7 +7,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
     {
         #region Contructor.
         internal Inspector(dynamic comObject, IApplication application)
-            : base(comObject, application)
+            : base((object)comObject, application)
         {
         }
         #endregion

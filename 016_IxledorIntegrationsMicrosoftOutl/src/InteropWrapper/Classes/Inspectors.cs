@@ -1,6 +1,5 @@
 using System;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Args;
-using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Extensions;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces;
 
 namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes

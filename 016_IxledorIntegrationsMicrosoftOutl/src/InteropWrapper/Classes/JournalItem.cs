@@ -11,7 +11,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
 		/// <summary>
 		/// Internal, so only this assembly wraps COM objects into journal items.
 		/// </summary>
-		internal JournalItem(dynamic comObject, IApplication application) : base (comObject, application)
+		internal JournalItem(dynamic comObject, IApplication application) : base ((object)comObject, application)
 		{
 		}
 	}

@@ -9,7 +9,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
 	[DesignerCategory("Code")]
 	public class LanguageSettings : BaseObject, ILanguageSettings
 	{
-		internal LanguageSettings(dynamic comObject, IApplication application) : base (comObject, application)
+		internal LanguageSettings(dynamic comObject, IApplication application) : base ((object)comObject, application)
 		{
 		}
 

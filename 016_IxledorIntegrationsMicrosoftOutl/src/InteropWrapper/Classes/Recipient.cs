@@ -24,7 +24,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
 
         #region Constructors
 
-        internal Recipient(dynamic comObject, IApplication application) : base(comObject, application)
+        internal Recipient(dynamic comObject, IApplication application) : base((object)comObject, application)
         {
         }
 

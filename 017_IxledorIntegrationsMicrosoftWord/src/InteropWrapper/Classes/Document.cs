@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Ixledor.Integrations.Microsoft.Word.InteropWrapper.Enums;
 using Ixledor.Integrations.Microsoft.Word.InteropWrapper.Interfaces;
-using Ixledor.Interfaces;
 
 namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
 {

@@ -1,7 +1,6 @@
 using Ixledor.Integrations.Microsoft.Word.InteropWrapper.Interfaces;
 using System.Collections;
 
-using Application = Ixledor.Integrations.Microsoft.Word.InteropWrapper.WordCom.Application;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes;
 
 

@@ -1,5 +1,4 @@
 using Ixledor.Integrations.Microsoft.Word.InteropWrapper.Interfaces;
-using Ixledor.Integrations.Microsoft.Word.InteropWrapper.WordCom;
 
 namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
 {

@@ -1,0 +1,9 @@
+namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces
+{
+    /// <summary>
+    /// A contact item.
+    /// </summary>
+    public interface IContactItem : IBaseBasicEntryItem
+    {
+    }
+}
