@@ -208,7 +208,7 @@ namespace Ixledor.Integrations.Microsoft.Word
 			using (var memoryStream = new MemoryStream(data))
 			{
 				// Any open or read failure gives an empty string. The one exception is a message
-				// containing "Invalid Hyperlink": then the package is rewritten in a temporary
+				// telling of a malformed URI: then the package is rewritten in a temporary
 				// file with every bad URI replaced by a placeholder, and read again.
 				try
 				{
@@ -219,7 +219,7 @@ namespace Ixledor.Integrations.Microsoft.Word
 				}
 				catch (Exception ex)
 				{
-					if (ex.ToString().Contains("Invalid Hyperlink"))
+					if (ex.ToString().Contains("malformed URI"))
 					{
 						var sourceFile = FileIoHelper.GetRandomTmpFilePath(Path.GetFileName("fixed_uri"));
 
