@@ -16,7 +16,7 @@ namespace Ixledor.Common.Lib.Registry
         /// <param name="path">Path</param>
         /// <param name="keyName">Key name</param>
         /// <param name="defaultValue">Default value</param>
-        public static string GetStringValue(RegistryKey registry, string path, string keyName, string defaultValue)
+        public static string GetStringValue(RegistryKey registry, string path, string keyName = null, string defaultValue = null)
         {
             // Delegates to the generic reader, so a missing subkey or missing value yields
             // defaultValue unchanged.
@@ -32,7 +32,7 @@ namespace Ixledor.Common.Lib.Registry
         /// <param name="keyName">key name</param>
         /// <param name="defaultValue">default value</param>
         /// <returns>Typed value</returns>
-        public static T GetValue<T>(RegistryKey registry, string path, string keyName, T defaultValue)
+        public static T GetValue<T>(RegistryKey registry, string path, string keyName, T defaultValue = default)
         {
             // The parameter is reused for the opened subkey; the caller's key is left open and
             // only this subkey is closed below.
@@ -110,10 +110,10 @@ namespace Ixledor.Common.Lib.Registry
         /// <param name="path">Path</param>
         /// <param name="keyName">Key name</param>
         /// <param name="value">Value to set</param>
-        public static bool SetStringValue(RegistryKey registry, string path, string keyName, string value, bool isLogEnabled = false)
+        public static bool SetStringValue(RegistryKey registry, string path, string keyName, string value, bool isLogEnabled = false, bool createKeyIfAbsent = true)
         {
             // Every typed setter funnels here, so all typed values are stored as REG_SZ strings.
-            return SetValue(registry, path, keyName, value, RegistryValueKind.String, isLogEnabled);
+            return SetValue(registry, path, keyName, value, RegistryValueKind.String, isLogEnabled, createKeyIfAbsent);
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Ixledor.Common.Lib.Registry
         /// <param name="value">value to set</param>
         /// <param name="valueKind">value kind</param>
         public static bool SetValue(RegistryKey registry, string path, string keyName, object value,
-            RegistryValueKind valueKind, bool isLogEnabled = false)
+            RegistryValueKind valueKind, bool isLogEnabled = false, bool createKeyIfAbsent = true)
         {
             // A null root returns false rather than throwing, matching the false returned when a
             // path segment cannot be opened.
@@ -137,6 +137,11 @@ namespace Ixledor.Common.Lib.Registry
             // if not already exists
             if (registry.OpenSubKey(path) == null)
             {
+                if (!createKeyIfAbsent)
+                {
+                    return false;
+                }
+
                 // Iterate through for each sub-directory of the target path, creating directories as neccesary.
                 foreach (var p in path.Split('\\'))
                 {

@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 
-using Ixledor.Common.Lib.Enums.Registry;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Mapi;

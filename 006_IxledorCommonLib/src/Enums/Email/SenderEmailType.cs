@@ -11,6 +11,8 @@ namespace Ixledor.Common.Lib.Enums.Email
   {
     [XmlEnum("1")] SmtpSenderMail = 1,
     [XmlEnum("2")] OutlookSenderMail = 2,
-    [XmlEnum("3")] ExchangeSenderMail = 3
+    [XmlEnum("3")] ExchangeSenderMail = 3,
+    [XmlEnum("4")] ExchangeServer = 4,
+    [XmlEnum("5")] Client = 5
   }
 }

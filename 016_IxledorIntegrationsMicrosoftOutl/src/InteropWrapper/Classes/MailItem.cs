@@ -1,7 +1,6 @@
 using System;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Common.Lib.Interfaces;
 using Ixledor.Common.Lib.Infrastructure.Cryptography;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Enums;
 using Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Interfaces;
