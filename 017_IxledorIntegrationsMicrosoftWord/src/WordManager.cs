@@ -346,13 +346,13 @@ namespace Ixledor.Integrations.Microsoft.Word
 						}
 						else
 						{
-							if (wordMergeField.MergeFieldContentValue.ContentType == MergeFieldContentType.PlainText)
+							if (wordMergeField.MergeFieldContentValue.ContentType == MergeFieldContentType.Text)
 							{
 								var textValue = simpleMergeField.GetTextValueFormated(wordMergeField.MergeFieldContentValue.TextValue);
 								documentPartRootElementSimpleField.InsertBeforeSelf(GetRunElementForText(textValue, documentPartRootElementSimpleField));
 								documentPartRootElementSimpleField.Remove();
 							}
-							else if (wordMergeField.MergeFieldContentValue.ContentType == MergeFieldContentType.HtmlText)
+							else if (wordMergeField.MergeFieldContentValue.ContentType == MergeFieldContentType.Html)
 							{
 								var htmlWithBodyTag = HtmlHelper.GetHtmlWithBodyTag(wordMergeField.MergeFieldContentValue.TextValue);
 
@@ -376,7 +376,7 @@ namespace Ixledor.Integrations.Microsoft.Word
 
 								documentPartRootElementSimpleField.Parent.Remove();
 							}
-							else if (wordMergeField.MergeFieldContentValue.ContentType == MergeFieldContentType.WordDocx)
+							else if (wordMergeField.MergeFieldContentValue.ContentType == MergeFieldContentType.WordDocument)
 							{
 								// When no binary value is given, the field is left in the document
 								// unchanged.

@@ -74,7 +74,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			// Only HTML maps to Html; every other format, rich text included, is reported as Text.
 			outlookMessage.BodyFormat = outlookMailItem.BodyFormat == OlBodyFormat.OlFormatHtml
 					                            ? EmailBodyFormat.Html
-					                            : EmailBodyFormat.PlainText;
+					                            : EmailBodyFormat.Text;
 			outlookMessage.BodyPlainText = outlookMailItem.Body;
 			outlookMessage.CreatedDateTime = outlookMailItem.CreationTime;
 			outlookMessage.EntryId = outlookMailItem.EntryId;
@@ -230,7 +230,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 		{
 			switch (emailBodyFormat)
 			{
-				case EmailBodyFormat.PlainText:
+				case EmailBodyFormat.Text:
 					return OlBodyFormat.OlFormatPlain;
 				case EmailBodyFormat.Html:
 					return OlBodyFormat.OlFormatHtml;
