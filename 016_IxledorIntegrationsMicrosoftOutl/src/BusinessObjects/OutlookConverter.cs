@@ -135,7 +135,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			{
 				if (!string.IsNullOrEmpty(recipient.Address))
 				{
-					result.Add(new OutlookRecipient(recipient.DisplayName, recipient.Address, recipient.MailItemType));
+					result.Add(new OutlookRecipient(recipient.DisplayName, recipient.Address, (EmailRecipientType)recipient.MailItemType));
 				}
 			}
 			return result;
@@ -186,7 +186,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			// this runs.
 			foreach (var attachment in message.Attachments)
 			{
-				oMessage.Attachments.Add(attachment.FilePath, OlAttachmentType.OlByValue, fileName: attachment.FileName);
+				oMessage.Attachments.Add(attachment.FilePath, OlAttachmentType.OlByValue, displayName: attachment.FileName);
 			}
 
 			oMessage.Subject = message.Subject;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Csv;
 using Ixledor.Common.DataProxies.Csv.CsvClient;
@@ -13,9 +14,26 @@ using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 using SqlServer.StandIn;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: TestFramework("Ixledor.Tests.DataProxies.SqlServerStandInFramework", "Ixledor.Tests")]
 
 namespace Ixledor.Tests.DataProxies
 {
+    /// <summary>
+    /// Has ConnectionPoolSqlClient read its provider from App.config before any test runs: under
+    /// Mono, System.Web's runtime, once a test touches it, answers the test domain's configuration
+    /// from web.config instead.
+    /// </summary>
+    public class SqlServerStandInFramework : XunitTestFramework
+    {
+        public SqlServerStandInFramework(IMessageSink messageSink) : base(messageSink)
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(ConnectionPoolSqlClient).TypeHandle);
+        }
+    }
+
     public interface IContactRow
     {
         int Nr { get; }
@@ -46,7 +64,7 @@ namespace Ixledor.Tests.DataProxies
         public ICollection<IContactDto> Select() => Execute("contacts");
     }
 
-    [Collection(nameof(DataProxy.StaticDataProxy))]
+    [Collection("The program's static proxy and container")]
     public class DataProxiesTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ixledor-proxies-" + Guid.NewGuid().ToString("N"));

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Ixledor.Tests.Logon
 {
-    [Collection(nameof(DataProxy.StaticDataProxy))]
+    [Collection("The program's static proxy and container")]
     public class LogonTests
     {
         private class CloudConnection : BaseDatabaseConnection
