@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Accounting
+{
+	public enum NewOutOfRangeTimesheetOption
+	{
+	}
+}

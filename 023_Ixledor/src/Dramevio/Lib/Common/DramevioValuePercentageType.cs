@@ -1,0 +1,10 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum DramevioValuePercentageType
+	{
+		None = 0,
+		NotDefined = 0,
+		Percentage = 1,
+		Monetary = 2
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum InvoiceStatusSystemType
+	{
+		Draft = 0
+	}
+}

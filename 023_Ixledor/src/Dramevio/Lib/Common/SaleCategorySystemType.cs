@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum SaleCategorySystemType
+	{
+		Undefined = 0
+	}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Communications
+{
+	public enum CommunicationActionType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Companies
+{
+	public enum CompanyAttributeAwrType
+	{
+	}
+}

@@ -1,0 +1,8 @@
+namespace Ixledor.Dramevio.Lib.Companies
+{
+	public enum CompanyPoNumberOption
+	{
+		Required = 0,
+		JobSpecificPoNumber = 1
+	}
+}

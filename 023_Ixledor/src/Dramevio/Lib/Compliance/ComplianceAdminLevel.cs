@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Compliance
+{
+	public enum ComplianceAdminLevel
+	{
+	}
+}

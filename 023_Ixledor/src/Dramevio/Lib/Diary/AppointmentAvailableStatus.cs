@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Diary
+{
+	public enum AppointmentAvailableStatus
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Diary
+{
+	public enum CalendarViewType
+	{
+		WorkWeek = 0
+	}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Documents
+{
+	public enum ApplicantFileType
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Jobs
+{
+	public enum JobPostingProvider
+	{
+	}
+}

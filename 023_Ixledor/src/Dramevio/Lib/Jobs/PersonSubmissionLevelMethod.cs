@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Jobs
+{
+	public enum PersonSubmissionLevelMethod
+	{
+		Email = 0
+	}
+}

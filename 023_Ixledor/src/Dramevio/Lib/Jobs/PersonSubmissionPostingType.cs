@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Jobs
+{
+	public enum PersonSubmissionPostingType
+	{
+		New = 0
+	}
+}

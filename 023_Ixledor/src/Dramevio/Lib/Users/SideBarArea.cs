@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Users
+{
+	public enum SideBarArea
+	{
+		Diary = 0
+	}
+}
