@@ -5,6 +5,7 @@ namespace Ixledor.Dramevio.Enums
         /// <summary>
         /// No member is 0, so default(RecordPostingFormat) is not JsonV1.
         /// </summary>
-        JsonV1 = 1
+        JsonV1 = 1,
+        JsonApi = JsonV1
     }
 }

@@ -7,6 +7,8 @@ namespace Ixledor.Dramevio.Lib.Comments
 		/// </summary>
 		None = 0,
 		AddSubjectAsComment = 1,
-		AddSubjectAndBodyAsComment = 2
+		AddSubjectAndBodyAsComment = 2,
+		Disabled = None,
+		InlineWithRecipients = 3
 	}
 }

@@ -11,6 +11,10 @@ namespace Ixledor.Dramevio.Lib.Common
 		Branch = 3,
 		HeadOffice = 4,
 		Site = 5,
-		Registered = 6
+		Registered = 6,
+		RegisteredAddress = Registered,
+		NotSet = Other,
+		Person = 7,
+		OtherObject = 8
 	}
 }

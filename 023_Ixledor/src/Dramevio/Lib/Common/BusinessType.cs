@@ -14,6 +14,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		LimitedLiabilityPartnership,
 		Overseas,
 		SoleTrader,
-		TradingEntity
+		TradingEntity,
+		None = Unknown
 	}
 }

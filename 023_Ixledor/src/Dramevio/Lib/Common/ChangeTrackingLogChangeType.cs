@@ -24,6 +24,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		IntroducedBy,
 		Owner = 15,
 		Resourcer,
-		SubmittedBy
+		SubmittedBy,
+		None = Undefined
 	}
 }

@@ -19,6 +19,9 @@ namespace Ixledor.Dramevio.Lib.Common
 		GoToReminders = 6,
 		CheckOulookAddinState = 7,
 		StartSqlTrace = 8,
-		StopSqlTrace = 9
+		StopSqlTrace = 9,
+		SideBarState = MessageSideBarState,
+		OpenDiary = DiaryOpen,
+		OpenSideBar = 10
 	}
 }

@@ -10,6 +10,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// </summary>
 		Undefined = 0,
 		CommunityFeed = 1,
-		NoticeBoard = 2
+		NoticeBoard = 2,
+		None = Undefined
 	}
 }

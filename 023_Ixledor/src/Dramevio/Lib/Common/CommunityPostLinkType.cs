@@ -11,6 +11,9 @@ namespace Ixledor.Dramevio.Lib.Common
 		None = 0,
 		Hyperlink = 1,
 		AssociatedRecord = 2,
-		AudienceRecord = 3
+		AudienceRecord = 3,
+		Record = AssociatedRecord,
+		DramevioRecord = AssociatedRecord,
+		Audience = AudienceRecord
 	}
 }

@@ -6,6 +6,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// None is 0; Like is the only reaction.
 		/// </summary>
 		None = 0,
-		Like = 1
+		Like = 1,
+		Nothing = None
 	}
 }

@@ -8,6 +8,9 @@ namespace Ixledor.Dramevio.Lib.Common
 		AnyCurrentValue = 0,
 		RequiredAfterPlacement = 1,
 		MinimumDaysAfterStart = 2,
-		EntirePlacement = 3
+		EntirePlacement = 3,
+		None = AnyCurrentValue,
+		DaysFromStart = MinimumDaysAfterStart,
+		PlacementInEntirety = EntirePlacement
 	}
 }

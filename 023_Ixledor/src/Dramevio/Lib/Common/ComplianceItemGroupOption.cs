@@ -6,6 +6,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// Starts at 1; 0 names no member.
 		/// </summary>
 		All = 1,
-		MinimumNumber = 2
+		MinimumNumber = 2,
+		Minimum = MinimumNumber
 	}
 }

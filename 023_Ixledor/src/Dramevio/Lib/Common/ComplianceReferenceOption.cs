@@ -6,6 +6,8 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// Continuous is 0. MinimumNumber is 1 here, unlike 2 in ComplianceItemGroupOption.
 		/// </summary>
 		Continuous = 0,
-		MinimumNumber = 1
+		MinimumNumber = 1,
+		ContinuousPeriod = Continuous,
+		MostRecent = 2
 	}
 }

@@ -7,6 +7,9 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// </summary>
 		None = 0,
 		Invalid = 1,
-		Valid = 2
+		Valid = 2,
+		Verified = Valid,
+		Complied = Valid,
+		Started = 3
 	}
 }

@@ -8,5 +8,6 @@ namespace Ixledor.Dramevio.Lib.Common
 		Any = 0,
 		OptIn = 1,
 		OptOut = 2,
+		Default = Any
 	}
 }

@@ -11,6 +11,9 @@ namespace Ixledor.Dramevio.Lib.Common
         Purple = 3,
         Red = 4,
         Orange = 5,
-        DarkGrey = 6
+        DarkGrey = 6,
+        Yellow = 7,
+        Black = 8,
+        Grey = 9
     }
 }

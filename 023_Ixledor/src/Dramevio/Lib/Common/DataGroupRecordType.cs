@@ -14,6 +14,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		KeywordCategory = 3,
 		CustomField = 4,
 		EmailMergeTemplate = 4,
-		WordMergeTemplates = 5
+		WordMergeTemplates = 5,
+		Analysis = 6
 	}
 }

@@ -9,6 +9,7 @@ namespace Ixledor.Dramevio.Lib.Common
 	public enum DistanceType
 	{
 		Miles = 1,
-		Kilometres = 2
+		Kilometres = 2,
+		Mile = Miles
 	}
 }

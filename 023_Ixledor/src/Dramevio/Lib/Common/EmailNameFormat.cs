@@ -56,5 +56,9 @@ namespace Ixledor.Dramevio.Lib.Common
         /// Lastname Firstname (Smith Sue)
         /// </summary>
         LastNameFirstName = 9,
+        None = Unknown,
+        FirstName = FirstNameOnly,
+        LastName = LastNameOnly,
+        FirstLastInitial = 10
     }
 }

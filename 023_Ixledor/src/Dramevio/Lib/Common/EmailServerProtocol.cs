@@ -8,6 +8,8 @@ namespace Ixledor.Dramevio.Lib.Common
 		None = 0,
 		SMTP = 1,
 		POP3 = 2,
-		IMAP = 3
+		IMAP = 3,
+		Smtp = SMTP,
+		NotDefined = None
 	}
 }

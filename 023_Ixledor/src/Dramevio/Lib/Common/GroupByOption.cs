@@ -6,6 +6,8 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// Users is 0, so an unset option reads as Users.
 		/// </summary>
 		Users = 0,
-		Teams = 1
+		Teams = 1,
+		User = Users,
+		Team = Teams
 	}
 }

@@ -7,6 +7,8 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// </summary>
 		None = 0,
 		Active = 1,
-		Inactive = 2
+		Inactive = 2,
+		Draft = 3,
+		Complete = 4
 	}
 }

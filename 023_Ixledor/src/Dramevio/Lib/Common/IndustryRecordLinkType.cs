@@ -7,6 +7,9 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// </summary>
 		Included = 0,
 		Favourite = 1,
-		Exclude = 2
+		Exclude = 2,
+		MainPost = 3,
+		ExtraPass = 4,
+		SubPost = 5
 	}
 }

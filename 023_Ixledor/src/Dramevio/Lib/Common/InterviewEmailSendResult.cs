@@ -10,6 +10,11 @@ namespace Ixledor.Dramevio.Lib.Common
         ApplicantInvalidEmail,
         SomeContactInvalidEmail,
         AllContactInvalidEmail,
-        NoContactRecipients
+        NoContactRecipients,
+        Good = Ok,
+        NoValidPersonEmailAddress = ApplicantNoEmail,
+        InvalidPersonEmailAddress = ApplicantInvalidEmail,
+        ContactSelectionRequired = 6,
+        NoValidAddresses = 7
     }
 }

@@ -16,5 +16,13 @@ namespace Ixledor.Dramevio.Lib.Common
         Job = 7,
         ApplicantInbox = 8,
         Placement = 9,
+        Core = 10,
+        SmartRouting = 11,
+        FxLegacy = 12,
+        Career = 13,
+        Webhook = 14,
+        Cv = 15,
+        AttachTemplate = 16,
+        Sms = 17
     }
 }

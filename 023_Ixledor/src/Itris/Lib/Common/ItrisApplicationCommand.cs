@@ -297,5 +297,23 @@ namespace Ixledor.Dramevio.Lib.Common
         BulkRemoveKeyword = 269,
         BulkAssignStatus = 270,
         UpdateApplicantInbox = 271,
+        CompPlacementPlacementDetails = 272,
+        Index = 273,
+        Shortlist = 274,
+        Allocate = 275,
+        Placement = 276,
+        OptionsClientDetails = 277,
+        RecAccountingDetails = 278,
+        RecPositionDetails = 279,
+        RecPositionSpecDetails = 280,
+        CommandJobEOIContact = 281,
+        CommandJobEOIWorkingForContact = 282,
+        CommandPlacementEOIApplicant = 283,
+        CommandPlacementEOIWorkingForContact = 284,
+        CommandPlacementEOIContact = 285,
+        CommandPlacementEOICompany = 286,
+        EmailInterviewPersonOnly = 287,
+        EmailInterviewContactOnly = 288,
+        EmailInterviewBoth = 289
 	}
 }

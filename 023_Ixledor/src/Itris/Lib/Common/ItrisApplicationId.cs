@@ -18,5 +18,10 @@ namespace Ixledor.Dramevio.Lib.Common
 		/// </summary>
 		CustomerSpecific = 100,
 		DatPack = 101,
+		ManagementUtility = DramevioManagementUtility,
+		LicenceManagement = 102,
+		Maintenance = 103,
+		RestrictedFunctionality = 104,
+		Assembler = 105
 	}
 }

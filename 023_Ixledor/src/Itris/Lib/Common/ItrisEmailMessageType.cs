@@ -18,5 +18,20 @@ namespace Ixledor.Dramevio.Lib.Common
 		UserField = 10,
 		MarketingEvent = 11,
 		MultiCvSubmission = 12,
+		None = Undefined,
+		Person = 13,
+		Account = 14,
+		Allocate = 15,
+		Client = 16,
+		Shortlist = 17,
+		Billing = 18,
+		JobSpec = 19,
+		Indexer = 20,
+		FinalacceptanceofIndex = 21,
+		OutgoingApplicant = 22,
+		OutgoingContact = 23,
+		OutgoingCompany = 24,
+		OutgoingJob = 25,
+		OutgoingPlcement = 26
 	}
 }

@@ -20,6 +20,17 @@ namespace Ixledor.Dramevio.Lib.Common
 		DaxtraDeepIntegration = 100,
 		Cube19Integration = 101,
 
-		SmsFireTextIntegration = 200
+		SmsFireTextIntegration = 200,
+		dramevio = Dramevio,
+		Broadbean = BroadbeanJobPosting,
+		LogicMelon = LogicMelonJobPosting,
+		Cube19 = Cube19Integration,
+		Sms = SmsFireTextIntegration,
+		MeasureMe = 201,
+		MonsterJobPosting = 202,
+		DramevioJobCareer = 203,
+		UpTube = 204,
+		FirstPartyDataSMS = 205,
+		Invoicing = 206
 	}
 }

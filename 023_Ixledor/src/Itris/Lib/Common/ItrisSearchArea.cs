@@ -14,5 +14,12 @@ namespace Ixledor.Dramevio.Lib.Common
 		Comment,
 		Attachment,
 		Appointment,
+		Person = Applicant,
+		Document = Attachment,
+		Opportunity = 9,
+		QuickSearch = 10,
+		Account = 11,
+		Allocation = 12,
+		Shortlist = 13
 	}
 }

@@ -10,5 +10,6 @@ namespace Ixledor.Dramevio.Lib.Licensing
         /// </summary>
         IxledorApi = 0,
         File = 1,
+        FileUpload = File
     }
 }

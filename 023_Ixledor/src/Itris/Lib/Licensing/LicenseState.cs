@@ -11,5 +11,10 @@ namespace Ixledor.Dramevio.Lib.Licensing
         IsValid = 0,
         NoData = 1,
         IsCorrupt = 2,
+        Unknown = 3,
+        Verified = 4,
+        Unverified = 5,
+        ExistingLicenseFileRemoved = 6,
+        NoSuchLicenseFile = 7
     }
 }

@@ -6,6 +6,7 @@ namespace Ixledor.Dramevio.Lib.NamedPipes {
         /// <summary>
         /// A request to terminate the ITris application.
         /// </summary>
-        TerminateApplication
+        TerminateApplication,
+        DialogClosed = 1
     }
 }

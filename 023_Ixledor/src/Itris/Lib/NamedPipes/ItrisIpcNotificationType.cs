@@ -18,6 +18,11 @@ namespace Ixledor.Dramevio.Lib.NamedPipes
         /// <summary>
         /// Indicates that an application command has been received.
         /// </summary>
-        ApplicationCommandRecieved
+        ApplicationCommandRecieved,
+        NewEmail = NewEmailRecieved,
+        LoginProgress = LoginProgressMessageRecieved,
+        LoginProcessProgressUpdate = LoginProgressMessageRecieved,
+        ApplicationCommand = ApplicationCommandRecieved,
+        AppointmentSaved = 3
     }
 }

@@ -13,6 +13,7 @@ namespace Ixledor.Dramevio.Lib.NamedPipes
         /// <summary>
         /// ITris Launcher target.
         /// </summary>
-        DramevioLauncher
+        DramevioLauncher,
+        DramevioManagementUtility = 2
     }
 }

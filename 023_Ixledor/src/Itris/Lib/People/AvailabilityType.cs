@@ -26,6 +26,12 @@ namespace Ixledor.Dramevio.Lib.People
         /// <summary>
         /// Both.
         /// </summary>
-        Both = 3
+        Both = 3,
+        NotSpecified = Unassigned,
+        AvailableImmediately = 4,
+        CurrentlyOnNoticePeriod = 5,
+        RegisteredAsAvailable = 6,
+        PreviousEmployee = 7,
+        AfterNotificationPeriod = 8
     }
 }

@@ -26,6 +26,12 @@ namespace Ixledor.Dramevio.Lib.People
         /// <summary>
         /// Monthly.
         /// </summary>
-        Monthly = 3
+        Monthly = 3,
+        Null = Unassigned,
+        None = Unassigned,
+        NotSet = Unassigned,
+        Days = Daily,
+        Weeks = Weekly,
+        Months = Monthly
     }
 }

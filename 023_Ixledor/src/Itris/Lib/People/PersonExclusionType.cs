@@ -11,5 +11,8 @@ namespace Ixledor.Dramevio.Lib.People
         Undefined = 0,
         Caution = 1,
         Prevention = 2,
+        None = Undefined,
+        Soft = Caution,
+        Hard = Prevention
     }
 }

@@ -28,6 +28,14 @@ namespace Ixledor.Dramevio.Lib.People
         /// Unregistered.
         /// A person who is of no interest 
         /// </summary>
-        UnRegistered = 3
+        UnRegistered = 3,
+        NotSpecified = Undefined,
+        Base = Undefined,
+        Full = FullRegistered,
+        Applicant = 4,
+        Both = 5,
+        Lodger = 6,
+        Developer = 7,
+        UserRegistration = 8
     }
 }

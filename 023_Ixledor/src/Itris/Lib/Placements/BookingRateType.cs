@@ -19,5 +19,7 @@ namespace Ixledor.Dramevio.Lib.Placements
         /// The rate is a framework charge rate.
         /// </summary>
         Framework =2,
+        None = 3,
+        BookingRates = 4
     }
 }

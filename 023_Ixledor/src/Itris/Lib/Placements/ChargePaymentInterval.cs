@@ -13,5 +13,21 @@ namespace Ixledor.Dramevio.Lib.Placements
         Percentage = 5,
         Salary = 6,
         FixedFee = 7,
+        Unknown = Undefined,
+        None = Undefined,
+        Percent = Percentage,
+        ChargePaymentPercentage = Percentage,
+        ChargePaymentPerHour = Hourly,
+        Weeks = Weekly,
+        NetMargin = 8,
+        MarkupMargin = 9,
+        ChargePaymentPer = 10,
+        Different = 11,
+        DeclarationSheet = 12,
+        Year = 13,
+        NoCost = 14,
+        StageRebate = 15,
+        FixedTermContractPayment = 16,
+        AsItOccurs = 17
     }
 }

@@ -11,5 +11,18 @@ namespace Ixledor.Dramevio.Lib.Placements
         WorkerOnly = 3,
         CombinedWorkerAndContact = 4,
         IndividualWorkerAndContact = 5,
+        None = Undefined,
+        NotSet = Undefined,
+        BothContractsRequired = 6,
+        BothContractsOptional = 7,
+        ApplicantContractRequired = 8,
+        ContactContractRequired = 9,
+        ClientContract = 10,
+        WorkerContract = 11,
+        BothContracts = 12,
+        BothContractsEqual = 13,
+        DoNotAddPeriod = 14,
+        AddSingleInitialPeriod = 15,
+        Placement = 16
     }
 }

@@ -23,6 +23,7 @@ namespace Ixledor.Dramevio.Lib.Placements
         /// <summary>
         /// The worker is not there when they should be.
         /// </summary>
-        NoShow = 3
+        NoShow = 3,
+        Success = 4
     }
 }

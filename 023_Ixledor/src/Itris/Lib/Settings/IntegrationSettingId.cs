@@ -72,5 +72,21 @@ namespace Ixledor.Dramevio.Lib.Settings {
         /// </summary>
         [Description("Tempaid")]
         TempaidIntegration = 25,
+        FourProductions = FourProductionsIntegration,
+        AdobeSign = AdobeSignIntegration,
+        BroadBean = BroadBeanIntegration,
+        Cube19 = Cube19Integration,
+        Daxtra = DaxtraIntegration,
+        Esendex = EsendexIntegration,
+        FastSms = FastSmsIntegration,
+        FireText = FireTextIntegration,
+        Icetrak = IcetrakIntegration,
+        Idibu = IdibuIntegration,
+        LogicMelon = LogicMelonIntegration,
+        MailChimp = MailChimpIntegration,
+        Merit = MeritIntegration,
+        Sage50Accounts = Sage50AccountsIntegration,
+        Sage50Payroll = Sage50PayrollIntegration,
+        Tempaid = TempaidIntegration
     }
 }

@@ -43,5 +43,6 @@ namespace Ixledor.Dramevio.Lib.Settings
         [Description("Temporary Placement")] TemporaryPlacement = 234,
         [Description("General")] General = 235,
         [Description("User")] User = 236,
+        Umbrella = UmbrellaCompany
     }
 }

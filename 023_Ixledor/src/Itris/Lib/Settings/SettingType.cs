@@ -16,6 +16,8 @@ namespace Ixledor.Dramevio.Lib.Settings
         /// <summary>
         /// Each member names the enum that gives the setting ids of that type.
         /// </summary>
-        Integration = 5
+        Integration = 5,
+        MandatoryFieldSetting = MandatoryFields,
+        Staff = 6
     }
 }

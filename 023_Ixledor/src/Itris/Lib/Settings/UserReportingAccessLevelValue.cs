@@ -9,6 +9,7 @@ namespace Ixledor.Dramevio.Lib.Settings
         User = 1,
         Group = 2,
         GroupMembers = 3,
-        Administrator = 10
+        Administrator = 10,
+        Colleague = 11
     }
 }

@@ -235,6 +235,13 @@ namespace Ixledor.Dramevio.Lib.Settings
         /// <summary>
         /// LinkedInUrl is 12345, far outside every other block.
         /// </summary>
-        LinkedInUrl = 12345
+        LinkedInUrl = 12345,
+        UserPreferences = PreferencesXml,
+        FilterSettings = FilterPreferences,
+        Permissions = PermissionsXml,
+        UserComplianceOverride = ComplianceOverrideXml,
+        KpiOption = KeyPerformanceIndicatorXml,
+        LivePlacementsFilters = LivePlacementFilterXml,
+        LiveJobsFilters = LiveJobFilterXml
     }
 }

@@ -7,6 +7,7 @@ namespace Ixledor.Dramevio.Integrations.Broadbean.Lib.Enums
         /// </summary>
         CloseAdvert = 0,
         KeepOpen = 1,
-        Ask = 2
+        Ask = 2,
+        None = 3
     }
 }
