@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum ActionState
+	{
+		New = 0
+	}
+}

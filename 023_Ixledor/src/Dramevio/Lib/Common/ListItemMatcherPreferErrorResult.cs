@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum ListItemMatcherPreferErrorResult
+	{
+		TopResult = 0
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum ListItemMatcherPreferSearch
+	{
+		ExactOnly = 0
+	}
+}

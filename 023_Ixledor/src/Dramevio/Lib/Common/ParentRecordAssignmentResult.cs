@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum ParentRecordAssignmentResult
+	{
+		Success = 0
+	}
+}

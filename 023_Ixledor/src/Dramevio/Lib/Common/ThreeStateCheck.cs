@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Lib.Common
+{
+	public enum ThreeStateCheck
+	{
+	}
+}

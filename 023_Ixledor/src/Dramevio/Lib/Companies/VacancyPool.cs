@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Companies
+{
+	public enum VacancyPool
+	{
+		None = 0
+	}
+}

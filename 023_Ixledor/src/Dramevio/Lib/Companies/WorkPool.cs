@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Companies
+{
+	public enum WorkPool
+	{
+		None = 0
+	}
+}

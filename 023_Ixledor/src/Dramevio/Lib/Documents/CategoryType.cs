@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Documents
+{
+	public enum CategoryType
+	{
+		Original = 0
+	}
+}

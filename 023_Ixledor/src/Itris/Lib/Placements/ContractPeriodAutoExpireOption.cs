@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Lib.Placements
+{
+	public enum ContractPeriodAutoExpireOption
+	{
+		Manual = 0
+	}
+}
