@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Ixledor.Tests.DependencyInjection
 {
+    [Collection("The program's static proxy and container")]
     public class DependencyInjectionTests
     {
         [Fact]
