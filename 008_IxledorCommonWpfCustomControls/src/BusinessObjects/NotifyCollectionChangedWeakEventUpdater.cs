@@ -1,7 +1,6 @@
 using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Threading;
-using Ixledor.Common.Wpf.CustomControls.Helpers.WindowComponents;
 
 namespace Ixledor.Common.Wpf.CustomControls.BusinessObjects
 {

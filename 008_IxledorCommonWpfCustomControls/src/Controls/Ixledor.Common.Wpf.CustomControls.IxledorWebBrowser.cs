@@ -20,6 +20,7 @@ using Ixledor.Common.Wpf.CustomControls.Extensions;
 using Ixledor.Common.Wpf.CustomControls.Helpers;
 using Ixledor.Common.Wpf.CustomControls.Helpers.CefSharp;
 using Ixledor.Common.Wpf.Resources;
+using ResourceKeys = Ixledor.Common.Wpf.Resources.ResourceKeys;
 using DependencyObjectExtension = Ixledor.Common.Wpf.CustomControls.Extensions.DependencyObjectExtension;
 
 namespace Ixledor.Common.Wpf.CustomControls.Controls

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Ixledor.Common.Wpf.CustomControls.Controls.Shared;
 
 namespace Ixledor.Common.Wpf.CustomControls.Controls
 {

@@ -10,7 +10,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers
         /// </summary>
         /// <param name="isVisible">Given Visibile Boolean Value</param>
         /// <returns>Corresponding Visibility Value</returns>
-        public static Visibility ToCollapsedVisibility(Boolean isVisible)
+        public static Visibility ToCollapsedVisibility(this Boolean isVisible)
         {
             // Collapsed removes the element from layout, so its neighbours move into the space.
             return !isVisible ? Visibility.Collapsed : Visibility.Visible;

@@ -14,7 +14,7 @@ namespace Ixledor.Common.Wpf.Lib.ValidationRules
         /// </summary>
         public static readonly DependencyProperty IsRequiredProperty = DependencyProperty.Register(nameof(IsRequired), typeof(bool), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata(OnIsRequiredChanged));
 
-        public static readonly DependencyProperty IsSelectedItemValidProperty = DependencyProperty.Register(nameof(IsSelectedItemValid), typeof(bool), typeof(SelectedItemValidationRuleWrapper), new FrameworkPropertyMetadata(OnIsSelectedItemValidChanged));
+        public static readonly DependencyProperty IsSelectedItemValidProperty = DependencyProperty.Register(nameof(IsSelectedItemValid), typeof(bool), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata(OnIsSelectedItemValidChanged));
 
         public static readonly DependencyProperty ErrorMessageProperty = DependencyProperty.Register(nameof(ErrorMessage), typeof(string), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata(OnErrorMessageChanged));
 

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using Ixledor.Common.Lib.Enums.Mediator;
 using Ixledor.Common.Wpf.Interfaces.ViewModels;
 using Ixledor.Common.Wpf.Lib.Commands;
-using Ixledor.Common.Wpf.Lib.Messaging;
 using Ixledor.Common.Wpf.Lib.ViewModels.Base;
 
 

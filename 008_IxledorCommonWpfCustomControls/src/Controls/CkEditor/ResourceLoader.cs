@@ -6,13 +6,14 @@ using System.Text;
 using System.Threading;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Common.Lib.Helpers.Assert;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Web;
 using Ixledor.Common.Wpf.CustomControls.Properties;
 
 namespace Ixledor.Common.Wpf.CustomControls.Controls.CkEditor
 {
+    using Resources = Ixledor.Common.Wpf.CustomControls.Properties.Resources;
+
     /// <summary>
     /// Unpacks the bundled editor files beside the entry assembly, then rewrites the page, config
     /// and style files from embedded resources on every Load call.

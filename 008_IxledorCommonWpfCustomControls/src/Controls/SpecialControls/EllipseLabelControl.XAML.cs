@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Ixledor.Common.Wpf.CustomControls.Controls.Essentials;
 using Ixledor.Common.Wpf.CustomControls.Helpers.Controls;
-using Ixledor.Common.Wpf.CustomControls.Helpers.Controls.Visuals;
 
 namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
 {

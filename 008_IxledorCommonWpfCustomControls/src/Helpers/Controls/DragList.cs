@@ -14,6 +14,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
     public enum ListDragMode
     {
         Immediate,
-        WhenDropped
+        WhenDropped,
+        // Reorders live while the item is dragged, as Immediate does.
+        WhenDropping = Immediate
     }
 }

@@ -8,9 +8,6 @@ using Ixledor.Common.Lib.Enums.Mediator;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Wpf.Interfaces.ViewModels.Base;
 using Ixledor.Common.Wpf.Lib.Enums;
-using Ixledor.Common.Wpf.Lib.Events;
-using Ixledor.Common.Wpf.Lib.ViewModels.Mediators;
-using Ixledor.Common.Wpf.Resources.Strings.Common;
 
 namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 {

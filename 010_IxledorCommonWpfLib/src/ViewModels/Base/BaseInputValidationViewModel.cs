@@ -6,9 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using Ixledor.Common.Wpf.Lib.BusinessObjects;
 using Ixledor.Common.Wpf.Lib.Commands;
-using Ixledor.Common.Wpf.Lib.Extensions;
-using Ixledor.Common.Wpf.Lib.ViewModels.Mediators;
-using Ixledor.Common.Wpf.Resources.Strings.Common;
 
 namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 {

@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace Ixledor.Common.Wpf.CustomControls.Controls
+{
+    public class IxledorButton : Button
+    {
+    }
+}
