@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Comments.BusinessObjects
+{
+    public interface ICommentTemplate
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using System.Collections.Generic;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
+{
+    public interface IAddressLinkManager : IBaseBusinessObjectManager<IAddressLink>
+    {
+            IList<IWorkspace<IAddressLink>> WorkSpaces { get; }
+}
+}

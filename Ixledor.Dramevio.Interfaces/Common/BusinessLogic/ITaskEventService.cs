@@ -1,0 +1,11 @@
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
+{
+    public interface ITaskEventService
+    {
+            void CreateTaskEventFromTrigger(DramevioTableId triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType, int? companyId);
+}
+}

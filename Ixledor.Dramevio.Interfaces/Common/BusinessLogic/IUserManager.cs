@@ -1,0 +1,13 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
+{
+    public interface IUserManager : IBaseBusinessObjectManager<IUser>
+    {
+            IUser GetUserByUserName(string userName);
+        IWorkspace<IUser> SingleWorkspace { get; }
+        void ClearWorkspaces();
+}
+}

@@ -1,0 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
+{
+    public interface IGlobalSettingJob : IBasePropertyChangedObject
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
+{
+    public interface IRecordLink : ICommonBusinessObject
+    {
+            RecordLinkRecordType RecordType { get; set; }
+        DramevioTableId LinkedTableId { get; set; }
+        int LinkedRecordId { get; set; }
+        DramevioTableId TargetTableId { get; set; }
+        int TargetRecordId { get; set; }
+        string Notes { get; set; }
+        bool IsPrimary { get; set; }
+}
+}

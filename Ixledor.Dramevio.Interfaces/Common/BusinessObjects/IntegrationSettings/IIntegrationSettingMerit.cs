@@ -1,0 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings
+{
+    public interface IIntegrationSettingMerit : IBasePropertyChangedObject
+    {
+    }
+}

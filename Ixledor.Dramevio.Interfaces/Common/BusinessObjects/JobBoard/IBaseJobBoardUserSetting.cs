@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard
+{
+    public interface IBaseJobBoardUserSetting
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
+{
+    public interface IIndustryRecordLinkDao : IBaseDataAccessObject<IIndustryRecordLinkDto>
+    {
+            IIndustryRecordLinkSelectDto SelectFirst(int id);
+}
+}

@@ -1,0 +1,11 @@
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
+{
+    public interface IStructuredDataDao : IBaseDataAccessObject<IStructuredDataDto>
+    {
+            ICollection<IStructuredDataSelectDto> Select(int id);
+}
+}

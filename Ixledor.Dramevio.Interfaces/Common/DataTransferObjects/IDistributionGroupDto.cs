@@ -1,0 +1,11 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface IDistributionGroupDto : ICommonDataTransferObject
+    {
+            string Name { get; set; }
+        string Description { get; set; }
+        byte RecordType { get; set; }
+}
+}

@@ -1,0 +1,14 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface IEducationInstituteSelectDto : ICommonDataTransferObject
+    {
+            string Name { get; set; }
+        int? InstitutionTypeListItemId { get; set; }
+        int? AddressId { get; set; }
+        string InstitutionTypeName { get; set; }
+        int InstitutionTypeColour { get; set; }
+}
+}

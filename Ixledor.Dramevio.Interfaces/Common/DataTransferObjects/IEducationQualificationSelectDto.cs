@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface IEducationQualificationSelectDto : ICommonDataTransferObject
+    {
+            string Name { get; set; }
+}
+}

@@ -1,0 +1,10 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface INationalityDto : ICommonDataTransferObject
+    {
+            /// <inheritdoc />
+        string Name { get; set; }
+}
+}

@@ -1,0 +1,11 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface IRecordRecurrenceExceptionDto : ICommonDataTransferObject
+    {
+            int RecordRecurrenceId { get; set; }
+        DateTime StartDate { get; set; }
+        DateTime EndDate { get; set; }
+}
+}

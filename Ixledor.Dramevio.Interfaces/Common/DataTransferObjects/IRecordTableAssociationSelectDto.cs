@@ -1,0 +1,13 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface IRecordTableAssociationSelectDto : ICommonDataTransferObject
+    {
+            int RecordId { get; set; }
+        int TableId { get; set; }
+        int AssociatedTableId { get; set; }
+        byte? ExtendedType { get; set; }
+}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
+{
+    public interface ISearchResultDto
+    {
+    }
+}

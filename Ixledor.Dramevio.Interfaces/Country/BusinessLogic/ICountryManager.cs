@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Country.BusinessLogic
+{
+    public interface ICountryManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Country.BusinessObjects
+{
+    public interface ICountry
+    {
+    }
+}

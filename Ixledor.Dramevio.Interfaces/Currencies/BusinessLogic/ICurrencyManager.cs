@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Currencies.BusinessLogic
+{
+    public interface ICurrencyManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
+{
+    public interface IVisualSettingsDao
+    {
+    }
+}

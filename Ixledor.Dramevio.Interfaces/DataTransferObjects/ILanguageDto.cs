@@ -1,0 +1,16 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
+{
+    public interface ILanguageDto : ICommonDataTransferObject
+    {
+            /// <inheritdoc />
+        string Name { get; set; }
+        /// <inheritdoc />
+        byte LanguageType { get; set; }
+        /// <inheritdoc />
+        string Code { get; set; }
+        /// <inheritdoc />
+        bool IsEnabled { get; set; }
+}
+}

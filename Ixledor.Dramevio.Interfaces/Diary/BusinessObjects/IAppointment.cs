@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Diary.BusinessObjects
+{
+    public interface IAppointment
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Ixledor.Dramevio.Lib.Common;
+
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
+{
+    public interface IDramevioImageCacheService
+    {
+            /// <summary>
+        /// Get the bytes representing the RecordImage
+        /// </summary>
+        byte[] GetImageBytes(DramevioTableId tableId, int recordId, int documentFileId, DateTime imageDateTime);
+}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.EmailServer.BusinessLogic
+{
+    public interface IEmailServerSuperManager
+    {
+    }
+}

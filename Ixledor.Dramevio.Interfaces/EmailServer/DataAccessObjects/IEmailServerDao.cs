@@ -1,0 +1,16 @@
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.EmailServer.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.EmailServer.DataAccessObjects
+{
+    public interface IEmailServerDao : IBaseDataAccessObject<IEmailServerDto>
+    {
+            /// <summary>
+        /// This method will execute the 'EmailServerSelect' stored procedure with input parameters consisting only of I'd---
+        /// the primary key--- and populate a new data transfer object.
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        IEmailServerSelectDto SelectFirst(int id);
+}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Leads.BusinessObjects
+{
+    public interface ILead
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic
+{
+    public interface ICommentSuperManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects
+{
+    public interface ILoginProgressIpcNotification
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Notifications.BusinessObjects
+{
+    public interface INotification
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic
+{
+    public interface IProductReleaseSuperManager
+    {
+    }
+}

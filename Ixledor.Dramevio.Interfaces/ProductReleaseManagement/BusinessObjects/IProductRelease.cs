@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects
+{
+    public interface IProductRelease
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects
+{
+    public interface IPersonSubmissionLevel
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Reports.BusinessLogic
+{
+    public interface IBaseDashboardManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Reports.BusinessObjects
+{
+    public interface IBaseDashboardStatistic
+    {
+    }
+}

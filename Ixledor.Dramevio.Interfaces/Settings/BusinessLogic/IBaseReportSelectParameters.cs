@@ -1,0 +1,16 @@
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
+{
+    public interface IBaseReportSelectParameters
+    {
+            /// <summary>
+        /// Filter. FromDate
+        /// </summary>
+        DateTime? FromDate { get; set; }
+        /// <summary>
+        /// Filter. ToDate
+        /// </summary>
+        DateTime? ToDate { get; set; }
+}
+}

@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
+{
+    public interface ISettingManager : IBaseBusinessObjectManager<ISetting>
+    {
+    }
+}

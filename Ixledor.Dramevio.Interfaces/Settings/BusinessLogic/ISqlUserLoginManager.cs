@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
+{
+    public interface ISqlUserLoginManager
+    {
+    }
+}

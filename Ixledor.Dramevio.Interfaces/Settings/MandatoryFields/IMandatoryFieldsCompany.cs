@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
+{
+    public interface IMandatoryFieldsCompany : IBasePropertyChangedObject
+    {
+            string AreaName { get; set; }
+}
+}

@@ -1,0 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
+{
+    public interface IMandatoryFieldsContact : IBasePropertyChangedObject
+    {
+    }
+}

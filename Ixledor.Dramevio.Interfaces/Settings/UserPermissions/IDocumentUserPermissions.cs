@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Settings.UserPermissions
+{
+    public interface IDocumentUserPermissions
+    {
+    }
+}

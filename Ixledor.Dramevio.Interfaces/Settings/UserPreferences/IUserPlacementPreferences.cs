@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
+{
+    public interface IUserPlacementPreferences
+    {
+    }
+}

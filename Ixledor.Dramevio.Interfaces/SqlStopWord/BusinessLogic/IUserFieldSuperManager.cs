@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.SqlStopWord.BusinessLogic
+{
+    public interface IUserFieldSuperManager
+    {
+    }
+}
