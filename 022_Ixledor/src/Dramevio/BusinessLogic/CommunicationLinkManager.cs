@@ -14,7 +14,6 @@ using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Communications;
-using Ixledor.Dramevio.Lib.Entities;
 using Ixledor.Dramevio.Validators;
 using System.Collections.Generic;
 using System.Linq;

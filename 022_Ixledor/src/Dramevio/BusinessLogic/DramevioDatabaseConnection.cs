@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Html.Lib;
-using Ixledor.Common.Interfaces.Structure;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
 using Ixledor.Common.Lib.Extensions;
@@ -12,18 +11,13 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Dramevio.BusinessLogic.Services;
 using Ixledor.Dramevio.Helpers;
-using Ixledor.Dramevio.Interfaces.APIRequest;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Lib.General.Utilities;
 using Ixledor.Dramevio.Lib.Licensing;
-using Ixledor.Dramevio.Lib.Logging;
-using Ixledor.Common.Lib.Infrastructure.WindowsRegistry;
 using MessagingMediatorMessage = Ixledor.Common.Lib.Infrastructure.Mediator.ApplicationStartupMediatorMessage;
 
 namespace Ixledor.Dramevio.BusinessLogic

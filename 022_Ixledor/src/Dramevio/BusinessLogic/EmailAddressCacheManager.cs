@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Common.Lib.Infrastructure.FileManagement;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Helpers;

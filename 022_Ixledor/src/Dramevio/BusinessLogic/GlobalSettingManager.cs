@@ -32,6 +32,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using ProxySettings = Ixledor.Common.Lib.Infrastructure.Net.ProxySetting;
 
 namespace Ixledor.Dramevio.BusinessLogic
 {

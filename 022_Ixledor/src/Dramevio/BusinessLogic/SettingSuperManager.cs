@@ -12,6 +12,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 	using Ixledor.Dramevio.Interfaces.Currencies.BusinessObjects;
 	using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 	using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+	using UserPermissionAccessLevel = Ixledor.Common.Lib.Enums.UserPermissionLevel;
 
 	#endregion
 

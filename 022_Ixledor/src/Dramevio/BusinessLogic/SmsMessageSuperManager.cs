@@ -7,7 +7,6 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
-using Ixledor.Dramevio.Lib.Sms;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.SmsSettingProvider;
 using Ixledor.Common.Lib.Infrastructure;

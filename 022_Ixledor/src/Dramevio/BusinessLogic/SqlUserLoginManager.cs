@@ -14,7 +14,6 @@ using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.DataProxies.WebApi;
-using Ixledor.Dramevio.Common.Enums;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Validators;
 using Ixledor.Dramevio.DataAccessObjects;

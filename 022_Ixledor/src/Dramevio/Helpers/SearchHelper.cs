@@ -7,7 +7,6 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Interfaces;
 using Ixledor.Dramevio.BusinessObjects.UserPreferences;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;

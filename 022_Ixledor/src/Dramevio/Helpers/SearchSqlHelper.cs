@@ -6,8 +6,6 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Common.Lib.ServiceEntities;
-using Ixledor.Common.Lib.ViewModels;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -79,7 +79,7 @@ namespace Ixledor.Dramevio.Helpers
         /// <summary>
         /// Product licences must be validated within 30 days.
         /// </summary>
-        public static bool IsLicenseValidationExceded(IGlobalSettingManager globalSettingManager)
+        public static bool IsLicenseValidationExceded(this IGlobalSettingManager globalSettingManager)
         {
             // Ixledor Systems users are never shown as overdue, however old the last retrieval
             // is.
@@ -93,7 +93,7 @@ namespace Ixledor.Dramevio.Helpers
         /// <summary>
         /// Warning date for exceeding the 30 day limit.
         /// </summary>
-        public static bool IsLicenseValidationWarning(IGlobalSettingManager globalSettingManager)
+        public static bool IsLicenseValidationWarning(this IGlobalSettingManager globalSettingManager)
         {
             bool isIxledorSystems = UserDomain.IsIxledorSystems();
             // The warning starts after 21 days, giving nine days' notice before the 30-day limit

@@ -1,6 +1,5 @@
 using System;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Interfaces.Sys.Enums;
 using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Mediator

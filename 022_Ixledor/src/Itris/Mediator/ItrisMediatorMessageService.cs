@@ -1,27 +1,18 @@
 using System;
 using System.Collections.Generic;
-using Ixledor.Common.BusinessObjects.Sys;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums.Mediator;
-using Ixledor.Common.Lib.Enums.Sys;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Interfaces.Common;
-using Ixledor.Interfaces.Sys.Enums;
 using Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Job.Managers;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Notifications.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Main.Managers;
 
-using Ixledor.Dramevio.Infrastructure.Services;
-using Ixledor.Dramevio.Lib.Exceptions;
-using Ixledor.Managers.Common;
 
 namespace Ixledor.Dramevio.Mediator
 {

@@ -1,7 +1,6 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums.Mediator;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
-using Ixledor.Common.Lib.Managers;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;

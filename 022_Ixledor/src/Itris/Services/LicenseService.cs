@@ -1,5 +1,4 @@
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Services;
 using Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic;
 using Ixledor.Dramevio.Lib.Licensing;
 

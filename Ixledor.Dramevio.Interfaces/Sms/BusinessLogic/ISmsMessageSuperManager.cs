@@ -1,4 +1,4 @@
-namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
+namespace Ixledor.Dramevio.Interfaces.Sms.BusinessLogic
 {
     public interface ISmsMessageSuperManager
     {
