@@ -14,5 +14,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.SmsSettingProvider
         /// </summary>
         List<int> DefaultRecipientUserIdList { get; set; }
         bool AutoAddComment { get; set; }
+        /// <summary>
+        /// Needs both a provider other than None and a non-empty ApiKey; UserName and Password play
+        /// no part.
+        /// </summary>
+        bool IsConfigured { get; }
 }
 }
