@@ -26,7 +26,7 @@ namespace Ixledor.Common.Managers
 
         private readonly SingleMessageManager _singleMessageManager;
 
-        protected BaseSuperManager(IUserProxy userProxy, IDataProxy dataProxy, ManagerOptionMode? managerOptionMode = null)
+        protected BaseSuperManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null)
         {
             DataProxy = dataProxy;
             UserProxy = userProxy;

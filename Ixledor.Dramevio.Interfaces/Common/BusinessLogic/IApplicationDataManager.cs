@@ -13,13 +13,13 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// Gets the path to a temp folder for use by dramevio 9 applications
         /// </summary>
         string TempFolderPath { get; }
-        bool IsCacheAvailable(DramevioTableId tableId, string extendedType, int? userId = null);
-        IEnumerable<T> DeserialiseItemsFromFile<T>(DramevioTableId tableId, string extendedType);
+        bool IsCacheAvailable(DramevioTableId tableId, string extendedType = null, int? userId = null);
+        IEnumerable<T> DeserialiseItemsFromFile<T>(DramevioTableId tableId, string extendedType = null);
         /// <summary>
         /// Save items to file using the binary data helper.
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        void SerialiseItemsToFile<T>(IList<T> itemsToCache, DramevioTableId tableId, string extendedType, int? userId = null);
+        void SerialiseItemsToFile<T>(IList<T> itemsToCache, DramevioTableId tableId, string extendedType = null, int? userId = null);
         /// <summary>
         /// Gets the local settings for the current user in the current database.
         /// </summary>

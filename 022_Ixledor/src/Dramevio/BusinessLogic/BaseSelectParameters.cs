@@ -8,7 +8,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using Mediator = Ixledor.Dramevio.BusinessObjects.ArL.Mediator;
 
 namespace Ixledor.Dramevio.BusinessLogic
 {
@@ -70,12 +69,12 @@ namespace Ixledor.Dramevio.BusinessLogic
 
 			// Every instance listens for saved-filter updates. The finalizer removes the
 			// registration.
-			Mediator.Register<FilterUpdateMediatorMessage>(this, OnFilterChanged);
+			ArL.Mediator.Register<FilterUpdateMediatorMessage>(this, OnFilterChanged);
 		}
 
 		~BaseSelectParameters()
 		{
-			Mediator.Unregister<FilterUpdateMediatorMessage>(this, OnFilterChanged);
+			ArL.Mediator.Unregister<FilterUpdateMediatorMessage>(this, OnFilterChanged);
 		}
 
 		#endregion Constructors
@@ -237,7 +236,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 				FilterValue = LoadedJson
 			};
 
-			Mediator.Send(this, message);
+			ArL.Mediator.Send(this, message);
 		}
 
 		/// <summary>

@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 	/// <summary>
 	/// Reads and cleans up the log of processed e-mail items through its data-access object.
 	/// </summary>
-	public class EmailItemProcessLogManager : BaseBusinessObjectManager<IEmailItemProcessLog, EmailItemProcessLog, IEmailItemProcessLogSelectDto, IEmailItemProcessLogDto>, IEmailItemProcessLogManager, IBaseBusinessObjectManager<IEmailItemProcessLog>, IBaseBusinessObjectManager
+	public class EmailItemProcessLogManager : BaseBusinessObjectManager<IEmailItemProcessLog, EmailItemProcessLog, IEmailItemProcessLogSelectDto, IEmailItemProcessLogDto>, IEmailItemProcessLogManager, IBaseBusinessObjectManager<IEmailItemProcessLog>
 	{
 		private readonly IEmailItemProcessLogDao _dao;
 
@@ -59,7 +59,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 		{
 			// Message ids are joined into one comma-separated string for a single query; readOnly
 			// is false, so returned items are not read-only.
-			return RunToListAdaptor(() => _dao.Select(ListHelper.ConvertStringListToCommaString(messageIds)), readOnly: false);
+			return RunToListAdaptor(() => _dao.Select(ListHelper.ConvertStringListToCommaString(messageIds)), false);
 		}
 
 		protected override IBaseDataValidator<IEmailItemProcessLog> GetDataValidator()

@@ -118,7 +118,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The flag is set and then committed on its own, so other pending changes are not
             // written with it.
             SetCurrentBooleanValue(SettingType.Global, GlobalSettingId.UpdateProcessInProgress, isUpdateInProgress);
-            CommitSetting(GlobalSettingId.UpdateProcessInProgress);
+            CommitSetting((int)GlobalSettingId.UpdateProcessInProgress);
         }
 
         public ICollection<ISetting> Select()
@@ -1171,7 +1171,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 SetCurrentStringValue(SettingType.Global, GlobalSettingId.OpenAi, JsonConvertHelper.Serialise(OpenAi));
                 // Commit the value after every change
-                CommitSetting(GlobalSettingId.OpenAi);
+                CommitSetting((int)GlobalSettingId.OpenAi);
             }
         }
 

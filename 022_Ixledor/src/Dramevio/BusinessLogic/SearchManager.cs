@@ -9,7 +9,6 @@ namespace Ixledor.Dramevio.BusinessLogic
     using BusinessObjects;
     using Common;
     using DataAccessObjects;
-    using Interfaces.IndividualCollege.BusinessObjects;
     using Ixledor.Common.Interfaces;
     using Ixledor.Common.Interfaces.Adaptors;
     using Ixledor.Common.Interfaces.BusinessObjects;

@@ -38,7 +38,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			Interfaces.Common.BusinessLogic.IUserManager userManager,
 			IUserProxy userProxy = null,
 			IDataProxy dataProxy = null)
-			: this(userProxy, dataProxy, ManagerOptionMode.ReadOnly)
+			: this(userProxy, dataProxy, Ixledor.Common.Lib.Enums.ManagerOptionMode.ReadOnly)
 		{
 			FeatureSettingManager = featureSettingManager;
 			GlobalSettingManager = globalSettingManager;

@@ -936,7 +936,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             SaveUserLocalSettings();
         }
 
-        public bool IsCacheAvailable(DramevioTableId tableId, string extendedType, int? userId = null)
+        public bool IsCacheAvailable(DramevioTableId tableId, string extendedType = null, int? userId = null)
         {
             if (MetaTableUpdateManager == null)
             {
@@ -956,7 +956,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// Save items to file using the binary data helper.
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        public void SerialiseItemsToFile<T>(System.Collections.Generic.IList<T> itemsToCache, DramevioTableId tableId, string extendedType, int? userId = null)
+        public void SerialiseItemsToFile<T>(System.Collections.Generic.IList<T> itemsToCache, DramevioTableId tableId, string extendedType = null, int? userId = null)
         {
             if (MetaTableUpdateManager == null)
             {
@@ -971,7 +971,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             CacheHelper.SerialiseItemsToFile(new BinaryDataHelper(DRAMEVIO_BINARY_DATA_HELPER_KEY), itemsToCache, metaDataLastUpdatedDateTime, filePath, Path.GetFileName(filePath), true);
         }
 
-        public System.Collections.Generic.IEnumerable<T> DeserialiseItemsFromFile<T>(DramevioTableId tableId, string extendedType)
+        public System.Collections.Generic.IEnumerable<T> DeserialiseItemsFromFile<T>(DramevioTableId tableId, string extendedType = null)
         {
             var filePath = GetSettingsFilePath(tableId, extendedType);
             // Does not check the meta-data time. Callers are expected to call IsCacheAvailable

@@ -122,7 +122,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="settingType">Setting type</param>
         /// <param name="recordId">Record id</param>
         /// <param name="tableId">Table id</param>
-        protected ICollection<ISetting> Select(SettingType settingType, int? recordId, DramevioTableId? tableId)
+        protected ICollection<ISetting> Select(SettingType settingType, int? recordId = null, DramevioTableId? tableId = null)
         {
             // Must run before the load so CurrentUserId reflects the scope just read; any other
             // table id resets it to null.
@@ -194,6 +194,8 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public int? CurrentUserId { get { return _currentUserId;} }
 
+        protected SettingType SettingType => _settingType;
+
         public bool IsDisableBirthDateYear { get { return _dao.IsDisableBirthDateYear(); } }
 
         /// <summary>
@@ -247,12 +249,11 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="settingType">Setting type</param>
         /// <param name="settingId">Setting id</param>
         /// <param name="defaultValue">Default value</param>
-        protected DateTime? GetCurrentDateTimeValue(SettingType settingType, TSettingIdType settingId, DateTime? defaultValue)
+        protected DateTime? GetCurrentDateTimeValue(SettingType settingType, TSettingIdType settingId, DateTime? defaultValue = null)
         {
             var settingItem = GetActiveSettingBySettingId(settingType, settingId);
             var dateTimeValue = settingItem != null ? settingItem.DateTimeValue : null;
 
-            // No default parameter here, so callers must state the fallback explicitly.
             return dateTimeValue ?? defaultValue;
         }
 

@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
 {
@@ -8,7 +9,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
             /// <summary>
         /// Administrator User Id List
         /// </summary>
-        int[] AdministratorUserIdList { get; set; }
+        IList<int> AdministratorUserIdList { get; set; }
         /// <summary>
         /// Applied Source Id
         /// </summary>
