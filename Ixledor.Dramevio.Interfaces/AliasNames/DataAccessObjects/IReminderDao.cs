@@ -23,5 +23,10 @@ namespace Ixledor.Dramevio.Interfaces.AliasNames.DataAccessObjects
         /// selects.
         /// </summary>
         int BulkUpdate(string idList, bool? isViewed, bool? isDismissed);
-}
+        /// <summary>
+        /// All filters may be null and are always sent. By default, viewed and dismissed reminders
+        /// are not requested, so callers must opt in to see them.
+        /// </summary>
+        ICollection<IReminderSelectDto> Select(int? userId, int? tableId, int? recordId, DateTime? fromDateTime, bool includeViewed = false, bool includeDismissed = false);
+    }
 }

@@ -8,5 +8,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
     public interface IAddressLinkManager : IBaseBusinessObjectManager<IAddressLink>
     {
             IList<IWorkspace<IAddressLink>> WorkSpaces { get; }
-}
+        ICollection<IAddressLink> Select(DramevioTableId? tableId = null, int? recordId = null);
+    }
 }

@@ -27,5 +27,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         int LastCommittedId { get; }
         IList<IWorkspace<ICommunication>> WorkSpaces { get; }
         ICommunication SelectFirstOrDefault(DramevioTableId tableId, int recordId, CommunicationMethodRecordType methodType);
-}
+        ICollection<ICommunication> Select(DramevioTableId tableId, int recordId);
+        ICollection<ICommunication> Select(DramevioTableId? tableId = null, int? recordId = null, CommunicationMethodRecordType? recordType = null, CommunicationMethodSystemType? systemType = null);
+    }
 }

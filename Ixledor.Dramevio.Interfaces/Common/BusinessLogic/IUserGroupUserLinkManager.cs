@@ -20,5 +20,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// those where the user is leader.
         /// </summary>
         IEnumerable<IUserGroupUserLink> GetUserLinksByRecordTypeAndUser(UserGroupRecordType recordType, int userId, bool isLeader = false);
-}
+        ICollection<IUserGroupUserLink> Select(int? userGroupId = default(int?), int? userId = default(int?));
+    }
 }

@@ -9,5 +9,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
             IUser GetUserByUserName(string userName);
         IWorkspace<IUser> SingleWorkspace { get; }
         void ClearWorkspaces();
-}
+        ICollection<IUser> Select(int? userGroupId = null);
+        ICollection<IUser> Select(int? userGroupId, bool includeSysData, DateTime? auditSinceDateTime = null);
+    }
 }

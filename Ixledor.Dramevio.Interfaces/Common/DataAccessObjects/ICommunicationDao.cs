@@ -21,5 +21,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// Returns the Communication Selected for a record based on the given params
         /// </summary>
         ICommunicationSelectDto SelectFirstOrDefault(int tableId, int recordId, int methodType);
-}
+        /// <summary>
+        /// Returns a collection of Communication's based on the given params
+        /// </summary>
+        /// <returns></returns>
+        ICollection<ICommunicationSelectDto> Select(int? tableId = null, int? recordId = null, byte? recordType = null, int? systemType = null, string searchContentList = null, string tableIdRecordIdList = null);
+    }
 }

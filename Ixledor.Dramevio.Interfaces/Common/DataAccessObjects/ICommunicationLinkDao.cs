@@ -29,5 +29,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// no row limit.
         /// </summary>
         ICollection<ICommunicationLinkSelectDto> SelectCommunicationLinkForCompanyContactEmailAddress(int companyId, int? maxRows);
-}
+        /// <summary>
+        /// Returns a collection of CommunicationLink's based on the given params
+        /// </summary>
+        /// <returns></returns>
+        ICollection<ICommunicationLinkSelectDto> Select(int? id, int? communicationId, int? tableId, int? recordId);
+    }
 }

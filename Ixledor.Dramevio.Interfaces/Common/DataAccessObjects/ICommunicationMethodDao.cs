@@ -11,5 +11,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <param name="id"></param>
         /// <returns></returns>
         ICommunicationMethodSelectDto SelectFirst(int id);
-}
+        /// <summary>
+        /// Returns a collection of CommunicationMethod's based on the given params
+        /// </summary>
+        /// <returns></returns>
+        ICollection<ICommunicationMethodSelectDto> Select(int? tableId, int? id);
+    }
 }

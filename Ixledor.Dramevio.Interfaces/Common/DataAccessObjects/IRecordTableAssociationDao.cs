@@ -11,5 +11,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// ExecuteNonQuery, not a count of rows.
         /// </summary>
         bool BulkInsert(int createdUserId, int tableId, int associatedTableId, string recordIdList);
-}
+        /// <summary>
+        /// Each filter is passed on even when null, so the procedure receives all three parameters
+        /// on every call and any filtering on null is left to it.
+        /// </summary>
+        ICollection<IRecordTableAssociationSelectDto> Select(int? tableId = null, int? recordId = null, int? associatedTableId = null);
+    }
 }

@@ -25,5 +25,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// Update.
         /// </summary>
         bool SearchNameUpdate(int id, int modifiedUserId, string name);
-}
+        /// <summary>
+        /// Same procedure as SelectFirst but with no Id, so the null filters are passed straight
+        /// through and every row returned is kept.
+        /// </summary>
+        ICollection<ISearchSelectDto> Select(int? ownerUserId, int? tableId, int? resultTableId, int? resultRecordId, int? linkedTableId = null, int? linkedRecordId = null, bool includeDefinition = false);
+    }
 }

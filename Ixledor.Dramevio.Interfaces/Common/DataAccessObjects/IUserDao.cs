@@ -42,5 +42,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <param name="lastName">Optional</param>
         /// <param name="knownAs">Optional</param>
         bool UpdateBasicDetails(int modifiedUserId, int userId, string title, string firstName, string middleName, string lastName, string knownAs);
-}
+        /// <summary>
+        /// Every filter is always sent. A null group or audit time is passed through, and the
+        /// procedure decides whether that means no filter.
+        /// </summary>
+        ICollection<IUserSelectDto> Select(int? userGroupId = null, bool includeSysData = false, DateTime? auditSinceDateTime = null);
+    }
 }

@@ -11,5 +11,11 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <param name="id">Id</param>
         /// <returns>IUserGroupSelectDto</returns>
         IUserGroupSelectDto SelectFirst(int id);
-}
+        /// <summary>
+        /// Get records from the database.
+        /// </summary>
+        /// <param name="recordType">RecordType</param>
+        /// <returns>IUserGroupSelectDto</returns>
+        ICollection<IUserGroupSelectDto> Select(byte? recordType = null);
+    }
 }

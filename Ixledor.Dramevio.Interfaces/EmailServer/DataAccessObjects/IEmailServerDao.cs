@@ -12,5 +12,11 @@ namespace Ixledor.Dramevio.Interfaces.EmailServer.DataAccessObjects
         /// <param name="id"></param>
         /// <returns></returns>
         IEmailServerSelectDto SelectFirst(int id);
-}
+        /// <summary>
+        /// This method will execute the 'EmailServerSelect' stored procedure with no input parameters, rendering an entire
+        /// result set and returning a collection of populated data transfer objects.
+        /// </summary>
+        /// <returns></returns>
+        ICollection<IEmailServerSelectDto> Select();
+    }
 }

@@ -5,5 +5,10 @@ namespace Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects
 {
     public interface IFeatureSettingDao : IBaseDataAccessObject<IFeatureSettingDto>
     {
+        /// <summary>
+        /// A null userId is passed to the procedure as a null parameter rather than omitted, so the
+        /// procedure decides what a missing user means.
+        /// </summary>
+        ICollection<IFeatureSettingSelectDto> Select(int? userId);
     }
 }

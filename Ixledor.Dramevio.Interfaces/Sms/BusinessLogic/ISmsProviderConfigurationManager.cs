@@ -12,5 +12,10 @@ namespace Ixledor.Dramevio.Interfaces.Sms.BusinessLogic
         /// there is none.
         /// </summary>
         ISmsProviderConfiguration GetProviderByType(SmsProvider provider);
-}
+        /// <summary>
+        /// The id is passed to the DAO unchanged, and the rows are turned into business objects by
+        /// the adaptor.
+        /// </summary>
+        ICollection<ISmsProviderConfiguration> Select(int? id = null);
+    }
 }
