@@ -2,6 +2,7 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System.Collections.Generic;
+using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
