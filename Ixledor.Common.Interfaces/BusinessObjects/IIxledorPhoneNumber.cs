@@ -2,6 +2,8 @@ namespace Ixledor.Common.Interfaces.BusinessObjects
 {
     public interface IIxledorPhoneNumber
     {
+        int CountryCode { get; set; }
+
         string InternationalNumber { get; set; }
 
         bool IsCountryCodeFromSource { get; set; }
@@ -9,5 +11,9 @@ namespace Ixledor.Common.Interfaces.BusinessObjects
         bool IsValid { get; set; }
 
         string NationalNumber { get; set; }
+
+        string OriginalNumber { get; set; }
+
+        string SearchContent { get; set; }
     }
 }

@@ -1,6 +1,9 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Country.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Country.BusinessLogic
 {
-    public interface ICountryManager
+    public interface ICountryManager : IBaseBusinessObjectManager<ICountry>
     {
     }
 }

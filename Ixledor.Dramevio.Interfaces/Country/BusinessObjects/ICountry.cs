@@ -1,6 +1,9 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Country.BusinessObjects
 {
-    public interface ICountry
+    public interface ICountry : ICommonBusinessObject
     {
+        string IsoAlpha2 { get; }
     }
 }

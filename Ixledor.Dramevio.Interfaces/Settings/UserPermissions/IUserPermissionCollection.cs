@@ -2,5 +2,16 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPermissions
 {
     public interface IUserPermissionCollection
     {
+        IApplicantUserPermissions Applicant { get; }
+
+        ICompanyUserPermissions Company { get; }
+
+        ICompanyContactUserPermissions CompanyContact { get; }
+
+        IUserGeneralPermissions General { get; }
+
+        IJobUserPermissions Job { get; }
+
+        IPlacementUserPermissions Placement { get; }
     }
 }

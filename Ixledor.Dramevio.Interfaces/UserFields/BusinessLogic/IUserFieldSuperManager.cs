@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
 {
     public interface IUserFieldSuperManager
     {
+        IUserFieldManager UserFieldManager { get; }
     }
 }
