@@ -180,13 +180,13 @@ namespace Ixledor.Common.BusinessObjects
         }
 
         public string GetConnectionString(string userName, string password, bool prefixUserName = false,
-            bool encodePassword = false, string hashString = null, int connectTimeout = 15)
+            bool encodePassword = false, string hashString = null, int connectTimeout = 15, bool? loginUsingInternet = null)
         {
             // Tags the SQL session with the process name plus " (Web)" or " (Direct)", e.g. "App
             // (Direct)".
             var applicationName = Process.GetCurrentProcess().ProcessName;
 
-            if (this.LoginUsingInternet)
+            if (loginUsingInternet ?? this.LoginUsingInternet)
                 applicationName += " (Web)";
             else
                 applicationName += " (Direct)";

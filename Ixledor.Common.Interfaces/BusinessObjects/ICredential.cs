@@ -13,6 +13,8 @@ namespace Ixledor.Common.Interfaces.BusinessObjects
 
         string GetConnectionString(bool prefixUserName = false, bool encodePassword = false, string hashString = null, int connectTimeout = 15);
 
+        string GetConnectionString(string userName, string password, bool prefixUserName = false, bool encodePassword = false, string hashString = null, int connectTimeout = 15, bool? loginUsingInternet = null);
+
         HostingEnvironmentType? HostingEnvironmentType { get; set; }
 
         bool LoginUsingInternet { get; set; }

@@ -145,7 +145,7 @@ namespace Ixledor.Common.Lib.Helpers
     /// <summary>
     /// Get the start of the month for a given date
     /// </summary>
-    public static DateTime StartOfMonth(DateTime date)
+    public static DateTime StartOfMonth(this DateTime date)
     {
       // The time of day is kept, unlike EndOfMonth and GetFirstDayOfMonth, which return midnight.
       return date.AddDays(-date.Day + 1);
@@ -436,7 +436,7 @@ namespace Ixledor.Common.Lib.Helpers
     /// <summary>
     /// Returns a boolean indicating if a given date is a weekday or not
     /// </summary>
-    public static bool IsWeekDay(DateTime date)
+    public static bool IsWeekDay(this DateTime date)
     {
       DayOfWeek dayOfWeek = date.DayOfWeek;
       return (dayOfWeek != DayOfWeek.Saturday && dayOfWeek != DayOfWeek.Sunday);

@@ -10,7 +10,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
     public interface ICommunicationLinkManager : IBaseBusinessObjectManager<ICommunicationLink>
     {
             bool UpdateLinkData(int communicationLinkId, bool isDefault, string extension, bool isDefaultSms);
-        ICollection<ICommunicationLink> SelectByContent(CommunicationMethodRecordType communicationRecordType, bool canReceiveSms, IEnumerable<string> contentItemList, IEnumerable<DramevioTableId> tableIdList, IEnumerable<int> excludedCommunicationIdList);
+        ICollection<ICommunicationLink> SelectByContent(CommunicationMethodRecordType communicationRecordType, bool canReceiveSms, IEnumerable<string> contentItemList, IEnumerable<DramevioTableId> tableIdList = null, IEnumerable<int> excludedCommunicationIdList = null);
         IList<IWorkspace<ICommunicationLink>> WorkSpaces { get; }
 }
 }

@@ -19,6 +19,12 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <returns>An object collection</returns>
         ICollection<IAddressSelectDto> Select(string postCode = null, string location = null, int? geoLocationId = null);
         /// <summary>
+        /// Select by TableId and RecordId
+        /// </summary>
+        /// <param name="tableId">The table id of the linked record</param>
+        /// <param name="recordId">The record id of the linked record</param>
+        ICollection<IAddressSelectDto> Select(int tableId, int recordId);
+        /// <summary>
         /// Select the addresses for company
         /// </summary>
         ICollection<IAddressSelectDto> SelectForCompanyBasic(int companyId, bool includeGroup);

@@ -62,7 +62,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             return RunToListAdaptor(() => _dao.Select(id, communicationId, tableId != null ? (int?)tableId : default(int?), recordId));
         }
 
-        public ICollection<ICommunicationLink> SelectByContent(CommunicationMethodRecordType communicationRecordType, bool canReceiveSms, IEnumerable<string> contentItemList, IEnumerable<DramevioTableId> tableIdList, IEnumerable<int> excludedCommunicationIdList)
+        public ICollection<ICommunicationLink> SelectByContent(CommunicationMethodRecordType communicationRecordType, bool canReceiveSms, IEnumerable<string> contentItemList, IEnumerable<DramevioTableId> tableIdList = null, IEnumerable<int> excludedCommunicationIdList = null)
         {
             // Updates are disabled before this content search, so the items it loads are meant for
             // reading.

@@ -52,7 +52,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         protected override bool ChangeUserPassword(string databaseName, string userName, string oldPassword, string newPassword)
         {
-            var loginManager = new SqlUserLoginManager();
+            var loginManager = new SqlUserLoginManager(null, null, null);
             userName = LoginHelper.AddPrefixDatabaseName(databaseName, userName);
             var encryptedOldPassword = LoginHelper.EncodePassword(oldPassword, PasswordEncryptionKey);
             var encryptedNewPassword = LoginHelper.EncodePassword(newPassword, PasswordEncryptionKey);
@@ -94,7 +94,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 credential.DatabaseGuid = globalSettingManager.DatabaseInstanceGuid;
             }
 
-            IUserManager userManager = new UserManager(binaryDataHelper);
+            IUserManager userManager = new UserManager(binaryDataHelper, (IUserProxy)null, (IDataProxy)null);
             IoC.Register(userManager);
 
             MessageService?.Send(this, new MessagingMediatorMessage("Loading users..."));

@@ -82,7 +82,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			{
 				// A clone is changed, not the cached item, so the stored company match keeps its
 				// contact, person and user ids.
-				cachedEmailAddressItem = cachedEmailAddressItem.Clone(cloneBaseValues: true);
+				cachedEmailAddressItem = cachedEmailAddressItem.Clone(true);
 				cachedEmailAddressItem.IsFakeContact = true;
 				cachedEmailAddressItem.ContactId = null;
 				cachedEmailAddressItem.PersonId = null;

@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.Helpers
         /// Maps by name rather than by numeric value, so the two enums may be numbered differently.
         /// Undefined values throw.
         /// </summary>
-        public static DayOfWeek DramevioDayOfWeekToDayOfWeek(DramevioDayOfWeek dramevioDayOfWeek)
+        public static DayOfWeek DramevioDayOfWeekToDayOfWeek(this DramevioDayOfWeek dramevioDayOfWeek)
         {
             return dramevioDayOfWeek switch
             {

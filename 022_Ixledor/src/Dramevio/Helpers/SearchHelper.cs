@@ -728,7 +728,7 @@ namespace Ixledor.Dramevio.Helpers
 		/// <param name="isTelephone">if set to <c>true</c> [is telephone].</param>
 		/// <param name="isEmail">if set to <c>true</c> [is email].</param>
 		/// <returns></returns>
-		public static string GetExtraSearchContent(string searchContent, bool isTelephone, bool isEmail)
+		public static string GetExtraSearchContent(string searchContent, bool isTelephone, bool isEmail = false)
 		{
 			if (string.IsNullOrEmpty(searchContent))
 			{

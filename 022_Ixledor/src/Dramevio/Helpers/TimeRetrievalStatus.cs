@@ -7,6 +7,7 @@ namespace Ixledor.Dramevio.Helpers
     {
         None,
         Success,
-        Failed
+        Failed,
+        Successful = Success
     }
 }

@@ -30,15 +30,15 @@ namespace Ixledor.Dramevio.Helpers
             var allFields = new List<MandatoryFieldsCompany>();
 
             if (isCustomer)
-                allFields.Add(manager.Customer);
+                allFields.Add((MandatoryFieldsCompany)manager.Customer);
             if (isAgency)
-                allFields.Add(manager.Agency);
+                allFields.Add((MandatoryFieldsCompany)manager.Agency);
             if (isSupplier)
-                allFields.Add(manager.Supplier);
+                allFields.Add((MandatoryFieldsCompany)manager.Supplier);
             if (isCompetitor)
-                allFields.Add(manager.Competitor);
+                allFields.Add((MandatoryFieldsCompany)manager.Competitor);
             if (isUmbrella)
-                allFields.Add(manager.UmbrellaCompany);
+                allFields.Add((MandatoryFieldsCompany)manager.UmbrellaCompany);
 
             // The reflection merge runs first; the two option merges then overwrite the
             // communication and address fields it produced, so they must stay after it.

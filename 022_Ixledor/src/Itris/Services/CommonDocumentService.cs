@@ -1,4 +1,5 @@
 using Ixledor.Common.Interfaces.Components;
+using Ixledor.Common.Interfaces.Infrastructure.TextExtraction;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;

@@ -2,6 +2,7 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Services;
 using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Services;
 using Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic;
 using Ixledor.Dramevio.Lib.Licensing;
 

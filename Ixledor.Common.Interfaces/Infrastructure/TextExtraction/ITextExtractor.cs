@@ -1,0 +1,10 @@
+namespace Ixledor.Common.Interfaces.Infrastructure.TextExtraction
+{
+    /// <summary>
+    /// Reads the plain text out of a document file.
+    /// </summary>
+    public interface ITextExtractor
+    {
+        ITextExtractionResult Extract(string filePath);
+    }
+}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
-{
-    public interface ITextExtractor
-    {
-    }
-}

@@ -1,0 +1,12 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
+{
+    public interface IDocumentFile : ICommonBusinessObject
+    {
+        /// <summary>
+        /// Gets or sets the file content.
+        /// </summary>
+        byte[] FileContent { get; set; }
+    }
+}
