@@ -1,3 +1,5 @@
+using System.IO;
+
 namespace Ixledor.Common.Interfaces.Infrastructure.TextExtraction
 {
     /// <summary>
@@ -6,5 +8,7 @@ namespace Ixledor.Common.Interfaces.Infrastructure.TextExtraction
     public interface ITextExtractor
     {
         ITextExtractionResult Extract(string filePath);
+
+        ITextExtractionResult Extract(Stream stream);
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
@@ -8,5 +9,10 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// Gets or sets the file content.
         /// </summary>
         byte[] FileContent { get; set; }
+
+        /// <summary>
+        /// The modified time, or the created time when the record was never modified.
+        /// </summary>
+        DateTime? LastAuditDateTime { get; }
     }
 }

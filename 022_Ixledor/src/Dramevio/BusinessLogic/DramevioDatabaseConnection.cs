@@ -15,6 +15,7 @@ using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Licensing;
