@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
-    public interface IAccountingEntity
+    public interface IAccountingEntity : ICommonBusinessObject
     {
     }
 }

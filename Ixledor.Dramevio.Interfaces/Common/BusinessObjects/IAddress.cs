@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IAddress
+    public interface IAddress : ICommonBusinessObject
     {
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects

@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using System.Collections.Generic;

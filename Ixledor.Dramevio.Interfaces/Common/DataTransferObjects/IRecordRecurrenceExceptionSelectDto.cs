@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects

@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic

@@ -1,6 +1,7 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.EmailServer.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.EmailServer.DataTransferObjects;
 

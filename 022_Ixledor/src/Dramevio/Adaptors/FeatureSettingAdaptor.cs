@@ -1,6 +1,7 @@
 using System;
 using Ixledor.Common.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
 

@@ -1,5 +1,6 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Accounting.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Accounting.DataTransferObjects;
 

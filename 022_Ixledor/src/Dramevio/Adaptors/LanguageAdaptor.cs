@@ -1,5 +1,6 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -1,6 +1,7 @@
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Lib.Communications;
 using Ixledor.Common.Lib.Attributes;

@@ -1,0 +1,13 @@
+namespace Ixledor.Common.Interfaces.Resources
+{
+    /// <summary>
+    /// Finds the application's resources by key, such as its language texts.
+    /// </summary>
+    public interface IApplicationResourceLocator
+    {
+        /// <summary>
+        /// The text of the current language for the resource key.
+        /// </summary>
+        string FindLanguage(string resourceKey);
+    }
+}
