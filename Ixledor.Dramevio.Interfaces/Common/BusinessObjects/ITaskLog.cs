@@ -1,10 +1,11 @@
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Task;
 using System;
+using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface ITaskLog
+    public interface ITaskLog : ICommonBusinessObject
     {
             IxledorApplicationType ApplicationType { get; set; }
         /// <summary>
