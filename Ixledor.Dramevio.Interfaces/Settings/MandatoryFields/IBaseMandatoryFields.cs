@@ -75,5 +75,7 @@ namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
         /// Excluded from serialization because it is derived from the three communication flags.
         /// </summary>
         bool IsAnyCommunicationMandatory { get; }
+        ObservableCollection<IMandatoryRecordAssignmentItem> Keywords { get; set; }
+        ObservableCollection<IMandatoryRecordAssignmentItem> CustomFields { get; set; }
 }
 }

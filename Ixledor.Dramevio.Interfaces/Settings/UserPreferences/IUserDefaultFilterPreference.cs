@@ -4,5 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
     public interface IUserDefaultFilterPreference : IBasePropertyChangedObject
     {
-    }
+            IScheduledCallsFilterSettings ScheduledCalls { get; }
+}
 }

@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
     public interface IUserSearchPreferences
     {
-    }
+            IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
+}
 }

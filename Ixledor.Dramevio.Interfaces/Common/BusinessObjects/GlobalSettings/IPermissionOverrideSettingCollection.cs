@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
 {
     public interface IPermissionOverrideSettingCollection
     {
-    }
+            IList<IUserOverridePermission> UserOverridePermissions { get; set; }
+}
 }

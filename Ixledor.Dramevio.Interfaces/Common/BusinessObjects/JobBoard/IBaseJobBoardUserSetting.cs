@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard
 {
     public interface IBaseJobBoardUserSetting
     {
-    }
+            string UserName { get; set; }
+}
 }

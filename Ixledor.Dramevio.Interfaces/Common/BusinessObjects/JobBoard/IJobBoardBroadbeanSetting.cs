@@ -2,5 +2,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.JobBoard
 {
     public interface IJobBoardBroadbeanSetting
     {
-    }
+            string Password { get; set; }
+        bool SendConsultantEmailAddress { get; set; }
+}
 }
