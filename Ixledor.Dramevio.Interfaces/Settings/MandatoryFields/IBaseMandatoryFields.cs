@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Ixledor.Dramevio.Lib.Common;
 using System;
 

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces
+{
+    public interface IList<T>
+    {
+    }
+}
