@@ -5,6 +5,13 @@ namespace Ixledor.Common.BusinessObjects.Validators
 	/// </summary>
 	public enum EqualValidationOption
     {
-		IsEqualTo, IsNotEqualTo
+		IsEqualTo, IsNotEqualTo,
+		IsContainedIn = IsEqualTo,
+		/// <summary>
+		/// Its callers name the unset value that a property must not equal, such as NotDefined.
+		/// </summary>
+		AreEquals = IsNotEqualTo,
+		NotEqual = IsNotEqualTo,
+		NotEquals = IsNotEqualTo
 	}
 }

@@ -24,6 +24,14 @@ namespace Ixledor.Common.BusinessObjects.Validators
             _canBeNull = canBeNull;
         }
 
+        /// <summary>
+        /// The property must not equal compareValue, such as a None member, on every save.
+        /// </summary>
+        public EqualsValidator(string propertyName, object compareValue)
+            : this(propertyName, null, ValidationAction.All, EqualValidationOption.IsNotEqualTo, compareValue)
+        {
+        }
+
         public EqualsValidator(string propertyName, ValidationAction validationAction, EqualValidationOption equalValidationOption, IEnumerable<object> compareValues, bool canBeNull = false, bool ignoreUntilCommit = false)
             : base(propertyName, null, validationAction, ignoreUntilCommit)
         {

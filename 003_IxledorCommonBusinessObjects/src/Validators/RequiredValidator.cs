@@ -18,6 +18,20 @@ namespace Ixledor.Common.BusinessObjects.Validators
             _canBeZeroOrEmpty = canBeZeroOrEmpty;
         }
 
+        /// <summary>
+        /// Applies on every save; ignoreUntilCommit leaves the check to the commit, for an id that
+        /// is only known then.
+        /// </summary>
+        public RequiredValidator(string propertyName, bool ignoreUntilCommit = false)
+            : this(propertyName, null, ValidationAction.All, false, ignoreUntilCommit)
+        {
+        }
+
+        public RequiredValidator(string propertyName, string message)
+            : this(propertyName, message, ValidationAction.All)
+        {
+        }
+
         public override bool Validate(object value)
         {
             IsValid = CheckIsValid(value);

@@ -42,6 +42,11 @@ namespace Ixledor.Common.BusinessObjects.Validators
             }
         }
 
+        public StringLengthValidator(string propertyName, int minimumLength, int maximumLength)
+            : this(propertyName, ValidationAction.All, minimumLength, maximumLength)
+        {
+        }
+
         public int MinimumLength => _minimumLength;
 
         public int MaximumLength => _maximumLength;

@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         : BaseDataAccessObject<ICommunicationDto, CommunicationDto>
         , ICommunicationDao
     {
-        public CommunicationDao(IDataProxy dataProxy)
+        public CommunicationDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

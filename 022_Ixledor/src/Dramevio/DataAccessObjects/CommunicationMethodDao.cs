@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         : BaseDataAccessObject<ICommunicationMethodDto, CommunicationMethodDto>
         , ICommunicationMethodDao
     {
-        public CommunicationMethodDao(IDataProxy dataProxy)
+        public CommunicationMethodDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

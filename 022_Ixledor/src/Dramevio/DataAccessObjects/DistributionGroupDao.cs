@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     public class DistributionGroupDao : BaseDataAccessObject<IDistributionGroupDto, DistributionGroupDto>,
         IDistributionGroupDao
     {
-        public DistributionGroupDao(IDataProxy dataProxy)
+        public DistributionGroupDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

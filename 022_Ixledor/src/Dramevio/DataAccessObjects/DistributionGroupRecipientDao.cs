@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class DistributionGroupRecipientDao : BaseDataAccessObject, IDistributionGroupRecipientDao
     {
-        public DistributionGroupRecipientDao(IDataProxy dataProxy)
+        public DistributionGroupRecipientDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

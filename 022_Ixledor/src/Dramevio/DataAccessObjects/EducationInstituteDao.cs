@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     public class EducationInstituteDao : BaseDataAccessObject<IEducationInstituteDto, EducationInstituteDto>,
         IEducationInstituteDao
     {
-        public EducationInstituteDao(IDataProxy dataProxy)
+        public EducationInstituteDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

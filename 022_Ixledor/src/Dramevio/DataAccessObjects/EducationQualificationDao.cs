@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
         /// Instantiates a new in instance of EducationQualificationDao
         /// </summary>
         /// <param name="dataProxy"></param>
-        public EducationQualificationDao(IDataProxy dataProxy)
+        public EducationQualificationDao(IDataProxy dataProxy = null)
             : base(dataProxy, null) { }
 
         /// <summary>

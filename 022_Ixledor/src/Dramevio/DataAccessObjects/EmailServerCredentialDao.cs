@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
         /// Instantiates a new in instance of EmailServerCredentialDao
         /// </summary>
         /// <param name="dataProxy"></param>
-        public EmailServerCredentialDao(IDataProxy dataProxy)
+        public EmailServerCredentialDao(IDataProxy dataProxy = null)
             : base(dataProxy, null) { }
 
         /// <summary>

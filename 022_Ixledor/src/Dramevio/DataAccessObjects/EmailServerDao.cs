@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
         /// Instantiates a new in instance of EmailServerDao
         /// </summary>
         /// <param name="dataProxy"></param>
-        public EmailServerDao(IDataProxy dataProxy)
+        public EmailServerDao(IDataProxy dataProxy = null)
             : base(dataProxy, null) { }
 
         /// <summary>

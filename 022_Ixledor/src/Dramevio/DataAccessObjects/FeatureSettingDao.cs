@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class FeatureSettingDao : BaseDataAccessObject<IFeatureSettingDto, FeatureSettingDto>, IFeatureSettingDao
     {
-        public FeatureSettingDao(IDataProxy dataProxy)
+        public FeatureSettingDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructors
 
-        public ListItemDao(IDataProxy dataProxy) : base(dataProxy, null)
+        public ListItemDao(IDataProxy dataProxy = null) : base(dataProxy, null)
         {
         }
 

@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	{
 		#region Constructors
 
-		public SmsMessageRecordLinkDao(IDataProxy dataProxy)
+		public SmsMessageRecordLinkDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	{
 		#region Constructors
 
-		public SmsProviderConfigurationDao(IDataProxy dataProxy)
+		public SmsProviderConfigurationDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

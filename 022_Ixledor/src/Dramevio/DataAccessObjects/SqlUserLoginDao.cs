@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	{
 		#region Constructors
 
-		public SqlUserLoginDao(IDataProxy dataProxy)
+		public SqlUserLoginDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

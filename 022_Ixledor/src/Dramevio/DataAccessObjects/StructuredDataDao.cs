@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class StructuredDataDao : BaseDataAccessObject<IStructuredDataDto, StructuredDataDto>, IStructuredDataDao
     {
-        public StructuredDataDao(IDataProxy dataProxy)
+        public StructuredDataDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class TermsSentAuditHistoryDao : BaseDataAccessObject<ITermsSentAuditHistoryDto, TermsSentAuditHistoryDto>, ITermsSentAuditHistoryDao
     {
-        public TermsSentAuditHistoryDao(IDataProxy dataProxy)
+        public TermsSentAuditHistoryDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class TestDataDao : BaseDataAccessObject, ITestDataDao
     {
-        public TestDataDao(IDataProxy dataProxy)
+        public TestDataDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

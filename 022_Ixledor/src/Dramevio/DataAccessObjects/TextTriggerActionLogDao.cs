@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class TextTriggerActionLogDao : BaseDataAccessObject<ITextTriggerActionLogDto, TextTriggerActionLogDto>, ITextTriggerActionLogDao
     {
-        public TextTriggerActionLogDao(IDataProxy dataProxy)
+        public TextTriggerActionLogDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

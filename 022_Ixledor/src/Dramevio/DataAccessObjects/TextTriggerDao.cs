@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class TextTriggerDao : BaseDataAccessObject<ITextTriggerDto, TextTriggerDto>, ITextTriggerDao
     {
-        public TextTriggerDao(IDataProxy dataProxy) : base(dataProxy)
+        public TextTriggerDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

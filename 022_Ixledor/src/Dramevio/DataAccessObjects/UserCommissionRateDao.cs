@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	[Obsolete("Not in use")]
     public class UserCommissionRateDao : BaseDataAccessObject<IUserCommissionRateDto, UserCommissionRateDto>, IUserCommissionRateDao
     {
-        public UserCommissionRateDao(IDataProxy dataProxy) : base(dataProxy)
+        public UserCommissionRateDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class UserDao : BaseDataAccessObject<IUserDto, UserDto>, IUserDao
     {
-        public UserDao(IDataProxy dataProxy) : base(dataProxy)
+        public UserDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

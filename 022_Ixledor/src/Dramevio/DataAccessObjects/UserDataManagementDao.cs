@@ -22,7 +22,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Constructor
         /// </summary>
         /// <param name="dataProxy">the appropriate DataProxy</param>
-        public UserDataManagementDao(IDataProxy dataProxy)
+        public UserDataManagementDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Constructor
         /// </summary>
         /// <param name="dataProxy">the appropriate DataProxy</param>
-        public UserGroupDao(IDataProxy dataProxy)
+        public UserGroupDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

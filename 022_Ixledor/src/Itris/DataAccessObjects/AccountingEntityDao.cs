@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
         /// Initializes a new instance of the AccountingEntityDao class.
         /// </summary>
         /// <param name="dataProxy">The IDataProxy that this class shoul use</param>
-        public AccountingEntityDao(IDataProxy dataProxy)
+        public AccountingEntityDao(IDataProxy dataProxy = null)
             : base(dataProxy) {
         }
         /// <summary>

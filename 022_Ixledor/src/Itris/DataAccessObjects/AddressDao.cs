@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
         /// Initializes a new instance of the AddressDao class.
         /// </summary>
         /// <param name="dataProxy">The IDataProxy that this class shoul use</param>
-        public AddressDao(IDataProxy dataProxy)
+        public AddressDao(IDataProxy dataProxy = null)
             : base(dataProxy) {
         }
 

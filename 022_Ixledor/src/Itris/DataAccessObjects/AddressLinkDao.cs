@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class AddressLinkDao : BaseDataAccessObject<IAddressLinkDto, AddressLinkDto>, IAddressLinkDao
     {
-        public AddressLinkDao(IDataProxy dataProxy) : base(dataProxy)
+        public AddressLinkDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class AlternateLanguageNameDao : BaseDataAccessObject<IAlternateLanguageNameDto, AlternateLanguageNameDto>, IAlternateLanguageNameDao
     {
-        public AlternateLanguageNameDao(IDataProxy dataProxy) : base(dataProxy)
+        public AlternateLanguageNameDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     public class BaseDashboardDao : BaseDataAccessObject, IBaseDashboardDao
     {
 
-        public BaseDashboardDao(IDataProxy dataProxy) : base(dataProxy)
+        public BaseDashboardDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
 
         }

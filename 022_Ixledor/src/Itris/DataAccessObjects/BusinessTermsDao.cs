@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
         /// <summary>
         /// Initializes a new instance of the <see cref="BusinessTermsDao" /> class.
         /// </summary>
-        public BusinessTermsDao (IDataProxy dataProxy)
+        public BusinessTermsDao (IDataProxy dataProxy = null)
             : base (dataProxy) {
         }
 

@@ -12,7 +12,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
     /// Data access for the change tracking log, with every call going through a stored procedure.
     /// </summary>
     public class ChangeTrackingLogDao : BaseDataAccessObject <IChangeTrackingLogDto, ChangeTrackingLogDto>, IChangeTrackingLogDao {
-        public ChangeTrackingLogDao (IDataProxy dataProxy)
+        public ChangeTrackingLogDao (IDataProxy dataProxy = null)
             : base (dataProxy) {
         }
 

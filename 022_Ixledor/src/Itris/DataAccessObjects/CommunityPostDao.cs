@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructors and Destructors
 
-        public CommunityPostDao(IDataProxy dataProxy) : base(dataProxy)
+        public CommunityPostDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

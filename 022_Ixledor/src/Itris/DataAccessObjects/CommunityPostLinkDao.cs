@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructors and Destructors
 
-        public CommunityPostLinkDao(IDataProxy dataProxy) : base(dataProxy)
+        public CommunityPostLinkDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Initializes a new instance of the <see cref="LoginControlDao"/> class.
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
-        public LoginControlDao(IDataProxy dataProxy)
+        public LoginControlDao(IDataProxy dataProxy = null)
             : base(dataProxy, null)
         {
         }

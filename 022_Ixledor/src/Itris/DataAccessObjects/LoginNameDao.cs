@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Initializes a new instance of the <see cref="LoginNameDao"/> class.
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
-        public LoginNameDao(IDataProxy dataProxy)
+        public LoginNameDao(IDataProxy dataProxy = null)
             : base(dataProxy, null)
         {
         }

@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructors and Destructor
 
-        public MailshotActivityDao(IDataProxy dataProxy) :
+        public MailshotActivityDao(IDataProxy dataProxy = null) :
             base(dataProxy, null)
         {
         }

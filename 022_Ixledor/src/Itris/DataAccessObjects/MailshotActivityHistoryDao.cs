@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructors and Destructor
 
-        public MailshotActivityHistoryDao(IDataProxy dataProxy) :
+        public MailshotActivityHistoryDao(IDataProxy dataProxy = null) :
             base(dataProxy, null)
         {
         }

@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         /// Takes the data proxy the base class uses to run the select procedure.
         /// </summary>
-        public MetaTableUpdateDao(IDataProxy dataProxy) : base(dataProxy) { }
+        public MetaTableUpdateDao(IDataProxy dataProxy = null) : base(dataProxy) { }
 
         /// <summary>
         /// Both filters are optional and passed through even when null; the method argument is

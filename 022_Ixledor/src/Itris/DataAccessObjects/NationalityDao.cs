@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         /// Takes the data proxy the base class uses to run every stored procedure below.
         /// </summary>
-        public NationalityDao(IDataProxy dataProxy) : base(dataProxy) { }
+        public NationalityDao(IDataProxy dataProxy = null) : base(dataProxy) { }
 
         /// <summary>
         /// Returns the first row the shared select procedure yields for this id.

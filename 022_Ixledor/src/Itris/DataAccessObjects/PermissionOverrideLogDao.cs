@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// The default constructor for the base data access object.
         /// </summary>
         /// <param name="dataProxy">The given data proxy.</param>
-        public PermissionOverrideLogDao(IDataProxy dataProxy)
+        public PermissionOverrideLogDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

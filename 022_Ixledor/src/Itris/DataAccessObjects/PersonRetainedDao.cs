@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Overridden constructor.
         /// </summary>
         /// <param name="dataProxy">Object containing the connectionString, commandTimeout, dataReaderBehaviour, transactionConnection and transactionCommand<seealso cref="IDataProxy"/></param>
-        public PersonRetainedDao(IDataProxy dataProxy) : base(dataProxy)
+        public PersonRetainedDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Overridden constructor.
         /// </summary>
         /// <param name="dataProxy">Object containing the connectionString, commandTimeout, dataReaderBehaviour, transactionConnection and transactionCommand<seealso cref="IDataProxy"/></param>
-        public PlacementFeeDao(IDataProxy dataProxy) : base(dataProxy)
+        public PlacementFeeDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

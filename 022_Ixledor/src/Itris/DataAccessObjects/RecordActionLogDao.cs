@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	{
 		#region Constructors
 
-			public RecordActionLogDao(IDataProxy dataProxy)
+			public RecordActionLogDao(IDataProxy dataProxy = null)
 				: base(dataProxy)
 			{
 

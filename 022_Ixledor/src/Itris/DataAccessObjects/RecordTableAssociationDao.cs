@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class RecordTableAssociationDao : BaseDataAccessObject<IRecordTableAssociationDto, RecordTableAssociationDto>, IRecordTableAssociationDao
     {
-        public RecordTableAssociationDao(IDataProxy dataProxy)
+        public RecordTableAssociationDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class RecordUserShareDao : BaseDataAccessObject<IRecordUserShareDto, RecordUserShareDto>, IRecordUserShareDao
     {
-        public RecordUserShareDao(IDataProxy dataProxy)
+        public RecordUserShareDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

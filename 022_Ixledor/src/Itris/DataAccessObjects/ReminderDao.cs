@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class ReminderDao : BaseDataAccessObject<IReminderDto, ReminderDto>, IReminderDao
     {
-        public ReminderDao(IDataProxy dataProxy)
+        public ReminderDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

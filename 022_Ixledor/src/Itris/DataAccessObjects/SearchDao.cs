@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class SearchDao : BaseDataAccessObject<ISearchDto, SearchDto>, ISearchDao
     {
-        public SearchDao(IDataProxy dataProxy)
+        public SearchDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class SearchGlobalDao : BaseDataAccessObject, ISearchGlobalDao
     {
-        public SearchGlobalDao(IDataProxy dataProxy) : base(dataProxy)
+        public SearchGlobalDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class SessionItemDao : BaseDataAccessObject<ISessionItemDto, SessionItemDto>, ISessionItemDao
     {
-        public SessionItemDao(IDataProxy dataProxy)
+        public SessionItemDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

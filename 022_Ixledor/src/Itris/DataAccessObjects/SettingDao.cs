@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class SettingDao : BaseDataAccessObject<ISettingDto, SettingDto>, ISettingDao
     {
-        public SettingDao(IDataProxy dataProxy)
+        public SettingDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

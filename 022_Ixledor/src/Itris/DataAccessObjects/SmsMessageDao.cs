@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class SmsMessageDao : BaseDataAccessObject<ISmsMessageDto, SmsMessageDto>, ISmsMessageDao
     {
-        public SmsMessageDao(IDataProxy dataProxy)
+        public SmsMessageDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }
