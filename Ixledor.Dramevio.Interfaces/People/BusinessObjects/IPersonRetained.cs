@@ -1,5 +1,5 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 
 namespace Ixledor.Dramevio.Interfaces.People.BusinessObjects

@@ -1,19 +1,13 @@
 using System;
-using Ixledor.Common.Api.Lib.Common;
-using Ixledor.Common.Api.Lib.Search;
-using Ixledor.Common.Lib.Api.Search;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Common.DataProxies;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Jobs.DataProxies;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Adaptors;
-using Ixledor.Common.Interfaces.DataProxies;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 

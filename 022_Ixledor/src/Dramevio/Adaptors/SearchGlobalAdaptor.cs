@@ -1,20 +1,15 @@
 using System;
 
 using Ixledor.Common.Adaptors;
-using Ixledor.Common.Lib.Api.Images;
 using Ixledor.Common.DataTransferObjects;
 
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.DataProxies;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.People.DataProxies;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Dramevio.Lib.Search;
-using Ixledor.Dramevio.Interfaces.Jobs.DataProxies;
 
 namespace Ixledor.Dramevio.Adaptors
 {

@@ -1,6 +1,4 @@
 using System;
-using Ixledor.Common.Api.Lib.Session;
-using Ixledor.Common.Lib.Api.Session;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;

@@ -1,12 +1,7 @@
 using System;
-using Ixledor.Common.Api.Lib.Common;
-using Ixledor.Common.Api.Lib.Search;
-using Ixledor.Common.Lib.Api.Search;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Common.DataProxies;
-using Ixledor.Dramevio.Interfaces.Jobs.DataProxies;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.DataTransferObjects;
@@ -15,7 +10,6 @@ using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.Lib.Settings;
 using Ixledor.Common.Adaptors;
-using Ixledor.Common.Interfaces.DataProxies;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 

@@ -1,18 +1,14 @@
 using System;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Common.DataProxies;
-using Ixledor.Dramevio.Interfaces.People.DataProxies;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.MessageQueue;
-using Ixledor.Common.Logging.Logger;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 using Ixledor.Common.Adaptors;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.Interfaces.DataProxies;
 using Ixledor.Common.DataTransferObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 

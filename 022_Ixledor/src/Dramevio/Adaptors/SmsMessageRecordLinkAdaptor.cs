@@ -1,8 +1,7 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using static Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Lib.Enums.Sms;
-using Ixledor.Interfaces;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Helpers;

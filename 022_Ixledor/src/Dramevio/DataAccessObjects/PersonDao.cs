@@ -7,7 +7,6 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	using Ixledor.Common.DataProxies;
 	using Ixledor.Common.Interfaces.DataAccessObjects;
 
-	using Ixledor.Dramevio.Common;
 	using Ixledor.Dramevio.DataTransferObjects;
 	using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 	using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Api.Interfaces.BusinessObjects.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using Ixledor.Common.Api.Interfaces.BusinessObjects.DataTransferObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Common;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using Ixledor.Common.Api.Interfaces.BusinessObjects.DataTransferObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.DataTransferObjects;

@@ -4,7 +4,6 @@ using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Dramevio.Interfaces.Emails.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;

@@ -6,7 +6,6 @@ using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Common.Lib;
 using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Adaptors

@@ -3,8 +3,6 @@ using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Locations.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Locations.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -7,7 +7,6 @@ using Ixledor.Common.Lib.Extensions;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Lib.Workflow;
 using System.Xml.Linq;
 
 namespace Ixledor.Dramevio.BusinessObjects

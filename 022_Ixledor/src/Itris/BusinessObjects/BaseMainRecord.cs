@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Interfaces.People.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.DataTransferObjects;
@@ -12,14 +11,11 @@ using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
-using Ixledor.Dramevio.Lib.Clients;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Communications;
 using Ixledor.Dramevio.Lib.Documents;
-using Ixledor.Dramevio.Lib.Employees;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.People;
-using Ixledor.Dramevio.Lib.Vacancies;
 
 namespace Ixledor.Dramevio.BusinessObjects
 {

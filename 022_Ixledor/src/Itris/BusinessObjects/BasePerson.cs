@@ -1,6 +1,5 @@
 using System;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Interfaces.People.BusinessObjects;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.People;

@@ -15,7 +15,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Dramevio.Lib.Resources;
 using PhoneNumbers;
 
 namespace Ixledor.Dramevio.BusinessObjects

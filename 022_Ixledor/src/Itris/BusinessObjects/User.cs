@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Attributes;
-using Ixledor.Dramevio.BusinessManagerInterfaces.Applicants;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;

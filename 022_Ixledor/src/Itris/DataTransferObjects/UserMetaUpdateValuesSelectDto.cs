@@ -1,5 +1,4 @@
 using System;
-using Ixledor.Interfaces;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
 namespace Ixledor.Dramevio.DataTransferObjects {

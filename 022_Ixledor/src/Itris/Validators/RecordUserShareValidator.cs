@@ -3,7 +3,6 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Properties;
 
 namespace Ixledor.Dramevio.Validators
 {

@@ -4,7 +4,6 @@ using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Settings;
-using Ixledor.Dramevio.Properties;
 
 namespace Ixledor.Dramevio.Validators
 {

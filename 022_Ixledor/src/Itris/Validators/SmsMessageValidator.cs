@@ -4,7 +4,6 @@ using Ixledor.Dramevio.Interfaces.Sms.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.MessageQueue;
-using Ixledor.Dramevio.Properties;
 
 namespace Ixledor.Dramevio.Validators
 {

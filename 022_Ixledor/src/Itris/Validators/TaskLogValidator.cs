@@ -1,7 +1,6 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Properties;
 
 namespace Ixledor.Dramevio.Validators
 {

@@ -2,7 +2,6 @@ using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Properties;
 
 namespace Ixledor.Dramevio.Validators
 {

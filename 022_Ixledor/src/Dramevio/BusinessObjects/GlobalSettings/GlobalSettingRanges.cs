@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings;
-using Ixledor.Dramevio.Lib.Address;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Lib.Enums;
 

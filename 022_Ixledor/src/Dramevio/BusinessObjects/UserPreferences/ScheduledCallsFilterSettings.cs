@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
-using Ixledor.Dramevio.Lib.Enums;
 
 namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 {

@@ -1,6 +1,4 @@
-using Ixledor.Common.Interfaces.Query.BusinessObjects;
 
-using Ixledor.Common.Query.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.UserPreferences;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.FeatureSettingGuids;

@@ -2,8 +2,6 @@ using System.Runtime.Serialization;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.UserPermissions;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Lib.Common.Attributes;
-using Ixledor.Dramevio.Lib.Common.Extensions;
 using Ixledor.Dramevio.Lib.Settings;
 
 namespace Ixledor.Dramevio.BusinessObjects.UserPermissions

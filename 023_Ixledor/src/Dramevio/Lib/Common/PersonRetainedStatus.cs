@@ -1,4 +1,4 @@
-namespace Ixledor.Dramevio.Lib.Jobs
+namespace Ixledor.Dramevio.Lib.Common
 {
 	public enum PersonRetainedStatus
 	{
