@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
     public interface IUserSearchPreferences

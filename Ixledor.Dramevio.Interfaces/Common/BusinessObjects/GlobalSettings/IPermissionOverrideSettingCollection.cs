@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
 {
     public interface IPermissionOverrideSettingCollection

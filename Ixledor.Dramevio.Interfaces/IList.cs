@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces
-{
-    public interface IList<T>
-    {
-    }
-}
