@@ -1,3 +1,5 @@
+using Ixledor.Dramevio.Lib.Common;
+
 namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
     public interface IUserSearchTemplatePreferences
@@ -6,5 +8,10 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         ///     Gets or sets the Id of the Template associated to the <see cref="IUserSearchTemplatePreferences" />.
         /// </summary>
         int TemplateId { get; set; }
+        /// <summary>
+        ///     Gets or sets the Id of the main table the List page was viewing for the IUserSearchTemplatePreferences.
+        ///     <see cref="DramevioTableId" />
+        /// </summary>
+        DramevioTableId TableId { get; set; }
 }
 }
