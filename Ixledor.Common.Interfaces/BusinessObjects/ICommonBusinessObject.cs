@@ -19,6 +19,8 @@ namespace Ixledor.Common.Interfaces.BusinessObjects
 
         bool IsNew { get; }
 
+        DateTime? LastAuditDateTime { get; }
+
         DateTime? ModifiedDateTime { get; set; }
 
         DateTimeOffset? ModifiedDateTimeOffset { get; set; }

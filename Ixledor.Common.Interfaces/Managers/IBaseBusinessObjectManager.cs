@@ -20,6 +20,11 @@ namespace Ixledor.Common.Interfaces.Managers
 
         bool DeleteItem(TInterface item);
 
+        /// <summary>
+        /// Whether another loaded item already holds the item's value of the property.
+        /// </summary>
+        bool IsDuplicatePropertyValue(TInterface item, string propertyName, bool ignoreCase = true);
+
         bool IsLoaded { get; }
 
         TInterface ItemById(int? id);

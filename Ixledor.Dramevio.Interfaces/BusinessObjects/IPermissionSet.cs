@@ -4,7 +4,7 @@ using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
-    public interface IPermissionSet : ICommonBusinessObject
+    public interface IPermissionSet : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             int PermissionGroupId { get; set; }
         DramevioTableId SourceTableId { get; set; }

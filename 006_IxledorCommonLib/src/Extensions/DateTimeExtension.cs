@@ -40,5 +40,21 @@ namespace Ixledor.Common.Lib.Extensions
         {
             return target?.TimeOfDay;
         }
+
+        /// <summary>
+        /// The date in the given format, or null for no date.
+        /// </summary>
+        public static string ToString(this DateTime? target, string format)
+        {
+            return target?.ToString(format);
+        }
+
+        /// <summary>
+        /// The age in whole years of someone born on the date, as DateTimeHelper.Age counts it.
+        /// </summary>
+        public static int CalculateAge(this DateTime target)
+        {
+            return DateTimeHelper.Age(target);
+        }
     }
 }

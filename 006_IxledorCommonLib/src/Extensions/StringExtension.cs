@@ -953,6 +953,14 @@ namespace Ixledor.Common.Lib.Extensions
         }
 
         /// <summary>
+        ///     Whether the string holds at least one character.
+        /// </summary>
+        public static bool IsMinimumLength(this string str)
+        {
+            return str.IsMinimumLength(1);
+        }
+
+        /// <summary>
         ///     This method handy method for normalising the line breaks.
         /// </summary>
         /// <param name="target">The original string containing inconsistent breaks and/or no breaks</param>

@@ -1,6 +1,9 @@
+using Ixledor.Dramevio.Interfaces.Country.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Country.BusinessLogic
 {
     public interface ICountryManager
     {
+        ICountry ItemById(int? id);
     }
 }

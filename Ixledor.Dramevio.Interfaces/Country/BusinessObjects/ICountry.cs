@@ -2,5 +2,9 @@ namespace Ixledor.Dramevio.Interfaces.Country.BusinessObjects
 {
     public interface ICountry
     {
+        /// <summary>
+        /// The country's two-letter ISO 3166 code, such as "GB".
+        /// </summary>
+        string IsoAlpha2 { get; }
     }
 }

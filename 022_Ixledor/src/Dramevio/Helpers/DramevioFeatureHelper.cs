@@ -474,7 +474,7 @@ namespace Ixledor.Dramevio.Helpers
         /// Returns the tile just before the requested one in the given list, or None when it is
         /// first. The list must contain the tile.
         /// </summary>
-        public static DramevioFeature FeatureIdBefore(IList<DramevioFeature> currentFeatureList, DramevioFeature requestedFeature)
+        public static DramevioFeature FeatureIdBefore(this IList<DramevioFeature> currentFeatureList, DramevioFeature requestedFeature)
         {
             var featureIndex = currentFeatureList.IndexOf(requestedFeature);
             if(featureIndex < 0)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
 
@@ -8,7 +9,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
             /// <summary>
         /// Administrator User Id List
         /// </summary>
-        int[] AdministratorUserIdList { get; set; }
+        IList<int> AdministratorUserIdList { get; set; }
         /// <summary>
         /// Applied Source Id
         /// </summary>
