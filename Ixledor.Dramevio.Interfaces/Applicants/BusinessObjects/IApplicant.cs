@@ -1,6 +1,8 @@
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
-    public interface IApplicant
+    public interface IApplicant : IPerson
     {
     }
 }

@@ -1,6 +1,9 @@
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
-    public interface ICompany
+    public interface ICompany : IBaseMainRecord
     {
-    }
+            string Name { get; set; }
+}
 }

@@ -18,5 +18,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         int? CategoryColour { get; set; }
         string Profile { get; set; }
         int? PrimaryAddressId { get; set; }
+        string DefaultEmail { get; set; }
 }
 }

@@ -1,6 +1,9 @@
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
-    public interface ICompanyContact
+    public interface ICompanyContact : IPerson
     {
-    }
+            int CompanyId { get; set; }
+}
 }

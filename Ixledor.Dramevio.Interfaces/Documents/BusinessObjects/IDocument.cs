@@ -1,6 +1,15 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
-    public interface IDocument
+    public interface IDocument : ICommonBusinessObject
     {
-    }
+            string LocalFilePath { get; set; }
+        string ReadingText { get; set; }
+        int? RecordId { get; set; }
+        DocumentType RecordType { get; set; }
+        string SearchText { get; set; }
+        DramevioTableId? TableId { get; set; }
+}
 }

@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IEmailFileAttachment
     {
-    }
+            void Dispose();
+}
 }

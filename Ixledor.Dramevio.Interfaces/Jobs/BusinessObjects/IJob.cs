@@ -1,6 +1,23 @@
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Jobs;
+
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IJob
+    public interface IJob : IBaseMainRecord
     {
-    }
+            int? CompanyContactId { get; set; }
+        int CompanyId { get; set; }
+        string CompanyName { get; set; }
+        string ContactFirstName { get; set; }
+        string ContactLastName { get; set; }
+        string ContactMiddleName { get; set; }
+        string ContactTitle { get; set; }
+        WorkType WorkType { get; set; }
+        int? WorkingForCompanyContactId { get; set; }
+        string WorkingForContactDefaultEmail { get; set; }
+        string WorkingForContactFirstName { get; set; }
+        string WorkingForContactLastName { get; set; }
+        string WorkingForContactMiddleName { get; set; }
+        string WorkingForContactTitle { get; set; }
+}
 }
