@@ -1,24 +1,20 @@
 namespace Ixledor.Dramevio.Lib.Common
 {
-	/// <summary>
-	/// The step of a main record's save that is running, reported while saving and kept as the
-	/// area of a failed save.
-	/// </summary>
 	public enum MainRecordDataArea
 	{
-		MainRecordRecordCommit,
-		SaveForeignKeyFields,
-		SaveRecordSources,
-		SaveAddressesAndLinks,
-		SaveCommunicationsAndLinks,
-		SaveCustomFieldValues,
-		SavDocuments,
-		SaveRecordGroupLinks,
-		SaveRecordOwners,
-		SaveJobFunctionLinks,
-		SaveKeywordLinks,
-		LocationRecordLinks,
-		IndustryRecordLinks,
-		JobPlacementShared
+		MainRecordRecordCommit = 0,
+		SaveForeignKeyFields = 1,
+		SaveRecordSources = 2,
+		SaveAddressesAndLinks = 3,
+		SaveCommunicationsAndLinks = 4,
+		SaveCustomFieldValues = 5,
+		SavDocuments = 6,
+		SaveRecordGroupLinks = 7,
+		SaveRecordOwners = 8,
+		SaveJobFunctionLinks = 9,
+		SaveKeywordLinks = 10,
+		LocationRecordLinks = 11,
+		IndustryRecordLinks = 12,
+		JobPlacementShared = 13
 	}
 }

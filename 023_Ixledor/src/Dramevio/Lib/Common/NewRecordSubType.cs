@@ -1,8 +1,5 @@
 namespace Ixledor.Dramevio.Lib.Common
 {
-	/// <summary>
-	/// The kind of new record a create request asks for, beside its table.
-	/// </summary>
 	public enum NewRecordSubType
 	{
 		None = 0,

@@ -1,12 +1,9 @@
 namespace Ixledor.Dramevio.Lib.Common
 {
-	/// <summary>
-	/// Where a dated period stands against today.
-	/// </summary>
 	public enum PastPresentFuture
 	{
-		Past,
-		Present,
-		Future
+		Past = 0,
+		Present = 1,
+		Future = 2
 	}
 }
