@@ -1,6 +1,6 @@
 using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
+namespace Ixledor.Dramevio.Interfaces.Services
 {
     public interface IDramevioImageCacheService
     {

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Comments.BusinessLogic
+{
+    public interface ICommentSuperManager
+    {
+    }
+}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic
-{
-    public interface ICommentSuperManager
-    {
-    }
-}

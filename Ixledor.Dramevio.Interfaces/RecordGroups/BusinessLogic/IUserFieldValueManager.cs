@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic
-{
-    public interface IUserFieldValueManager
-    {
-    }
-}

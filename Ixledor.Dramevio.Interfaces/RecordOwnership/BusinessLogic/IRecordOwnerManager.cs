@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessLogic
+{
+    public interface IRecordOwnerManager
+    {
+    }
+}

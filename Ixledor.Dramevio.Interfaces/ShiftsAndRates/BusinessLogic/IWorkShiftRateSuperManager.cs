@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic
+{
+    public interface IWorkShiftRateSuperManager
+    {
+    }
+}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.SqlStopWord.BusinessLogic
-{
-    public interface IKeywordManager
-    {
-    }
-}

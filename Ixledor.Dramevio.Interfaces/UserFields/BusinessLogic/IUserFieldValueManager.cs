@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
+{
+    public interface IUserFieldValueManager
+    {
+    }
+}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic
-{
-    public interface ILicenseService
-    {
-    }
-}
