@@ -1649,6 +1649,11 @@ namespace Ixledor.Common.Managers
     protected bool OptimisticWorkSpace { get; set; }
 
     /// <summary>
+    /// Handed by some managers to RunToListAdaptor as its forceTransientMode argument; false unless a manager sets it.
+    /// </summary>
+    protected bool DontRefreshIfNotEmpty { get; set; }
+
+    /// <summary>
     /// Create a copy of data into the workspace item object
     /// In normal circumstances this will be a full clone but if needed, a copy of the item
     /// could be created eg. to set default values so that only the specified fields in the copied item would be updated.

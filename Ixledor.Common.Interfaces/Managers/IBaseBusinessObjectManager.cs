@@ -3,6 +3,10 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Common.Interfaces.Managers
 {
+    public interface IBaseBusinessObjectManager
+    {
+    }
+
     public interface IBaseBusinessObjectManager<TInterface>
         where TInterface : class, ICommonBusinessObject
     {

@@ -14,7 +14,7 @@ namespace Ixledor.Common.Lib.Helpers
             return source.Select(getSingleItem);
         }
 
-        public static string ConvertIntListToCommaString(IEnumerable<int> idList)
+        public static string ConvertIntListToCommaString(this IEnumerable<int> idList)
         {
             if (idList == null)
             {

@@ -36,7 +36,7 @@ namespace Ixledor.Common.DataProxies.Helpers
     /// </summary>
     /// <param name="items"></param>
     /// <returns></returns>
-    public static string ToXmlSqlParameter<TInterface>(IEnumerable<TInterface> items) where TInterface : class, IBusinessObjectXElementRow
+    public static string ToXmlSqlParameter<TInterface>(this IEnumerable<TInterface> items) where TInterface : class, IBusinessObjectXElementRow
     {
       // Null or empty input yields null rather than an empty Records document, so the caller can
       // pass a null parameter value.

@@ -12,7 +12,6 @@ using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Validators;
 using Ixledor.Dramevio.Validators;
 
 namespace Ixledor.Dramevio.BusinessLogic

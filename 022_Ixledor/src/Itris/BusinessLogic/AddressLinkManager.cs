@@ -13,7 +13,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Validators;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Validators;

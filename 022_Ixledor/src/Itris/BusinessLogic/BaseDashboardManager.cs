@@ -9,15 +9,11 @@ using Ixledor.Common.Lib.Types;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Core.Lib.Enums;
 using Ixledor.Dramevio.DataAccessObjects;
-using Ixledor.Dramevio.DataAccessObjects.Reports;
-using Ixledor.Dramevio.Interfaces.Reports.Adaptors;
 using Ixledor.Dramevio.Interfaces.Reports.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Reports.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Reports.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Reports.DataTransferObjects;
-using Ixledor.Dramevio.Reports.Lib.Enums;
 
 namespace Ixledor.Dramevio.BusinessLogic
 {

@@ -22,7 +22,6 @@ using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Communications;
 using Ixledor.Common.Interfaces.DataTransferObjects;
-using Ixledor.Dramevio.BusinessLogic.Common;
 using Ixledor.Dramevio.Interfaces.Comments.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
@@ -86,7 +85,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                                              int? communicationMethodIdEmail,
                                              int? communicationMethodIdUrl, 
                                              int? usersCurrencyId)
-            : base(userProxy, dataProxy, ManagerOptionMode.NewRecord)
+            : base(userProxy, dataProxy, Ixledor.Common.Lib.Enums.ManagerOptionMode.NewRecord)
         {
             UsersCurrencyId = usersCurrencyId;
             RecordCacheService = cacheService;

@@ -50,7 +50,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <summary>
         /// CommunicationSuperManager constructor
         /// </summary>
-        public CommunicationSuperManager(ICommunicationMethodManager communicationMethodManager, IRecordTableAssociationManager recordTableAssociationManager) : this(communicationMethodManager, recordTableAssociationManager, null, null, ManagerOptionMode.FullTrusted)
+        public CommunicationSuperManager(ICommunicationMethodManager communicationMethodManager, IRecordTableAssociationManager recordTableAssociationManager) : this(communicationMethodManager, recordTableAssociationManager, null, null, Ixledor.Common.Lib.Enums.ManagerOptionMode.FullTrusted)
         {
         }
 

@@ -1,5 +1,4 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.DataAccessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;

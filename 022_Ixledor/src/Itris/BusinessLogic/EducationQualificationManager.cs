@@ -13,7 +13,7 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
-using Ixledor.Dramevio.Interfaces.Common.Validators;
+using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.Validators;

@@ -19,7 +19,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Ixledor.Dramevio.Interfaces.Common.Enums;
 using Ixledor.Common.Lib.Extensions;
 
 namespace Ixledor.Dramevio.BusinessLogic

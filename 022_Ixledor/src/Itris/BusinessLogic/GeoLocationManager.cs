@@ -5,7 +5,6 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;
-using Ixledor.Interfaces;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;

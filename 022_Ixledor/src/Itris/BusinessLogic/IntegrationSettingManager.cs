@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Lib.Crypto;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;

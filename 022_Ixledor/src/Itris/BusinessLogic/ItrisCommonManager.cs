@@ -522,9 +522,9 @@ namespace Ixledor.Dramevio.BusinessLogic
             List<int> flagIds = null, SearchValueType? flagsOption = null)
         {
             // A null flagsOption is sent as a null byte, and a null flagIds is handed to
-            // ConvertToCommaDelimited as is.
+            // ConvertIntListToCommaString as is.
             var data = _dao.RecordGroupLinkIdsSelect(recordGroupId, (int)tableId, (int)requiredTableId,
-                StringHelper.ConvertToCommaDelimited(flagIds), flagsOption != null ? (byte)flagsOption : (byte?)null);
+                ListHelper.ConvertIntListToCommaString(flagIds), flagsOption != null ? (byte)flagsOption : (byte?)null);
             return CreateBusinessObjects(data);
         }
 

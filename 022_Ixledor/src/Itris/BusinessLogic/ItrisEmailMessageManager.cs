@@ -3,7 +3,6 @@ using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Common.Lib.Infrastructure.Web;
-using Ixledor.Interfaces.Enums;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.BusinessObjects.Email;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;

@@ -4,7 +4,6 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.DataAccessObjects;
-using Ixledor.Dramevio.Exceptions;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;

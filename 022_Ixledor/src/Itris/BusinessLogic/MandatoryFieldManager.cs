@@ -13,7 +13,6 @@ using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
-using Ixledor.Dramevio.BusinessObjects.Settings;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;

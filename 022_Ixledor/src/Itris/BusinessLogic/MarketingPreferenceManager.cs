@@ -13,11 +13,9 @@ using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using System.Linq;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Common.Lib.Logging;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Communications;
 
-using Ixledor.Dramevio.Lib.Common.Helpers;
 using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.Validators;
 

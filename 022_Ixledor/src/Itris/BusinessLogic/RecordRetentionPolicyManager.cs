@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Exceptions;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
@@ -16,7 +15,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Lib.Enums;
 using Ixledor.Dramevio.Validators;
 
 namespace Ixledor.Dramevio.BusinessLogic

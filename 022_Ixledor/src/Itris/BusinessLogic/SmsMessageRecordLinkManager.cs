@@ -15,8 +15,6 @@ using Ixledor.Common.Managers;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
-using Ixledor.Dramevio.Interfaces.Notes.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Notes.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Sms;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
@@ -24,7 +22,6 @@ using Ixledor.Dramevio.Interfaces.Sms.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.MessageQueue;
-using Ixledor.Dramevio.Lib.Notes;
 using Ixledor.Dramevio.Validators;
 
 

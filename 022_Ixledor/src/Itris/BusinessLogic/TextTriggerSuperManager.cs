@@ -5,7 +5,6 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Dramevio.BusinessLogic.ObjectCreator;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Lib.Extensions;
 using System.Collections.Generic;

@@ -15,7 +15,6 @@ using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Common.Lib.Common;
 using Ixledor.Common.Lib.Helpers;
 
 namespace Ixledor.Dramevio.BusinessLogic
