@@ -5,7 +5,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Sms.BusinessObjects
 {
-    public interface ISmsMessageRecordLink : ICommonBusinessObject
+    public interface ISmsMessageRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             DramevioTableId RecipientTableId { get; set; }
         string RecipientNumber { get; set; }
