@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System;
@@ -23,5 +24,10 @@ namespace Ixledor.Dramevio.Interfaces.AliasNames.DataAccessObjects
         /// selects.
         /// </summary>
         int BulkUpdate(string idList, bool? isViewed, bool? isDismissed);
-}
+        /// <summary>
+        /// All filters may be null and are always sent. By default, viewed and dismissed reminders
+        /// are not requested, so callers must opt in to see them.
+        /// </summary>
+        ICollection<IReminderSelectDto> Select(int? userId, int? tableId, int? recordId, DateTime? fromDateTime, bool includeViewed = false, bool includeDismissed = false);
+    }
 }

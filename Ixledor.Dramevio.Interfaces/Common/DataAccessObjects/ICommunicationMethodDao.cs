@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
@@ -11,5 +12,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <param name="id"></param>
         /// <returns></returns>
         ICommunicationMethodSelectDto SelectFirst(int id);
-}
+        /// <summary>
+        /// Returns a collection of CommunicationMethod's based on the given params
+        /// </summary>
+        /// <returns></returns>
+        ICollection<ICommunicationMethodSelectDto> Select(int? tableId, int? id);
+    }
 }

@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Country.BusinessObjects
 {
-    public interface ICountry
+    public interface ICountry : ICommonBusinessObject
     {
         /// <summary>
         /// The country's two-letter ISO 3166 code, such as "GB".

@@ -12,4 +12,16 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPermissions
         IManagementUtilityUserPermissions ManagementUtility { get; }
         IComplianceUserPermissions Compliance { get; }
 }
+        IApplicantUserPermissions Applicant { get; }
+
+        ICompanyUserPermissions Company { get; }
+
+        ICompanyContactUserPermissions CompanyContact { get; }
+
+        IUserGeneralPermissions General { get; }
+
+        IJobUserPermissions Job { get; }
+
+        IPlacementUserPermissions Placement { get; }
+    }
 }

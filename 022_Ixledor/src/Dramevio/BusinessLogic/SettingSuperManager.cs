@@ -12,6 +12,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 	using Ixledor.Dramevio.Interfaces.Currencies.BusinessObjects;
 	using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 	using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
+	using UserPermissionAccessLevel = Ixledor.Common.Lib.Enums.UserPermissionLevel;
 
 	#endregion
 
@@ -37,7 +38,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			Interfaces.Common.BusinessLogic.IUserManager userManager,
 			IUserProxy userProxy = null,
 			IDataProxy dataProxy = null)
-			: this(userProxy, dataProxy, ManagerOptionMode.ReadOnly)
+			: this(userProxy, dataProxy, Ixledor.Common.Lib.Enums.ManagerOptionMode.ReadOnly)
 		{
 			FeatureSettingManager = featureSettingManager;
 			GlobalSettingManager = globalSettingManager;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
 {

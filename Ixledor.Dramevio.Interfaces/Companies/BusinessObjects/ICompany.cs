@@ -1,6 +1,6 @@
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
-namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
+namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface ICompany : IBaseMainRecord
     {

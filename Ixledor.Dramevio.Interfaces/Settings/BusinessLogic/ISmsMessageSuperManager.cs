@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
-{
-    public interface ISmsMessageSuperManager
-    {
-    }
-}
