@@ -1,6 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
-{
-    public interface IKeywordManager
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 
