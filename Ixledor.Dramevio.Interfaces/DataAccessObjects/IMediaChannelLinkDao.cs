@@ -15,5 +15,11 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// string's format is set by the procedure.
         /// </summary>
         bool MediaChannelLinkMultiChannelUpdate(int mediaId, string channelIdList, int createdUserId);
+        /// <summary>
+        /// Selects MediaChannelLinkSelectDto by Select criteria
+        /// </summary>
+        /// <param name="id">Id of MediaChannelLink</param>
+        /// <param name="mediaId">MediaId of MediaChannelLink</param>
+        ICollection<IMediaChannelLinkSelectDto> Select(int? id, int? mediaId);
 }
 }

@@ -14,5 +14,7 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// The control id comes as the text of its Guid.
         /// </summary>
         IVisualSettingsSelectDto SelectByUserAndControlId(string controlId, int userId);
+        IVisualSettingsSelectDto SelectFirst(Guid controlId);
+        IVisualSettingsSelectDto SelectFirst(int userId, Guid controlId);
 }
 }

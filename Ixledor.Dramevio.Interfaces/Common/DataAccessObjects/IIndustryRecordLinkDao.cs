@@ -6,5 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
     public interface IIndustryRecordLinkDao : IBaseDataAccessObject<IIndustryRecordLinkDto>
     {
             IIndustryRecordLinkSelectDto SelectFirst(int id);
+        ICollection<IIndustryRecordLinkSelectDto> Select(int tableId, int recordId);
 }
 }

@@ -9,5 +9,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// with the filtered Select.
         /// </summary>
         IMarketingPreferenceSelectDto SelectFirst(int id);
+        /// <summary>
+        /// Both filters are optional and are sent even when null, so the procedure receives every
+        /// parameter and decides how a null filter narrows the result.
+        /// </summary>
+        ICollection<IMarketingPreferenceSelectDto> Select(int? tableId = null, int? recordId = null);
 }
 }

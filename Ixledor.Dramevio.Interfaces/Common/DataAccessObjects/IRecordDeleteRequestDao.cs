@@ -15,5 +15,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// whatever the procedure parses; it is not split or checked here.
         /// </summary>
         bool BulkDelete(string recordIdList);
+        /// <summary>
+        /// StartRowNumber and EndRowNumber page the result; null values are passed through, leaving
+        /// paging to the procedure.
+        /// </summary>
+        ICollection<IRecordDeleteRequestSelectDto> Select(int? tableId, int? recordId, int? startRowNumber, int? endRowNumber);
 }
 }

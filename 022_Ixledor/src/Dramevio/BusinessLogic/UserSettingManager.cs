@@ -13,6 +13,7 @@ using Ixledor.Dramevio.BusinessObjects.UserPreferences;
 using Ixledor.Dramevio.BusinessObjects.UserPermissions;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.Gateway.Events.Requests;
 using Ixledor.Dramevio.Interfaces.Settings;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
