@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
