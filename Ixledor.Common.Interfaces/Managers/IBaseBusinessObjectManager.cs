@@ -3,6 +3,10 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Common.Interfaces.Managers
 {
+    public interface IBaseBusinessObjectManager
+    {
+    }
+
     public interface IBaseBusinessObjectManager<TInterface>
         where TInterface : class, ICommonBusinessObject
     {
@@ -19,6 +23,11 @@ namespace Ixledor.Common.Interfaces.Managers
         IWorkspace<TInterface> CreateWorkSpaceForModification(TInterface sourceItem);
 
         bool DeleteItem(TInterface item);
+
+        /// <summary>
+        /// Whether another loaded item already holds the item's value of the property.
+        /// </summary>
+        bool IsDuplicatePropertyValue(TInterface item, string propertyName, bool ignoreCase = true);
 
         bool IsLoaded { get; }
 

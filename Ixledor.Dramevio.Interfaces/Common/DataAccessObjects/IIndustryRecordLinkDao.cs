@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
@@ -6,5 +7,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
     public interface IIndustryRecordLinkDao : IBaseDataAccessObject<IIndustryRecordLinkDto>
     {
             IIndustryRecordLinkSelectDto SelectFirst(int id);
+        ICollection<IIndustryRecordLinkSelectDto> Select(int tableId, int recordId);
 }
 }

@@ -5,5 +5,6 @@ namespace Ixledor.Dramevio.Interfaces.Country.BusinessLogic
 {
     public interface ICountryManager : IBaseBusinessObjectManager<ICountry>
     {
+        ICountry ItemById(int? id);
     }
 }

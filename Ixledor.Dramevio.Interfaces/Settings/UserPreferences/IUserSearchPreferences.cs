@@ -9,4 +9,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// </summary>
         IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
     }
+            IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
+}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
 using System.Collections.Generic;
