@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
@@ -9,5 +11,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
             IUser GetUserByUserName(string userName);
         IWorkspace<IUser> SingleWorkspace { get; }
         void ClearWorkspaces();
-}
+        ICollection<IUser> Select(int? userGroupId = null);
+        ICollection<IUser> Select(int? userGroupId, bool includeSysData, DateTime? auditSinceDateTime = null);
+    }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 
@@ -11,5 +12,11 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <param name="id">Id</param>
         /// <returns>IUserGroupSelectDto</returns>
         IUserGroupSelectDto SelectFirst(int id);
-}
+        /// <summary>
+        /// Get records from the database.
+        /// </summary>
+        /// <param name="recordType">RecordType</param>
+        /// <returns>IUserGroupSelectDto</returns>
+        ICollection<IUserGroupSelectDto> Select(byte? recordType = null);
+    }
 }

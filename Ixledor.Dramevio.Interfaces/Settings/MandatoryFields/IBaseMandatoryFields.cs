@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Ixledor.Dramevio.Lib.Common;
 using System;
 
@@ -75,5 +76,7 @@ namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
         /// Excluded from serialization because it is derived from the three communication flags.
         /// </summary>
         bool IsAnyCommunicationMandatory { get; }
+        ObservableCollection<IMandatoryRecordAssignmentItem> Keywords { get; set; }
+        ObservableCollection<IMandatoryRecordAssignmentItem> CustomFields { get; set; }
 }
 }

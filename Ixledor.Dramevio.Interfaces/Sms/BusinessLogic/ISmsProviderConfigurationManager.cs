@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums.Sms;
 using Ixledor.Dramevio.Interfaces.Sms.BusinessObjects;
@@ -12,5 +13,10 @@ namespace Ixledor.Dramevio.Interfaces.Sms.BusinessLogic
         /// there is none.
         /// </summary>
         ISmsProviderConfiguration GetProviderByType(SmsProvider provider);
-}
+        /// <summary>
+        /// The id is passed to the DAO unchanged, and the rows are turned into business objects by
+        /// the adaptor.
+        /// </summary>
+        ICollection<ISmsProviderConfiguration> Select(int? id = null);
+    }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using Ixledor.Common.Api.Interfaces.BusinessObjects.DataTransferObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
@@ -20,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Constructor
         /// </summary>
         /// <param name="dataProxy">the appropriate DataProxy</param>
-        public UserGroupDataLinkDao(IDataProxy dataProxy)
+        public UserGroupDataLinkDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.Lib.Enumerations;
 using Ixledor.Common.Lib.Infrastructure.Assembly;
-using Ixledor.Common.WindowsUtils.Lib.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;
@@ -20,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class SessionItemDao : BaseDataAccessObject<ISessionItemDto, SessionItemDto>, ISessionItemDao
     {
-        public SessionItemDao(IDataProxy dataProxy)
+        public SessionItemDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }
