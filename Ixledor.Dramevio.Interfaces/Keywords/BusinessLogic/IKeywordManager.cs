@@ -1,3 +1,6 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
 {
     public interface IKeywordManager
