@@ -33,11 +33,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// </summary>
         /// <returns>A collection of Addresses</returns>
         ICollection<IAddressSelectDto> SelectAddressForDuplicateCheck(int recordId, int tableId);
-        /// <summary>
-        /// Select by TableId and RecordId
-        /// </summary>
-        /// <param name="tableId">The table id of the linked record</param>
-        /// <param name="recordId">The record id of the linked record</param>
-        System.Collections.Generic.ICollection<IAddressSelectDto> Select(int tableId, int recordId);
 }
 }

@@ -9,6 +9,4 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// </summary>
         IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
     }
-            IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
-}
 }
