@@ -127,10 +127,10 @@ namespace Ixledor.Dramevio.Helpers
 				{
 					// Without an @ the text is treated as partial. The % is prepended after
 					// reversing, so it stands before the reversed text.
-					return "%" + new string(email.ToCharArray().Reverse().ToArray()); // Insert a prefixing % to ensure a Like query is used (This seems to avoid an invalid character error)
+					return "%" + new string(email.ToCharArray().AsEnumerable().Reverse().ToArray()); // Insert a prefixing % to ensure a Like query is used (This seems to avoid an invalid character error)
 				}
 
-				return new string(email.ToCharArray().Reverse().ToArray());
+				return new string(email.ToCharArray().AsEnumerable().Reverse().ToArray());
 			}
 
 			// Regular email cleanup (For use in examples throughput our AppCode)
@@ -163,7 +163,7 @@ namespace Ixledor.Dramevio.Helpers
 				// number in reverse order. Example: 441234567890 becomes 0987654321. A
 				// leading-part search then matches numbers by their tail whatever the country or
 				// trunk prefix.
-				return new string(phoneNumber.ToCharArray().Reverse().Take(10).ToArray()); //brings back the right most 10 characters;
+				return new string(phoneNumber.ToCharArray().AsEnumerable().Reverse().Take(10).ToArray()); //brings back the right most 10 characters;
 			}
 
 			return phoneNumber;
