@@ -2,5 +2,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
     public interface IApplicantInbox
     {
-    }
+            bool ApplyToJobs { get; set; }
+        int? InboundPersonId { get; set; }
+}
 }

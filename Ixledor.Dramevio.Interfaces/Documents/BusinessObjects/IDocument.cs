@@ -11,5 +11,12 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         DocumentType RecordType { get; set; }
         string SearchText { get; set; }
         DramevioTableId? TableId { get; set; }
+        int? DocumentFileId { get; set; }
+        DateTime? FileDateTime { get; set; }
+        /// <summary>
+        /// Get a file attachment instance from the document
+        /// </summary>
+        /// <returns>the file attachment</returns>
+        IFileAttachment ToFileAttachment();
 }
 }

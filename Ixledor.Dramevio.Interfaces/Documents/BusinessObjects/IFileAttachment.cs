@@ -2,5 +2,8 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IFileAttachment
     {
-    }
+            int? DocumentFileId { get; set; }
+        int? DocumentId { get; set; }
+        DateTime? OriginalFileDateTime { get; set; }
+}
 }

@@ -1,6 +1,7 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
 namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects
 {
-    public interface IProductRelease
+    public interface IProductRelease : ICommonBusinessObject
     {
     }
 }

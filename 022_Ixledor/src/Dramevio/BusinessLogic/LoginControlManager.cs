@@ -114,7 +114,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                         }
                     }
                     // *** Find Appropriate Next Start Datetime ***
-                    item.NextStartDateTime(serverTime);
+                    item.NextStartTime(serverTime);
                 }
             }
 
