@@ -45,5 +45,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// an EndDate at midnight excludes any later time on that day.
         /// </summary>
         bool OccursOnDate(DateTime date);
+        /// <summary>
+        /// Returns DateTime.MaxValue when EndDate is before the given moment or no matching day is
+        /// found. A null StartTime counts as midnight.
+        /// </summary>
+        DateTime NextStartTime(DateTime startDateTime);
 }
 }

@@ -1,3 +1,9 @@
+using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentSuperManager

@@ -1,3 +1,4 @@
+using System;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IFileAttachment
