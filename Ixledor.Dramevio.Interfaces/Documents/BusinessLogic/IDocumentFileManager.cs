@@ -1,3 +1,5 @@
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentFileManager
