@@ -1,6 +1,7 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
 {
@@ -11,5 +12,10 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// procedure parses.
         /// </summary>
         bool BulkUpdate(string idList, DateTime? searchDataLastUpdateDateTime);
+        /// <summary>
+        /// By default all buzzwords are returned; passing true asks the procedure for only those
+        /// still waiting for a search data update.
+        /// </summary>
+        ICollection<IFullTextBuzzWordSelectDto> Select(bool pendingUpdateOnly = false);
 }
 }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
 {
@@ -15,5 +16,11 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// string's format is set by the procedure.
         /// </summary>
         bool MediaChannelLinkMultiChannelUpdate(int mediaId, string channelIdList, int createdUserId);
+        /// <summary>
+        /// Selects MediaChannelLinkSelectDto by Select criteria
+        /// </summary>
+        /// <param name="id">Id of MediaChannelLink</param>
+        /// <param name="mediaId">MediaId of MediaChannelLink</param>
+        ICollection<IMediaChannelLinkSelectDto> Select(int? id, int? mediaId);
 }
 }

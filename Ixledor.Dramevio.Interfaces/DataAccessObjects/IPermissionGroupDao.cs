@@ -1,6 +1,7 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
 {
@@ -22,5 +23,10 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// </summary>
         /// <returns>records num integer.</returns>
         int PermissionGroupAppliedSelect(int permissionGroupId);
+        /// <summary>
+        /// Gets the permission groups, optionally filtered by id.
+        /// </summary>
+        /// <returns>A collection of permission groups.</returns>
+        ICollection<IPermissionGroupSelectDto> Select(int? id);
 }
 }

@@ -22,5 +22,10 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// </summary>
         /// <returns>A collection of permission sets.</returns>
         ICollection<IPermissionSetSelectDto> SelectForUser(int userId);
+        /// <summary>
+        /// Gets the permission sets, optionally filtered by id.
+        /// </summary>
+        /// <returns>A collection of permission sets.</returns>
+        ICollection<IPermissionSetSelectDto> Select(int? id);
 }
 }

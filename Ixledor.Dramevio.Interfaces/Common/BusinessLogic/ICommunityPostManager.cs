@@ -3,6 +3,8 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using System.Collections.Generic;
+using Ixledor.Dramevio.Lib.Common;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {
@@ -22,5 +24,14 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <param name="sourceItem"></param>
         /// <returns></returns>
         IWorkspace<ICommunityPost> CreateWorkSpaceForMarkToDelete(ICommunityPost sourceItem);
+        /// <summary>
+        /// Selects all community posts
+        /// </summary>
+        /// <param name="recordAreaType">Record area to restrict to</param>
+        /// <param name="changesAfterDateTime">How old should the changes be?</param>
+        /// <param name="includeOldPosts">Should we include posts older than the last updated ones</param>
+        /// <param name="userId">User ID being requested by</param>
+        /// <returns>Community post data for the given parameters</returns>
+        ICommunityPostDataHash SelectData(CommunityPostArea? recordAreaType, DateTime beforeDateTime, DateTime? changesAfterDateTime, bool includeOldPosts, int? userId, int maximumPosts = 10);
 }
 }

@@ -28,5 +28,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// returned.
         /// </summary>
         IAddressLinkSelectDto SelectFirstByLinkDetails(int tableId, int recordId, int addressId);
+        /// <summary>
+        /// Both filters are optional. A null value is still sent as a parameter, so what null means
+        /// as a filter is decided by the procedure.
+        /// </summary>
+        ICollection<IAddressLinkSelectDto> Select( int? tableId = null, int? recordId = null);
 }
 }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
@@ -11,5 +12,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// first row the procedure returns.
         /// </summary>
         IDataGroupUserDataSelectDto SelectDataForUser(int userId);
+        /// <summary>
+        /// The recordType defaults to null, and that null is bound as it is for the procedure to
+        /// interpret.
+        /// </summary>
+        ICollection<IDataGroupSelectDto> Select(byte? recordType = null);
 }
 }

@@ -21,5 +21,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// as list entry rows rather than a dedicated type.
         /// </summary>
         ICollection<IListItemSelectDto> GetBulkAssignmentStatistics(string recordIdList, int tableId);
+        /// <summary>
+        /// A null recordType is still passed, so the procedure must accept a null RecordType
+        /// parameter.
+        /// </summary>
+        ICollection<IListItemSelectDto> Select(int? recordType = null);
 }
 }

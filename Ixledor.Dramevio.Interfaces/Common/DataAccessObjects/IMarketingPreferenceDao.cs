@@ -1,4 +1,5 @@
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
@@ -9,5 +10,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// with the filtered Select.
         /// </summary>
         IMarketingPreferenceSelectDto SelectFirst(int id);
+        /// <summary>
+        /// Both filters are optional and are sent even when null, so the procedure receives every
+        /// parameter and decides how a null filter narrows the result.
+        /// </summary>
+        ICollection<IMarketingPreferenceSelectDto> Select(int? tableId = null, int? recordId = null);
 }
 }

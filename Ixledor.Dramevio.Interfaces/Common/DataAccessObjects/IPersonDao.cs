@@ -134,5 +134,15 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// </summary>
         bool UpdateAccessGroup(int personId, int? accessUserGroupId, int modifiedUserId, bool isAudited = false, string auditComment = null);
         bool UpdateType(int id, int? typeId, int? modifiedUserId, bool isAudited = false, string auditComment = null);
+        /// <summary>
+        /// Uses the same procedure as SelectFirst but returns every row. A null id is passed on to
+        /// the procedure unchanged.
+        /// </summary>
+        ICollection<IPersonSelectDto> Select(int? id);
+        /// <summary>
+        /// Calls the same procedure as the id-list overload, but looks up one row by table and
+        /// record id instead of by a list.
+        /// </summary>
+        IPersonSelectDto SelectBasic(int recordId, int tableId);
 }
 }

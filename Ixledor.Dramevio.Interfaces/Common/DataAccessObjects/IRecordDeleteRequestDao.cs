@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
@@ -15,5 +16,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// whatever the procedure parses; it is not split or checked here.
         /// </summary>
         bool BulkDelete(string recordIdList);
+        /// <summary>
+        /// StartRowNumber and EndRowNumber page the result; null values are passed through, leaving
+        /// paging to the procedure.
+        /// </summary>
+        ICollection<IRecordDeleteRequestSelectDto> Select(int? tableId, int? recordId, int? startRowNumber, int? endRowNumber);
 }
 }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
@@ -19,5 +20,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// written in one call; the creating user is recorded for them.
         /// </summary>
         bool BulkUpdate(int targetRecordId, int targetTableId, int linkedTableId, string jobIdList, byte recordType, int createdUserId);
+        /// <summary>
+        /// Each filter is nullable and is passed as given, so a null value reaches the procedure as
+        /// a parameter without a value.
+        /// </summary>
+        ICollection<IRecordLinkSelectDto> Select(byte? recordType, int? targetTableId, int? targetRecordId);
 }
 }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
@@ -10,5 +11,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// age rather than by Id.
         /// </summary>
         bool CleanUp();
+        ICollection<ITaskLogSelectDto> Select(int? applicationType);
 }
 }

@@ -1,6 +1,7 @@
 using System;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects
 {
@@ -29,5 +30,10 @@ namespace Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects
         /// against stored timestamps share one clock.
         /// </summary>
         DateTime ServerDateTimeSelect();
+        /// <summary>
+        /// Null recordId or tableId is still sent as a parameter, so the procedure receives every
+        /// parameter on every call and decides how a missing value filters.
+        /// </summary>
+        ICollection<ISettingSelectDto> Select(byte settingType, int? recordId, byte? tableId);
 }
 }

@@ -31,5 +31,10 @@ namespace Ixledor.Dramevio.Interfaces.Sms.DataAccessObjects
         /// so any meaning for zero or negative values lies there.
         /// </summary>
         bool Delete(int retentionDays);
+        /// <summary>
+        /// Returns a collection although it filters by a single id. Callers should expect zero or
+        /// one row.
+        /// </summary>
+        ICollection<ISmsMessageSelectDto> Select(int id);
 }
 }

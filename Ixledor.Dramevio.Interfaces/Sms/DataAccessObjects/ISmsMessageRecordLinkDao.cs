@@ -41,5 +41,6 @@ namespace Ixledor.Dramevio.Interfaces.Sms.DataAccessObjects
         /// caller as null rather than as zero.
         /// </summary>
         int? UpdateLastMessageForNumberAsUnread(string number, int modifiedUserId);
+        ICollection<ISmsMessageRecordLinkSelectDto> Select(int id);
 }
 }

@@ -44,7 +44,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // Kept in a field of its own interface type so that calls the base manager does not
             // expose, such as the timesheet count, reach the DAO.
             _dao = dao;
-            TableId = Lib.Common.DramevioTableId.AccountingEntity;
+            TableId = (int)Lib.Common.DramevioTableId.AccountingEntity;
         }
 
         public ICollection<IAccountingEntity> Select()

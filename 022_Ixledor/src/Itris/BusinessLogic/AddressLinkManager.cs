@@ -44,7 +44,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = DramevioTableId.AddressLink;
+            TableId = (int)DramevioTableId.AddressLink;
         }
 
         public ICollection<IAddressLink> Select(DramevioTableId? tableId = null, int? recordId = null)

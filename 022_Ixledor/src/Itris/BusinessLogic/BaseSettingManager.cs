@@ -49,7 +49,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // Fixes the table id for every derived manager; the setting type is what tells them
             // apart.
-            TableId = (int)ITrISTables.Settings;
+            TableId = (int)DramevioTableId.Settings;
             _settingType = settingType;
             _dao = dao;
         }

@@ -58,7 +58,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         public BusinessTermsManager(IBusinessTermsDao dao, ICommonWorkspaceAdaptor<IBusinessTerms, IBusinessTermsSelectDto, IBusinessTermsDto> adaptor = null, ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null) : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = (int)ITrISTables.BusinessTerms;
+            TableId = (int)DramevioTableId.BusinessTerms;
         }
 
         #endregion

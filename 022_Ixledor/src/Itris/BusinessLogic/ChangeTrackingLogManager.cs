@@ -59,7 +59,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // This constructor sets the table id; the other constructors all reach it through
             // chaining.
             _dao = dao;
-            TableId = (int)ITrISTables.ChangeTrackingLogs;
+            TableId = (int)DramevioTableId.ChangeTrackingLogs;
         }
 
         #endregion

@@ -171,7 +171,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         protected override void RunLazyLoading()
         {
             // Loads only the stored settings of the mandatory field type into the base list.
-            RunToListAdaptor(() => Dao.Select((byte)SettingType.MandatoryFieldSetting));
+            RunToListAdaptor(() => ((ISettingDao)Dao).Select((byte)SettingType.MandatoryFieldSetting));
         }
 
         #endregion

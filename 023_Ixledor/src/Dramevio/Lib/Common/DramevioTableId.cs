@@ -163,6 +163,9 @@ namespace Ixledor.Dramevio.Lib.Common
 		UsersSettings = 188,
 		Venue = 189,
 		Worker = 190,
+		BusinessTerms = 191,
+		ChangeTrackingLogs = 192,
+		Settings = 193,
 		CommunicationMethod = 211, // CommunicationMethodManager TableId = 211
 		JobOffer = 219, // JobOfferManager TableId = 219
 		ComplianceItem = 323, // ComplianceHelper: child compliance items have parent table id 323
