@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {

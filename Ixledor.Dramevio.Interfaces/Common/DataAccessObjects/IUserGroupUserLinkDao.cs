@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
     public interface IUserGroupUserLinkDao : IBaseDataAccessObject<IUserGroupUserLinkDto>
     {
             /// <summary>
+        /// <summary>
         /// Get records from the database.
         /// </summary>
         /// <param name="userGroupId">UserGroupId</param>
@@ -14,4 +16,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <returns>IUserGroupUserLinkSelectDto</returns>
         ICollection<IUserGroupUserLinkSelectDto> Select(int? userGroupId = null, int? userId = null);
 }
+    }
 }
