@@ -5,4 +5,8 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
             bool ApplyToJobs { get; set; }
         int? InboundPersonId { get; set; }
 }
+        int? InboundPersonId { get; set; }
+
+        bool ApplyToJobs { get; set; }
+    }
 }

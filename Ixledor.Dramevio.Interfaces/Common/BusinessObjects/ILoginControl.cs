@@ -51,4 +51,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// </summary>
         DateTime NextStartTime(DateTime startDateTime);
 }
+    }
 }

@@ -1,10 +1,12 @@
+using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
-    public interface IDocumentFileManager
+    public interface IDocumentFileManager : IBaseBusinessObjectManager<IDocumentFile>
     {
             /// <summary>
+        /// <summary>
         ///     Select a single record of this data type from the database by it's Id.
         /// </summary>
         /// <param name="id">The Id of the record to select.</param>
@@ -13,4 +15,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// <returns>The record that was selected.</returns>
         IDocumentFile SelectFirst(int id, bool includeContent, bool includePlainText);
 }
+        IDocumentFile SelectFirst(int id, bool includeContent, bool includePlainText = false);
+    }
 }

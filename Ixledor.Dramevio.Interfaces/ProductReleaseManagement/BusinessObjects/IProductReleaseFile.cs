@@ -1,4 +1,6 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Lib.Enums.Deployment;
+
 namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects
 {
     public interface IProductReleaseFile : ICommonBusinessObject
@@ -6,4 +8,12 @@ namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects
             byte[] FileData { get; set; }
         int ProductReleaseId { get; set; }
 }
+        int ProductReleaseId { get; set; }
+
+        string FileName { get; set; }
+
+        byte[] FileData { get; set; }
+
+        DeploymentFileType FileType { get; set; }
+    }
 }

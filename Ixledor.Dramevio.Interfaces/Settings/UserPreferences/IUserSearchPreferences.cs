@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+
 namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
     public interface IUserSearchPreferences
     {
-            IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
-}
+        /// <summary>
+        ///     Gets or sets the <see cref="IUserSearchTemplatePreferences" /> for when a search is reperformed from a List page.
+        /// </summary>
+        IList<IUserSearchTemplatePreferences> TemplatePreferences { get; set; }
+    }
 }

@@ -10,4 +10,7 @@ namespace Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic
         bool GetLicensesFromIxledorApi();
         void UpdateCustomerHostingEnvironmentType();
 }
+        bool GetLicensesFromFile(string fileName);
+        void UpdateCustomerHostingEnvironmentType();
+    }
 }
