@@ -51,5 +51,4 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// </summary>
         DateTime NextStartTime(DateTime startDateTime);
 }
-    }
 }

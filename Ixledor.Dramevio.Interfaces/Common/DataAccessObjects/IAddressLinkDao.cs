@@ -33,6 +33,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// as a filter is decided by the procedure.
         /// </summary>
         ICollection<IAddressLinkSelectDto> Select(int? tableId = null, int? recordId = null);
-        ICollection<IAddressLinkSelectDto> Select( int? tableId = null, int? recordId = null);
 }
 }

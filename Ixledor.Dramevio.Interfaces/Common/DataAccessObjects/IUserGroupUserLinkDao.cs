@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
     public interface IUserGroupUserLinkDao : IBaseDataAccessObject<IUserGroupUserLinkDto>
     {
-            /// <summary>
         /// <summary>
         /// Get records from the database.
         /// </summary>
@@ -15,6 +13,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// <param name="userId">UserId</param>
         /// <returns>IUserGroupUserLinkSelectDto</returns>
         ICollection<IUserGroupUserLinkSelectDto> Select(int? userGroupId = null, int? userId = null);
-}
     }
 }

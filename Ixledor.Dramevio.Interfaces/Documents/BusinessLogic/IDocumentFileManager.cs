@@ -5,7 +5,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentFileManager : IBaseBusinessObjectManager<IDocumentFile>
     {
-            /// <summary>
         /// <summary>
         ///     Select a single record of this data type from the database by it's Id.
         /// </summary>
@@ -13,8 +12,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// <param name="includeContent">Whether to include the file content.</param>
         /// <param name="includePlainText">Whether to include the plain text.</param>
         /// <returns>The record that was selected.</returns>
-        IDocumentFile SelectFirst(int id, bool includeContent, bool includePlainText);
-}
         IDocumentFile SelectFirst(int id, bool includeContent, bool includePlainText = false);
     }
 }

@@ -1,7 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
-{
-    public interface IDocumentFile
-    {
 using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 

@@ -5,9 +5,6 @@ namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects
 {
     public interface IProductReleaseFile : ICommonBusinessObject
     {
-            byte[] FileData { get; set; }
-        int ProductReleaseId { get; set; }
-}
         int ProductReleaseId { get; set; }
 
         string FileName { get; set; }

@@ -15,10 +15,4 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// </summary>
         int TemplateId { get; set; }
     }
-        /// <summary>
-        ///     Gets or sets the Id of the main table the List page was viewing for the IUserSearchTemplatePreferences.
-        ///     <see cref="DramevioTableId" />
-        /// </summary>
-        DramevioTableId TableId { get; set; }
-}
 }
