@@ -108,6 +108,25 @@ namespace Ixledor.Tests.BusinessObjects
         }
 
         [Fact]
+        public void ShortValidatorFormsRefuseTheUnsetValueOnEverySaveAndWaitForTheCommitWhenAsked()
+        {
+            var validator = new ThingValidator();
+            validator.Add(new EqualsValidator(nameof(IThing.Status), "None"));
+            validator.Add(new EqualsValidator(nameof(IThing.Name), null, ValidationAction.All, EqualValidationOption.AreEquals, "NotDefined"));
+            validator.Add(new StringLengthValidator(nameof(IThing.FilePath), 0, 3));
+            validator.Add(new RequiredValidator(nameof(IThing.Code), true));
+            var thing = new Thing { Status = "None", Name = "NotDefined", FilePath = "long" };
+
+            Assert.False(validator.Validate(thing, WorkspaceAction.Edit, true, false));
+            Assert.Equal(new[] { ValidationType.Equals, ValidationType.Equals, ValidationType.StringLength }, validator.Exceptions.Cast<ValidationException>().Select(e => e.Type).ToArray());
+            thing.Status = "Open";
+            thing.Name = "Ann";
+            thing.FilePath = "ok";
+            Assert.True(validator.Validate(thing, WorkspaceAction.New, true, false));
+            Assert.False(validator.Validate(thing, WorkspaceAction.New, true, true));
+        }
+
+        [Fact]
         public void ValidationRulesApplyByActionCommitAndPropertyName()
         {
             var validator = new ThingValidator();
