@@ -50,5 +50,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// found. A null StartTime counts as midnight.
         /// </summary>
         DateTime NextStartTime(DateTime startDateTime);
-    }
+}
 }

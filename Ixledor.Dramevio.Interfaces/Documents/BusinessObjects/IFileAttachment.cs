@@ -1,6 +1,10 @@
+using System;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IFileAttachment
     {
-    }
+            int? DocumentFileId { get; set; }
+        int? DocumentId { get; set; }
+        DateTime? OriginalFileDateTime { get; set; }
+}
 }
