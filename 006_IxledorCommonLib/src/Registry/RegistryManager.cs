@@ -98,7 +98,7 @@ namespace Ixledor.Common.Lib.Registry
         /// <param name="path">Path</param>
         /// <param name="keyName">Key name</param>
         /// <param name="defaultValue">Default value</param>
-        public static int GetIntValue(RegistryKey registry, string path, string keyName, int defaultValue)
+        public static int GetIntValue(RegistryKey registry, string path, string keyName, int defaultValue = 0)
         {
             // Parsing uses the current culture while the default is formatted invariantly; a
             // non-numeric stored value throws FormatException.

@@ -6,6 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {
     public interface ITaskEventService
     {
-            void CreateTaskEventFromTrigger(DramevioTableId triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType, int? companyId);
+            void CreateTaskEventFromTrigger(DramevioTableId triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType = WorkType.None, int? companyId = null);
 }
 }

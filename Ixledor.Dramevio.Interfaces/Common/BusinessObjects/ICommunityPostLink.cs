@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface ICommunityPostLink : ICommonBusinessObject
+    public interface ICommunityPostLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             /// <summary>
         ///     Community Post Id

@@ -23,5 +23,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// soft-deleted post rather than on one record.
         /// </summary>
         bool DeleteSoftDeletes();
+        /// <summary>
+        /// Reuses ip_CommunityPostDataSelect with only IdList set; the time and area filters are
+        /// left unbound, so the procedure must tell the two call shapes apart.
+        /// </summary>
+        ICommunityPostDataSelectDto SelectData(string idList);
 }
 }

@@ -34,6 +34,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects
         /// Null recordId or tableId is still sent as a parameter, so the procedure receives every
         /// parameter on every call and decides how a missing value filters.
         /// </summary>
-        ICollection<ISettingSelectDto> Select(byte settingType, int? recordId, byte? tableId);
+        ICollection<ISettingSelectDto> Select(byte settingType, int? recordId = null, byte? tableId = null);
 }
 }

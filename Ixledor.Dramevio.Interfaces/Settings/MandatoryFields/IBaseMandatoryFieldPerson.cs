@@ -2,7 +2,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
 {
-    public interface IBaseMandatoryFieldPerson
+    public interface IBaseMandatoryFieldPerson : IBaseMandatoryFields
     {
             bool IsTitleRequired { get; set; }
         /// <summary>

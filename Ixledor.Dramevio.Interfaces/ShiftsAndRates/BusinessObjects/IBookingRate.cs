@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
 {
-    public interface IBookingRate
+    public interface IBookingRate : ICommonBusinessObject
     {
     }
 }

@@ -1,6 +1,8 @@
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
 {
-    public interface IJobPlacementShared
+    public interface IJobPlacementShared : IBaseMainRecord
     {
     }
 }

@@ -1,6 +1,8 @@
+using Ixledor.Dramevio.Interfaces.Settings.MandatoryFields;
+
 namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
 {
-    public interface IJobPlacementSharedMandatoryFields
+    public interface IJobPlacementSharedMandatoryFields : IBaseMandatoryFields
     {
     }
 }

@@ -245,7 +245,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     // the creation and access times are set to match.
                     System.IO.File.SetLastWriteTimeUtc(filePath, imageDateTimeUtc);
                 }
-            }, attempts: 3, delayInMS: 100);
+            }, attempts: 3, millisecondsToRetry: 100);
         }
 
         private byte[] LoadImage(string filePath)

@@ -134,7 +134,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 // Forced commit writes every pending link to the database, even links that look
                 // unchanged.
-                CommitAll(isForceCommit: true);
+                CommitAll(true);
             }
             else
             {

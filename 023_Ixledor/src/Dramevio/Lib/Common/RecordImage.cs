@@ -10,6 +10,15 @@ namespace Ixledor.Dramevio.Lib.Common
 	public struct RecordImage
 	{
 		public static readonly RecordImage Empty;
+
+		public RecordImage(DateTime? imageDateTime, int? imageDocumentFileId, int? imageDocumentId, int? imageRecordId, DramevioTableId? imageTableId) : this()
+		{
+			ImageDateTime = imageDateTime;
+			ImageDocumentFileId = imageDocumentFileId;
+			ImageDocumentId = imageDocumentId;
+			ImageRecordId = imageRecordId;
+			ImageTableId = imageTableId;
+		}
 		
 		[DataMember(Name = "ImageDateTime")]
 		public DateTime? ImageDateTime { get; set; }
