@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
 {
-    public interface IRecordSource
+    public interface IRecordSource : ICommonBusinessObject
     {
     }
 }

@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects
 {
-    public interface IRecordOwner
+    public interface IRecordOwner : ICommonBusinessObject
     {
     }
 }

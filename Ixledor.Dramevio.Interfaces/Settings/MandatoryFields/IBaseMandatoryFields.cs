@@ -78,5 +78,8 @@ namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
         bool IsAnyCommunicationMandatory { get; }
         ObservableCollection<IMandatoryRecordAssignmentItem> Keywords { get; set; }
         ObservableCollection<IMandatoryRecordAssignmentItem> CustomFields { get; set; }
+        bool IsJobFunctionRequired { get; set; }
+        bool IsCareerLevelRequired { get; set; }
+        bool IsWorkArrangementRequired { get; set; }
 }
 }

@@ -1,8 +1,9 @@
+using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.MandatoryFields
 {
-    public interface IMandatoryFieldsPlacement : IBasePropertyChangedObject
+    public interface IMandatoryFieldsPlacement : IBasePropertyChangedObject, IJobPlacementSharedMandatoryFields
     {
     }
 }

@@ -4,5 +4,7 @@ namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
 {
     public interface IJobPlacementSharedMandatoryFields : IBaseMandatoryFields
     {
+        bool IsInvoiceContactRequired { get; set; }
+        bool IsReasonRequired { get; set; }
     }
 }

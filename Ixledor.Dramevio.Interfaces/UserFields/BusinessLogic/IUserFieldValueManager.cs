@@ -1,6 +1,19 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
 {
-    public interface IUserFieldValueManager
+    public interface IUserFieldValueManager : IBaseBusinessObjectManager<IUserFieldValue>
     {
+        int Count { get; }
+        /// <summary>
+        /// This is the id of the row that was committed via CommitSave or commitNonSave
+        /// This field is primarily used by SubPanel form to reload a grid after the parent form is saved
+        /// </summary>
+        int LastCommittedId { get; }
+        void MoveUncommittedItemsToWorkspaces();
+        IList<IWorkspace<IUserFieldValue>> WorkSpaces { get; }
     }
 }

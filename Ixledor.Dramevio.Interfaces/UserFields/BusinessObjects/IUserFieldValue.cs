@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
 {
-    public interface IUserFieldValue
+    public interface IUserFieldValue : ICommonBusinessObject
     {
     }
 }

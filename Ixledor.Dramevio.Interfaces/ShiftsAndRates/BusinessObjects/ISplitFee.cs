@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
-{
-    public interface ISplitFee
-    {
-    }
-}
