@@ -11,17 +11,5 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPermissions
         IPlacementUserPermissions Placement { get; }
         IManagementUtilityUserPermissions ManagementUtility { get; }
         IComplianceUserPermissions Compliance { get; }
-}
-        IApplicantUserPermissions Applicant { get; }
-
-        ICompanyUserPermissions Company { get; }
-
-        ICompanyContactUserPermissions CompanyContact { get; }
-
-        IUserGeneralPermissions General { get; }
-
-        IJobUserPermissions Job { get; }
-
-        IPlacementUserPermissions Placement { get; }
     }
 }

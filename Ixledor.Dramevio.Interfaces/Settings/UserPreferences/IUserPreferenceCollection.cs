@@ -23,10 +23,5 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         IUserSubmissionPreferences Submissions { get; }
         IUserNewRecordPreferences NewRecords { get; }
         IUserTimesheetPreferences Timesheets { get; }
-        IUserGeneralPreferences General { get; }
-
-        IUserSearchPreferences Searching { get; }
-
-        IUserNewRecordPreferences NewRecords { get; }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Dramevio.Interfaces.Services
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDramevioImageCacheService
     {

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Services
-{
-    public interface ILicenseService
-    {
-    }
-}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Utilities.BusinessLogic
+{
+    public interface ILicenseService
+    {
+    }
+}
