@@ -2,5 +2,7 @@ namespace Ixledor.Dramevio.Interfaces.Comments.BusinessLogic
 {
     public interface ICommentSuperManager
     {
+        ICommentManager CommentManager { get; }
+        void ClearAllLists();
     }
 }

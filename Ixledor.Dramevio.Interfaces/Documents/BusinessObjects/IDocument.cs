@@ -1,6 +1,7 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
+using System;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IDocument : ICommonBusinessObject
@@ -11,5 +12,15 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         DocumentType RecordType { get; set; }
         string SearchText { get; set; }
         DramevioTableId? TableId { get; set; }
+        /// <summary>
+        /// Document File ID
+        /// </summary>
+        int? DocumentFileId { get; set; }
+        DateTime? FileDateTime { get; set; }
+        /// <summary>
+        /// Get a file attachment instance from the document
+        /// </summary>
+        /// <returns>the file attachment</returns>
+        IFileAttachment ToFileAttachment();
 }
 }

@@ -1,6 +1,11 @@
+using System;
+
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IFileAttachment
     {
+        int? DocumentFileId { get; set; }
+        int? DocumentId { get; set; }
+        DateTime? OriginalFileDateTime { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects
 {
     public interface IKeywordRecordLink : ICommonBusinessObject
     {
+        int? KeywordCategoryId { get; set; }
+        int RecordId { get; set; }
     }
 }

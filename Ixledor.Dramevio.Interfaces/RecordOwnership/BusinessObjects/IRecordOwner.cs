@@ -4,5 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects
 {
     public interface IRecordOwner : ICommonBusinessObject
     {
+        int RecordId { get; set; }
     }
 }

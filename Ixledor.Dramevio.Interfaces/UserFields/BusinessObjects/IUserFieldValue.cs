@@ -4,5 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
 {
     public interface IUserFieldValue : ICommonBusinessObject
     {
+        int RecordId { get; set; }
     }
 }

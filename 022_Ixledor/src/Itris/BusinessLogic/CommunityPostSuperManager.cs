@@ -343,8 +343,8 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The update is split into two sets: links and documents removed between the initial
             // and final input, and those added. Only the added set is saved by SavePost, so
             // unchanged items are neither deleted nor inserted again.
-            var deletedInput = initialInput.GetDeletedInput(finalInput);
-            var insertedInput = initialInput.GetInsertedInput(finalInput);
+            var deletedInput = CommunityPostInput.GetDeletedInput(initialInput, finalInput);
+            var insertedInput = CommunityPostInput.GetInsertedInput(initialInput, finalInput);
 
             // The deletes and the save run in one ReadCommitted transaction, so a failed save
             // rolls back the deletes too. The result of each individual delete commit is ignored.
