@@ -2,6 +2,7 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {

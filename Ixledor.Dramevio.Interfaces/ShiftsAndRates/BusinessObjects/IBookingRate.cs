@@ -13,6 +13,7 @@ namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
         string Name { get; set; }
         bool IsStandard { get; set; }
         DateTime? StartDate { get; set; }
+        DateTime? EndDate { get; set; }
         decimal Charge { get; set; }
         int ChargeCurrencyId { get; set; }
         string ChargeCurrency { get; set; }
