@@ -22,5 +22,18 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// </summary>
         /// <returns>the file attachment</returns>
         IFileAttachment ToFileAttachment();
+        byte[] FileContent { get; set; }
+        /// <summary>
+        /// Document name
+        /// </summary>
+        string Name { get; set; }
+        /// <summary>
+        /// CategoryListItem ID
+        /// </summary>
+        int? CategoryListItemId { get; set; }
+        /// <summary>
+        /// The display name of the file
+        /// </summary>
+        string FileName { get; set; }
 }
 }
