@@ -1,6 +1,12 @@
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentRecordLinkManager
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
+{
+    public interface IDocumentRecordLinkManager : IBaseBusinessObjectManager<IDocumentRecordLink>
     {
     }
 }

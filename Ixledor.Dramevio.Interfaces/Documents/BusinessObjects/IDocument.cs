@@ -2,6 +2,7 @@ using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
+using System;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IDocument : ICommonBusinessObject
@@ -12,6 +13,9 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         DocumentType RecordType { get; set; }
         string SearchText { get; set; }
         DramevioTableId? TableId { get; set; }
+        /// <summary>
+        /// Document File ID
+        /// </summary>
         int? DocumentFileId { get; set; }
         DateTime? FileDateTime { get; set; }
         /// <summary>
@@ -19,5 +23,18 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// </summary>
         /// <returns>the file attachment</returns>
         IFileAttachment ToFileAttachment();
+        byte[] FileContent { get; set; }
+        /// <summary>
+        /// Document name
+        /// </summary>
+        string Name { get; set; }
+        /// <summary>
+        /// CategoryListItem ID
+        /// </summary>
+        int? CategoryListItemId { get; set; }
+        /// <summary>
+        /// The display name of the file
+        /// </summary>
+        string FileName { get; set; }
 }
 }

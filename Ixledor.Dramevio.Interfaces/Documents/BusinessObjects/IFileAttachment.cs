@@ -1,4 +1,5 @@
 using System;
+
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IFileAttachment
@@ -7,4 +8,8 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         int? DocumentId { get; set; }
         DateTime? OriginalFileDateTime { get; set; }
 }
+        int? DocumentFileId { get; set; }
+        int? DocumentId { get; set; }
+        DateTime? OriginalFileDateTime { get; set; }
+    }
 }

@@ -1,0 +1,10 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects
+{
+    public interface IKeywordRecordLink : ICommonBusinessObject
+    {
+        int? KeywordCategoryId { get; set; }
+        int RecordId { get; set; }
+    }
+}
