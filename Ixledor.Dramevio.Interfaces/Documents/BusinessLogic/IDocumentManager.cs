@@ -1,7 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
-{
-    public interface IDocumentManager
-    {
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -1,6 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
-{
-    public interface IDocumentRecordLinkManager
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 

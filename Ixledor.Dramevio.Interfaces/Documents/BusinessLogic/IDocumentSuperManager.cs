@@ -3,11 +3,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
-using Ixledor.Dramevio.Lib.Common;
-using System.Collections.Generic;
-using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
@@ -16,8 +11,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
             bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true);
         IDocument AttachNewOrLinkDocument(int categoryListItemId, IFileAttachment fileAttachment, IList<ITableRecordId> tableRecordLinks);
         void ClearAllLists();
-        bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true);
-        IDocument AttachNewOrLinkDocument(int categoryListItemId, IFileAttachment fileAttachment, IList<ITableRecordId> tableRecordLinks);
         bool CommitAllItems();
         /// <summary>
         /// Deleting through the primary link removes the whole document; any other link is just
@@ -34,7 +27,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// </summary>
         List<ISingleInsertDocumentObject> GetNewSingleDocumentObjects( DramevioTableId tableId = DramevioTableId.Undefined, int recordId = 0);
         bool UpdateImageDocumentFileContent(int documentId, byte[] fileContent, string fileName);
-}
-        void ClearAllLists();
     }
 }

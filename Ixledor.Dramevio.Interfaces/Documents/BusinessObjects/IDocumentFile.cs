@@ -1,8 +1,6 @@
 using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using System;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
@@ -17,19 +15,13 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// The modified time, or the created time when the record was never modified.
         /// </summary>
         DateTime? LastAuditDateTime { get; }
+        /// <summary>
         /// Gets or sets the document id.
         /// </summary>
         /// <value>
         /// The document id.
         /// </value>
         int DocumentId { get; set; }
-        /// <summary>
-        /// Gets or sets the file content.
-        /// </summary>
-        /// <value>
-        /// The file content.
-        /// </value>
-        byte[] FileContent { get; set; }
         /// <summary>
         /// Gets or sets the file size.
         /// </summary>

@@ -4,10 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IFileAttachment
     {
-            int? DocumentFileId { get; set; }
-        int? DocumentId { get; set; }
-        DateTime? OriginalFileDateTime { get; set; }
-}
         int? DocumentFileId { get; set; }
         int? DocumentId { get; set; }
         DateTime? OriginalFileDateTime { get; set; }
