@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {

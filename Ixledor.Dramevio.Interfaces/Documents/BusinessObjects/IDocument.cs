@@ -2,7 +2,6 @@ using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
-using System;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
     public interface IDocument : ICommonBusinessObject

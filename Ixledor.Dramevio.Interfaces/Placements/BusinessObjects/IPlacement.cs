@@ -1,5 +1,4 @@
 using System;
-using System;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Jobs;
 

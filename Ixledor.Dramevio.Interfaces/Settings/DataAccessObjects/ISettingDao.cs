@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects;
-using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.DataAccessObjects
 {

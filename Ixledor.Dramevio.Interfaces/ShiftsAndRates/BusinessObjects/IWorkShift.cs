@@ -1,6 +1,5 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
-using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects

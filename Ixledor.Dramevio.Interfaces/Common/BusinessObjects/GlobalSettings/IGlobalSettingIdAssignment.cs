@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
-using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
 {
