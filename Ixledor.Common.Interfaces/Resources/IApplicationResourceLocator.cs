@@ -1,7 +1,7 @@
 namespace Ixledor.Common.Interfaces.Resources
 {
     /// <summary>
-    /// Finds the application's resources by key.
+    /// Finds the application's resources by key, such as its language texts.
     /// </summary>
     public interface IApplicationResourceLocator
     {
@@ -9,5 +9,10 @@ namespace Ixledor.Common.Interfaces.Resources
         /// The resource under the key, or the default of T when there is none.
         /// </summary>
         T FindResource<T>(string resourceKey);
+
+        /// <summary>
+        /// The text of the current language for the resource key.
+        /// </summary>
+        string FindLanguage(string resourceKey);
     }
 }

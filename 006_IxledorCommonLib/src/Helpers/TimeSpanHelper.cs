@@ -2,15 +2,22 @@ using System;
 
 namespace Ixledor.Common.Lib.Helpers
 {
+    /// <summary>
+    /// Formats durations and times of day as clock text.
+    /// </summary>
     public static class TimeSpanHelper
     {
         /// <summary>
-        /// The time of day as "HH:mm", or "HH:mm:ss" with seconds, in a form TimeSpan.Parse reads
-        /// back.
+        /// Whole hours, minutes and, when asked for, seconds: 1 day 2 hours 5 minutes gives
+        /// "26:05:00"; a time of day gives "HH:mm" as TimeSpan.Parse reads it back. A negative
+        /// duration gets a leading minus.
         /// </summary>
-        public static string ToString(this TimeSpan time, bool includeSeconds)
+        public static string ToString(this TimeSpan timeSpan, bool includeSeconds)
         {
-            return time.ToString(includeSeconds ? @"hh\:mm\:ss" : @"hh\:mm");
+            var sign = timeSpan < TimeSpan.Zero ? "-" : string.Empty;
+            var duration = timeSpan.Duration();
+            var text = $"{sign}{(int)duration.TotalHours:00}:{duration.Minutes:00}";
+            return includeSeconds ? $"{text}:{duration.Seconds:00}" : text;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Diagnostics;
+
 namespace Ixledor.Common.Lib.Infrastructure.Assembly
 {
     /// <summary>
@@ -12,6 +14,19 @@ namespace Ixledor.Common.Lib.Infrastructure.Assembly
         public static string GetEntryAssemblyLocation()
         {
             return System.Reflection.Assembly.GetEntryAssembly()?.Location;
+        }
+
+        /// <summary>
+        /// The product version of the program that was started, or of this library when no program
+        /// assembly is known.
+        /// </summary>
+        public static string ProductVersion
+        {
+            get
+            {
+                var assembly = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(AssemblyInfo).Assembly;
+                return FileVersionInfo.GetVersionInfo(assembly.Location).ProductVersion;
+            }
         }
     }
 }

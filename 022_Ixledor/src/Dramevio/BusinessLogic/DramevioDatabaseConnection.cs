@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Html.Lib;
-using Ixledor.Common.Interfaces.Structure;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
 using Ixledor.Common.Lib.Extensions;
@@ -12,18 +11,14 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Net;
-using Ixledor.Dramevio.BusinessLogic.Services;
 using Ixledor.Dramevio.Helpers;
-using Ixledor.Dramevio.Interfaces.APIRequest;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Lib.General.Utilities;
 using Ixledor.Dramevio.Lib.Licensing;
-using Ixledor.Dramevio.Lib.Logging;
-using Ixledor.Common.Lib.Infrastructure.WindowsRegistry;
 using MessagingMediatorMessage = Ixledor.Common.Lib.Infrastructure.Mediator.ApplicationStartupMediatorMessage;
 
 namespace Ixledor.Dramevio.BusinessLogic
@@ -58,7 +53,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         protected override bool ChangeUserPassword(string databaseName, string userName, string oldPassword, string newPassword)
         {
-            var loginManager = new SqlUserLoginManager();
+            var loginManager = new SqlUserLoginManager(null, null, null);
             userName = LoginHelper.AddPrefixDatabaseName(databaseName, userName);
             var encryptedOldPassword = LoginHelper.EncodePassword(oldPassword, PasswordEncryptionKey);
             var encryptedNewPassword = LoginHelper.EncodePassword(newPassword, PasswordEncryptionKey);
@@ -100,7 +95,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 credential.DatabaseGuid = globalSettingManager.DatabaseInstanceGuid;
             }
 
-            IUserManager userManager = new UserManager(binaryDataHelper);
+            IUserManager userManager = new UserManager(binaryDataHelper, (IUserProxy)null, (IDataProxy)null);
             IoC.Register(userManager);
 
             MessageService?.Send(this, new MessagingMediatorMessage("Loading users..."));

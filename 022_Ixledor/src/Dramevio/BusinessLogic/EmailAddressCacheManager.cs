@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Common.Lib.Infrastructure.FileManagement;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Helpers;
@@ -83,7 +82,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			{
 				// A clone is changed, not the cached item, so the stored company match keeps its
 				// contact, person and user ids.
-				cachedEmailAddressItem = cachedEmailAddressItem.Clone(cloneBaseValues: true);
+				cachedEmailAddressItem = cachedEmailAddressItem.Clone(true);
 				cachedEmailAddressItem.IsFakeContact = true;
 				cachedEmailAddressItem.ContactId = null;
 				cachedEmailAddressItem.PersonId = null;

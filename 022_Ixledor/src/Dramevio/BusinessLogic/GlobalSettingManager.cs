@@ -32,6 +32,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using ProxySettings = Ixledor.Common.Lib.Infrastructure.Net.ProxySetting;
 
 namespace Ixledor.Dramevio.BusinessLogic
 {
@@ -117,7 +118,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The flag is set and then committed on its own, so other pending changes are not
             // written with it.
             SetCurrentBooleanValue(SettingType.Global, GlobalSettingId.UpdateProcessInProgress, isUpdateInProgress);
-            CommitSetting(GlobalSettingId.UpdateProcessInProgress);
+            CommitSetting((int)GlobalSettingId.UpdateProcessInProgress);
         }
 
         public ICollection<ISetting> Select()
@@ -1170,7 +1171,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 SetCurrentStringValue(SettingType.Global, GlobalSettingId.OpenAi, JsonConvertHelper.Serialise(OpenAi));
                 // Commit the value after every change
-                CommitSetting(GlobalSettingId.OpenAi);
+                CommitSetting((int)GlobalSettingId.OpenAi);
             }
         }
 

@@ -7,7 +7,6 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
-using Ixledor.Interfaces;
 using Ixledor.Dramevio.BusinessObjects.UserPreferences;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
@@ -128,10 +127,10 @@ namespace Ixledor.Dramevio.Helpers
 				{
 					// Without an @ the text is treated as partial. The % is prepended after
 					// reversing, so it stands before the reversed text.
-					return "%" + new string(email.ToCharArray().Reverse().ToArray()); // Insert a prefixing % to ensure a Like query is used (This seems to avoid an invalid character error)
+					return "%" + new string(email.ToCharArray().AsEnumerable().Reverse().ToArray()); // Insert a prefixing % to ensure a Like query is used (This seems to avoid an invalid character error)
 				}
 
-				return new string(email.ToCharArray().Reverse().ToArray());
+				return new string(email.ToCharArray().AsEnumerable().Reverse().ToArray());
 			}
 
 			// Regular email cleanup (For use in examples throughput our AppCode)
@@ -164,7 +163,7 @@ namespace Ixledor.Dramevio.Helpers
 				// number in reverse order. Example: 441234567890 becomes 0987654321. A
 				// leading-part search then matches numbers by their tail whatever the country or
 				// trunk prefix.
-				return new string(phoneNumber.ToCharArray().Reverse().Take(10).ToArray()); //brings back the right most 10 characters;
+				return new string(phoneNumber.ToCharArray().AsEnumerable().Reverse().Take(10).ToArray()); //brings back the right most 10 characters;
 			}
 
 			return phoneNumber;
@@ -729,7 +728,7 @@ namespace Ixledor.Dramevio.Helpers
 		/// <param name="isTelephone">if set to <c>true</c> [is telephone].</param>
 		/// <param name="isEmail">if set to <c>true</c> [is email].</param>
 		/// <returns></returns>
-		public static string GetExtraSearchContent(string searchContent, bool isTelephone, bool isEmail)
+		public static string GetExtraSearchContent(string searchContent, bool isTelephone, bool isEmail = false)
 		{
 			if (string.IsNullOrEmpty(searchContent))
 			{

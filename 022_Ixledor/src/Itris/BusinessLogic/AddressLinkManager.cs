@@ -13,7 +13,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Validators;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Validators;
@@ -45,7 +44,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = DramevioTableId.AddressLink;
+            TableId = (int)DramevioTableId.AddressLink;
         }
 
         public ICollection<IAddressLink> Select(DramevioTableId? tableId = null, int? recordId = null)

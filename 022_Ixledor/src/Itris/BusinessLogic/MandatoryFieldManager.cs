@@ -13,7 +13,6 @@ using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
-using Ixledor.Dramevio.BusinessObjects.Settings;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessObjects;
@@ -172,7 +171,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         protected override void RunLazyLoading()
         {
             // Loads only the stored settings of the mandatory field type into the base list.
-            RunToListAdaptor(() => Dao.Select((byte)SettingType.MandatoryFieldSetting));
+            RunToListAdaptor(() => ((ISettingDao)Dao).Select((byte)SettingType.MandatoryFieldSetting));
         }
 
         #endregion

@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects
+{
+    public interface IRecordOwner : ICommonBusinessObject
+    {
+        int RecordId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
+{
+    public interface IUserFieldSuperManager
+    {
+        IUserFieldManager UserFieldManager { get; }
+    }
+}

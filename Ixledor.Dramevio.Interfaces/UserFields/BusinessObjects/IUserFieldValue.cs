@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
+{
+    public interface IUserFieldValue : ICommonBusinessObject
+    {
+        int RecordId { get; set; }
+    }
+}
