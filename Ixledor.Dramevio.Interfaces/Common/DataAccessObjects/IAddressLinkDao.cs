@@ -32,6 +32,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// Both filters are optional. A null value is still sent as a parameter, so what null means
         /// as a filter is decided by the procedure.
         /// </summary>
-        ICollection<IAddressLinkSelectDto> Select( int? tableId = null, int? recordId = null);
+        ICollection<IAddressLinkSelectDto> Select(int? tableId = null, int? recordId = null);
 }
 }

@@ -4,6 +4,9 @@ using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentRecordLinkManager : IBaseBusinessObjectManager<IDocumentRecordLink>
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
+{
+    public interface IDocumentRecordLinkManager
     {
     }
 }

@@ -3,6 +3,11 @@ using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
@@ -10,6 +15,9 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
     {
         bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true);
         IDocument AttachNewOrLinkDocument(int categoryListItemId, IFileAttachment fileAttachment, IList<ITableRecordId> tableRecordLinks);
+            bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true);
+        IDocument AttachNewOrLinkDocument(int categoryListItemId, IFileAttachment fileAttachment, IList<ITableRecordId> tableRecordLinks);
+        void ClearAllLists();
         bool CommitAllItems();
         /// <summary>
         /// Deleting through the primary link removes the whole document; any other link is just
@@ -28,4 +36,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         bool UpdateImageDocumentFileContent(int documentId, byte[] fileContent, string fileName);
         void ClearAllLists();
     }
+}
 }

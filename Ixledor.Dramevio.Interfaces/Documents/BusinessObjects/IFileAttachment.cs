@@ -8,4 +8,8 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         int? DocumentId { get; set; }
         DateTime? OriginalFileDateTime { get; set; }
     }
+            int? DocumentFileId { get; set; }
+        int? DocumentId { get; set; }
+        DateTime? OriginalFileDateTime { get; set; }
+}
 }

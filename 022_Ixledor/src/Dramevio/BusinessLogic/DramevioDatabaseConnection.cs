@@ -15,6 +15,7 @@ using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Licensing;
@@ -52,7 +53,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         protected override bool ChangeUserPassword(string databaseName, string userName, string oldPassword, string newPassword)
         {
-            var loginManager = new SqlUserLoginManager();
+            var loginManager = new SqlUserLoginManager(null, null, null);
             userName = LoginHelper.AddPrefixDatabaseName(databaseName, userName);
             var encryptedOldPassword = LoginHelper.EncodePassword(oldPassword, PasswordEncryptionKey);
             var encryptedNewPassword = LoginHelper.EncodePassword(newPassword, PasswordEncryptionKey);
@@ -94,7 +95,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 credential.DatabaseGuid = globalSettingManager.DatabaseInstanceGuid;
             }
 
-            IUserManager userManager = new UserManager(binaryDataHelper);
+            IUserManager userManager = new UserManager(binaryDataHelper, (IUserProxy)null, (IDataProxy)null);
             IoC.Register(userManager);
 
             MessageService?.Send(this, new MessagingMediatorMessage("Loading users..."));

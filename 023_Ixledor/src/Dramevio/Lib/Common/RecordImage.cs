@@ -11,7 +11,8 @@ namespace Ixledor.Dramevio.Lib.Common
 	{
 		public static readonly RecordImage Empty;
 
-		public RecordImage(DateTime? imageDateTime, int? imageDocumentFileId, int? imageDocumentId, int? imageRecordId, DramevioTableId? imageTableId) : this()
+		public RecordImage(DateTime? imageDateTime, int? imageDocumentFileId, int? imageDocumentId, int? imageRecordId, DramevioTableId? imageTableId)
+			: this()
 		{
 			ImageDateTime = imageDateTime;
 			ImageDocumentFileId = imageDocumentFileId;
