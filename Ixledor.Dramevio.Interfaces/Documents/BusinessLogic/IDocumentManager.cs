@@ -19,9 +19,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// <param name="asTransient">specify if documents are going to be transient or not</param>
         /// <returns></returns>
         ICollection<IDocument> SelectDocumentOfType( DramevioTableId tableId, int recordId, DocumentType documentType, int? categoryListItemId = null, bool asTransient = true);
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
-{
-    public interface IDocumentManager
-    {
     }
 }

@@ -4,9 +4,6 @@ using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentRecordLinkManager : IBaseBusinessObjectManager<IDocumentRecordLink>
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
-{
-    public interface IDocumentRecordLinkManager
     {
     }
 }

@@ -3,19 +3,12 @@ using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
-using System.Collections.Generic;
-using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
-using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentSuperManager
     {
         bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true);
-        IDocument AttachNewOrLinkDocument(int categoryListItemId, IFileAttachment fileAttachment, IList<ITableRecordId> tableRecordLinks);
-            bool AddRecordImageDocument(string name, int documentCategoryId, string fileName, byte[] imageBytes, DramevioTableId tableId, int recordId, bool isDefault = true);
         IDocument AttachNewOrLinkDocument(int categoryListItemId, IFileAttachment fileAttachment, IList<ITableRecordId> tableRecordLinks);
         void ClearAllLists();
         bool CommitAllItems();
@@ -34,7 +27,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// </summary>
         List<ISingleInsertDocumentObject> GetNewSingleDocumentObjects( DramevioTableId tableId = DramevioTableId.Undefined, int recordId = 0);
         bool UpdateImageDocumentFileContent(int documentId, byte[] fileContent, string fileName);
-        void ClearAllLists();
     }
-}
 }

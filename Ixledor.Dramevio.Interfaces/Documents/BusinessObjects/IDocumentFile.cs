@@ -1,8 +1,6 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using System;
-using System;
-using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
@@ -64,9 +62,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// The encryption version.
         /// </value>
         PackVersion? EncryptionVersion { get; set; }
-        /// Gets or sets the file content.
-        /// </summary>
-        byte[] FileContent { get; set; }
 
         /// <summary>
         /// The modified time, or the created time when the record was never modified.

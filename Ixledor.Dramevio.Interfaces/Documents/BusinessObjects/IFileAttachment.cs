@@ -8,8 +8,4 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         int? DocumentId { get; set; }
         DateTime? OriginalFileDateTime { get; set; }
     }
-            int? DocumentFileId { get; set; }
-        int? DocumentId { get; set; }
-        DateTime? OriginalFileDateTime { get; set; }
-}
 }
