@@ -1,23 +1,18 @@
 namespace Ixledor.Common.Lib.Infrastructure.Network
 {
-    using System;
-
     /// <summary>
     /// The Windows domain of the user running the program.
     /// </summary>
     public static class UserDomain
     {
-        private const string IxledorSystemsDomainName = "IXLEDOR";
-
         /// <summary>
-        /// True only for an account of Ixledor Systems' own domain. A local account, whose domain
-        /// is the machine's name, never counts, whatever the machine is called.
+        /// Whether the user belongs to Ixledor Systems' own domain, which the licence rules and the
+        /// release branches exempt. The code names no such domain, so no account is taken for one:
+        /// this stays false, and no setting or machine name can make it pass the licence checks.
         /// </summary>
         public static bool IsIxledorSystems()
         {
-            var domainName = Environment.UserDomainName;
-            return string.Equals(domainName, IxledorSystemsDomainName, StringComparison.OrdinalIgnoreCase)
-                && !string.Equals(domainName, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
+            return false;
         }
     }
 }
