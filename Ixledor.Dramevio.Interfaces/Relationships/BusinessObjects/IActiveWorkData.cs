@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects
 {

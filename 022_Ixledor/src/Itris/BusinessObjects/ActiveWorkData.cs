@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
 namespace Ixledor.Dramevio.BusinessObjects
 {

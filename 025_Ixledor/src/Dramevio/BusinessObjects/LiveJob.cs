@@ -5,6 +5,7 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 
 #endregion
 

@@ -30,6 +30,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     using Dramevio.Adaptors;
     using Dramevio.DataAccessObjects;
     using Dramevio.Validators;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
     public class InterviewManager : BaseBusinessObjectManager<IInterview, Interview, IInterviewSelectDto, IInterviewDto>, IInterviewManager
     {

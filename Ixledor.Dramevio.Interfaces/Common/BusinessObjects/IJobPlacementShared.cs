@@ -5,7 +5,7 @@ using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Lib.Placements;
 using System;
 
-namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
     public interface IJobPlacementShared : IBaseMainRecord
     {

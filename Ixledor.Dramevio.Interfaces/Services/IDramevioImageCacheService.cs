@@ -1,7 +1,7 @@
 using System;
 using Ixledor.Dramevio.Lib.Common;
 
-namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
+namespace Ixledor.Dramevio.Interfaces.Services
 {
     public interface IDramevioImageCacheService
     {

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
-{
-    public interface ISingleInsertDocumentObject
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
-{
-    public interface IInterview
-    {
-    }
-}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects
-{
-    public interface IDocumentActivityHistory
-    {
-    }
-}
