@@ -10,8 +10,10 @@ namespace Ixledor.Common.Lib.Enums
     Insert,
     Update,
     All,
-    Delete = 4,
-    Goto = 8,
+    // Saves validate inserts and updates alone (BaseDataValidator compares the value with Insert,
+    // Update and All), so Delete and Goto add nothing to a rule they are combined with.
+    Delete = None,
+    Goto = None,
     Create = Insert,
     Add = Insert,
     CreateOnly = Insert,

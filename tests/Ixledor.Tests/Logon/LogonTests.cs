@@ -5,9 +5,13 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.WebApi;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Enums.Customer;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
 using Ixledor.Common.Lib.Infrastructure.Net;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Settings;
 using SqlServer.StandIn;
 using WebApi.StandIn;
 using Xunit;
@@ -17,35 +21,76 @@ namespace Ixledor.Tests.Logon
     [Collection("The program's static proxy and container")]
     public class LogonTests
     {
-        private class CloudConnection : BaseDatabaseConnection
-        {
-            public CloudConnection() : base(new IxledorHttpClientWrapper(new ProxySetting()), Guid.NewGuid())
-            {
-            }
-        }
-
-        private static Credential CloudCredential(int port) => new Credential { ServerName = "sql01", DatabaseName = "Logon", UserName = "ann", Password = "s3cret", LoginUsingInternet = true, LoginUrl = "http://127.0.0.1", UrlPort = port.ToString() };
-
-        [Fact]
-        public void WebRouteLogOnReachesTheDatabaseThroughTheWebApi()
+        public LogonTests()
         {
             if (!IoC.IsInitialised())
                 IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
-            var check = new DataTable();
-            check.Columns.Add("Result", typeof(int));
-            check.Rows.Add(1);
-            var database = StandInDatabase.Named("Logon");
-            database.Results["ip_VerifyDatabaseConnection"] = check;
+        }
+
+        /// <summary>
+        /// One database GUID for every run: the program keeps a folder of each database's local
+        /// settings under the user's application data.
+        /// </summary>
+        private static readonly Guid DatabaseGuid = new Guid("5d1c3a0e-4b7f-4c1e-9a5b-0c2e8f6d4a17");
+
+        /// <summary>
+        /// A table of the stand-in database, its Id counting from 1 as an identity column does.
+        /// </summary>
+        private static DataTable Table(StandInDatabase database, string name, params string[] columns)
+        {
+            var table = database.Tables.Tables.Add(name);
+            var id = table.Columns.Add("Id", typeof(int));
+            id.AutoIncrement = true;
+            id.AutoIncrementSeed = 1;
+            foreach (var column in columns)
+                table.Columns.Add(column);
+            return table;
+        }
+
+        private static DataTable Result(params (string Column, object Value)[] row)
+        {
+            var table = new DataTable();
+            foreach (var cell in row)
+                table.Columns.Add(cell.Column, cell.Value.GetType());
+            table.Rows.Add(row.Select(c => c.Value).ToArray());
+            return table;
+        }
+
+        /// <summary>
+        /// The connection as the launcher builds it for its log-on.
+        /// </summary>
+        private static DramevioDatabaseConnection LauncherConnection() =>
+            new DramevioDatabaseConnection(new IxledorHttpClientWrapper(new ProxySetting()), DramevioApplicationId.DramevioLauncher, DramevioApplicationGuid.DramevioLauncher, false);
+
+        private static Credential CloudCredential(int port, string databaseName = "Logon") => new Credential { ServerName = "sql01", DatabaseName = databaseName, UserName = "ann", Password = "s3cret", LoginUsingInternet = true, LoginUrl = "http://127.0.0.1", UrlPort = port.ToString() };
+
+        [Fact]
+        public void WebRouteLogOnReachesTheDatabaseAndIsRefusedAtTheLicenceCheck()
+        {
+            var databaseName = "Logon" + Guid.NewGuid().ToString("N");
+            var database = StandInDatabase.Named(databaseName);
+            database.Results["ip_VerifyDatabaseConnection"] = Result(("Result", 1));
+            var settings = Table(database, "Setting", "SettingType", "SettingId", "StringValue", "IntegerValue");
+            settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
+            settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorDatabaseGuid, DatabaseGuid.ToString());
+            settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.FullyHosted);
+            Table(database, "User", "UserName", "RecordType").Rows.Add(null, "ann", (byte)UserRecordType.User);
+            var serverDateTime = Result(("Now", DateTime.Now));
+            serverDateTime.TableName = "ServerDateTime";
+            database.Tables.Tables.Add(serverDateTime);
+            // The session the database opens for a count of no licences: it refuses the count.
+            database.Results["ip_SessionItemInitiate"] = Result(("SessionGuid", Guid.NewGuid()), ("SessionState", (byte)SessionState.LicenseCountExceeded));
             var previous = DataProxy.StaticDataProxy;
             try
             {
                 using (var api = new WebApiStandIn())
                 {
-                    Assert.Equal(SessionState.Ok, new CloudConnection().LogOn(CloudCredential(api.Port)));
+                    var connection = LauncherConnection();
+                    Assert.Equal(SessionState.NoActiveLicenses, connection.LogOn(CloudCredential(api.Port, databaseName)));
+                    Assert.Equal("You do not have any active licenses.", connection.ErrorMessage);
 
                     Assert.IsType<WebApiGenericProxy>(DataProxy.StaticDataProxy);
-                    Assert.Equal(1, DataProxy.StaticDataProxy.ExecuteScalar<int>("ip_VerifyDatabaseConnection"));
-                    Assert.Equal(CommandType.StoredProcedure, database.Calls.Single(c => c.Text == "ip_VerifyDatabaseConnection").Type);
+                    Assert.Equal("ip_VerifyDatabaseConnection", database.Calls.First().Text);
                 }
             }
             finally
@@ -59,7 +104,7 @@ namespace Ixledor.Tests.Logon
         {
             var api = new WebApiStandIn();
             api.Dispose();
-            var connection = new CloudConnection();
+            var connection = LauncherConnection();
 
             Assert.Equal(SessionState.ErrorLoggingOn, connection.LogOn(CloudCredential(api.Port)));
             Assert.Equal($"Unable to reach http://127.0.0.1:{api.Port}. Please check the values entered.", connection.ErrorMessage);

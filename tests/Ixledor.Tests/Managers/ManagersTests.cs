@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Linq;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.Managers
+{
+    public class ManagersTests
+    {
+        private readonly Credential _credential = new Credential { ServerName = "sql01", DatabaseName = "Managers" + Guid.NewGuid().ToString("N"), UserName = "ann", Password = "s3cret" };
+
+        private StandInDatabase Database => StandInDatabase.Named(_credential.DatabaseName);
+
+        private LanguageManager Languages() =>
+            new LanguageManager(new InstanceUserProxy(new CommonUserObject { Id = 7 }), new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
+
+        private string[] ProceduresCalled() => Database.Calls.Where(c => c.Type == CommandType.StoredProcedure).Select(c => c.Text).ToArray();
+
+        [Fact]
+        public void ManagerCreatesReadsUpdatesAndDeletesARecordInTheDatabase()
+        {
+            var languages = Languages();
+            var welsh = languages.CreateWorkSpaceForInsert().Item;
+            welsh.Name = "Welsh";
+            welsh.LanguageType = LanguageType.Business;
+            welsh.Code = "cy-GB";
+            Assert.True(languages.CommitAll());
+            var id = languages.LastCommittedId;
+            Assert.True(id > 0);
+
+            var stored = languages.SelectFirst(id);
+            Assert.Equal(("Welsh", "cy-GB", 7), (stored.Name, stored.Code, stored.CreatedUserId));
+
+            languages.CreateWorkSpaceForModification(stored).Item.Name = "Cymraeg";
+            Assert.True(languages.CommitAll());
+            Assert.Equal("Cymraeg", languages.SelectFirst(id).Name);
+
+            Assert.True(languages.DeleteItem(stored));
+            Assert.Null(languages.SelectFirst(id));
+            Assert.Equal(new[] { "ip_LanguageInsert", "ip_LanguageSelect", "ip_LanguageUpdate", "ip_LanguageSelect", "ip_LanguageDelete", "ip_LanguageSelect" }, ProceduresCalled());
+        }
+
+        [Fact]
+        public void RecordTheValidatorRefusesSendsNothingToTheDatabase()
+        {
+            var languages = Languages();
+            languages.CreateWorkSpaceForInsert().Item.LanguageType = LanguageType.Business;
+
+            Assert.ThrowsAny<Exception>(() => languages.CommitAll());
+            Assert.Empty(ProceduresCalled());
+        }
+    }
+}
