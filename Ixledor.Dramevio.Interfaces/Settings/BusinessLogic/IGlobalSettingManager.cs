@@ -57,5 +57,10 @@ namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
         /// <param name="removeWorkSpace"></param>
         /// <returns></returns>
         bool CommitAll(bool removeWorkSpace = true);
+        IDramevioLicenseData DramevioLicenseData { get; }
+        /// <summary>
+        /// This is the GUID that uniquely identifies this company.
+        /// </summary>
+        Guid CompanyGuid { get; set; }
 }
 }
