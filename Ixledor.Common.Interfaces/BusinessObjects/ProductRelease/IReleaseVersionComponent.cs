@@ -1,3 +1,5 @@
+using Ixledor.Common.Lib.Enums.Deployment;
+
 namespace Ixledor.Common.Interfaces.BusinessObjects.ProductRelease
 {
     /// <summary>
@@ -8,5 +10,7 @@ namespace Ixledor.Common.Interfaces.BusinessObjects.ProductRelease
         string Name { get; }
 
         string Version { get; }
+
+        ThirdPartyComponentType Type { get; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects;
 
@@ -20,5 +21,10 @@ namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataAccessObjects
         /// ip_ProductReleaseUpgradeSelect. Returns null when it yields no row.
         /// </summary>
         IProductReleaseSelectDto SelectUpgradeVersion();
+        /// <summary>
+        /// A null id passes null for every filter, so what comes back depends entirely on the
+        /// procedure.
+        /// </summary>
+        ICollection<IProductReleaseSelectDto> Select(int? id);
 }
 }

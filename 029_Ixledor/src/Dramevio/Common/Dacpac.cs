@@ -1,4 +1,3 @@
-using Ixledor.Deployment.BusinessObjects;
 using System.IO.Compression;
 
 namespace Ixledor.Dramevio.Common

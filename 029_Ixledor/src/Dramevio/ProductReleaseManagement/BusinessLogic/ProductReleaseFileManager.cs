@@ -1,7 +1,6 @@
 using System;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Lib.DatabaseLookup;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;

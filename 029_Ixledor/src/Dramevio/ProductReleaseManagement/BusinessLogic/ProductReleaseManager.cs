@@ -3,7 +3,6 @@ using System.Linq;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Lib.DatabaseLookup;
 using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataAccessObjects;

@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
 	{
 		#region Constructors
 
-		public ProductReleaseDao(IDataProxy dataProxy)
+		public ProductReleaseDao(IDataProxy dataProxy = null)
 			: base(dataProxy, null)
 		{
 		}

@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
   public class ProductReleaseFileDao : BaseDataAccessObject<IProductReleaseFileDto, ProductReleaseFileDto>,
     IProductReleaseFileDao
   {
-    public ProductReleaseFileDao(IDataProxy dataProxy) : base(dataProxy)
+    public ProductReleaseFileDao(IDataProxy dataProxy = null) : base(dataProxy)
     {
     }
 

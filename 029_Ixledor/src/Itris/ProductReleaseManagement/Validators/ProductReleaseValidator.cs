@@ -20,8 +20,8 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.Validators
             this.Add(new RequiredValidator("MajorVersion"));
             // MinorVersion and ReleaseNumber use the extended RequiredValidator overload, unlike
             // MajorVersion and BuildNumber.
-            this.Add(new RequiredValidator("MinorVersion", ValidationAction.Save, true, false));
-            this.Add(new RequiredValidator("ReleaseNumber", ValidationAction.Save, true, false));
+            this.Add(new RequiredValidator("MinorVersion", null, ValidationAction.Save, true, false));
+            this.Add(new RequiredValidator("ReleaseNumber", null, ValidationAction.Save, true, false));
             this.Add(new RequiredValidator("BuildNumber"));
         }
 
@@ -49,7 +49,7 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.Validators
                 // The message is attached as a Mandatory error on the scheduled-time field.
                 if (!isValid)
                 {
-                    AddCustomExceptionMessage("ScheduledInstallDateTimeOffset", Common.Lib.Enums.ValidationType.Mandatory).CustomMessage =
+                    AddCustomExceptionMessage("ScheduledInstallDateTimeOffset", Ixledor.Common.Lib.Enums.ValidationType.Mandatory).CustomMessage =
                         LangManager.FindLanguage("Language.Message.Validation.MustBeInFuture");
                 }
             }

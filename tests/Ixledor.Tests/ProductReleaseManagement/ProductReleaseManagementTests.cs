@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic;
+using Ixledor.Dramevio.ProductReleaseManagement.BusinessObjects;
+using Ixledor.Dramevio.ProductReleaseManagement.Validators;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.ProductReleaseManagement
+{
+    public class ProductReleaseManagementTests
+    {
+        private readonly string _databaseName = "Releases" + Guid.NewGuid().ToString("N");
+
+        private StandInDatabase Database => StandInDatabase.Named(_databaseName);
+
+        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+
+        /// <summary>
+        /// The database's releases, as the stand-in's ProductRelease table.
+        /// </summary>
+        private void Releases(params (int Major, int Minor, int Release, int Build)[] versions)
+        {
+            var table = Database.Tables.Tables.Add("ProductRelease");
+            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
+            table.Columns.Add("RecordStatus", typeof(byte));
+            table.Columns.Add("ReleaseDate", typeof(DateTime));
+            table.Columns.Add("MajorVersion", typeof(int));
+            table.Columns.Add("MinorVersion", typeof(int));
+            table.Columns.Add("ReleaseNumber", typeof(int));
+            table.Columns.Add("BuildNumber", typeof(int));
+            foreach (var v in versions)
+                table.Rows.Add(null, (byte)1, DateTime.Today, v.Major, v.Minor, v.Release, v.Build);
+        }
+
+        [Fact]
+        public void CheckForUpdatesComparesTheInstalledMajorAndMinorWithTheLatestRelease()
+        {
+            Releases((3, 2, 5, 100), (3, 4, 0, 7), (2, 9, 9, 9));
+            var manager = new ProductReleaseManager(Proxy, ManagerOptionMode.ContentList);
+
+            Assert.True(manager.CheckForUpdates(DramevioApplicationId.Dramevio, new ProductVersionInfo { Major = 2, Minor = 9 }));
+            Assert.True(manager.CheckForUpdates(DramevioApplicationId.Dramevio, new ProductVersionInfo { Major = 3, Minor = 1 }));
+            Assert.False(manager.CheckForUpdates(DramevioApplicationId.Dramevio, new ProductVersionInfo { Major = 3, Minor = 4 }));
+            Assert.False(manager.CheckForUpdates(DramevioApplicationId.Dramevio, new ProductVersionInfo { Major = 3, Minor = 5 }));
+            Assert.False(manager.CheckForUpdates(DramevioApplicationId.Dramevio, new ProductVersionInfo { Major = 4, Minor = 0 }));
+        }
+
+        [Fact]
+        public void NoReleaseMeansNoUpdate()
+        {
+            Releases();
+
+            Assert.False(new ProductReleaseManager(Proxy, ManagerOptionMode.ContentList).CheckForUpdates(DramevioApplicationId.Dramevio, new ProductVersionInfo { Major = 1, Minor = 0 }));
+        }
+
+        [Fact]
+        public void EachFileSelectionAsksTheProcedureForItsOwnFileType()
+        {
+            var manager = new ProductReleaseFileManager(Proxy, ManagerOptionMode.ContentList);
+
+            manager.SelectDacpacs(12);
+            manager.SelectInstallers(12, 30);
+            manager.Select(12, false);
+
+            var calls = Database.Calls.Where(c => c.Text == "ip_ProductReleaseFileSelect").Select(c => c.Parameters).ToList();
+            Assert.Equal(3, calls.Count);
+            Assert.Equal(12, calls[0]["ProductReleaseId"]);
+            Assert.Equal(true, calls[0]["dacpacFileTypeOnly"]);
+            Assert.Equal(false, calls[0]["includeAllFiles"]);
+            Assert.Equal(false, calls[0]["installerFileTypeOnly"]);
+            Assert.Equal(30, calls[1]["id"]);
+            Assert.Equal(true, calls[1]["installerFileTypeOnly"]);
+            Assert.Equal(true, calls[1]["includeData"]);
+            Assert.Equal(true, calls[2]["includeAllFiles"]);
+            Assert.Equal(false, calls[2]["dacpacFileTypeOnly"]);
+        }
+
+        [Fact]
+        public void AReleaseNeedsItsVersionAndAScheduledInstallOutsideTheNextFourMinutes()
+        {
+            var validator = new ProductReleaseValidator(new ProductReleaseManager(Proxy, ManagerOptionMode.ContentList));
+            var release = new ProductRelease { ReleaseDate = DateTime.Today, MajorVersion = 9, MinorVersion = 0, ReleaseNumber = 0, BuildNumber = 12 };
+
+            Assert.True(validator.Validate(release, WorkspaceAction.New, true));
+
+            release.ScheduledInstallDateTimeOffset = DateTimeOffset.Now.AddMinutes(2);
+            Assert.False(validator.Validate(release, WorkspaceAction.New, true));
+            Assert.NotNull(validator.GetExceptionByName("ScheduledInstallDateTimeOffset"));
+
+            release.InstalledDateTimeOffset = DateTimeOffset.Now;
+            Assert.True(validator.Validate(release, WorkspaceAction.New, true));
+
+            release.InstalledDateTimeOffset = null;
+            release.ScheduledInstallDateTimeOffset = DateTimeOffset.Now.AddMinutes(5);
+            Assert.True(validator.Validate(release, WorkspaceAction.New, true));
+
+            release.MajorVersion = 0;
+            Assert.False(validator.Validate(release, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void AReleaseFileNeedsItsReleaseANameOfAtMostThreeHundredCharactersAndItsData()
+        {
+            var validator = new ProductReleaseFileValidator(new ProductReleaseFileManager(Proxy, ManagerOptionMode.ContentList));
+            var file = new ProductReleaseFile { ProductReleaseId = 4, FileName = "setup.msi", FileData = new byte[] { 1 } };
+
+            Assert.True(validator.Validate(file, WorkspaceAction.New, true));
+
+            file.FileName = new string('a', 301);
+            Assert.False(validator.Validate(file, WorkspaceAction.New, true));
+
+            file.FileName = "setup.msi";
+            file.FileData = null;
+            Assert.False(validator.Validate(file, WorkspaceAction.New, true));
+        }
+    }
+}
