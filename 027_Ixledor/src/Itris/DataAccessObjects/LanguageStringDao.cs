@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class LanguageStringDao : BaseDataAccessObject<ILanguageStringDto, Ixledor.Dramevio.DataTransferObjects.LanguageStringDto>, ILanguageStringDao
     {
-        public LanguageStringDao(IDataProxy dataProxy)
+        public LanguageStringDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

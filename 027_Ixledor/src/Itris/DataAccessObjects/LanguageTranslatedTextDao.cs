@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class LanguageTranslatedTextDao : BaseDataAccessObject<ILanguageTranslatedTextDto, Ixledor.Dramevio.DataTransferObjects.LanguageTranslatedTextDto>, ILanguageTranslatedTextDao
     {
-        public LanguageTranslatedTextDao(IDataProxy dataProxy)
+        public LanguageTranslatedTextDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

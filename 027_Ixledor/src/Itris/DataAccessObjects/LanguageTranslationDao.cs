@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// </summary>
     public class LanguageTranslationDao : BaseDataAccessObject<ILanguageTranslationDto, Ixledor.Dramevio.DataTransferObjects.LanguageTranslationDto>, ILanguageTranslationDao
     {
-        public LanguageTranslationDao(IDataProxy dataProxy)
+        public LanguageTranslationDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Language.BusinessLogic
+{
+    public interface ILanguageTranslationManager
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Language.DataTransferObjects
+{
+    public interface ILanguageStringSelectDto : ICommonDataTransferObject
+    {
+            string LanguageKey { get; set; }
+        byte LanguageType { get; set; }
+        string Text { get; set; }
+        int MajorVersion { get; set; }
+        int MinorVersion { get; set; }
+        int Build { get; set; }
+        int Release { get; set; }
+        string TranslationName { get; set; }
+        /// <summary>
+        /// Null when no translation is joined for this row.
+        /// </summary>
+        int? LanguageTranslationId { get; set; }
+        string TranslatedText { get; set; }
+        int? LanguageTranslatedTextId { get; set; }
+        string DisplayText { get; set; }
+}
+}

@@ -1,0 +1,16 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Language.DataTransferObjects
+{
+    public interface ILanguageTranslatedTextSelectDto : ICommonDataTransferObject
+    {
+            int LanguageTranslationId { get; set; }
+        int LanguageStringId { get; set; }
+        string Text { get; set; }
+        string LanguageKey { get; set; }
+        string OriginalText { get; set; }
+        byte? LanguageType { get; set; }
+        string LanguageTranslationName { get; set; }
+}
+}
