@@ -39,5 +39,22 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <returns></returns>
         /// <datecreated>2018-08-07</datecreated>
         ICollection<IRecordTableAssociation> SelectByTableId(DramevioTableId tableId);
+        /// <summary>
+        /// Select the association items for a selected record
+        /// </summary>
+        /// <param name="recordId">The record id.</param>
+        /// <param name="tableId">The table id.</param>
+        /// <returns></returns>
+        /// <datecreated>2018-08-07</datecreated>
+        ICollection<IRecordTableAssociation> AssociationsForRecord(int recordId, DramevioTableId tableId);
+        /// <summary>
+        /// Update all the associations for a specific record
+        /// </summary>
+        /// <param name="recordTableId">The record table id.</param>
+        /// <param name="recordId">The record id.</param>
+        /// <param name="associatedItems">The associated items id.</param>
+        /// <returns></returns>
+        /// <datecreated>2018-08-07</datecreated>
+        bool UpdateAssociationsForRecord(DramevioTableId recordTableId, int recordId, IEnumerable<IRecordTableAssociationPair> associatedItems);
 }
 }

@@ -2,6 +2,7 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
 {
@@ -15,5 +16,10 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
         int LastCommittedId { get; }
         void MoveUncommittedItemsToWorkspaces();
         IList<IWorkspace<IUserFieldValue>> WorkSpaces { get; }
-    }
+            /// <summary>
+        /// Searches only the items already loaded into the manager, without querying storage;
+        /// returns null when Items is null or no item matches.
+        /// </summary>
+        IUserFieldValue GetRecordValueForUserField(int userFieldId, DramevioTableId tableId, int recordId);
+}
 }

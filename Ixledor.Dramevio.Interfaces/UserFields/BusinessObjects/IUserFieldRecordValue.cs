@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
+{
+    public interface IUserFieldRecordValue
+    {
+    }
+}
