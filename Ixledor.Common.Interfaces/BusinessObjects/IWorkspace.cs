@@ -19,5 +19,7 @@ namespace Ixledor.Common.Interfaces.BusinessObjects
         TInterface Source { get; }
 
         IBaseDataValidator<TInterface> Validator { get; set; }
+
+        bool HasChanged { get; }
     }
 }

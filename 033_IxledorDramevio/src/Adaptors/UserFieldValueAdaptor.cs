@@ -1,6 +1,5 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.DataProxies;
-using Ixledor.Interfaces.Workspaces;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;

@@ -1,10 +1,8 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Enums;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Arguments;
-using Ixledor.Common.Lib.Data;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Managers;

@@ -24,7 +24,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Initializes a new instance of the <see cref="UserFieldDao" /> class.
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
-        public UserFieldDao(IDataProxy dataProxy)
+        public UserFieldDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

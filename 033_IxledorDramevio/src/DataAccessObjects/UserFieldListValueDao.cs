@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Initializes a new instance of the <see cref="UserFieldListValueDao" /> class.
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
-        public UserFieldListValueDao(IDataProxy dataProxy)
+        public UserFieldListValueDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
 

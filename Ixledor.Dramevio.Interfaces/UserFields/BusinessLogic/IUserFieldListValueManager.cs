@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using System.Collections.Generic;
@@ -32,5 +33,7 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
         /// Uses the same rule, applied to DateValue.
         /// </summary>
         bool IsDuplicateDateValue(IUserFieldListValue listValue);
+
+        IUserFieldListValue FirstOrDefault(Func<IUserFieldListValue, bool> predicate);
 }
 }

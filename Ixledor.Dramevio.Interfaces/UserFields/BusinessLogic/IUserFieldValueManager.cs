@@ -21,5 +21,7 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
         /// returns null when Items is null or no item matches.
         /// </summary>
         IUserFieldValue GetRecordValueForUserField(int userFieldId, DramevioTableId tableId, int recordId);
+
+        ICollection<IUserFieldValue> Select(int? userId, DramevioTableId tableId, int recordId, bool mergeToList = false);
 }
 }

@@ -23,5 +23,11 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects
         /// must therefore accept them as optional when plain Insert omits them.
         /// </summary>
         int SuperInsert(IUserFieldValueDto dto, byte documentEncryptionVersion, byte documentCompressionVersion, string documentXmlData);
+
+        /// <summary>
+        /// The id lists are passed as single strings and parsed by the procedure, so their format
+        /// is set there. Nullable user and table ids are passed through as they are.
+        /// </summary>
+        ICollection<IUserFieldValueSelectDto> Select(int? userId, int? tableId, string userFieldIdList, string recordIdList, bool mergeFieldOnly, bool includeAssociatedRecordName, bool requiresVerification);
 }
 }

@@ -1,10 +1,13 @@
+using Ixledor.Common.Lib.Enums;
+
 namespace Ixledor.Dramevio.Lib.Common
 {
 	/// <summary>
-	/// Compared by number: Update level or higher may remove user field values.
+	/// The permission set levels that user field permissions are compared with: Update level or
+	/// higher (modify) may remove user field values.
 	/// </summary>
-	public enum PermissionLevelEnum
+	public static class PermissionLevelEnum
 	{
-		Update = 1
+		public const PermissionSetLevel Update = PermissionSetLevel.Modify;
 	}
 }

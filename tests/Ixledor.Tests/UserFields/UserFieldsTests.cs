@@ -1,0 +1,122 @@
+using System;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Compliance;
+using Ixledor.Dramevio.Validators;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.UserFields
+{
+    public class UserFieldsTests
+    {
+        private readonly string _databaseName = "UserFields" + Guid.NewGuid().ToString("N");
+
+        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+
+        private System.Data.DataTable Table(string name, params (string Name, Type Type)[] columns)
+        {
+            var table = StandInDatabase.Named(_databaseName).Tables.Tables.Add(name);
+            foreach (var column in columns)
+                table.Columns.Add(column.Name, column.Type);
+            return table;
+        }
+
+        [Fact]
+        public void AUserFieldNeedsDistinctYesNoTextsADefaultInItsRangeAndALookupTableItCanPointTo()
+        {
+            var validator = new UserFieldValidator(new UserFieldManager(Proxy, ManagerOptionMode.ContentList));
+
+            Assert.True(validator.Validate(new UserField { Name = "Driver", DataType = DramevioDataType.YesNo, BooleanTrueText = "Yes", BooleanFalseText = "No" }, WorkspaceAction.New, true));
+            Assert.False(validator.Validate(new UserField { Name = "Driver", DataType = DramevioDataType.YesNo, BooleanTrueText = "Yes", BooleanFalseText = "yes" }, WorkspaceAction.New, true));
+            Assert.False(validator.Validate(new UserField { Name = "Code", DataType = DramevioDataType.ShortText, MinimumRange = "3", MaximumRange = "10", DefaultValue = "ab" }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new UserField { Name = "Code", DataType = DramevioDataType.ShortText, MinimumRange = "3", MaximumRange = "10", DefaultValue = "abc" }, WorkspaceAction.New, true));
+            Assert.False(validator.Validate(new UserField { Name = "Grade", DataType = DramevioDataType.WholeNumber, MaximumRange = "5", DefaultValue = "6" }, WorkspaceAction.New, true));
+            Assert.False(validator.Validate(new UserField { Name = "Owner", DataType = DramevioDataType.Lookup, AssociatedTableId = DramevioTableId.Applicant }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new UserField { Name = "Owner", DataType = DramevioDataType.Lookup, AssociatedTableId = DramevioTableId.Invoice }, WorkspaceAction.New, true));
+            Assert.False(validator.Validate(new UserField { Name = "X", DataType = DramevioDataType.ShortText }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void ANameAnotherUserFieldHasIsRefusedWhateverItsCase()
+        {
+            Table("UserField", ("Id", typeof(int)), ("Name", typeof(string)), ("DataType", typeof(byte))).Rows.Add(7, "Shoe size", (byte)DramevioDataType.WholeNumber);
+            var manager = new UserFieldManager(Proxy, ManagerOptionMode.ContentList);
+            manager.Select();
+            var validator = new UserFieldValidator(manager);
+
+            Assert.False(validator.Validate(new UserField { Name = "SHOE SIZE", DataType = DramevioDataType.WholeNumber }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new UserField { Id = 7, Name = "Shoe size", DataType = DramevioDataType.WholeNumber }, WorkspaceAction.Edit, true));
+        }
+
+        [Fact]
+        public void AValueNeedsTheSlotOfItsFieldsType()
+        {
+            var validator = new UserFieldValueValidator(new UserFieldValueManager(Proxy, ManagerOptionMode.ContentList));
+            UserFieldValue Value(DramevioDataType dataType) => new UserFieldValue { UserFieldId = 3, RecordId = 11, TableId = DramevioTableId.Applicant, DataType = dataType };
+
+            var text = Value(DramevioDataType.ShortText);
+            text.StringValue = "";
+            Assert.False(validator.Validate(text, WorkspaceAction.New, true));
+            text.StringValue = "Blue";
+            Assert.True(validator.Validate(text, WorkspaceAction.New, true));
+            Assert.False(validator.Validate(Value(DramevioDataType.WholeNumber), WorkspaceAction.New, true));
+            Assert.False(validator.Validate(Value(DramevioDataType.Date), WorkspaceAction.New, true));
+            Assert.True(validator.Validate(Value(DramevioDataType.Lookup), WorkspaceAction.New, true));
+            Assert.False(validator.Validate(Value(DramevioDataType.Unknown), WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void AListValueMustBeSetAndDifferFromTheOtherValuesOfItsField()
+        {
+            var table = Table("UserFieldListValue", ("Id", typeof(int)), ("UserFieldId", typeof(int)), ("DataType", typeof(byte)), ("StringValue", typeof(string)));
+            table.Rows.Add(1, 4, (byte)DramevioDataType.ShortText, "Gold");
+            table.Rows.Add(2, 5, (byte)DramevioDataType.ShortText, "Silver");
+            var validator = new UserFieldListValueValidator(new UserFieldListValueManager(Proxy, ManagerOptionMode.ContentList));
+
+            Assert.False(validator.Validate(new UserFieldListValue { UserFieldId = 4, DataType = DramevioDataType.ShortText, StringValue = "GOLD" }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new UserFieldListValue { UserFieldId = 4, DataType = DramevioDataType.ShortText, StringValue = "Silver" }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new UserFieldListValue { Id = 1, UserFieldId = 4, DataType = DramevioDataType.ShortText, StringValue = "Gold" }, WorkspaceAction.Edit, true));
+            Assert.False(validator.Validate(new UserFieldListValue { UserFieldId = 4, DataType = DramevioDataType.ShortText }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void ComplianceStatusFollowsLevelVerificationDocumentsAndValue()
+        {
+            UserFieldValue Value(DramevioDataType dataType) => new UserFieldValue { DataType = dataType, CompliantLevel = CompliantLevel.Person };
+
+            var informational = Value(DramevioDataType.ShortText);
+            informational.CompliantLevel = CompliantLevel.Informational;
+            Assert.Equal(ComplianceStatus.Informational, UserFieldValueHelper.GetComplianceStatus(informational));
+
+            var unverified = Value(DramevioDataType.ShortText);
+            unverified.RequiresVerification = true;
+            Assert.Equal(ComplianceStatus.BypassedVerification, UserFieldValueHelper.GetComplianceStatus(unverified));
+
+            var undocumented = Value(DramevioDataType.ShortText);
+            undocumented.IsDocumentRequired = true;
+            Assert.Equal(ComplianceStatus.NonCompliant, UserFieldValueHelper.GetComplianceStatus(undocumented));
+
+            var listed = Value(DramevioDataType.ShortText);
+            listed.UserFieldListValueId = 9;
+            Assert.Equal(ComplianceStatus.NonCompliant, UserFieldValueHelper.GetComplianceStatus(listed));
+            listed.IsListValueCompliant = true;
+            Assert.Equal(ComplianceStatus.Compliant, UserFieldValueHelper.GetComplianceStatus(listed));
+
+            var answer = Value(DramevioDataType.YesNo);
+            answer.BoolValue = false;
+            answer.CompliantBooleanValue = true;
+            Assert.Equal(ComplianceStatus.NonCompliant, UserFieldValueHelper.GetComplianceStatus(answer));
+
+            var range = Value(DramevioDataType.DateRange);
+            range.EndDateValue = DateTime.Today;
+            Assert.Equal(ComplianceStatus.Expired, UserFieldValueHelper.GetComplianceStatus(range));
+            range.EndDateValue = DateTime.Today.AddDays(1);
+            Assert.Equal(ComplianceStatus.Compliant, UserFieldValueHelper.GetComplianceStatus(range));
+        }
+    }
+}
