@@ -56,5 +56,11 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <returns></returns>
         /// <datecreated>2018-08-07</datecreated>
         bool UpdateAssociationsForRecord(DramevioTableId recordTableId, int recordId, IEnumerable<IRecordTableAssociationPair> associatedItems);
+        /// <summary>
+        /// Commits, or saves, all the items in the list.
+        /// </summary>
+        /// <param name="removeWorkSpace"></param>
+        /// <returns></returns>
+        bool CommitAll(bool removeWorkSpace = true);
 }
 }

@@ -10,5 +10,11 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
         int Count { get; }
         void MoveUncommittedItemsToWorkspaces();
         IList<IWorkspace<IKeywordRecordLink>> WorkSpaces { get; }
-    }
+            bool DeleteItemById(int id);
+        /// <summary>
+        /// Clear all links in the manager and also any workspaces associated
+        /// with it.
+        /// </summary>
+        void ClearKeywordLinkIfNew(int keywordId);
+}
 }

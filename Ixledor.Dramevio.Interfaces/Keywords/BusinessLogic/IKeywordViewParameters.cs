@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
+{
+    public interface IKeywordViewParameters
+    {
+    }
+}

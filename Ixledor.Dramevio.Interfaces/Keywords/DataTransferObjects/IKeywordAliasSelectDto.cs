@@ -1,0 +1,16 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects
+{
+    public interface IKeywordAliasSelectDto : ICommonDataTransferObject
+    {
+            ///<summary>
+        /// Access to the KeywordId field
+        ///</summary>
+        int KeywordId { get; set; }
+        ///<summary>
+        /// Access to the Name field
+        ///</summary>
+        string Name { get; set; }
+}
+}
