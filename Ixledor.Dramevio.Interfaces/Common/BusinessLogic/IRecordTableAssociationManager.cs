@@ -62,5 +62,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <param name="removeWorkSpace"></param>
         /// <returns></returns>
         bool CommitAll(bool removeWorkSpace = true);
+
+        IRecordTableAssociation FirstOrDefault(Func<IRecordTableAssociation, bool> predicate);
 }
 }

@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using System.Collections.Generic;
@@ -12,5 +13,7 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
         /// The first alias with this name across all keywords is returned, ignoring case.
         /// </summary>
         IKeywordAlias ItemByName(string name);
+
+        IList<IKeywordAlias> Where(Func<IKeywordAlias, bool> predicate);
 }
 }

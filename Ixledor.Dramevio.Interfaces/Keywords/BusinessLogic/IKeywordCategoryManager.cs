@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 
@@ -10,5 +11,7 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
         /// Assign the other category objects to each category based upon the parent category id
         /// </summary>
         void AssignAllCategories();
+
+        ICollection<IKeywordCategory> Select();
 }
 }

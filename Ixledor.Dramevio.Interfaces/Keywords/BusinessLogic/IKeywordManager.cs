@@ -1,3 +1,6 @@
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Common.Lib.Enums;
+using System;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using System.Collections.Generic;
@@ -31,5 +34,21 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic
         /// </summary>
         /// <param name="categories"></param>
         void AssignCategories(IList<IKeywordCategory> categories);
+
+        /// <summary>
+        /// Returns a list of <see cref="IKeyword"/> from the database.
+        /// </summary>
+        /// <param name="keywordCategoryId"></param>
+        /// <param name="associatedTableId"></param>
+        /// <param name="includeAssigned"></param>
+        /// <param name="startRowNumber"></param>
+        /// <param name="endRowNumber"></param>
+        /// <param name="keywordCategoryIds"></param>
+        /// <param name="sortColumn"></param>
+        /// <param name="sortOrder"></param>
+        /// <param name="filterName"></param>
+        /// <param name="createdOnDate"></param>
+        /// <returns></returns>
+        ICollection<IKeyword> Select(int? keywordCategoryId = null, DramevioTableId? associatedTableId = null, bool includeAssigned = false, int? startRowNumber = null, int? endRowNumber = null, string keywordCategoryIds = null, int? sortColumn = null, SortOrder sortOrder = SortOrder.Ascending, string filterName = null, DateTime? createdOnDate = null);
 }
 }

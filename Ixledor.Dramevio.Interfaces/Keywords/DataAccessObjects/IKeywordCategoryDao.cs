@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
 
@@ -5,5 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects
 {
     public interface IKeywordCategoryDao : IBaseDataAccessObject<IKeywordCategoryDto>
     {
+        ICollection<IKeywordCategorySelectDto> Select();
     }
 }

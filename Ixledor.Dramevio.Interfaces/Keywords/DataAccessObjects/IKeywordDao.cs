@@ -47,5 +47,21 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects
         /// This method selects the keywords most assigned by user
         /// </summary>
         ICollection<IKeywordSelectDto> SelectKeywordsMostAssignedByUser(int userId, int tableId, int maxKeywords);
+
+        /// <summary>
+        ///  This method selects keywords matching the given filters
+        /// </summary>
+        /// <returns> list of keywords</returns>
+        ICollection<IKeywordSelectDto> Select(int? keywordCategoryId = null,
+            int? associatedTableId = null,
+            bool includeAssigned = false,
+            int? startRowNumber = null,
+            int? endRowNumber = null,
+            string keywordCategoryIds = null,
+            int? sortColumn = null,
+            int sortOrder = 0,
+            string filterName = null,
+            DateTime? createdOnDate = null,
+            string name = null);
 }
 }

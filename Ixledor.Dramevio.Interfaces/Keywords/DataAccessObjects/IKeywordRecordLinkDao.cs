@@ -11,6 +11,6 @@ namespace Ixledor.Dramevio.Interfaces.Keywords.DataAccessObjects
         ///  This method selects the keyword links for a record
         /// </summary>
         /// <returns> A collection of keywordRecordLink objects</returns>
-        ICollection<IKeywordRecordLinkSelectDto> Select(int? tableId, int? recordId, int? sortColumnId, int? sortOrder);
+        ICollection<IKeywordRecordLinkSelectDto> Select(int? tableId = null, int? recordId = null, int? sortColumnId = null, int? sortOrder = null);
 }
 }

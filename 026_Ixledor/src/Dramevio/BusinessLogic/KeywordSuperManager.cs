@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Transactions;
-using Ixledor.Common.Interfaces.Lib;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.BusinessObjects;
@@ -17,8 +16,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Security.Common;
-using Ixledor.Dramevio.Core.Common;
 
 namespace Ixledor.Dramevio.BusinessLogic
 {

@@ -1,6 +1,5 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Dramevio.Dal.Proxies.ProtectDataProxies;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using System.Runtime.Serialization;
 

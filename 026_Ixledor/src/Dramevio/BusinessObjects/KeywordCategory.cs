@@ -1,8 +1,5 @@
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.DataProxies.Proxies;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Dramevio.Core.Interfaces.Extensions;
-using Ixledor.Dramevio.Dal.Proxies.ProtectDataProxies;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using System.Runtime.Serialization;
 

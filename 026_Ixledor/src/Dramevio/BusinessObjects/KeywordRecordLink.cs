@@ -1,8 +1,6 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Common.Lib.Interfaces.BusinessObjects.ContentDomain;
-using Ixledor.Dramevio.Dal.Proxies.ProtectDataProxies;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects;
 using System;

@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructor
 
-        public KeywordAliasDao(IDataProxy dataProxy) : base(dataProxy)
+        public KeywordAliasDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

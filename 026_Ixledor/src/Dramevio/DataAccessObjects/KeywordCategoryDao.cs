@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructor
 
-        public KeywordCategoryDao(IDataProxy dataProxy) : base(dataProxy)
+        public KeywordCategoryDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

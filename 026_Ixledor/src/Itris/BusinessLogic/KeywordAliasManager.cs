@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Common.Lib.Extensions.System;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
@@ -18,7 +17,6 @@ using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
-using Ixledor.Common.Lib.Extensions.Common;
 using Ixledor.Common.Interfaces.Adaptors;
 
 namespace Ixledor.Dramevio.BusinessLogic

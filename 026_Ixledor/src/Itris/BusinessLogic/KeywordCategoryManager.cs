@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
-using Ixledor.Common.Lib.Extensions.System;
 using System.Linq;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Managers;
@@ -20,7 +19,6 @@ using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
-using Ixledor.Common.Lib.Extensions.Common;
 using Ixledor.Common.Interfaces.Validators;
 
 namespace Ixledor.Dramevio.BusinessLogic

@@ -8,7 +8,6 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Common.Lib.Structs;
 using Ixledor.Common.Managers;
 
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
@@ -19,8 +18,6 @@ using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using BusinessObjects = Ixledor.Dramevio.BusinessObjects;
 using DataAccessObjects = Ixledor.Dramevio.DataAccessObjects;
-using DataStructs = Ixledor.Dramevio.Lib.DataStructs;
-using Enums = Ixledor.Dramevio.Lib.Enums;
 using Validators = Ixledor.Dramevio.Validators;
 using Adaptors = Ixledor.Dramevio.Adaptors;
 

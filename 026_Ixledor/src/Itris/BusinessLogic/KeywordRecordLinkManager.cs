@@ -13,8 +13,6 @@ using Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using BusinessObjects = Ixledor.Dramevio.BusinessObjects;
 using DataAccessObjects = Ixledor.Dramevio.DataAccessObjects;
-using DataStructs = Ixledor.Dramevio.Lib.DataStructs;
-using Enums = Ixledor.Dramevio.Lib.Enums;
 using Validators = Ixledor.Dramevio.Validators;
 using Adaptors = Ixledor.Dramevio.Adaptors;
 

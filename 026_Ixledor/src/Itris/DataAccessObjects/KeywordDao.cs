@@ -24,7 +24,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>  
         /// Initializes a new instance of the KeywordDao class. 
         /// </summary> 
-        public KeywordDao(IDataProxy dataProxy)
+        public KeywordDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

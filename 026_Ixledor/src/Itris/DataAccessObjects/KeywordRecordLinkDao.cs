@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>  
         /// Initializes a new instance of the KeywordRecordLinkDao class. 
         /// </summary> 
-        public KeywordRecordLinkDao(IDataProxy dataProxy)
+        public KeywordRecordLinkDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>  
         /// Initializes a new instance of the KeywordRelationshipDao class. 
         /// </summary> 
-        public KeywordRelationshipDao(IDataProxy dataProxy)
+        public KeywordRelationshipDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
 

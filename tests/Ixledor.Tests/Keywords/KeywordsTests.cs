@@ -1,0 +1,62 @@
+using System;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Validators;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.Keywords
+{
+    public class KeywordsTests
+    {
+        private readonly string _databaseName = "Keywords" + Guid.NewGuid().ToString("N");
+
+        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+
+        private System.Data.DataTable Table(string name)
+        {
+            var table = StandInDatabase.Named(_databaseName).Tables.Tables.Add(name);
+            table.Columns.Add("Id", typeof(int));
+            table.Columns.Add("Name", typeof(string));
+            return table;
+        }
+
+        [Fact]
+        public void ANewKeywordNeedsACategoryAndANameOfUpToSixtyCharactersThatNoKeywordHas()
+        {
+            var keywords = Table("Keyword");
+            keywords.Columns.Add("KeywordCategoryId", typeof(int));
+            keywords.Rows.Add(3, "Java", 2);
+            var manager = new KeywordManager(new InstanceUserProxy(new CommonUserObject { Id = 4 }), Proxy, ManagerOptionMode.ContentList);
+            var validator = new KeywordValidator(manager);
+            var keyword = manager.CreateWorkSpaceForInsert(null).Item;
+            keyword.KeywordCategoryId = 2;
+
+            keyword.Name = " Java ";
+            Assert.False(validator.Validate(keyword, WorkspaceAction.New, true));
+            keyword.Name = "Kotlin";
+            Assert.True(validator.Validate(keyword, WorkspaceAction.New, true));
+            keyword.Name = new string('k', 61);
+            Assert.False(validator.Validate(keyword, WorkspaceAction.New, true));
+            keyword.Name = "Kotlin";
+            keyword.KeywordCategoryId = 0;
+            Assert.False(validator.Validate(keyword, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void AnAliasNameMayNotRepeatForTheSameKeyword()
+        {
+            var aliases = Table("KeywordAlias");
+            aliases.Columns.Add("KeywordId", typeof(int));
+            aliases.Rows.Add(1, "JS", 8);
+            var validator = new KeywordAliasValidator(new KeywordAliasManager(Proxy, ManagerOptionMode.ContentList));
+
+            Assert.False(validator.Validate(new KeywordAlias { Name = "js", KeywordId = 8 }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new KeywordAlias { Name = "js", KeywordId = 9 }, WorkspaceAction.New, true));
+            Assert.True(validator.Validate(new KeywordAlias { Id = 1, Name = "JS", KeywordId = 8 }, WorkspaceAction.Edit, true));
+        }
+    }
+}
