@@ -1,5 +1,6 @@
 using System;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Report.References.Enums;
 
 namespace Ixledor.Dramevio.Report.References.Interfaces.BusinessLogic
