@@ -9,5 +9,7 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         IList<IKeywordSearchItems> KeywordsWithList { get; set; }
 
         IList<IKeywordSearchItems> KeywordsNotList { get; set; }
+        string KeywordIds { get; set; }
+        ISearchDateRange LastCvDateRange { get; set; }
     }
 }
