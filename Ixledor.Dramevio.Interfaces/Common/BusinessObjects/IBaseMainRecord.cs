@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
@@ -19,5 +20,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         string Profile { get; set; }
         int? PrimaryAddressId { get; set; }
         string DefaultEmail { get; set; }
+        /// <summary>
+        /// Setting the list, even to null, marks communications as loaded, so a null list after a
+        /// load means "none" rather than "not fetched".
+        /// </summary>
+        List<ICommunication> Communications { get; set; }
 }
 }

@@ -1,8 +1,10 @@
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.Lib.Common;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IApplicantSearchParameters
+    public interface IApplicantSearchParameters : IBaseSearchParameters
     {
         ITextSearchOptionString Name { get; set; }
         bool CheckPreviousNames { get; set; }
@@ -24,5 +26,48 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         IWorkTypeSearchParameters WorkTypes { get; set; }
         IPlacementTypesSearchParameters PlacementTypes { get; set; }
         IYearsExperienceSearchParameters YearsExperience { get; set; }
-    }
+        SearchEmploymentOption? SearchEmploymentOption { get; }
+        string SearchNationalityListIds { get; }
+        SearchValueType SearchNationalityValueType { get; }
+        /// <summary>
+        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
+        /// they opened a saved search then this would return the id of Searches_SearchLib
+        /// so that they could be saved at anytime without setting this ahead of time.
+        /// </summary>
+        int? CurrentSearchId { get; }
+        /// <summary>
+        /// Max Result Count
+        /// </summary>
+        int MaxStoredResults { get; set; }
+        /// <summary>
+        /// Search table id saved to Search_SearchLib
+        /// </summary>
+        int? SavedSearchId { get; set; }
+        /// <summary>
+        /// Last search table that search results are saved to
+        /// </summary>
+        int? LastSearchId { get; set; }
+        int? ComplianceSearchTableId { get; }
+        /// <summary>
+        /// The record id is sent only when the table is a job or placement, so a stale
+        /// ComplianceRecordId left over after switching the table to licences is dropped.
+        /// </summary>
+        int? ComplianceSearchRecordId { get; }
+        int? GlobalComplianceSearchRecordId { get; }
+        int? ComplianceDateRangeDaysFromStart { get; set; }
+        int? ComplianceSearchWorkType { get; }
+        /// <summary>
+        /// Both defaults apply to new instances. Unverified compliance is included and level 4 is
+        /// required unless the caller changes them.
+        /// </summary>
+        bool IncludeUnverifiedCompliance { get; set; }
+        DateTime? ComplianceSearchStartDate { get; }
+        DateTime? ComplianceSearchEndDate { get; }
+        /// <summary>
+        /// Nothing here limits the range of this value, so it is up to the search to decide how it
+        /// is used.
+        /// </summary>
+        int? RequiredCompliantLevel { get; set; }
+        IApplicantSearchAdditionalParameters Additional { get; set; }
+}
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Lib.Enums;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
@@ -65,5 +66,13 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         ISearchPaymentParameters Payment { get; set; }
         ITermSearchParameters Terms { get; set; }
         ITextSearchOptionString Department { get; set; }
-    }
+            /// <summary>
+        /// Temporary search id
+        /// </summary>
+        int? TemporarySearchId { get; set; }
+        /// <summary>
+        /// Search number
+        /// </summary>
+        int SearchTableNumber { get; set; }
+}
 }

@@ -1,8 +1,11 @@
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IJobSearchParameters
+    public interface IJobSearchParameters : IBaseSearchParameters
     {
         SearchValueType? LiveOffers { get; set; }
         SearchValueType? LiveSubmitted { get; set; }
@@ -23,5 +26,42 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         SearchValueType? IncludeEnded { get; set; }
         ISearchFillChanceParameters FillChance { get; set; }
         IJobOptionSearchParameter JobOptions { get; set; }
-    }
+            bool CheckPreviousNames { get; set; }
+        WorkCapacity WorkCapacity { get; set; }
+        /// <summary>
+        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
+        /// they opened a saved search then this would return the id of Searches_SearchLib
+        /// so that they could be saved at anytime without setting this ahead of time.
+        /// </summary>
+        int? CurrentSearchId { get; }
+        /// <summary>
+        /// Max Result Count
+        /// </summary>
+        int MaxStoredResults { get; set; }
+        /// <summary>
+        /// Search table id saved to Search_SearchLib
+        /// </summary>
+        int? SavedSearchId { get; set; }
+        /// <summary>
+        /// Last search table that search results are saved to
+        /// </summary>
+        int? LastSearchId { get; set; }
+        /// <summary>
+        /// Recruitment is the default type. HasSearchCriteria counts any other job type as a
+        /// criterion.
+        /// </summary>
+        JobType RecruitmentType { get; set; }
+        /// <summary>
+        /// Null means no compliance filter. Both true and false count as criteria in
+        /// HasSearchCriteria.
+        /// </summary>
+        bool? IsComplianceConfiguredOption { get; set; }
+        /// <summary>
+        /// The three work-location flags default to false, and each one is serialised and counted
+        /// as a criterion only when it is true.
+        /// </summary>
+        bool WillWorkOnSite { get; set; }
+        bool WillWorkFromHome { get; set; }
+        bool WillWorkHybrid { get; set; }
+}
 }

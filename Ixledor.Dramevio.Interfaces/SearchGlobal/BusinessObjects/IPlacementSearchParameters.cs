@@ -1,8 +1,11 @@
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IPlacementSearchParameters
+    public interface IPlacementSearchParameters : IBaseSearchParameters
     {
         ISearchListOption PlacedByUserList { get; set; }
         ISearchListOption EmploymentTypeList { get; set; }
@@ -16,5 +19,47 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         ISearchDateRange StartDateRange { get; set; }
         ISearchDateRange EndDateRange { get; set; }
         IPlacementOptionsSearchParameters PlacementOptions { get; set; }
-    }
+            /// <summary>
+        /// Check previous names
+        /// </summary>
+        bool CheckPreviousNames { get; set; }
+        /// <summary>
+        /// Work capacity, based on the (perm/contract/temp) search parameters - does not apply directly to q-score positions
+        /// </summary>
+        WorkCapacity WorkCapacity { get; set; }
+        /// <summary>
+        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
+        /// they opened a saved search then this would return the id of Searches_SearchLib
+        /// so that they could be saved at anytime without setting this ahead of time.
+        /// </summary>
+        int? CurrentSearchId { get; }
+        /// <summary>
+        /// Max Result Count
+        /// </summary>
+        int MaxStoredResults { get; set; }
+        /// <summary>
+        /// Search table id saved to Search_SearchLib
+        /// </summary>
+        int? SavedSearchId { get; set; }
+        /// <summary>
+        /// Last search table that search results are saved to
+        /// </summary>
+        int? LastSearchId { get; set; }
+        /// <summary>
+        /// The type of recruitment. Placements are the default choice.
+        /// </summary>
+        JobType RecruitmentType { get; set; }
+        /// <summary>
+        /// Whether the person will work on site
+        /// </summary>
+        bool WillWorkOnSite { get; set; }
+        /// <summary>
+        /// Whether the person will work from home
+        /// </summary>
+        bool WillWorkFromHome { get; set; }
+        /// <summary>
+        /// Whether the person will work in a hybrid style, splitting time between on-site/remote
+        /// </summary>
+        bool WillWorkHybrid { get; set; }
+}
 }

@@ -1,3 +1,6 @@
+using Ixledor.Common.Lib.Enums;
+using System;
+
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
     public interface IPlacementTypesSearchParameters
@@ -8,5 +11,9 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         IPlacementTypeSearchParameters InternalPast { get; set; }
         IPlacementTypeSearchParameters InternalCurrent { get; set; }
         IPlacementTypeSearchParameters InternalFuture { get; set; }
-    }
+            /// <summary>
+        /// Placement type option, and, or no
+        /// </summary>
+        SearchValueType? PlacementTypeOption { get; set; }
+}
 }

@@ -10,5 +10,11 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         List<int> Items { get; }
 
         string DisplayText { get; set; }
-    }
+            string IdStringList { get; }
+        /// <summary>
+        /// Searchs the type of the value.
+        /// </summary>
+        /// <value>The type of the search value.</value>
+        SearchValueType SearchValueType { get; }
+}
 }

@@ -1,4 +1,5 @@
 using System;
+using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
@@ -13,5 +14,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// Zero means none is set and the system's default currency applies.
         /// </summary>
         int DefaultCurrencyId { get; set; }
+        DistanceType DistanceType { get; set; }
 }
 }

@@ -1,4 +1,5 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
 {
@@ -10,5 +11,10 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
         bool ApplyAccessGroupToCompany { get; set; }
         bool ApplyAccessGroupToJob { get; set; }
         bool AllowPasswordSaving { get; set; }
+        /// <summary>
+        /// The serialized Name is "GracePeriodsMonths" and must stay exactly that to match existing
+        /// data. The backing field is spelled differently, and this has no effect on serialization.
+        /// </summary>
+        int? GracePeriodsMonths { get; set; }
 }
 }

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects
+{
+    public interface ISearchResultCommentDao
+    {
+    }
+}
