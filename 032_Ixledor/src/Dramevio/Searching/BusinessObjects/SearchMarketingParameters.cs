@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -1,12 +1,9 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Common.Lib.Validation;
-using Ixledor.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Lib.Placements;
-using Ixledor.Dramevio.Providers;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects
 {

@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using Ixledor.Common.Lib.Validation;
-using Ixledor.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects

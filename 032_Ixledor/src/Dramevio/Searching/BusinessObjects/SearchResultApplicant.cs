@@ -8,7 +8,6 @@ using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Managers;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects
 {

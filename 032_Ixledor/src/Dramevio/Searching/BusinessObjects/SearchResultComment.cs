@@ -6,7 +6,6 @@ using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Lib.Documents;
 using Ixledor.Dramevio.Lib.Diary;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Managers;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects
 {

@@ -8,7 +8,6 @@ using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Lib.Documents;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Managers;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects
 {

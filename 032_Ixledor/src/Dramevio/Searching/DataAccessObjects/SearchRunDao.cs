@@ -4,7 +4,7 @@ using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using static Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Dramevio.Searching.DataTransferObjects;
 
 

@@ -1,21 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Ixledor.Interfaces.Repositories.Entities;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Dramevio.Lib.Common.Constants;
-using Ixledor.Dramevio.Lib.Common.Enums;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Dramevio.Lib.Search.Parameters;
-using Ixledor.Dramevio.Lib.Applicants.Interfaces.Placements;
-using Ixledor.Dramevio.Lib.Placements.Interfaces;
-using Ixledor.Dramevio.Lib.SearchGlobal.Search.Parameters;
 using Ixledor.Dramevio.Lib.Settings;
-using Ixledor.Dramevio.Placements;
 using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Common.Lib.Search.Factory;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects

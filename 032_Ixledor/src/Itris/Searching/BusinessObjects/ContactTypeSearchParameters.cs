@@ -1,9 +1,5 @@
 using System.Runtime.Serialization;
-using Ixledor.DataTransferObjects;
-using Ixledor.Dramevio.Core.Lib.ContactSearch.Model.StructuralModel;
-using Ixledor.Dramevio.Core.Lib.Common.Constants.RegistrationType;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.Core.Lib.ContactSearch.Model.BehaviourModel;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects

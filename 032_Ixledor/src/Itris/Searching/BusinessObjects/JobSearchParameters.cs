@@ -1,13 +1,9 @@
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Dramevio.Core.Lib.Menu;
-using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.DBTable;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
-using Ixledor.Dramevio.Lib.Base;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;
-using Ixledor.Dramevio.Searching.Constants;
 
 namespace Ixledor.Dramevio.Searching.BusinessObjects
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Dramevio.Core.Common.Common;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Dramevio.Core.Common.Common;
 using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 

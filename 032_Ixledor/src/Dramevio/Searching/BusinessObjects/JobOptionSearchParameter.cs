@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
+
+namespace Ixledor.Dramevio.Searching.BusinessObjects
+{
+	[DataContract]
+	public class JobOptionSearchParameter : BaseSearchNotifyParameter, IJobOptionSearchParameter
+	{
+	}
+}

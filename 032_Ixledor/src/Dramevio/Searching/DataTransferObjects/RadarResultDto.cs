@@ -1,0 +1,9 @@
+using Ixledor.Common.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Searching.DataTransferObjects
+{
+    public class RadarResultDto : CommonDataTransferObject, IRadarResultDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
+{
+    public interface IWebSearchParameters
+    {
+    }
+}
