@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface ISearchResultCompany
+    public interface ISearchResultCompany : ICommonBusinessObject
     {
     }
 }

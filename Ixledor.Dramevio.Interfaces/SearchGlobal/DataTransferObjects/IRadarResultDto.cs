@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects
 {
-    public interface IRadarResultDto
+    public interface IRadarResultDto : ICommonDataTransferObject
     {
     }
 }

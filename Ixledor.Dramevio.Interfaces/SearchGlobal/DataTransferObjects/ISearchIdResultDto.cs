@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects
 {
-    public interface ISearchIdResultDto
+    public interface ISearchIdResultDto : ICommonDataTransferObject
     {
     }
 }
