@@ -29,24 +29,6 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         SearchEmploymentOption? SearchEmploymentOption { get; }
         string SearchNationalityListIds { get; }
         SearchValueType SearchNationalityValueType { get; }
-        /// <summary>
-        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
-        /// they opened a saved search then this would return the id of Searches_SearchLib
-        /// so that they could be saved at anytime without setting this ahead of time.
-        /// </summary>
-        int? CurrentSearchId { get; }
-        /// <summary>
-        /// Max Result Count
-        /// </summary>
-        int MaxStoredResults { get; set; }
-        /// <summary>
-        /// Search table id saved to Search_SearchLib
-        /// </summary>
-        int? SavedSearchId { get; set; }
-        /// <summary>
-        /// Last search table that search results are saved to
-        /// </summary>
-        int? LastSearchId { get; set; }
         int? ComplianceSearchTableId { get; }
         /// <summary>
         /// The record id is sent only when the table is a job or placement, so a stale

@@ -1,6 +1,6 @@
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IAppointmentSearchParameters
+    public interface IAppointmentSearchParameters : IBaseSearchParameters
     {
     }
 }

@@ -66,7 +66,7 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         ISearchPaymentParameters Payment { get; set; }
         ITermSearchParameters Terms { get; set; }
         ITextSearchOptionString Department { get; set; }
-            /// <summary>
+        /// <summary>
         /// Temporary search id
         /// </summary>
         int? TemporarySearchId { get; set; }
@@ -74,5 +74,9 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         /// Search number
         /// </summary>
         int SearchTableNumber { get; set; }
-}
+        int? CurrentSearchId { get; }
+        int MaxStoredResults { get; set; }
+        int? SavedSearchId { get; set; }
+        int? LastSearchId { get; set; }
+    }
 }

@@ -1,6 +1,6 @@
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface ICommentSearchParameters
+    public interface ICommentSearchParameters : IBaseSearchParameters
     {
     }
 }

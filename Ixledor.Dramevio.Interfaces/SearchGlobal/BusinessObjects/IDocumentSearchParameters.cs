@@ -1,6 +1,6 @@
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IDocumentSearchParameters
+    public interface IDocumentSearchParameters : IBaseSearchParameters
     {
     }
 }

@@ -5,7 +5,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IJobSearchParameters : IBaseSearchParameters
+    public interface IJobSearchParameters : IBaseSearchParameters, IPlacementJobSearchParametersShared
     {
         SearchValueType? LiveOffers { get; set; }
         SearchValueType? LiveSubmitted { get; set; }
@@ -26,26 +26,7 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         SearchValueType? IncludeEnded { get; set; }
         ISearchFillChanceParameters FillChance { get; set; }
         IJobOptionSearchParameter JobOptions { get; set; }
-            bool CheckPreviousNames { get; set; }
         WorkCapacity WorkCapacity { get; set; }
-        /// <summary>
-        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
-        /// they opened a saved search then this would return the id of Searches_SearchLib
-        /// so that they could be saved at anytime without setting this ahead of time.
-        /// </summary>
-        int? CurrentSearchId { get; }
-        /// <summary>
-        /// Max Result Count
-        /// </summary>
-        int MaxStoredResults { get; set; }
-        /// <summary>
-        /// Search table id saved to Search_SearchLib
-        /// </summary>
-        int? SavedSearchId { get; set; }
-        /// <summary>
-        /// Last search table that search results are saved to
-        /// </summary>
-        int? LastSearchId { get; set; }
         /// <summary>
         /// Recruitment is the default type. HasSearchCriteria counts any other job type as a
         /// criterion.

@@ -20,15 +20,5 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         SearchValueType? IncludeEmployee { get; set; }
         SearchValueType? IncludePreReg { get; set; }
         SearchValueType? ExcludedApplicant { get; set; }
-        /// <summary>
-        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
-        /// they opened a saved search then this would return the id of Searches_SearchLib
-        /// so that they could be saved at anytime without setting this ahead of time.
-        /// </summary>
-        int? CurrentSearchId { get; }
-        /// <summary>
-        /// Max Result Count
-        /// </summary>
-        int MaxStoredResults { get; set; }
 }
 }

@@ -5,7 +5,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
-    public interface IPlacementSearchParameters : IBaseSearchParameters
+    public interface IPlacementSearchParameters : IBaseSearchParameters, IPlacementJobSearchParametersShared
     {
         ISearchListOption PlacedByUserList { get; set; }
         ISearchListOption EmploymentTypeList { get; set; }
@@ -19,32 +19,10 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         ISearchDateRange StartDateRange { get; set; }
         ISearchDateRange EndDateRange { get; set; }
         IPlacementOptionsSearchParameters PlacementOptions { get; set; }
-            /// <summary>
-        /// Check previous names
-        /// </summary>
-        bool CheckPreviousNames { get; set; }
         /// <summary>
         /// Work capacity, based on the (perm/contract/temp) search parameters - does not apply directly to q-score positions
         /// </summary>
         WorkCapacity WorkCapacity { get; set; }
-        /// <summary>
-        /// If the user did a regular search, this returns the SearchId (search temp table Id). If
-        /// they opened a saved search then this would return the id of Searches_SearchLib
-        /// so that they could be saved at anytime without setting this ahead of time.
-        /// </summary>
-        int? CurrentSearchId { get; }
-        /// <summary>
-        /// Max Result Count
-        /// </summary>
-        int MaxStoredResults { get; set; }
-        /// <summary>
-        /// Search table id saved to Search_SearchLib
-        /// </summary>
-        int? SavedSearchId { get; set; }
-        /// <summary>
-        /// Last search table that search results are saved to
-        /// </summary>
-        int? LastSearchId { get; set; }
         /// <summary>
         /// The type of recruitment. Placements are the default choice.
         /// </summary>

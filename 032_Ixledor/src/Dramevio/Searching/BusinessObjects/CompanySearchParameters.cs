@@ -2,7 +2,6 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 {
 	using System.Runtime.Serialization;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Dramevio.Core.Interfaces.Common;
 	using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 	using Ixledor.Dramevio.Lib.Common;
 

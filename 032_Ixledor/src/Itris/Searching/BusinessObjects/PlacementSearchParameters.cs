@@ -40,10 +40,9 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
             ReasonList = new SearchListOption(false);
             EmploymentTypeList = new SearchListOption(false);
             WorkingDateRange = new SearchDateRange(SearchArchiveState.Both, true, true);
-            // With forwards false and null_AsLessThan true, rows with no start date sort to the
-            // end.
-            StartDateRange = new SearchDateRange(SearchArchiveState.Both, forwards: false, null_AsLessThan: true); // null dates should place them at the end
-            EndDateRange = new SearchDateRange(SearchArchiveState.Both, forwards: false, null_AsLessThan: true); // null dates should place them at the end
+            // Start and end are plain dates, so the upper bound gets no extra day.
+            StartDateRange = new SearchDateRange(SearchArchiveState.Both, false, true);
+            EndDateRange = new SearchDateRange(SearchArchiveState.Both, false, true);
             JobDate = new SearchDateRange(SearchArchiveState.Both, true, true);
             SplitFees = new SplitFeeSearchParameter();
             WorkTypes = new WorkTypeSearchParameters();

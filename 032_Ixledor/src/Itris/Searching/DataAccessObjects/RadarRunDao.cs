@@ -9,7 +9,6 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
     using Ixledor.Dramevio.Interfaces.SearchGlobal.DataTransferObjects;
     using Ixledor.Dramevio.Searching.DataTransferObjects;
     using Ixledor.Common.BusinessObjects;
-    using Ixledor.DataTransferObjects;
 
     /// <summary>
         /// Class RadarRunDao.
