@@ -1,6 +1,34 @@
+using Ixledor.Common.Lib.Enums;
+
 namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
     public interface IAppointmentSearchParameters : IBaseSearchParameters
     {
+        ITextSearchOptionString Name { get; set; }
+        ITextSearchOptionString Notes { get; set; }
+        ISearchDateRange StartDate { get; set; }
+        ISearchDateRange EndDate { get; set; }
+        ISearchListOption PriorityList { get; set; }
+        SearchValueType? Automated { get; set; }
+        SearchValueType? IsReminder { get; set; }
+        SearchValueType? Private { get; set; }
+        SearchValueType? Recurring { get; set; }
+        SearchValueType? Agency { get; set; }
+        SearchValueType? AgencyApplicant { get; set; }
+        SearchValueType? AgencyContact { get; set; }
+        SearchValueType? Applicant { get; set; }
+        SearchValueType? CompanyContact { get; set; }
+        SearchValueType? Customer { get; set; }
+        SearchValueType? JobContract { get; set; }
+        SearchValueType? JobPermanent { get; set; }
+        SearchValueType? JobTemporary { get; set; }
+        SearchValueType? PlacementContract { get; set; }
+        SearchValueType? PlacementPermanent { get; set; }
+        SearchValueType? PlacementTemporary { get; set; }
+        SearchValueType? PreRegApplicant { get; set; }
+        SearchValueType? Supplier { get; set; }
+        SearchValueType? SupplierContact { get; set; }
+        SearchValueType? UmbrellaCompany { get; set; }
+        SearchValueType? UmbrellaContact { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
 {
@@ -12,5 +13,9 @@ namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
         /// Filter. ToDate
         /// </summary>
         DateTime? ToDate { get; set; }
+        /// <summary>
+        /// Filter. sales user ids
+        /// </summary>
+        IList<int> CreatedUserIds { get; set; }
 }
 }
