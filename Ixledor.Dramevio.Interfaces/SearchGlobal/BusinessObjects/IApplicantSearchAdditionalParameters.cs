@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
 {
     public interface IApplicantSearchAdditionalParameters
     {
-    }
+            bool HasNoSource { get; set; }
+}
 }

@@ -16,5 +16,6 @@ namespace Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects
         /// domain taken from an email address.
         /// </summary>
         string SearchExtraString { get; }
+        string EntryText { get; set; }
 }
 }

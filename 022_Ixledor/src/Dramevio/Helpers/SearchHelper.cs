@@ -575,7 +575,7 @@ namespace Ixledor.Dramevio.Helpers
 		/// </summary>
 		/// <param name="text">The text.</param>
 		/// <returns></returns>
-		public static string ConvertToSqlContainQueryForAppointment(string text)
+		public static string ConvertToSqlContainQueryForAppointment(this string text)
 		{
 			if (string.IsNullOrEmpty(text))
 			{
