@@ -1,0 +1,119 @@
+using System;
+using System.Data;
+using System.Linq;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
+using Ixledor.Common.Lib.Infrastructure.Manager;
+using Ixledor.Common.Lib.Infrastructure.Mediator;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Settings;
+using Ixledor.Dramevio.Mediator;
+using Ixledor.Dramevio.Report.References.BusinessLogic;
+using Ixledor.Dramevio.Report.References.Enums;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.ReferenceReport
+{
+    [Collection("The program's static proxy and container")]
+    public class ReferenceReportTests
+    {
+        private readonly string _databaseName = "References" + Guid.NewGuid().ToString("N");
+
+        private StandInDatabase Database => StandInDatabase.Named(_databaseName);
+
+        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=" + _databaseName));
+
+        /// <summary>
+        /// What the program has in its container when a report opens: the mediator, through which
+        /// report parameters hear of filter changes, and the settings, whose user default currency
+        /// a report starts in (read from the database, the SQL Server stand-in); the user and the
+        /// managers' mode as the log-on leaves them.
+        /// </summary>
+        public ReferenceReportTests()
+        {
+            var table = Database.Tables.Tables.Add("Setting");
+            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
+            table.Columns.Add("SettingType", typeof(byte));
+            table.Columns.Add("SettingId", typeof(int));
+            table.Columns.Add("StringValue", typeof(string));
+            table.Rows.Add(null, (byte)SettingType.User, (int)UserSettingId.UserPreferences, "{\"General\":{\"DefaultCurrencyId\":2}}");
+            if (!IoC.IsInitialised())
+                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
+            if (!IoC.IsRegistered<IDramevioMediatorMessageService>())
+            {
+                IoC.Register<IMediatorMessageService>(new MediatorMessageService());
+                IoC.Register<IDramevioMediatorMessageService>(new DramevioMediatorMessageService());
+            }
+            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
+            if (ManagerMode.StaticManagerMode == null)
+                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+            IoC.Register<ISettingSuperManager>(new SettingSuperManager(null, new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough), new UserSettingManager(7, Proxy, ManagerOptionMode.WriteThrough), null));
+        }
+
+        /// <summary>
+        /// The report's manager on the database (the SQL Server stand-in).
+        /// </summary>
+        private ReferenceReportItemManager Manager()
+        {
+            return new ReferenceReportItemManager(Proxy);
+        }
+
+        [Fact]
+        public void ReportSendsItsFiltersAndListsTheReferencesFound()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Id", typeof(int));
+            rows.Columns.Add("PersonId", typeof(int));
+            rows.Columns.Add("FirstName", typeof(string));
+            rows.Columns.Add("ReferenceCompanyName", typeof(string));
+            rows.Columns.Add("ReceivedDate", typeof(DateTime));
+            rows.Rows.Add(3, 81, "Ann", "Acme Ltd", new DateTime(2024, 5, 2));
+            Database.Results["rp_ReferencesSelect"] = rows;
+            var parameters = new ReferenceReportParameters { SelectedReferenceStatusOption = ReferenceReportStatusOption.Received, ReceivedFromDate = new DateTime(2024, 5, 1) };
+            parameters.CreatedUserIds.Add(4);
+            parameters.CreatedUserIds.Add(9);
+
+            var items = Manager().Select(parameters, 1, 20);
+
+            var item = items.Single();
+            Assert.Equal(new object[] { 81, "Ann", "Acme Ltd", new DateTime(2024, 5, 2) }, new object[] { item.PersonId, item.FirstName, item.ReferenceCompanyName, item.ReceivedDate });
+            var sent = Database.Calls.Single(c => c.Text == "rp_ReferencesSelect").Parameters;
+            Assert.Equal("4,9", sent["CreatedUserIds"]);
+            Assert.Equal((byte)3, sent["ReferenceStatus"]);
+            Assert.Equal(new DateTime(2024, 5, 1), sent["ReceivedFromDate"]);
+            Assert.Equal(20, sent["EndRowNumber"]);
+        }
+
+        [Fact]
+        public void ReceivedDatesApplyOnlyToReceivedReferences()
+        {
+            var parameters = new ReferenceReportParameters { SelectedReferenceStatusOption = ReferenceReportStatusOption.Received, ReceivedFromDate = new DateTime(2024, 5, 1), ReceivedToDate = new DateTime(2024, 6, 1) };
+            Assert.True(parameters.IsReceivedDateEnabled);
+
+            parameters.SelectedReferenceStatusOption = ReferenceReportStatusOption.Outstanding;
+
+            Assert.False(parameters.IsReceivedDateEnabled);
+            Assert.Null(parameters.ReceivedFromDate);
+            Assert.Null(parameters.ReceivedToDate);
+        }
+
+        [Fact]
+        public void ApplicantIdsOfTheReportComeFromTheListTheDatabaseGives()
+        {
+            var ids = new DataTable();
+            ids.Columns.Add("Result", typeof(string));
+            ids.Rows.Add("<i Id=\"81\"/><i Id=\"95\"/>");
+            Database.Results["rp_ReferencesApplicantIdsSelect"] = ids;
+
+            Assert.Equal(new[] { 81, 95 }, Manager().SelectApplicantIds(new ReferenceReportParameters()));
+            Database.Results.Remove("rp_ReferencesApplicantIdsSelect");
+            Assert.Null(Manager().SelectApplicantIds(new ReferenceReportParameters()));
+        }
+    }
+}

@@ -1,0 +1,202 @@
+using System;
+using System.Data;
+using System.Linq;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
+using Ixledor.Common.Lib.Infrastructure.Manager;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Settings;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Searching.Adaptors;
+using Ixledor.Dramevio.Searching.BusinessObjects;
+using Ixledor.Dramevio.Searching.DataAccessObjects;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.Searching
+{
+    [Collection("The program's static proxy and container")]
+    public class SearchingTests
+    {
+        private readonly string _databaseName = "Searching" + Guid.NewGuid().ToString("N");
+
+        private StandInDatabase Database => StandInDatabase.Named(_databaseName);
+
+        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=" + _databaseName));
+
+        /// <summary>
+        /// The program's global settings, read from the database (the SQL Server stand-in), in the
+        /// container where the search parameters and the search look them up; the user logged on.
+        /// </summary>
+        public SearchingTests()
+        {
+            var table = Database.Tables.Tables.Add("Setting");
+            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
+            table.Columns.Add("SettingType", typeof(byte));
+            table.Columns.Add("SettingId", typeof(int));
+            table.Columns.Add("StringValue", typeof(string));
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.General, "{\"GracePeriodsMonths\":6}");
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.PersonalDataSettingsJson, "{\"DisableProtectedCharacteristicsSearch\":true}");
+            if (!IoC.IsInitialised())
+                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
+            IoC.Register<IGlobalSettingManager>(new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough));
+            IoC.Register<IUserSettingManager>(new UserSettingManager(7, Proxy, ManagerOptionMode.WriteThrough));
+            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
+            if (ManagerMode.StaticManagerMode == null)
+                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+        }
+
+        /// <summary>
+        /// The row that the search procedure ip_[entity]Select gives back: the stand-in reads it
+        /// from the table of that entity.
+        /// </summary>
+        private void SearchReturns(string entity, int searchId, int found)
+        {
+            var row = Database.Tables.Tables.Add(entity);
+            foreach (var column in new[] { "Id", "TemporarySearchId", "TotalRecordCount", "SearchResultCount", "TotalResult", "MinRank", "MaxRank", "SearchTableNumber" })
+                row.Columns.Add(column, typeof(int));
+            row.Rows.Add(searchId, searchId + 1000, 250, found, found, 10, 90, 3);
+        }
+
+        [Fact]
+        public void PlacementSearchSendsItsCriteriaAndKeepsTheSearchItStarted()
+        {
+            SearchReturns("SearchPlacement", 41, 12);
+            var parameters = new PlacementSearchParameters();
+            parameters.JobTitle.EntryText = " developer ";
+            parameters.StatusList.Items.AddRange(new[] { 3, 5 });
+            parameters.WorkTypes.IncludeContract = true;
+
+            var result = new SearchRunDao(Proxy).RunPlacementSearch(parameters);
+
+            var sent = Database.Calls.Single(c => c.Text == "ip_SearchPlacementSelect").Parameters;
+            Assert.Equal("%developer%", sent["JobTitle"]);
+            Assert.Equal("3,5", sent["StatusIdList"]);
+            Assert.Equal(true, sent["IsContractRequired"]);
+            Assert.Equal(6, sent["GracePeriodMonths"]);
+            Assert.Equal(7, sent["UserId"]);
+            Assert.Equal(41, result.Id);
+            Assert.Equal(41, parameters.SearchId);
+            Assert.Equal(12, parameters.SearchResultCount);
+            Assert.Equal(3, parameters.SearchTableNumber);
+        }
+
+        [Fact]
+        public void CompanySearchResultsListTheCompaniesFoundWithTheirCommunications()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("Id", typeof(int));
+            rows.Columns.Add("RecordId", typeof(int));
+            rows.Columns.Add("Name", typeof(string));
+            rows.Columns.Add("SearchStatus", typeof(byte));
+            rows.Columns.Add("Rank", typeof(int));
+            rows.Columns.Add("CommunicationData", typeof(string));
+            rows.Rows.Add(901, 55, "Acme Ltd", (byte)2, 80, "<c CommunicationMethodId=\"2\" Content=\"info@acme.test\"/><c CommunicationMethodId=\"1\" Content=\"01234 567890\"/>");
+            Database.Results["ip_SearchResultCompany"] = rows;
+            IoC.Register<ICommunication, Communication>(LifetimeType.Transient);
+
+            var found = new SearchResultCompanyDao(Proxy).Select(41, 1, 50, false, 0, 3, 0, 0, 0, null).Select(new SearchResultCompanyAdaptor().CreateBusinessObject).ToList();
+
+            var company = (SearchResultCompany)found.Single();
+            Assert.Equal("Acme Ltd", company.DisplayName);
+            Assert.Equal(55, company.RecordId);
+            Assert.Equal(901, company.SearchRecordId);
+            Assert.Equal((SearchResultStatus)2, company.SearchStatus);
+            Assert.Equal(new[] { "info@acme.test", "01234 567890" }, company.Communications.Select(c => c.Content));
+            Assert.Equal(7, Database.Calls.Single(c => c.Text == "ip_SearchResultCompany").Parameters["UserId"]);
+        }
+
+        [Fact]
+        public void ApplicantRadarSendsItsRadarAndCriteria()
+        {
+            var parameters = new ApplicantSearchParameters();
+            parameters.JobTitle.EntryText = "nurse";
+            parameters.StatusList.Items.Add(2);
+
+            new RadarRunDao(Proxy).RunApplicantRadar(parameters, 5);
+
+            var sent = Database.Calls.Single(c => c.Text == "ip_SearchRadarApplicantSelect").Parameters;
+            Assert.Equal(5, sent["RadarId"]);
+            Assert.Equal(7, sent["CreatedUserId"]);
+            Assert.Equal("%nurse%", sent["JobTitle"]);
+            Assert.Equal("2", sent["StatusItemIdList"]);
+        }
+
+        [Fact]
+        public void PlacementSearchSendsTheKeywordSqlOfItsSkills()
+        {
+            SearchReturns("SearchPlacement", 44, 1);
+            IoC.Register<IDramevioCommonManager>(new DramevioCommonManager(Proxy));
+            var parameters = new PlacementSearchParameters();
+            parameters.Skills.KeywordsWithList = new[] { new KeywordSearchItems { KeywordId = 12, Name = "C#", Keywords = new[] { new KeywordSearchItem { KeywordId = 13 } } }, new KeywordSearchItems { KeywordId = 20 } };
+
+            new SearchRunDao(Proxy).RunPlacementSearch(parameters);
+
+            var sent = Database.Calls.Single(c => c.Text == "ip_SearchPlacementSelect").Parameters;
+            var first = (string)sent["KeywordSearchSQLFirst"];
+            Assert.StartsWith("SELECT DISTINCT rec.Id, 0 FROM Placement rec JOIN KeywordRecordLink krl ON krl.TableId = 6 AND krl.RecordId = rec.Id AND krl.KeywordId IN (12,13)", first);
+            Assert.DoesNotContain("(20)", first);
+            Assert.Contains("#SearchRecordIdList", (string)sent["KeywordSearchSQLNext"]);
+        }
+
+        [Fact]
+        public void ApplicantSearchLeavesProtectedCharacteristicsOutWhileTheirSearchIsDisabled()
+        {
+            SearchReturns("SearchApplicant", 42, 3);
+            var parameters = new ApplicantSearchParameters();
+            parameters.NationalityList.Items.Add(4);
+            parameters.GenderList.Items.Add(1);
+            parameters.Age.AgeFrom = 30;
+            parameters.StatusList.Items.Add(9);
+
+            new SearchRunDao(Proxy).RunApplicantSearch(parameters);
+
+            var sent = Database.Calls.Single(c => c.Text == "ip_SearchApplicantSelect").Parameters;
+            Assert.Null(sent["NationalityIdList"]);
+            Assert.Equal((int)SearchValueType.NoDemands, sent["NationalityOption"]);
+            Assert.Null(sent["GenderIdList"]);
+            Assert.Null(sent["AgeFrom"]);
+            Assert.Null(sent["AgeOption"]);
+            Assert.Equal("9", sent["StatusItemIdList"]);
+        }
+
+        [Fact]
+        public void PlacementDateRangesTakeInTheWholeLastDayOnlyOfDateTimes()
+        {
+            SearchReturns("SearchPlacement", 43, 0);
+            var parameters = new PlacementSearchParameters();
+            parameters.CreatedDateRange.To = new DateTime(2024, 3, 10);
+            parameters.StartDateRange.To = new DateTime(2024, 3, 10);
+
+            new SearchRunDao(Proxy).RunPlacementSearch(parameters);
+
+            var sent = Database.Calls.Single(c => c.Text == "ip_SearchPlacementSelect").Parameters;
+            Assert.Equal(new DateTime(2024, 3, 11), sent["CreatedTo"]);
+            Assert.Equal(new DateTime(2024, 3, 10), sent["StartTo"]);
+            Assert.Null(sent["EndTo"]);
+        }
+
+        [Fact]
+        public void TextCriteriaBecomeThePatternsTheSearchMatches()
+        {
+            var text = new TextSearchOptionString { EntryText = " smi " };
+            Assert.Equal("%smi%", text.SearchString);
+            text.Option = SearchTextOption.StartsWith;
+            Assert.Equal("smi%", text.SearchString);
+            text.Option = SearchTextOption.Equals;
+            Assert.Equal("smi", text.SearchString);
+            text.IsNoneAssigned = true;
+            Assert.Null(text.SearchString);
+            Assert.Equal(SearchValueType.None, text.SearchValueOption);
+            Assert.Equal(SearchValueType.All, new TextSearchOptionString().SearchValueOption);
+        }
+    }
+}
