@@ -10,8 +10,8 @@ using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
 using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Currencies.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
-using Ixledor.Dramevio.Lib.Settings;
 using Ixledor.Dramevio.Mediator;
 using Ixledor.Dramevio.Report.References.BusinessLogic;
 using Ixledor.Dramevio.Report.References.Enums;
@@ -31,18 +31,18 @@ namespace Ixledor.Tests.ReferenceReport
 
         /// <summary>
         /// What the program has in its container when a report opens: the mediator, through which
-        /// report parameters hear of filter changes, and the settings, whose user default currency
-        /// a report starts in (read from the database, the SQL Server stand-in); the user and the
-        /// managers' mode as the log-on leaves them.
+        /// report parameters hear of filter changes, and the settings and currencies (read from the
+        /// database, the SQL Server stand-in), whose default currency a report starts in; the user
+        /// and the managers' mode as the log-on leaves them.
         /// </summary>
         public ReferenceReportTests()
         {
-            var table = Database.Tables.Tables.Add("Setting");
-            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
-            table.Columns.Add("SettingType", typeof(byte));
-            table.Columns.Add("SettingId", typeof(int));
-            table.Columns.Add("StringValue", typeof(string));
-            table.Rows.Add(null, (byte)SettingType.User, (int)UserSettingId.UserPreferences, "{\"General\":{\"DefaultCurrencyId\":2}}");
+            var currencies = Database.Tables.Tables.Add("Currency");
+            currencies.Columns.Add("Id", typeof(int));
+            currencies.Columns.Add("Code", typeof(string));
+            currencies.Columns.Add("IsDefault", typeof(bool));
+            currencies.Rows.Add(1, "GBP", false);
+            currencies.Rows.Add(2, "EUR", true);
             if (!IoC.IsInitialised())
                 IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
             if (!IoC.IsRegistered<IDramevioMediatorMessageService>())
@@ -53,6 +53,7 @@ namespace Ixledor.Tests.ReferenceReport
             StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
             if (ManagerMode.StaticManagerMode == null)
                 ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+            IoC.Register<ICurrencyManager>(new CurrencyManager(Proxy));
             IoC.Register<ISettingSuperManager>(new SettingSuperManager(null, new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough), new UserSettingManager(7, Proxy, ManagerOptionMode.WriteThrough), null));
         }
 
@@ -88,6 +89,7 @@ namespace Ixledor.Tests.ReferenceReport
             Assert.Equal((byte)3, sent["ReferenceStatus"]);
             Assert.Equal(new DateTime(2024, 5, 1), sent["ReceivedFromDate"]);
             Assert.Equal(20, sent["EndRowNumber"]);
+            Assert.Equal(2, parameters.CurrencyId);
         }
 
         [Fact]
