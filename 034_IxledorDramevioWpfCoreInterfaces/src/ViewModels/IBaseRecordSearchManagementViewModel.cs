@@ -6,7 +6,6 @@ using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Template.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Searching.Arguments;
-using Ixledor.Dramevio.Wpf.Core.Lib.Enums;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using Ixledor.Common.Wpf.Interfaces.ViewModels;
-using Ixledor.Dramevio.Interfaces.Administration.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
 using System.Windows.Input;
 

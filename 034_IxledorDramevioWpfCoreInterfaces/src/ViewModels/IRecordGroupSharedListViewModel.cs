@@ -1,5 +1,4 @@
 using Ixledor.Common.Wpf.Interfaces.ViewModels;
-using Ixledor.Dramevio.Interfaces.Administration.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
 
 namespace Ixledor.Dramevio.Wpf.Core.Interfaces.ViewModels

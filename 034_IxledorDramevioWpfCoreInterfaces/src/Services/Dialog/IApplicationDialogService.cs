@@ -1,5 +1,6 @@
 using Ixledor.Common.Wpf.Interfaces.Services.Dialog;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Relationships.BusinessObjects;
 using Ixledor.Dramevio.Wpf.Core.Lib.Arguments;
 
 namespace Ixledor.Dramevio.Wpf.Core.Interfaces.Services.Dialog

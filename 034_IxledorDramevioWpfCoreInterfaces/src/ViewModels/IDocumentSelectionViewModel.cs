@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Wpf.Core.Interfaces.ViewModels
+{
+    public interface IDocumentSelectionViewModel
+    {
+    }
+}

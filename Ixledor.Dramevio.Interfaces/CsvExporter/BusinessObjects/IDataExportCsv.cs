@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.CsvExporter.BusinessObjects
+{
+    public interface IDataExportCsv
+    {
+    }
+}

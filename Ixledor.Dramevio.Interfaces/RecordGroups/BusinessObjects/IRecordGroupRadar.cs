@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects
+{
+    public interface IRecordGroupRadar
+    {
+    }
+}

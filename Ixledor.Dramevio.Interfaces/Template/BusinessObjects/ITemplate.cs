@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Template.BusinessObjects
+{
+    public interface ITemplate
+    {
+    }
+}
