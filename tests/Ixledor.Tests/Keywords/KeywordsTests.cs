@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Validators;
@@ -22,6 +24,32 @@ namespace Ixledor.Tests.Keywords
             table.Columns.Add("Id", typeof(int));
             table.Columns.Add("Name", typeof(string));
             return table;
+        }
+
+        [Fact]
+        public void TheSuperManagerAddsKeywordsAndListsTheCategoriesOfTheirAreaWithTheirParents()
+        {
+            var categories = Table("KeywordCategory");
+            categories.Columns.Add("ParentKeywordCategoryId", typeof(int));
+            categories.Rows.Add(1, "Technology", null);
+            categories.Rows.Add(2, "Languages", 1);
+            categories.Rows.Add(3, "Soft skills", null);
+            var user = new InstanceUserProxy(new CommonUserObject { Id = 4 });
+            var keywords = new KeywordSuperManager(new KeywordManager(user, Proxy, ManagerOptionMode.ContentList), new KeywordAliasManager(user, Proxy, ManagerOptionMode.ContentList),
+                new KeywordCategoryManager(user, Proxy, ManagerOptionMode.ContentList), new KeywordRelationshipManager(user, Proxy, ManagerOptionMode.ContentList),
+                new RecordTableAssociationManager(user, Proxy, ManagerOptionMode.ContentList), new UserGroupManager(user, Proxy, ManagerOptionMode.ContentList), new KeywordRecordLinkManager(user, Proxy, ManagerOptionMode.ContentList));
+
+            var java = keywords.AddNewKeyword("Java", 2);
+            var listening = keywords.AddNewKeyword("Listening", 3);
+            Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => keywords.AddNewKeyword("Java", 3)).Message);
+            Assert.True(keywords.AddTableAssociation(java.Id, DramevioTableId.Applicant, 4));
+            Assert.True(keywords.AddTableAssociation(listening.Id, DramevioTableId.Contact, 4));
+
+            Assert.Equal(new[] { "Languages", "Technology" }, keywords.GetCategoriesForArea(DramevioTableId.Applicant).Select(c => c.Name));
+            Assert.Equal(new[] { "Java" }, keywords.FilterKeywords(DramevioTableId.Applicant, "AV").Select(k => k.Name));
+            Assert.Empty(keywords.FilterKeywords(DramevioTableId.Contact, "av"));
+            Assert.True(keywords.HasAnyKeywordsForTableAndCategoryId(DramevioTableId.Contact, 3));
+            Assert.False(keywords.HasAnyKeywordsForTableAndCategoryId(DramevioTableId.Contact, 2));
         }
 
         [Fact]
