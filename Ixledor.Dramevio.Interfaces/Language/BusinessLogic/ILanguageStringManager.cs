@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Language.BusinessObjects;
 
@@ -5,5 +6,10 @@ namespace Ixledor.Dramevio.Interfaces.Language.BusinessLogic
 {
     public interface ILanguageStringManager : IBaseBusinessObjectManager<ILanguageString>
     {
+        /// <summary>
+        /// Returns every language string with its translated text and that text's id in one
+        /// translation, as the language super manager's SaveTranslatedText takes them.
+        /// </summary>
+        ICollection<ILanguageString> Select(int? languageTranslationId);
     }
 }

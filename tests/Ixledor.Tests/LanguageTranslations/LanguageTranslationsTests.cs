@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
@@ -14,6 +15,38 @@ namespace Ixledor.Tests.LanguageTranslations
 {
     public class LanguageTranslationsTests
     {
+        [Fact]
+        public void SavingATranslationInsertsChangedTextsAndDeletesThoseClearedOrLeftAsTheSource()
+        {
+            var databaseName = "Translations" + Guid.NewGuid().ToString("N");
+            var database = StandInDatabase.Named(databaseName).Tables;
+            var strings = database.Tables.Add("LanguageString");
+            strings.Columns.Add("Id", typeof(int));
+            foreach (var column in new[] { "LanguageKey", "Text", "TranslatedText" })
+                strings.Columns.Add(column, typeof(string));
+            strings.Columns.Add("LanguageTranslatedTextId", typeof(int));
+            strings.Rows.Add(1, "Language.Button.Save", "Save", null, null);
+            strings.Rows.Add(2, "Language.Button.Cancel", "Cancel", "Abbrechen", 20);
+            strings.Rows.Add(3, "Language.Label.Street", "Street", "Straße", 21);
+            var texts = database.Tables.Add("LanguageTranslatedText");
+            texts.Columns.Add("Id", typeof(int)).AutoIncrement = true;
+            texts.Columns.Add("LanguageTranslationId", typeof(int));
+            texts.Columns.Add("LanguageStringId", typeof(int));
+            texts.Columns.Add("Text", typeof(string));
+            texts.Rows.Add(20, 5, 2, "Abbrechen");
+            texts.Rows.Add(21, 5, 3, "Straße");
+            var languages = new LanguageSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 4 }), new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret")), ManagerOptionMode.ContentList);
+
+            var german = languages.LanguageStringManager.Select(5).ToList();
+            german[0].TranslatedText = "Speichern";
+            german[1].TranslatedText = " Cancel ";
+            german[2].TranslatedText = "Strasse";
+            Assert.True(languages.SaveTranslatedText(5, german));
+            Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => languages.SaveTranslatedText(0, german.Take(1).ToList())).Message);
+
+            Assert.Equal(new[] { (1, "Speichern"), (3, "Strasse") }, languages.LanguageTranslatedTextManager.Select(5).Select(t => (t.LanguageStringId, t.Text)).OrderBy(t => t.LanguageStringId));
+        }
+
         [Fact]
         public void ALanguageSavedAsXmlReadsBackWithItsKeysAndTexts()
         {
