@@ -20,6 +20,7 @@ namespace Ixledor.Dramevio.Common.NamedPipes.Lib.Helpers
             {
                 case DramevioNamedPipeTarget.Dramevio:
                     return Constants.NamedPipeNames.Dramevio;
+                case DramevioNamedPipeTarget.DramevioManagementUtility:
                 case DramevioNamedPipeTarget.DramevioLauncher:
                     return Constants.NamedPipeNames.DramevioLauncher;
                 default:

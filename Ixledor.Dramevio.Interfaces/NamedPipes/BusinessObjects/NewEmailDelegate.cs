@@ -1,0 +1,4 @@
+namespace Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects
+{
+    public delegate void NewEmailDelegate(INewEmailIpcNotification newEmailIpcNotification);
+}
