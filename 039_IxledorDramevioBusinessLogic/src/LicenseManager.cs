@@ -79,7 +79,10 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // Verification runs before the settings are written, so a pair that fails verification
             // is never stored.
-            LicenseHelper.VerifyLicense(signature, license);
+            if (!LicenseHelper.VerifyLicense(signature, license))
+            {
+                throw new ArgumentException("The license signature does not verify. No new license data will be added to the database.");
+            }
 
             //update the settings
             return UpdateGlobalSettingDramevioLicenseData(signature, license);

@@ -11,5 +11,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
             IEnumerable<IDramevioLicense> LicenseLines { get; }
         event EventHandler<GlobalSettingId> Changed;
         LicenseState LicenseState { get; }
+        string Signature { get; set; }
+        string License { get; set; }
 }
 }

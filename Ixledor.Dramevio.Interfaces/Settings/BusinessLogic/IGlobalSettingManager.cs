@@ -57,5 +57,15 @@ namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
         /// <param name="removeWorkSpace"></param>
         /// <returns></returns>
         bool CommitAll(bool removeWorkSpace = true);
+        /// <summary>
+        /// Commits a setting (updates the DB)
+        /// </summary>
+        /// <param name="settingId">Setting id</param>
+        bool CommitSetting(int settingId);
+        /// <summary>
+        /// This is the GUID that uniquely identifies this company.
+        /// </summary>
+        Guid CompanyGuid { get; set; }
+        IDramevioLicenseData DramevioLicenseData { get; }
 }
 }

@@ -65,6 +65,18 @@ namespace Ixledor.Tests.Licensing
         }
 
         [Fact]
+        public void LicenceFileWhoseSignatureDoesNotVerifyIsNotStored()
+        {
+            var forged = Convert.ToBase64String(Enumerable.Range(0, 256).Select(i => (byte)i).ToArray());
+            var globalSettings = Licensed(null, (MeasureMe, 5, true, _credential.DatabaseName));
+            var storedLicense = globalSettings.DramevioLicenseData.License;
+
+            Assert.Throws<ArgumentException>(() => new LicenseManager(null, globalSettings).GetLicensesFromString(forged + Environment.NewLine + "{\"Licenses\":[]}"));
+            Assert.Null(globalSettings.DramevioLicenseData.Signature);
+            Assert.Equal(storedLicense, globalSettings.DramevioLicenseData.License);
+        }
+
+        [Fact]
         public void ValidationIsExceededOnlyAfterThirtyDays()
         {
             Assert.False(LastRetrieved(DateTime.Now.AddDays(-30).AddHours(1)).IsLicenseValidationExceded());

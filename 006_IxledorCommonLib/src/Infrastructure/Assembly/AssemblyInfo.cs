@@ -20,13 +20,38 @@ namespace Ixledor.Common.Lib.Infrastructure.Assembly
         /// The product version of the program that was started, or of this library when no program
         /// assembly is known.
         /// </summary>
-        public static string ProductVersion
+        public static string ProductVersion => ProgramVersionInfo.ProductVersion;
+
+        /// <summary>
+        /// The file version of the program that was started, or of this library when no program
+        /// assembly is known.
+        /// </summary>
+        public static string FileVersion => ProgramVersionInfo.FileVersion;
+
+        private static FileVersionInfo ProgramVersionInfo
         {
             get
             {
                 var assembly = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(AssemblyInfo).Assembly;
-                return FileVersionInfo.GetVersionInfo(assembly.Location).ProductVersion;
+                return FileVersionInfo.GetVersionInfo(assembly.Location);
             }
+        }
+
+        /// <summary>
+        /// The version in the assembly name of the assembly file; throws when the file is no
+        /// assembly.
+        /// </summary>
+        public static string GetAssemblyNameVersion(string filePath)
+        {
+            return System.Reflection.AssemblyName.GetAssemblyName(filePath).Version.ToString();
+        }
+
+        /// <summary>
+        /// The file version of the assembly file as an <see cref="IxledorVersion"/>.
+        /// </summary>
+        public static IxledorVersion GetIxledorVersionForAssembly(string filePath)
+        {
+            return IxledorVersion.Parse(FileVersionInfo.GetVersionInfo(filePath).FileVersion);
         }
     }
 }

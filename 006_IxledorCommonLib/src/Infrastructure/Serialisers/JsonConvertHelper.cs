@@ -15,7 +15,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Serialisers
     /// </summary>
     public static class JsonConvertHelper
     {
-        public static string Serialise(object value, bool prettyPrint = true, bool removeNullProperties = false, bool removeDefaultValues = false, IContractResolver contractResolver = null)
+        public static string Serialise(this object value, bool prettyPrint = true, bool removeNullProperties = false, bool removeDefaultValues = false, IContractResolver contractResolver = null)
         {
             var settings = new JsonSerializerSettings
             {

@@ -207,7 +207,10 @@ namespace Ixledor.Dramevio.BusinessLogic.IxledorApi.v1
             }
 
             //verify the license
-            LicenseHelper.VerifyLicense(licenseSignature, license);
+            if (!LicenseHelper.VerifyLicense(licenseSignature, license))
+            {
+                throw new ArgumentException("The license signature does not verify. No new license data will be added to the database.");
+            }
 
             //update the settings
             return UpdateGlobalSettingDramevioLicenseData(licenseSignature, license);
