@@ -111,7 +111,7 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
             {
                 LoginSuccessWaitHandler = new AutoResetEvent(false),
             };
-            DramevioLoginViewModel.Closed += LoginClosed;
+            DramevioLoginViewModel.Close += () => LoginClosed(this, EventArgs.Empty);
 
             // Startup messages from the mediator are shown as the login dialog's progress text.
             _dramevioMediatorMessageService.Register<ApplicationStartupMediatorMessage>(this, OnApplicationStartupMediatorMessage);
@@ -179,7 +179,7 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
 
         private void OnApplicationStartupMediatorMessage(object sender, ApplicationStartupMediatorMessage applicationStartupMediatorMessage)
         {
-            DramevioLoginViewModel.ProgressMessage = applicationStartupMediatorMessage.Message;
+            DramevioLoginViewModel.ProcessMessage = applicationStartupMediatorMessage.Message;
         }
 
         private void LoginClosed(object sender, EventArgs e)
@@ -214,7 +214,7 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
 
         private void OnDramevioNamedPipeServerNewLoginProgressMessage(string message)
         {
-            DramevioLoginViewModel.ProgressMessage = message;
+            DramevioLoginViewModel.ProcessMessage = message;
         }
 
         private bool IsOutlookAddInConfiguredForCurrentDatabase()

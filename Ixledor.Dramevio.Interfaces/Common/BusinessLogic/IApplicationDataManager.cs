@@ -51,5 +51,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         string GlobalCacheIntegrationImageFolderPath { get; }
         string GlobalCacheUserCoverImageFolderPath { get; }
         string GlobalCacheCommunityPostImageFolderPath { get; }
+        string DramevioApplicationFilePath { get; }
 }
 }

@@ -13,5 +13,9 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         void ClearWorkspaces();
         ICollection<IUser> Select(int? userGroupId = null);
         ICollection<IUser> Select(int? userGroupId, bool includeSysData, DateTime? auditSinceDateTime = null);
+        /// <summary>
+        /// Gets currentUser.
+        /// </summary>
+        IUser CurrentUser { get; }
     }
 }

@@ -67,5 +67,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
         /// </summary>
         Guid CompanyGuid { get; set; }
         IDramevioLicenseData DramevioLicenseData { get; }
+        string DramevioVersionNumber { get; }
 }
 }

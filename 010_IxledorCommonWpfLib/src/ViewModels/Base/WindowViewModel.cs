@@ -26,6 +26,11 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 
         public event Action Show;
 
+        /// <summary>
+        /// Asks the view to hide the window without closing it.
+        /// </summary>
+        public event Action Hide;
+
         public ICommand CloseCommand => _closeCommand ?? (_closeCommand = new RelayCommand(obj => OnClose()));
 
         public bool? DialogResult
@@ -90,6 +95,11 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
         protected void SetLoadingComplete()
         {
             LoadingControlViewModel = null;
+        }
+
+        protected void OnHide()
+        {
+            Hide?.Invoke();
         }
 
         protected void OnClose()

@@ -1,4 +1,6 @@
+using System.Windows;
 using System.Windows.Controls;
+using Ixledor.Common.Wpf.Lib.ViewModels.Dialog;
 
 namespace Ixledor.Common.Wpf.Lib.Views.Dialog
 {
@@ -26,6 +28,21 @@ namespace Ixledor.Common.Wpf.Lib.Views.Dialog
         {
             get => TxTApplicationName.Text;
             set => TxTApplicationName.Text = value;
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// A password box does not bind, so its text is handed to the login view model as typed.
+        /// </summary>
+        private void OnPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            if (DataContext is LoginViewModel loginViewModel)
+            {
+                loginViewModel.LoginCredentialsViewModel.Password = PasswordBox.Password;
+            }
         }
 
         #endregion

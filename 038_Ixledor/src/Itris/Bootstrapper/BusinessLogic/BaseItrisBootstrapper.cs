@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using static Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Common.Deployment.BusinessObjects;
 using Ixledor.Common.Deployment.Helpers;
 using Ixledor.Common.Lib.Enums.Deployment;
