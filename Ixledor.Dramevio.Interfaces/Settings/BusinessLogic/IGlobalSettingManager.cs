@@ -62,11 +62,11 @@ namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
         /// </summary>
         /// <param name="settingId">Setting id</param>
         bool CommitSetting(int settingId);
+        IDramevioLicenseData DramevioLicenseData { get; }
         /// <summary>
         /// This is the GUID that uniquely identifies this company.
         /// </summary>
         Guid CompanyGuid { get; set; }
-        IDramevioLicenseData DramevioLicenseData { get; }
         string DramevioVersionNumber { get; }
 }
 }
