@@ -1,0 +1,110 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Enums.Customer;
+using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Common.Lib.Infrastructure.Manager;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Lib.Settings;
+using Newtonsoft.Json;
+using SqlServer.StandIn;
+using Xunit;
+
+namespace Ixledor.Tests.Bootstrapper
+{
+    [Collection("The program's static proxy and container")]
+    public class BootstrapperTests : IDisposable
+    {
+        /// <summary>
+        /// One database GUID for every run: the program keeps each database's application under
+        /// the user's application data.
+        /// </summary>
+        private static readonly Guid DatabaseGuid = new Guid("0b6f5e2a-8d3c-4f71-b9e4-27a1c5d8e360");
+
+        private readonly Credential _credential = new Credential { ServerName = "sql01", DatabaseName = "Bootstrapper" + Guid.NewGuid().ToString("N"), UserName = "ann", Password = "s3cret" };
+
+        private readonly ApplicationDataManager _applicationData = new ApplicationDataManager(DatabaseGuid, 1, null);
+
+        private readonly ManagerMode _previousManagerMode = ManagerMode.StaticManagerMode;
+
+        /// <summary>
+        /// The launcher's managers work in the mode that its start sets.
+        /// </summary>
+        public BootstrapperTests()
+        {
+            ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Login);
+        }
+
+        /// <summary>
+        /// The application that the launcher would start: here an assembly with a file version of
+        /// its own.
+        /// </summary>
+        private static string ApplicationSource => typeof(JsonConvert).Assembly.Location;
+
+        private static string ApplicationVersion => FileVersionInfo.GetVersionInfo(ApplicationSource).FileVersion;
+
+        /// <summary>
+        /// The bootstrapper as the launcher selects it, for a self-hosted database (the SQL Server
+        /// stand-in) at the given version.
+        /// </summary>
+        private IDramevioBootstrapper Bootstrapper(string databaseVersion)
+        {
+            var tables = StandInDatabase.Named(_credential.DatabaseName).Tables.Tables;
+            if (tables.Contains("Setting"))
+                tables.Remove("Setting");
+            var table = tables.Add("Setting");
+            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
+            table.Columns.Add("SettingType", typeof(byte));
+            table.Columns.Add("SettingId", typeof(int));
+            table.Columns.Add("StringValue", typeof(string));
+            table.Columns.Add("IntegerValue", typeof(int));
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.SelfHosted);
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, databaseVersion);
+
+            var globalSettings = new GlobalSettingManager(new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
+            return DramevioBootstrapperSelector.GetBootstrapper(null, globalSettings, _applicationData, null, false);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(_applicationData.DramevioApplicationFilePath);
+            ManagerMode.StaticManagerMode = _previousManagerMode;
+        }
+
+        [Fact]
+        public void UpdateIsRequiredWhenTheDatabaseIsNewerOrTheApplicationIsMissing()
+        {
+            File.Delete(_applicationData.DramevioApplicationFilePath);
+            Assert.True(Bootstrapper(ApplicationVersion).IsUpdateRequired());
+
+            File.Copy(ApplicationSource, _applicationData.DramevioApplicationFilePath);
+            var version = Version.Parse(ApplicationVersion);
+            Assert.True(Bootstrapper(new Version(version.Major, version.Minor, version.Build, version.Revision + 1).ToString()).IsUpdateRequired());
+            Assert.False(Bootstrapper(ApplicationVersion).IsUpdateRequired());
+            Assert.False(Bootstrapper(new Version(version.Major - 1, 0, 0, 0).ToString()).IsUpdateRequired());
+        }
+
+        [Fact]
+        public void CredentialPackedForTheApplicationReadsBackThere()
+        {
+            File.Copy(ApplicationSource, _applicationData.DramevioApplicationFilePath, true);
+            var bootstrapper = Bootstrapper(ApplicationVersion);
+
+            // As the launcher starts the application: its credential for the application's file.
+            var argument = Credential.CredentialAsBase64(_credential, bootstrapper.DramevioApplicationFilePath);
+
+            // An application before 9.12 takes the credential unpacked.
+            Assert.False(new BinaryDataHelper(Credential.DefaultCommandPassword).IsPacked(argument));
+            var read = Credential.GetCredentialFromStartUpArguments(new[] { argument });
+            Assert.True(_credential.IsTheSame(read));
+            Assert.Equal("s3cret", read.Password);
+        }
+    }
+}
