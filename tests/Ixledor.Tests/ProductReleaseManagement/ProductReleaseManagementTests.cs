@@ -1,9 +1,20 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Enums.Customer;
+using Ixledor.Common.Lib.Enums.Deployment;
+using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Common.Lib.Infrastructure.Manager;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Bootstrapper.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Settings;
 using Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic;
 using Ixledor.Dramevio.ProductReleaseManagement.BusinessObjects;
 using Ixledor.Dramevio.ProductReleaseManagement.Validators;
@@ -12,6 +23,7 @@ using Xunit;
 
 namespace Ixledor.Tests.ProductReleaseManagement
 {
+    [Collection("The program's static proxy and container")]
     public class ProductReleaseManagementTests
     {
         private readonly string _databaseName = "Releases" + Guid.NewGuid().ToString("N");
@@ -35,6 +47,55 @@ namespace Ixledor.Tests.ProductReleaseManagement
             table.Columns.Add("BuildNumber", typeof(int));
             foreach (var v in versions)
                 table.Rows.Add(null, (byte)1, DateTime.Today, v.Major, v.Minor, v.Release, v.Build);
+        }
+
+        [Fact]
+        public void TheSelfHostedBootstrapperSavesTheFilesOfTheDatabasesReleaseIntoAFolder()
+        {
+            var settings = Database.Tables.Tables.Add("Setting");
+            settings.Columns.Add("Id", typeof(int)).AutoIncrement = true;
+            settings.Columns.Add("SettingType", typeof(byte));
+            settings.Columns.Add("SettingId", typeof(int));
+            settings.Columns.Add("StringValue", typeof(string));
+            settings.Columns.Add("IntegerValue", typeof(int));
+            settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.SelfHosted);
+            settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, "9.14.2.310");
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), _databaseName)).FullName;
+            var previous = (DataProxy.StaticDataProxy, ManagerMode.StaticManagerMode);
+            // As the launcher's start and log-on leave them: the managers' mode, the user and the database's proxy.
+            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
+            ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Login);
+            DataProxy.StaticDataProxy = Proxy;
+            try
+            {
+                var globalSettings = new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough);
+                var releases = new ProductReleaseSuperManager(null, globalSettings);
+                void Release(int minor, int build, params (string Name, DeploymentFileType Type, string Content)[] files)
+                {
+                    var release = releases.ProductReleaseManager.CreateWorkSpaceForInsert(new ProductRelease { ReleaseDate = DateTime.Today, MajorVersion = 9, MinorVersion = minor, ReleaseNumber = 2, BuildNumber = build });
+                    Assert.True(release.Commit(true));
+                    foreach (var file in files)
+                        Assert.True(releases.ProductReleaseFileManager.CreateWorkSpaceForInsert(new ProductReleaseFile { ProductReleaseId = release.Item.Id, FileName = file.Name, FileType = file.Type, FileData = file.Content == null ? null : BinaryDataHelper.Compress(Encoding.UTF8.GetBytes(file.Content)) }).Commit(true));
+                }
+                Release(13, 100, ("DramevioServiceUpdater.exe", DeploymentFileType.ServiceUpdaterExecutable, "updater 9.13"));
+                Release(14, 310, ("updater.json", DeploymentFileType.ServiceUpdaterLaunchConfigurationFile, "[{\"FileName\":\"Polly.dll\"},{\"FileName\":\"DramevioServiceUpdater.exe\"}]"),
+                    ("DramevioServiceUpdater.exe", DeploymentFileType.ServiceUpdaterExecutable, "updater 9.14"), ("Polly.dll", DeploymentFileType.ExecutableDependency, "polly"));
+                Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => Release(14, 311, ("index.json", DeploymentFileType.ReleaseIndexFile, null))).Message);
+
+                var bootstrapper = DramevioBootstrapperSelector.GetBootstrapper(null, globalSettings, new ApplicationDataManager(Guid.Empty, 1, null), null, false);
+                var result = bootstrapper.DownloadByDeploymentFileType(DeploymentFileType.ServiceUpdaterLaunchConfigurationFile, folder);
+
+                Assert.True(result.Success);
+                Assert.Equal("DramevioServiceUpdater.exe", result.ApplicationExeName);
+                Assert.Equal("updater 9.14", File.ReadAllText(Path.Combine(folder, "DramevioServiceUpdater.exe")));
+                Assert.Equal("polly", File.ReadAllText(Path.Combine(folder, "Polly.dll")));
+                Assert.Equal("Polly.dll|DramevioServiceUpdater.exe|index.json", Database.Calls.Last(c => c.Text == "ip_ProductReleaseFileSelect").Parameters["fileNameList"]);
+            }
+            finally
+            {
+                (DataProxy.StaticDataProxy, ManagerMode.StaticManagerMode) = previous;
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]
