@@ -1,3 +1,4 @@
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Report.References.Interfaces.DataAccessObjects;
@@ -12,7 +13,7 @@ namespace Ixledor.Dramevio.Report.References.DataAccessObjects
     public class ReferenceReportItemDao : BaseDataAccessObject, IReferenceReportItemDao
     {
         public ReferenceReportItemDao(IDataProxy dataProxy)
-            : base(dataProxy)
+            : base(dataProxy, StaticUserProxy.UserProxy.User?.Id)
         { }
 
         /// <summary>

@@ -93,6 +93,32 @@ namespace Ixledor.Tests.ReferenceReport
         }
 
         [Fact]
+        public void AReferenceRefreshedByItsIdReplacesItsRowAmongThoseTheReportListed()
+        {
+            DataTable References(params (int Id, string FirstName, DateTime? ReceivedDate)[] references)
+            {
+                var rows = new DataTable();
+                rows.Columns.Add("Id", typeof(int));
+                rows.Columns.Add("FirstName", typeof(string));
+                rows.Columns.Add("ReceivedDate", typeof(DateTime));
+                foreach (var reference in references)
+                    rows.Rows.Add(reference.Id, reference.FirstName, (object)reference.ReceivedDate ?? DBNull.Value);
+                return rows;
+            }
+            Database.Results["rp_ReferencesSelect"] = References((3, "Ann", null), (4, "Bob", null));
+            var manager = Manager();
+            manager.Select(new ReferenceReportParameters(), 1, 20);
+            Database.Results["rp_ReferencesSelect"] = References((4, "Bob", new DateTime(2024, 6, 3)));
+
+            manager.UpdateReportItem(4);
+
+            Assert.Equal(new[] { (3, "Ann", (DateTime?)null), (4, "Bob", new DateTime(2024, 6, 3)) }, manager.Items.Select(i => (i.Id, i.FirstName, i.ReceivedDate)));
+            var sent = Database.Calls.Last(c => c.Text == "rp_ReferencesSelect").Parameters;
+            Assert.Equal(new object[] { 4, 7 }, new[] { sent["Id"], sent["UserId"] });
+            Assert.False(sent.ContainsKey("ReferenceStatus"));
+        }
+
+        [Fact]
         public void ReceivedDatesApplyOnlyToReceivedReferences()
         {
             var parameters = new ReferenceReportParameters { SelectedReferenceStatusOption = ReferenceReportStatusOption.Received, ReceivedFromDate = new DateTime(2024, 5, 1), ReceivedToDate = new DateTime(2024, 6, 1) };
