@@ -115,6 +115,32 @@ namespace Ixledor.Tests.Searching
         }
 
         [Fact]
+        public void JobSearchHandsItsSearchToTheResultsWhichListTheJobsFoundWithWhatTheyAreWorth()
+        {
+            SearchReturns("SearchJob", 46, 2);
+            var parameters = new JobSearchParameters();
+            parameters.JobTitle.EntryText = "developer";
+            var rows = new DataTable();
+            foreach (var column in new[] { "Id", "RecordId", "NumberRequired", "PlacementCount" })
+                rows.Columns.Add(column, typeof(int));
+            rows.Columns.Add("EstimatedRoleValue", typeof(decimal));
+            rows.Columns.Add("JobTitle", typeof(string));
+            rows.Columns.Add("ContactFirstName", typeof(string));
+            rows.Columns.Add("ContactLastName", typeof(string));
+            rows.Rows.Add(902, 71, 3, 1, 5000m, "Java developer", "Ann", "Lee");
+            rows.Rows.Add(903, 72, 1, 0, 8000m, "Lead developer", "Bob", "Ray");
+            Database.Results["ip_SearchResultJob"] = rows;
+
+            var search = new SearchRunDao(Proxy).RunJobSearch(parameters);
+            var found = new SearchResultJobDao(Proxy).Select(search.Id, 1, 50, false, 0, parameters.SearchTableNumber, 0, 0, 0, null).Select(new SearchResultJobAdaptor().CreateBusinessObject).Cast<SearchResultJob>().ToList();
+
+            Assert.Equal("%developer%", Database.Calls.Single(c => c.Text == "ip_SearchJobSelect").Parameters["JobTitle"]);
+            var sent = Database.Calls.Single(c => c.Text == "ip_SearchResultJob").Parameters;
+            Assert.Equal(new object[] { 46, 3, 7 }, new[] { sent["SearchId"], sent["SearchResultTableNumber"], sent["UserId"] });
+            Assert.Equal(new[] { ("Java developer", 71, 15000m, 5000m, "Ann Lee"), ("Lead developer", 72, 8000m, 0m, "Bob Ray") }, found.Select(j => (j.DisplayName, j.RecordId, j.EstimatedTotalValue, j.EstimatedTotalPlacementValue, j.ContactName)));
+        }
+
+        [Fact]
         public void ApplicantRadarSendsItsRadarAndCriteria()
         {
             var parameters = new ApplicantSearchParameters();
