@@ -201,9 +201,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             foreach (var uf in UserFieldManager.Items)
             {
-                // The arguments run in the opposite order to UserFieldsForArea: here the record's
-                // table comes first and UserFields is the target.
-                if (RecordTableAssociationManager.IsAssociatedToRecord(tableId, uf.Id, DramevioTableId.UserFields))
+                if (RecordTableAssociationManager.IsAssociatedToRecord(DramevioTableId.UserFields, uf.Id, tableId))
                 {
                     // Fields without a permission group get a null permission set and are shown
                     // only if the field's own CanView is true.

@@ -1,9 +1,13 @@
 using System;
+using System.Linq;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Dramevio.Validators;
@@ -12,6 +16,7 @@ using Xunit;
 
 namespace Ixledor.Tests.UserFields
 {
+    [Collection("The program's static proxy and container")]
     public class UserFieldsTests
     {
         private readonly string _databaseName = "UserFields" + Guid.NewGuid().ToString("N");
@@ -24,6 +29,35 @@ namespace Ixledor.Tests.UserFields
             foreach (var column in columns)
                 table.Columns.Add(column.Name, column.Type);
             return table;
+        }
+
+        [Fact]
+        public void TheSuperManagerSavesFieldsWithTheirAreasAndListValuesAndGivesARecordTheValuesOfItsAreasFields()
+        {
+            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
+            var user = new InstanceUserProxy(new CommonUserObject { Id = 7 });
+            var listValues = new UserFieldListValueManager(user, Proxy, ManagerOptionMode.ContentList);
+            var fields = new UserFieldSuperManager(new UserFieldManager(user, Proxy, ManagerOptionMode.ContentList), new RecordTableAssociationManager(user, Proxy, ManagerOptionMode.ContentList), listValues);
+            IUserField Save(UserField field, params DramevioTableId[] areas)
+            {
+                fields.CreateUserFieldWorkspace(field);
+                return fields.SaveUserField(areas.Select(a => (IRecordTableAssociationPair)new RecordTableAssociationPair { TableId = a }).ToArray());
+            }
+
+            var grade = Save(new UserField { Name = "Grade", DataType = DramevioDataType.ShortText }, DramevioTableId.Applicant);
+            foreach (var value in new[] { "Gold", "Silver" })
+                listValues.CreateWorkSpaceForInsert(new UserFieldListValue { UserFieldId = -1, DataType = DramevioDataType.ShortText, StringValue = value });
+            listValues.SaveAll(grade.Id);
+            var shoeSize = Save(new UserField { Name = "Shoe size", DataType = DramevioDataType.WholeNumber }, DramevioTableId.Applicant, DramevioTableId.Contact);
+            Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => Save(new UserField { Name = "Driver", DataType = DramevioDataType.YesNo, BooleanTrueText = "Yes", BooleanFalseText = "YES" }, DramevioTableId.Contact)).Message);
+            Table("UserFieldValueForRecord", ("Id", typeof(int)), ("UserFieldId", typeof(int)), ("TableId", typeof(int)), ("RecordId", typeof(int)), ("DataType", typeof(byte)), ("StringValue", typeof(string)))
+                .Rows.Add(1, grade.Id, (int)DramevioTableId.Applicant, 11, (byte)DramevioDataType.ShortText, "Gold");
+
+            Assert.Equal(new[] { "Shoe size" }, fields.UserFieldsForArea(DramevioTableId.Contact, 7).Select(f => f.Name));
+            Assert.True(fields.ContainsListItems(grade.Id));
+            Assert.False(fields.ContainsListItems(shoeSize.Id));
+            var record = fields.GetValuesForRecord(new UserFieldValueManager(user, Proxy, ManagerOptionMode.ContentList), DramevioTableId.Applicant, 11, 7);
+            Assert.Equal(new[] { ("Grade", "Gold"), ("Shoe size", null) }, record.Cast<UserFieldRecordValue>().Select(v => (v.UserField.Name, v.Value?.StringValue)).OrderBy(v => v.Name));
         }
 
         [Fact]
