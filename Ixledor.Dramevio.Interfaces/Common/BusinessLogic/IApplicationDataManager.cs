@@ -51,5 +51,9 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         string GlobalCacheIntegrationImageFolderPath { get; }
         string GlobalCacheUserCoverImageFolderPath { get; }
         string GlobalCacheCommunityPostImageFolderPath { get; }
+        /// <summary>
+        /// Gets the full path to the check out folder that resides under the Ixledor Dramevio 9 local application data folder
+        /// </summary>
+        string DocumentCheckoutFolderPath { get; }
 }
 }

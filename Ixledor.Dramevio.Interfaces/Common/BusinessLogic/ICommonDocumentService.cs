@@ -2,5 +2,12 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {
     public interface ICommonDocumentService
     {
-    }
+            /// <summary>
+        /// Get the plain text from a Word doc
+        /// </summary>
+        /// <param name="filePath">Path of the file we wish to check</param>
+        /// <param name="convertBuzzWords">True if we wish to convert buzz words to their matching code</param>
+        /// <returns>Plain text version of the file</returns>
+        string ExtractPlainText(string filePath, bool convertBuzzWords);
+}
 }

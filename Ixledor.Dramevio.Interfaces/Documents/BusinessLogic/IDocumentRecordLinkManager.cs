@@ -1,9 +1,29 @@
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
     public interface IDocumentRecordLinkManager : IBaseBusinessObjectManager<IDocumentRecordLink>
     {
-    }
+            void MoveUncommittedItemsToWorkspaces();
+        IList<IWorkspace<IDocumentRecordLink>> WorkSpaces { get; }
+        /// <summary>
+        /// Commits, or saves, all the items in the list.
+        /// </summary>
+        /// <param name="removeWorkSpace"></param>
+        /// <returns></returns>
+        bool CommitAll(bool removeWorkSpace = true);
+        IWorkspace<IDocumentRecordLink> CreateWorkSpace(IDocumentRecordLink sourceItem = null);
+        /// <summary>
+        /// Finds a specific workspace based on the id of the working item
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        IWorkspace<IDocumentRecordLink> GetWorkSpaceByWorkItemId(int id);
+        void RemoveItem(IDocumentRecordLink item);
+        bool SetDocumentRecordLinkForDelete(int documentId, DramevioTableId linkedTableId, int linkedRecordId);
+}
 }

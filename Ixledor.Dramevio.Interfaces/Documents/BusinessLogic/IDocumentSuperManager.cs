@@ -3,6 +3,7 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
@@ -27,5 +28,10 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// </summary>
         List<ISingleInsertDocumentObject> GetNewSingleDocumentObjects( DramevioTableId tableId = DramevioTableId.Undefined, int recordId = 0);
         bool UpdateImageDocumentFileContent(int documentId, byte[] fileContent, string fileName);
-    }
+            /// <summary>
+        /// A default document of the type wins over the newest one; if several are default, the
+        /// last one in the list wins.
+        /// </summary>
+        IDocument GetLatestDocumentByType(DocumentType documentType);
+}
 }

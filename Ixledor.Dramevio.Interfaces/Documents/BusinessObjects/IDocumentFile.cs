@@ -64,5 +64,33 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// The encryption version.
         /// </value>
         PackVersion? EncryptionVersion { get; set; }
-    }
+            /// <summary>
+        /// Gets or sets the file header.
+        /// </summary>
+        /// <value>
+        /// The file header.
+        /// </value>
+        byte[] FileHeader { get; set; }
+        /// <summary>
+        /// Gets or sets the reading text built from the text file.
+        /// </summary>
+        /// <value>
+        /// The reading text.
+        /// </value>
+        string ReadingText { get; set; }
+        /// <summary>
+        /// Gets or sets the search text built from the text file.
+        /// </summary>
+        /// <value>
+        /// The search text.
+        /// </value>
+        string SearchText { get; set; }
+        /// <summary>
+        /// Gets or sets the downloaded file path.
+        /// </summary>
+        /// <value>
+        /// The downloaded file path.
+        /// </value>
+        string DownloadedFilePath { get; set; }
+}
 }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
@@ -27,5 +28,33 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// <c>true</c> if this instance is primary; otherwise, <c>false</c>.
         /// </value>
         bool IsPrimary { get; set; }
-    }
+            /// <summary>
+        /// Gets the formatted name of the linked record.
+        /// </summary>
+        /// <value>
+        /// The name.
+        /// </value>
+        string Name { get; }
+        /// <summary>
+        /// Gets the name of the file.
+        /// </summary>
+        /// <value>
+        /// The name of the file.
+        /// </value>
+        string FileName { get; }
+        /// <summary>
+        /// Gets or sets the document file id.
+        /// </summary>
+        /// <value>
+        /// The document file id.
+        /// </value>
+        int? DocumentFileId { get; set; }
+        /// <summary>
+        /// Gets or sets the file size.
+        /// </summary>
+        /// <value>
+        /// The file size.
+        /// </value>
+        long? FileSize { get; set; }
+}
 }

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
+{
+    public interface IDocumentCacheSaveManager
+    {
+    }
+}

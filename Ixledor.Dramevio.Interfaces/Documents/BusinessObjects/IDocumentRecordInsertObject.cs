@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
+{
+    public interface IDocumentRecordInsertObject
+    {
+    }
+}
