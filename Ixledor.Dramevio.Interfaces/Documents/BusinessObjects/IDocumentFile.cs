@@ -4,7 +4,7 @@ using Ixledor.Common.Lib.Infrastructure.BinaryData;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
-    public interface IDocumentFile : ICommonBusinessObject
+    public interface IDocumentFile : ICommonBusinessObject, IDocumentTemplate
     {
         /// <summary>
         /// Gets or sets the file content.

@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
-    public interface IDocumentRecordLink : ICommonBusinessObject
+    public interface IDocumentRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
         /// <summary>
         /// Gets or sets the table id.

@@ -8,7 +8,6 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Common.Lib.Handlers;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Managers;

@@ -13,7 +13,7 @@ using System.Linq;
 /// Stored-procedure access to document activity history. Every query goes through
 /// ip_DocumentActivityHistory procedures with named parameters.
 /// </summary>
-public class DocumentActivityHistoryDao(IDataProxy dataProxy) : BaseDataAccessObject<IDocumentActivityHistoryDto, DocumentActivityHistoryDto>(dataProxy), IDocumentActivityHistoryDao
+public class DocumentActivityHistoryDao(IDataProxy dataProxy = null) : BaseDataAccessObject<IDocumentActivityHistoryDto, DocumentActivityHistoryDto>(dataProxy), IDocumentActivityHistoryDao
 {
     #region Public Methods
 

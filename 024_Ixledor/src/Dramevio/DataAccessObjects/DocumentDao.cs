@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Construction
         /// </summary>
         /// <param name="dataProxy">The data proxy</param>
-        public DocumentDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy) : base(dataProxy)
+        public DocumentDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

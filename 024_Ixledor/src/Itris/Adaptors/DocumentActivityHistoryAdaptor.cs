@@ -1,5 +1,4 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Common.BusinessObjects.Infrastructure.Globalisation;
 using Ixledor.Common.Lib;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;

@@ -4,7 +4,6 @@ using System.IO;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.DataTransferObjects.DramevioEntityFilters;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;

@@ -1,7 +1,6 @@
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Common.Objects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
@@ -23,13 +22,13 @@ namespace Ixledor.Dramevio.Validators
         public DocumentValidator(IDocumentManager manager) : base(manager)
         {
             // Name
-            Add(new StringLengthValidator("Name", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minLength: 1, maxLength: NameMaxLength));
+            Add(new StringLengthValidator("Name", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minimumLength: 1, maximumLength: NameMaxLength));
 
             // FileName
-            Add(new StringLengthValidator("FileName", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minLength: 1, maxLength: FileNameMaxLength));
+            Add(new StringLengthValidator("FileName", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minimumLength: 1, maximumLength: FileNameMaxLength));
 
             // Description
-            Add(new StringLengthValidator("Description", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minLength: 0, maxLength: (int)AppMaxCharters.DocumentDescription));
+            Add(new StringLengthValidator("Description", null, ValidationAction.Insert | ValidationAction.Update | ValidationAction.Delete, minimumLength: 0, maximumLength: (int)AppMaxCharters.DocumentDescription));
 
             // The category rule is tagged with CategoryListItemIdTag so that callers can find this
             // rule by its tag.
