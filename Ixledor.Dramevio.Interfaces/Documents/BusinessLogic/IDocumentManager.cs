@@ -50,7 +50,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// <param name="documentFileId">Specific document file to select, only used when the document is using batch file record table</param>
         /// <param name="includeText">specify whether to include the text record or not</param>
         /// <returns></returns>
-        IDocument SelectDocumentForDownload(int? documentId, int? documentFileId, bool includeText);
+        IDocument SelectDocumentForDownload(int? documentId = null, int? documentFileId = null, bool includeText = false);
         int SuperInsert(IDocument document, DramevioTableId primaryTableId, int primaryRecordId, DramevioTableId? secondaryTableId, int? secondaryRecordId, IEnumerable<IDocumentRecordLink> additionalRecordLinksXml);
         void MoveUncommittedItemsToWorkspaces();
         IList<IWorkspace<IDocument>> WorkSpaces { get; }

@@ -2,6 +2,7 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using System;
 using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
@@ -25,5 +26,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         IWorkspace<IDocumentRecordLink> GetWorkSpaceByWorkItemId(int id);
         void RemoveItem(IDocumentRecordLink item);
         bool SetDocumentRecordLinkForDelete(int documentId, DramevioTableId linkedTableId, int linkedRecordId);
+        ICollection<IDocumentRecordLink> Select(DramevioTableId? tableId = null, int? recordId = null, int? documentId = null);
+        IDocumentRecordLink FirstOrDefault(Func<IDocumentRecordLink, bool> predicate);
 }
 }

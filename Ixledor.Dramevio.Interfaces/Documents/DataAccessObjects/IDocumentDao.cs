@@ -69,5 +69,11 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
         /// the result of ExecuteNonQuery.
         /// </summary>
         bool UpdateFileName(int? modifiedUserId, int? documentId, string name, string fileName);
+        /// <summary>
+        /// General document query. Every argument is optional and is passed to ip_DocumentSelect as
+        /// it stands, with null values included. Filtering, paging and sorting are all done by the
+        /// stored procedure.
+        /// </summary>
+        ICollection<IDocumentSelectDto> Select(int? id = null, string idList = null, int? currentUserId = null, int? recordType = null, string recordTypes = null, int? categoryListItemId = null, string categoryListItemIds = null, byte? templateType = null, int? groupDocumentId = null, int? ownerUserId = null, byte ownerType = 0, int? tableId = null, int? recordId = null, bool includeInternal = false, bool includeContent = false, bool includeSearchText = false, int? startRowNumber = null, int? endRowNumber = null, int? sortColumn = null, byte? sortOrder = null, bool? checkedOut = null, string outlookId = null, string nameFilter = null, string extensionFilter = null);
 }
 }

@@ -42,7 +42,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         public DocumentRecordLinkManager(IDocumentRecordLinkDao dao, ICommonWorkspaceAdaptor<IDocumentRecordLink, IDocumentRecordLinkSelectDto, IDocumentRecordLinkDto> adaptor = null, ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null) : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = Ixledor.Dramevio.Lib.Common.DramevioTableId.DOCUMENT_RECORD_LINK;
+            TableId = (int)Ixledor.Dramevio.Lib.Common.DramevioTableId.DOCUMENT_RECORD_LINK;
         }
 
         public ICollection<IDocumentRecordLink> Select(DramevioTableId? tableId = null, int? recordId = null, int? documentId = null)

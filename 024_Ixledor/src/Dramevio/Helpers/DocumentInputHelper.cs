@@ -5,6 +5,7 @@ using System.Linq;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;

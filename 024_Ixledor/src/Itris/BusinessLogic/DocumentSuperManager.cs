@@ -43,7 +43,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
 
         public DocumentSuperManager(IBinaryDataHelper binaryDataHelper, IApplicationDataManager applicationDataManager, IUserProxy userProxy = null, Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null)
-            : base(userProxy, dataProxy, ManagerOptionMode.Transaction)
+            : base(userProxy, dataProxy, Ixledor.Common.Lib.Enums.ManagerOptionMode.Transaction)
         {
             _binaryDataHelper = binaryDataHelper;
             _applicationDataManager = applicationDataManager;
@@ -559,7 +559,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             var document = DocumentManager.SelectFirst(documentId, false);
             if (document?.DocumentFileId == null) return null;
 
-            return DocumentFileManager.SelectFirst(document.DocumentFileId.Value, true, loadText: false).FileContent;
+            return DocumentFileManager.SelectFirst(document.DocumentFileId.Value, true, includePlainText: false).FileContent;
         }
 
         /// <summary>
@@ -975,8 +975,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                     OutlookId = doc.OutlookId,
                     FileName = docFile.FileName ?? doc.FileName,
                     IsDefault = docFile.IsDefault,
-                    Base64FileContent = docFile.FileContent == null ? null : _binaryDataHelper.Pack(docFile.FileContent).ToBase64String(),
-                    Base64FileHeader = docFile.FileHeader == null ? null : _binaryDataHelper.Pack(docFile.FileHeader).ToBase64String(),
+                    Base64FileContent = docFile.FileContent == null ? null : _binaryDataHelper.Pack(docFile.FileContent, true, true).ToBase64String(),
+                    Base64FileHeader = docFile.FileHeader == null ? null : _binaryDataHelper.Pack(docFile.FileHeader, true, true).ToBase64String(),
                     CompressionVersion = docFile.CompressionVersion,
                     EncryptionVersion = docFile.EncryptionVersion,
                     FileDateTime = docFile.FileDateTime,
