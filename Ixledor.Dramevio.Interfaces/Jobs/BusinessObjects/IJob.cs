@@ -19,5 +19,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         string WorkingForContactLastName { get; set; }
         string WorkingForContactMiddleName { get; set; }
         string WorkingForContactTitle { get; set; }
+        string ContactName { get; }
 }
 }

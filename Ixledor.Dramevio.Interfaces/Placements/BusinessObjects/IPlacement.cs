@@ -27,5 +27,8 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         string WorkingForContactLastName { get; set; }
         string WorkingForContactMiddleName { get; set; }
         string WorkingForContactTitle { get; set; }
+        int? JobId { get; set; }
+        string PersonFullName { get; }
+        string ContactFullName { get; }
 }
 }
