@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
 {
     public interface IDocumentActivityHistoryDao : IBaseDataAccessObject<IDocumentActivityHistoryDto>
     {
-            /// <summary>
+        /// <summary>
         /// Returns null when no row has this id.
         /// </summary>
         IDocumentActivityHistorySelectDto SelectById(int id);
@@ -15,5 +15,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
         /// filter.
         /// </summary>
         ICollection<IDocumentActivityHistorySelectDto> Select(int documentId, byte? activityType = null);
-}
+    }
 }

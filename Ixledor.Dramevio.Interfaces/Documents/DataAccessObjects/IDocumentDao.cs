@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
 {
     public interface IDocumentDao : IBaseDataAccessObject<IDocumentDto>
     {
-            /// <summary>
+        /// <summary>
         /// Fetches a single document by id through the general document select procedure. File
         /// content is only requested when includeContent is true.
         /// </summary>
@@ -75,5 +75,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
         /// stored procedure.
         /// </summary>
         ICollection<IDocumentSelectDto> Select(int? id = null, string idList = null, int? currentUserId = null, int? recordType = null, string recordTypes = null, int? categoryListItemId = null, string categoryListItemIds = null, byte? templateType = null, int? groupDocumentId = null, int? ownerUserId = null, byte ownerType = 0, int? tableId = null, int? recordId = null, bool includeInternal = false, bool includeContent = false, bool includeSearchText = false, int? startRowNumber = null, int? endRowNumber = null, int? sortColumn = null, byte? sortOrder = null, bool? checkedOut = null, string outlookId = null, string nameFilter = null, string extensionFilter = null);
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
 {
     public interface IDocumentFileDao : IBaseDataAccessObject<IDocumentFileDto>
     {
-            /// <summary>
+        /// <summary>
         /// Method to select a record using the procedure
         /// </summary>
         /// <param name="id">id of the record</param>
@@ -50,5 +50,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataAccessObjects
         /// <param name="personId">the person id</param>
         /// <returns>true/false indicating success</returns>
         bool UpdateCvDocumentSearchText(int personId);
-}
+    }
 }

@@ -3,14 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
 {
-    public interface IDocumentActivityHistorySelectDto : ICommonDataTransferObject
+    public interface IDocumentActivityHistorySelectDto : IDocumentActivityHistoryDto
     {
-            int DocumentId { get; set; }
-        int ActivityType { get; set; }
-        string Details { get; set; }
-        string MachineName { get; set; }
-        string LocalFilePath { get; set; }
-        int? DocumentFileId { get; set; }
         string Name { get; set; }
         string Description { get; set; }
         int RecordType { get; set; }
@@ -30,5 +24,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
         /// Set beside VersionNumber so a caller can compare a row's version with the newest.
         /// </summary>
         int? LatestVersionNumber { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
 {
     public interface IDocumentDto : ICommonDataTransferObject
     {
-            string Name { get; set; }
+        string Name { get; set; }
         string FileName { get; set; }
         int? DocumentFileId { get; set; }
         int? CategoryListItemId { get; set; }
@@ -25,5 +25,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
         int? RecordId { get; set; }
         int? PermissionGroupId { get; set; }
         string FileExtension { get; set; }
-}
+    }
 }

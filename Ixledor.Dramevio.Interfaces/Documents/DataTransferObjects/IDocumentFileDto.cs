@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
 {
     public interface IDocumentFileDto : ICommonDataTransferObject
     {
-            byte[] FileContent { get; set; }
+        byte[] FileContent { get; set; }
         byte[] FileHeader { get; set; }
         int DocumentId { get; set; }
         byte? CompressionVersion { get; set; }
@@ -21,5 +21,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
         bool IsDefault { get; set; }
         DramevioTableId TableId { get; set; }
         int? RecordId { get; set; }
-}
+    }
 }

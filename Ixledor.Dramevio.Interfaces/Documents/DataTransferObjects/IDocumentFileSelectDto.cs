@@ -3,21 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
 {
-    public interface IDocumentFileSelectDto : ICommonDataTransferObject
+    public interface IDocumentFileSelectDto : IDocumentFileDto
     {
-            byte[] FileContent { get; set; }
-        byte[] FileHeader { get; set; }
-        int DocumentId { get; set; }
-        byte? CompressionVersion { get; set; }
-        byte? EncryptionVersion { get; set; }
-        DateTime FileDateTime { get; set; }
-        long FileSize { get; set; }
         string FileName { get; set; }
-        string ReadingText { get; set; }
-        /// <summary>
-        /// SaveDocument fills either SearchText or ReadingText from the extracted text, never both.
-        /// </summary>
-        string SearchText { get; set; }
-        bool IsDefault { get; set; }
-}
+    }
 }

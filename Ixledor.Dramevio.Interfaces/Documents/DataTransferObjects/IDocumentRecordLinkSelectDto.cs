@@ -3,15 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
 {
-    public interface IDocumentRecordLinkSelectDto : ICommonDataTransferObject
+    public interface IDocumentRecordLinkSelectDto : IDocumentRecordLinkDto
     {
-            int DocumentId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-        /// <summary>
-        /// Marks the link to the document's primary record.
-        /// </summary>
-        bool IsPrimary { get; set; }
         string DocumentName { get; set; }
         int? DocumentFileId { get; set; }
         string DocumentFileName { get; set; }
@@ -26,5 +19,5 @@ namespace Ixledor.Dramevio.Interfaces.Documents.DataTransferObjects
         string JobTitle { get; set; }
         long? FileSize { get; set; }
         int? PermissionGroupId { get; set; }
-}
+    }
 }
