@@ -10,5 +10,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
     {
             IList<IWorkspace<IAddressLink>> WorkSpaces { get; }
         ICollection<IAddressLink> Select(DramevioTableId? tableId = null, int? recordId = null);
-    }
+            ICollection<IAddressLink> AllDirtyItems { get; }
+}
 }

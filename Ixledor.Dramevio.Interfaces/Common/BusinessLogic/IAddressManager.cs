@@ -16,5 +16,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         IWorkspace<IAddress> CreateWorkSpace(IAddress sourceItem = null);
         IList<IWorkspace<IAddress>> WorkSpaces { get; }
         IWorkspace<IAddress> SingleWorkspace { get; }
+        ICollection<IAddress> AllDirtyItems { get; }
 }
 }

@@ -34,5 +34,25 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <param name="id"></param>
         /// <returns></returns>
         IWorkspace<IPerson> GetWorkSpaceByWorkItemId(int id);
+        /// <summary>
+        /// Selects the possible contact duplicate count.
+        /// </summary>
+        /// <param name="firstName">Name of the first.</param>
+        /// <param name="lastName">Last name of the.</param>
+        /// <param name="telephone">The telephone.</param>
+        /// <param name="webAddress">The web address.</param>
+        /// <param name="emailAddress">The email address.</param>
+        /// <returns></returns>
+        int SelectPossibleContactDuplicateCount(string firstName, string lastName, string telephone, string webAddress, string emailAddress);
+        /// <summary>
+        /// Selects the possible contact duplicate.
+        /// </summary>
+        /// <param name="firstName">The first name.</param>
+        /// <param name="lastName">The last name.</param>
+        /// <param name="telephone">The telephone.</param>
+        /// <param name="webAddress">The web address.</param>
+        /// <param name="emailAddress">The email address.</param>
+        /// <returns></returns>
+        ICollection<IPerson> SelectPossibleContactDuplicate(string firstName, string lastName, string telephone, string webAddress, string emailAddress);
 }
 }

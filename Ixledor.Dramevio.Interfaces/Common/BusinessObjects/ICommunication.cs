@@ -4,7 +4,7 @@ using Ixledor.Dramevio.Lib.Communications;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface ICommunication : ICommonBusinessObject
+    public interface ICommunication : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             int CommunicationMethodId { get; set; }
         string Content { get; set; }

@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IMarketingPreference : ICommonBusinessObject
+    public interface IMarketingPreference : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             DramevioTableId TableId { get; set; }
         int RecordId { get; set; }

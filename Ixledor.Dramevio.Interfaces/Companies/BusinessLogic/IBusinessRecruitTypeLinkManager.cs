@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Companies.BusinessLogic
+{
+    public interface IBusinessRecruitTypeLinkManager : IBaseBusinessObjectManager<IBusinessRecruitTypeLink>
+    {
+    }
+}

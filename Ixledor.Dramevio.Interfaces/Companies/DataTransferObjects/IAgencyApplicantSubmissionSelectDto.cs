@@ -1,0 +1,44 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
+{
+    public interface IAgencyApplicantSubmissionSelectDto : ICommonDataTransferObject
+    {
+            int AgencyCompanyId { get; set; }
+        /// <summary>
+        /// Nullable, so a submission with no earlier submission it follows on from carries null
+        /// here.
+        /// </summary>
+        int? PreviousAgencyApplicantSubmissionId { get; set; }
+        int? JobId { get; set; }
+        int? AgencyTierDetailId { get; set; }
+        string Title { get; set; }
+        string FirstName { get; set; }
+        string MiddleName { get; set; }
+        string LastName { get; set; }
+        DateTime? NextAvailableDate { get; set; }
+        int NoticePeriod { get; set; }
+        /// <summary>
+        /// Stored as a byte, so only 0 to 255 fit; read together with NoticePeriod.
+        /// </summary>
+        byte NoticeInterval { get; set; }
+        byte AvailabilityType { get; set; }
+        decimal? SubmittedRateSalary { get; set; }
+        byte? SubmittedContractRateInterval { get; set; }
+        string Notes { get; set; }
+        int? StatusListItemId { get; set; }
+        int? PersonId { get; set; }
+        string StatusName { get; set; }
+        string CompanyName { get; set; }
+        string PersonFirstName { get; set; }
+        string PersonLastName { get; set; }
+        /// <summary>
+        /// Nullable here although AgencyTierDetailDto.TierLevel is not, since the submission's
+        /// AgencyTierDetailId may be null.
+        /// </summary>
+        byte? TierLevel { get; set; }
+        int? JobFunctionListItemId { get; set; }
+        string JobFunctionName { get; set; }
+}
+}
