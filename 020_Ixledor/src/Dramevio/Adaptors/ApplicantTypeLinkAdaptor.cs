@@ -4,10 +4,6 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Companies;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Companies.DataProxies;
-using Ixledor.Dramevio.Interfaces.Companies.Managers;
-using Ixledor.Dramevio.Interfaces.Companies.Controllers;
-using Ixledor.Dramevio.Interfaces.Companies.Builders;
 using Ixledor.Dramevio.DataTransferObjects;
 
 

@@ -3,15 +3,12 @@ namespace Ixledor.Dramevio.Adaptors
     using Ixledor.Common.Adaptors;
     using Ixledor.Common.DataProxies;
     using Ixledor.Common.Lib.Enums;
-    using Ixledor.Common.Lib.Search;
     using Ixledor.Dramevio.BusinessObjects;
-    using Ixledor.Dramevio.DataProxies;
     using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
     using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
-    using Ixledor.Dramevio.Interfaces.Companies.Search;
     using Ixledor.Dramevio.Lib.Common;
     using Ixledor.Dramevio.Lib.Companies;
     using Ixledor.Dramevio.Lib.Jobs;

@@ -4,7 +4,6 @@ namespace Ixledor.Dramevio.Adaptors
     using Ixledor.Dramevio.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
-    using Ixledor.Dramevio.Interfaces.Companies.Search;
 
     /// <summary>
     /// Maps one entry of a contact's promotion history: the dates, job title, department and

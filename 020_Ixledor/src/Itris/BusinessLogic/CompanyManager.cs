@@ -12,7 +12,6 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.Adaptors;
-using Ixledor.Dramevio.BusinessLogic.Base;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
@@ -32,7 +31,6 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Dramevio.Lib.Extensions;
-using Ixledor.Dramevio.Lib.Extensions.Model;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Validators;
 

@@ -2,7 +2,6 @@ using System;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Kernel.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System.Runtime.Serialization;
 

@@ -4,7 +4,6 @@ using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Common.Interfaces.Validators.Engines;
 
 namespace Ixledor.Dramevio.Validators
 {

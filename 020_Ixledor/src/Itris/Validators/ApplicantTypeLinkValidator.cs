@@ -1,6 +1,5 @@
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Common.Interfaces.Validators.Engines;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;

@@ -2,9 +2,7 @@ using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Dramevio.Interfaces.Companies.Lib;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Common.Interfaces.Validators.Engines;
 using Ixledor.Dramevio.Lib.Companies;
 
 namespace Ixledor.Dramevio.Validators

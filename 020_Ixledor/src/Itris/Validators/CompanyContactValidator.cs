@@ -5,7 +5,6 @@ using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Common.Interfaces.Validators.Engines;
 
 namespace Ixledor.Dramevio.Validators
 {

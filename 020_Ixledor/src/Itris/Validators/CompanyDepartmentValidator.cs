@@ -5,7 +5,6 @@ using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Interfaces.Validators;
-using Ixledor.Common.Interfaces.Validators.Engines;
 using Ixledor.Common.Interfaces.Managers;
 
 namespace Ixledor.Dramevio.Validators
