@@ -60,7 +60,7 @@ namespace Ixledor.Common.DataProxies
             }
             return result;
         }
-        public static List<T> MapXmlData<T>(string xmlData)
+        public static List<T> MapXmlData<T>(this string xmlData)
         {
             if (string.IsNullOrEmpty(xmlData))
             {

@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IAddress : ICommonBusinessObject
+    public interface IAddress : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             string PostalAddress { get; set; }
         string PostCode { get; set; }

@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessLogic
 {
     public interface ICompanyContactSuperManager
     {
+        bool IsNameValid { get; }
     }
 }

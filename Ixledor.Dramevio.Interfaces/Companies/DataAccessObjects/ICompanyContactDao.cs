@@ -283,5 +283,18 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="auditComment">The audit comment.</param>
         /// <returns></returns>
         bool UpdateAccessGroup(int contactId, int? accessUserGroupId, int modifiedUserId, bool isAudited = false, string auditComment = null);
+
+        /// <summary>
+        /// Select all CompanyContactSelectDto items or optionally for a company.
+        /// </summary>
+        /// <param name="contactIds">To limit the results to an Id list.</param>
+        /// <param name="companyId">The company id.</param>
+        /// <param name="includeArchived">Whether to include archived company contacts.</param>
+        /// <param name="ownerUserId">To filter by record owner.</param>
+        /// <param name="userId">The user id.</param>
+        /// <param name="personId">To limit the results to a person.</param>
+        /// <param name="auditSinceDateTime">To limit to contacts with auidts (at any level of linkage) since this date.</param>
+        /// <returns>A collection of CompanyContactSelectDto items.</returns>
+        ICollection<ICompanyContactSelectDto> Select(int? companyId, bool includeArchived, int? ownerUserId, int? userId, int? personId, string contactIds, bool includeGroup = true, DateTime? auditSinceDateTime = null);
 }
 }

@@ -128,5 +128,11 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// out. Every filter is nullable, so a caller can pass null instead of these defaults.
         /// </summary>
         ICollection<ICompanySelectDto> ApiFromCriteriaSelect(DateTime? createdFromDateTime = null, DateTime? createdToDateTime = null, DateTime? modifiedFromDateTime = null, DateTime? modifiedToDateTime = null, string createdUserIdList = null, string statusIdList = null, string parentCompanyIdList = null, bool? includeParentCompany = true, bool? isAgency = true, bool? isCustomer = false, bool? isUmbrella = false, bool? isSupplier = false, bool? isCompetitor = false, bool? includeArchived = false, int? startRow = null, int? endRow = null);
+
+        /// <summary>
+        /// The five "Only" flags and ownerUserId are all sent together. auditSinceDateTime is
+        /// nullable, so callers that don't pass it send no date.
+        /// </summary>
+        ICollection<ICompanySelectDto> Select(string name, bool agencyOnly, bool supplierOnly, bool umbrellaOnly, bool customerOnly, bool competitorOnly, int? ownerUserId, DateTime? auditSinceDateTime = null);
 }
 }

@@ -20,5 +20,12 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="parentId"></param>
         /// <returns></returns>
         bool UpdateParent(int id, int modifiedUserId, int? parentId);
+
+        /// <summary>
+        /// Returns all active company departments for a given company id which have Company Department details.
+        /// </summary>
+        /// <param name="companyId"></param>
+        /// <returns></returns>
+        ICollection<ICompanyDepartmentSelectDto> Select(int companyId);
 }
 }

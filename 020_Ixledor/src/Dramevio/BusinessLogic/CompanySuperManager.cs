@@ -225,7 +225,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// Unlike the other checks, a missing workspace passes here; only an explicit NoDisclosure
         /// sector fails.
         /// </summary>
-        public bool IsBusinessSectorValid => this.CurrentWorkSpace is null || this.CurrentWorkSpace.Item.BusinessSector != CompanyBusinessSector.NoDisclosure;
+        public bool IsBusinessSectorValid => this.CurrentWorkSpace is null || this.CurrentWorkSpace.Item.BusinessSector != BusinessSector.NoDisclosure;
 
         protected override bool PostSaveCommitActions(ICompany record)
         {

@@ -226,7 +226,7 @@ namespace Ixledor.Dramevio.BusinessObjects {
                 decimal minimumFeeScale = decimal.MinusOne;
 
                 foreach(var fs in PlacementFees) {
-                    if (fs.FeeType == PlacementFeeType.Scale) {
+                    if (fs.FeeType == Lib.Common.PlacementFeeType.Scale) {
                         if (minimumFeeScale == decimal.MinusOne || minimumFeeScale > fs.Value) {
                             minimumFeeScale = fs.Value;
                         }
@@ -249,7 +249,7 @@ namespace Ixledor.Dramevio.BusinessObjects {
 
                 decimal maximumFeeScale = decimal.Zero;
                 foreach(var fs in PlacementFees) {
-                    if (fs.FeeType == PlacementFeeType.Scale && fs.Value > maximumFeeScale) {
+                    if (fs.FeeType == Lib.Common.PlacementFeeType.Scale && fs.Value > maximumFeeScale) {
                         maximumFeeScale = fs.Value;
                     }
                 }

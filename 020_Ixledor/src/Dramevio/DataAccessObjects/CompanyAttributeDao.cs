@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     {
         #region Constructors
 
-        public CompanyAttributeDao(IDataProxy dataProxy)
+        public CompanyAttributeDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         { }
         #endregion

@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
         /// <param name="userId">The user identifier.</param>
-        public CompanyContactDao(IDataProxy dataProxy, int? userId = null)
+        public CompanyContactDao(IDataProxy dataProxy = null, int? userId = null)
             : base(dataProxy, userId)
         {
 

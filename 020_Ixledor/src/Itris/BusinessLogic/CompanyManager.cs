@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.Adaptors;
@@ -50,17 +50,17 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// The parameterless constructor uses properties-only mode and the current user's id for
         /// the DAO.
         /// </summary>
-        public CompanyManager() : this(new CompanyDao(null, UserProxy.User.Id), new CompanyAdaptor(), ManagerOptionMode.PropertiesOnly)
+        public CompanyManager() : this(new CompanyDao(null, StaticUserProxy.UserProxy.User.Id), new CompanyAdaptor(), ManagerOptionMode.PropertiesOnly)
         {
             _dao = (ICompanyDao)Dao;
         }
 
-        public CompanyManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode)
+        public CompanyManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, StaticUserProxy.UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode)
         {
             _dao = (ICompanyDao)Dao;
         }
 
-        public CompanyManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode, userProxy)
+        public CompanyManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, StaticUserProxy.UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode, userProxy)
         {
             _dao = (ICompanyDao)Dao;
         }

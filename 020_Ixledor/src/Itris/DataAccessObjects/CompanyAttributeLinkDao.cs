@@ -22,7 +22,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <param name="dataProxy">
         /// The data proxy.
         /// </param>
-        public CompanyAttributeLinkDao(IDataProxy dataProxy)
+        public CompanyAttributeLinkDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     [Obsolete("Not in use")]
     public class CompanyCreditCheckDao : BaseDataAccessObject<ICompanyCreditCheckDto, CompanyCreditCheckDto>, ICompanyCreditCheckDao
     {
-        public CompanyCreditCheckDao(IDataProxy dataProxy)
+        public CompanyCreditCheckDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Create a new instance of the CompanyDepartmentDao
         /// </summary>
         /// <param name="dataProxy"></param>
-        public CompanyDepartmentDao(IDataProxy dataProxy)
+        public CompanyDepartmentDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

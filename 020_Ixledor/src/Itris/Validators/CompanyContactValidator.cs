@@ -24,10 +24,10 @@ namespace Ixledor.Dramevio.Validators
             : base(manager)
         {
             // Add mandatory checks.
-            Add(new RequiredValidator("PersonId",group: true));
+            Add(new RequiredValidator("PersonId",ignoreUntilCommit: true));
             Add(new RequiredValidator("CompanyId"));
             // ContactLevel.Invalid is rejected, so a contact must carry a real level.
-            Add(new EqualsValidator("ContactLevel", equalValidationOption: EqualValidationOption.NotEqual, value: ContactLevel.Invalid));
+            Add(new EqualsValidator("ContactLevel", null, ValidationAction.All, equalValidationOption: EqualValidationOption.NotEqual, compareValue: ContactLevel.Invalid));
         }
         #endregion
         /// <summary>

@@ -1,5 +1,8 @@
 using System;
+using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies.Helpers;
+using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 
@@ -50,5 +53,34 @@ namespace Ixledor.Dramevio.BusinessObjects
 		public int? LocationId { get; set; }
 
 		public string LocationName { get; set; }
+
+		/// <summary>
+		/// One row of an address list sent as XML: the stored fields under their procedure parameter
+		/// names, with the link flags and dates of the record it is added to.
+		/// </summary>
+		public XElement GetXElementRow()
+		{
+			return new XElement("Row", new XAttribute[]
+			{
+				XmlParameterHelper.GetXAttribute("Id", Id),
+				XmlParameterHelper.GetXAttribute("RecordStatus", RecordStatus),
+				XmlParameterHelper.GetXAttribute("CreatedUserId", CreatedUserId),
+				XmlParameterHelper.GetXAttribute("CreatedDateTime", CreatedDateTime),
+				XmlParameterHelper.GetXAttribute("ModifiedUserId", ModifiedUserId),
+				XmlParameterHelper.GetXAttribute("ModifiedDateTime", ModifiedDateTime),
+				XmlParameterHelper.GetXAttribute("Address", PostalAddress),
+				XmlParameterHelper.GetXAttribute("PostCode", PostCode),
+				XmlParameterHelper.GetXAttribute("SearchPostCode", SearchHelper.GetSearchPostcode(PostCode)),
+				XmlParameterHelper.GetXAttribute("GeoLocationId", GeoLocationId),
+				XmlParameterHelper.GetXAttribute("Notes", Notes),
+				XmlParameterHelper.GetXAttribute("LocationId", LocationId),
+				XmlParameterHelper.GetXAttribute("Name", Name),
+				XmlParameterHelper.GetXAttribute("AddressType", AddressType),
+				XmlParameterHelper.GetXAttribute("StartDate", StartDate),
+				XmlParameterHelper.GetXAttribute("EndDate", EndDate),
+				XmlParameterHelper.GetXAttribute("IsPrimary", IsPrimary),
+				XmlParameterHelper.GetXAttribute("IsInvoicing", IsInvoicing)
+			});
+		}
 	}
 }

@@ -28,7 +28,7 @@ namespace Ixledor.Dramevio.Helpers
         /// searched for below. When decimalPlaces is null, or the value has no fractional part,
         /// that invariant text is returned unchanged, e.g. 111 gives "111".
         /// </summary>
-        public static string GetNumericStringFormatted(decimal value, int? decimalPlaces)
+        public static string GetNumericStringFormatted(this decimal value, int? decimalPlaces)
         {
             string valueString = value.ToString(CultureInfo.InvariantCulture);
 

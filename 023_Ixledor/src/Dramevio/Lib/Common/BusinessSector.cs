@@ -8,6 +8,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		None = 0,
 		Public = 1,
 		Private = 2,
-		NotForProfit = 3
+		NotForProfit = 3,
+		NoDisclosure = 4
 	}
 }

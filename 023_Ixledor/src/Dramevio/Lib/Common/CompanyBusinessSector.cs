@@ -1,7 +1,0 @@
-namespace Ixledor.Dramevio.Lib.Common
-{
-	public enum CompanyBusinessSector
-	{
-		NoDisclosure = 0
-	}
-}
