@@ -594,7 +594,7 @@ namespace Ixledor.Common.Lib.Helpers
       return string.Format("{0} {1} {2}", birthDayStr, birthMonthStr, birthYearStr);
     }
 
-    public static bool IsDatePartsValid(short? day, short? month, int? year, bool isDateRequired, bool requiresYear)
+    public static bool IsDatePartsValid(short? day, short? month, int? year, bool isDateRequired = false, bool requiresYear = false)
     {
       // Null parts are treated as 0, meaning not supplied.
       day = day ?? 0;

@@ -20,5 +20,16 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         string WorkingForContactMiddleName { get; set; }
         string WorkingForContactTitle { get; set; }
         string ContactName { get; }
+        int? MaximumNumberOfCvsToSend { get; set; }
+        bool PoNumberRequired { get; set; }
+        int? ReferenceMonths { get; set; }
+        int? ReferenceNumber { get; set; }
+        int? ChargeCurrencyId { get; set; }
+        int? PaymentCurrencyId { get; set; }
+        int? InvoiceCompanyContactId { get; set; }
+        string InvoiceContactTitle { get; set; }
+        string InvoiceContactFirstName { get; set; }
+        string InvoiceContactMiddleName { get; set; }
+        string InvoiceContactLastName { get; set; }
 }
 }
