@@ -12,7 +12,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessLogic
 {
     public interface ICompanyContactManager : IBaseBusinessObjectManager<ICompanyContact>
     {
-            void ClearWorkspaces();
+        void ClearWorkspaces();
         /// <summary>
         /// Super inserts the specified contact.
         /// </summary>
@@ -30,5 +30,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessLogic
         /// <returns></returns>
         int SuperInsert(ICompanyContact contact, IEnumerable<int> recordGroupIdList, IEnumerable<int> jobFunctionIdList, IEnumerable<IKeywordRecordLink> keywordRecordLinkXmlData, IEnumerable<IUserFieldValue> customFieldXmlData, IEnumerable<IAddressLink> addressLinkXmlData, IEnumerable<ICommunication> communicationXmlData, IEnumerable<IRecordSource> recordSourceXmlData, IEnumerable<IRecordOwner> recordOwnerXmlData, IEnumerable<ISingleInsertDocumentObject> documentXmlData, IEnumerable<IMarketingPreference> marketingPreferencesXmlData);
         void SetLastCommittedItem(ICompanyContact item);
-}
+    }
 }

@@ -13,10 +13,10 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessLogic
     public interface ICompanyManager : IBaseBusinessObjectManager<ICompany>
     {
         ICollection<ICompany> SelectBasic(IEnumerable<int> idList, int? companyContactId);
-            void ClearWorkspaces();
+        void ClearWorkspaces();
         int SuperInsert(ICompany company, IEnumerable<int> recordGroupIdList, IEnumerable<int> jobFunctionIdList, IEnumerable<IKeywordRecordLink> keywordRecordLinkXmlData, IEnumerable<IUserFieldValue> customFieldXmlData, IEnumerable<IAddress> addressXmlData, IEnumerable<ICommunication> communicationXmlData, IEnumerable<IRecordSource> recordSourceXmlData, IEnumerable<IRecordOwner> recordOwnerXmlData, IEnumerable<ISingleInsertDocumentObject> documentXmlData, IEnumerable<IMarketingPreference> marketingPreferencesXmlData);
         void SetLastCommittedItem(ICompany item);
         int SelectPossibleDuplicateCount(string name, string knownAs, string telephone, string webAddress, string emailAddress);
         ICollection<ICompany> SelectPossibleDuplicate(string name, string knownAs, string telephone, string webAddress, string emailAddress);
-}
+    }
 }

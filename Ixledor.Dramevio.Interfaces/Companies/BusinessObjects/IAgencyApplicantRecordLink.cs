@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface IAgencyApplicantRecordLink : ICommonBusinessObject
     {
-            int AgencyCompanyId { get; set; }
+        int AgencyCompanyId { get; set; }
         int PersonId { get; set; }
         int? JobId { get; set; }
         /// <summary>
@@ -20,5 +20,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int? SuppliedCompanyContactId { get; set; }
         int? AgencyTierDetailId { get; set; }
         AgencyApplicantLinkStatus Status { get; set; }
-}
+    }
 }

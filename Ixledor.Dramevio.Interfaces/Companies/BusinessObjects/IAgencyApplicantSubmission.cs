@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface IAgencyApplicantSubmission : ICommonBusinessObject
     {
-            int AgencyCompanyId { get; set; }
+        int AgencyCompanyId { get; set; }
         int? PreviousAgencyApplicantSubmissionId { get; set; }
         int? JobId { get; set; }
         int? AgencyTierDetailId { get; set; }
@@ -36,5 +36,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         /// PersonId is optional, so a submission can exist before it is matched to a person record.
         /// </summary>
         int? PersonId { get; set; }
-}
+    }
 }

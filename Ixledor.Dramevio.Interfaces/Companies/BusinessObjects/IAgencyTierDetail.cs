@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface IAgencyTierDetail : ICommonBusinessObject
     {
-            int AgencyCompanyId { get; set; }
+        int AgencyCompanyId { get; set; }
         /// <summary>
         /// The byte type bounds TierLevel to 0–255.
         /// </summary>
@@ -16,5 +16,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int? JobFunctionListItemId { get; set; }
         string Description { get; set; }
         bool IsActive { get; set; }
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface ICompanyAttribute : ICommonBusinessObject
     {
-            int CompanyId { get; set; }
+        int CompanyId { get; set; }
         string Name { get; set; }
         string Description { get; set; }
         int? TypeListItemId { get; set; }
@@ -14,5 +14,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         DateTime? StartDate { get; set; }
         DateTime? EndDate { get; set; }
         CompanyAttributeAwrType AwrType { get; set; }
-}
+    }
 }

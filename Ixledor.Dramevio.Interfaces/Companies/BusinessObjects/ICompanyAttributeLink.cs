@@ -5,8 +5,8 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface ICompanyAttributeLink : ICommonBusinessObject
     {
-            int CompanyAttributeId { get; set; }
+        int CompanyAttributeId { get; set; }
         DramevioTableId TableId { get; set; }
         int RecordId { get; set; }
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface ICompanyCreditCheck : ICommonBusinessObject
     {
-            DateTime CheckedDate { get; set; }
+        DateTime CheckedDate { get; set; }
         DateTime? NextCheckDate { get; set; }
         decimal? CreditLimit { get; set; }
         IntervalType? CreditLimitInterval { get; set; }
@@ -17,5 +17,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int CreditScore { get; set; }
         int CreditScoreSourceListItemId { get; set; }
         string Notes { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface ICompanyDepartment : ICommonBusinessObject
     {
-            string Name { get; set; }
+        string Name { get; set; }
         int CompanyId { get; set; }
         int? CostCentreId { get; set; }
         int? InvoiceCompanyContactId { get; set; }
@@ -13,5 +13,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int? CompanyContactId { get; set; }
         string Notes { get; set; }
         int? ParentCompanyDepartmentId { get; set; }
-}
+    }
 }

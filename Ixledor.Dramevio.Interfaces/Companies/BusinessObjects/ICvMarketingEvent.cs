@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
 {
     public interface ICvMarketingEvent : ICommonBusinessObject
     {
-            string Name { get; set; }
+        string Name { get; set; }
         int? LeadId { get; set; }
-}
+    }
 }

@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface IAgencyApplicantRecordLinkDao : IBaseDataAccessObject<IAgencyApplicantRecordLinkDto>
     {
-            /// <summary>
+        /// <summary>
         /// Selects an AgencyApplicantRecordLinkSelectDto
         /// </summary>
         /// <param name="id">Id of the AgencyApplicantRecordLink to be retrieved</param>
@@ -24,5 +24,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="receivedFromDate">Received from date</param>
         /// <param name="receivedToDate">Received to date</param>
         ICollection<IAgencyApplicantRecordLinkSelectDto> Select(int? statusListItemId, int? jobFunctionListItemId, int? companyId, int? suppliedCompanyContactId, bool isCurrent, int? jobId, DateTime? receivedFromDate, DateTime? receivedToDate);
-}
+    }
 }

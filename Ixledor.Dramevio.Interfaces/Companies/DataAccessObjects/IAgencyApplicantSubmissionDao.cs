@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface IAgencyApplicantSubmissionDao : IBaseDataAccessObject<IAgencyApplicantSubmissionDto>
     {
-            /// <summary>
+        /// <summary>
         /// Selects an AgencyApplicantSubmissionSelectDto
         /// </summary>
         /// <param name="id">Id of the AgencyApplicantSubmission to be retrieved</param>
@@ -18,5 +18,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="jobId">Id of the job of the submission</param>
         /// <param name="agencyTierDetail">Agency tier detail</param>
         ICollection<IAgencyApplicantSubmissionSelectDto> Select(int agencyCompanyId, int jobId, int agencyTierDetail);
-}
+    }
 }

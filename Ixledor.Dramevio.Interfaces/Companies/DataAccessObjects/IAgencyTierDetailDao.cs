@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface IAgencyTierDetailDao : IBaseDataAccessObject<IAgencyTierDetailDto>
     {
-            /// <summary>
+        /// <summary>
         /// Returns the single tier detail with this id, using the same select procedure as Select
         /// but filtering by Id instead of CompanyId.
         /// </summary>
@@ -22,5 +22,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// so a null reaches the procedure as a null parameter rather than being dropped.
         /// </summary>
         ICollection<IAgencyTierDetailSelectDto> SelectCompany(string companyName, int? categoryListItemId, int? tierJobFunction, int? companyJobFunction, int? tierLevel, bool isCurrent);
-}
+    }
 }

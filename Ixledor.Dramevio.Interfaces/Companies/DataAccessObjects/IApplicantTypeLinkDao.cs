@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface IApplicantTypeLinkDao : IBaseDataAccessObject<IApplicantTypeLinkDto>
     {
-            /// <summary>
+        /// <summary>
         /// Returns the links for one record of one table; both ids are needed to pick out the
         /// record.
         /// </summary>
@@ -15,5 +15,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// Shares the select procedure with Select, filtering by Id alone.
         /// </summary>
         IApplicantTypeLinkSelectDto SelectFirst(int id);
-}
+    }
 }

@@ -7,10 +7,10 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface IBusinessRecruitTypeLinkDao : IBaseDataAccessObject<IBusinessRecruitTypeLinkDto>
     {
-            /// <summary>
+        /// <summary>
         /// Id, TableId and RecordId are always all sent, so the procedure decides which of them
         /// filter the result.
         /// </summary>
         ICollection<IBusinessRecruitTypeLinkSelectDto> Select(int id, DramevioTableId tableId, int recordId);
-}
+    }
 }

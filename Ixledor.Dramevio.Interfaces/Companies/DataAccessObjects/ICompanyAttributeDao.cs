@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyAttributeDao
     {
-            /// <summary>
+        /// <summary>
         /// Returns one attribute by id; it shares the select procedure with Select.
         /// </summary>
         ICompanyAttributeSelectDto SelectFirst(int id);
@@ -13,5 +13,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// Returns all attributes for one company.
         /// </summary>
         ICollection<ICompanyAttributeSelectDto> Select(int companyId);
-}
+    }
 }

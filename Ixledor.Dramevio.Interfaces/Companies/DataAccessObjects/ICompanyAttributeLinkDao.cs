@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyAttributeLinkDao
     {
-            /// <summary>
+        /// <summary>
         /// Select the first company attribute link.
         /// </summary>
         /// <param name="id">
@@ -31,5 +31,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// The list of company attribute link select data transfer objects.
         /// </returns>
         ICollection<ICompanyAttributeLinkSelectDto> Select(int companyId, int tableId, int recordId);
-}
+    }
 }

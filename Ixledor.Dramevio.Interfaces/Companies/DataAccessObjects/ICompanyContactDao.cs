@@ -8,7 +8,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyContactDao : IBaseDataAccessObject<ICompanyContactDto>
     {
-            /// <summary>
+        /// <summary>
         /// Selects a single CompanyContact.
         /// </summary>
         /// <param name="id">The id of the CompanyContact.</param>
@@ -296,5 +296,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="auditSinceDateTime">To limit to contacts with auidts (at any level of linkage) since this date.</param>
         /// <returns>A collection of CompanyContactSelectDto items.</returns>
         ICollection<ICompanyContactSelectDto> Select(int? companyId, bool includeArchived, int? ownerUserId, int? userId, int? personId, string contactIds, bool includeGroup = true, DateTime? auditSinceDateTime = null);
-}
+    }
 }

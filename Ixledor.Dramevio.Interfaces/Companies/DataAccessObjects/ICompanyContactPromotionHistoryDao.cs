@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyContactPromotionHistoryDao : IBaseDataAccessObject<ICompanyContactPromotionHistoryDto>
     {
-            /// <summary>
+        /// <summary>
         /// Returns the single row for this Id, using the same select procedure as Select but keyed
         /// by Id rather than by contact.
         /// </summary>
@@ -16,5 +16,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// passing CompanyContactId instead of Id.
         /// </summary>
         ICollection<ICompanyContactPromotionHistorySelectDto> Select(int companyContactId);
-}
+    }
 }

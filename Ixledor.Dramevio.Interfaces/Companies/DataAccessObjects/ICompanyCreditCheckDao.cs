@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyCreditCheckDao : IBaseDataAccessObject<ICompanyCreditCheckDto>
     {
-            /// <summary>
+        /// <summary>
         /// Looks up one credit check by Id through the same procedure Select uses with CompanyId.
         /// </summary>
         ICompanyCreditCheckSelectDto SelectFirst(int id);
@@ -22,5 +22,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// for example whether it widens the report to all companies.
         /// </summary>
         ICollection<ICompanyCreditCheckSelectDto> SelectReportData(int? companyId, int? daysToExpire);
-}
+    }
 }

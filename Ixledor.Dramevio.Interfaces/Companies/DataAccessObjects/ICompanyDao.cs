@@ -9,7 +9,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyDao : IBaseDataAccessObject<ICompanyDto>
     {
-            ICompanySelectDto SelectFirst(int id, bool isApi = false);
+        ICompanySelectDto SelectFirst(int id, bool isApi = false);
         ICollection<ICompanySelectDto> SelectSubsidiaries(int companyId, bool includeGroup);
         /// <summary>
         /// idList goes to the procedure as one string rather than as a list of ints. Any splitting
@@ -134,5 +134,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// nullable, so callers that don't pass it send no date.
         /// </summary>
         ICollection<ICompanySelectDto> Select(string name, bool agencyOnly, bool supplierOnly, bool umbrellaOnly, bool customerOnly, bool competitorOnly, int? ownerUserId, DateTime? auditSinceDateTime = null);
-}
+    }
 }

@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICompanyDepartmentDao : IBaseDataAccessObject<ICompanyDepartmentDto>
     {
-            /// <summary>
+        /// <summary>
         /// Returns the department with the specified Company Department record id
         /// </summary>
         /// <param name="id"></param>
@@ -28,5 +28,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="companyId"></param>
         /// <returns></returns>
         ICollection<ICompanyDepartmentSelectDto> Select(int companyId);
-}
+    }
 }

@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
 {
     public interface ICvMarketingEventDao : IBaseDataAccessObject<ICvMarketingEventDto>
     {
-            /// <summary>
+        /// <summary>
         /// Select the CvMarketingEvents matching the specified filters, or the one with the specified CvMarketingEvent Id
         /// </summary>
         /// <param name="id"></param>
@@ -19,5 +19,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataAccessObjects
         /// <param name="maxRows"></param>
         /// <returns></returns>
         ICollection<ICvMarketingEventSelectDto> Select(int? id, int? userId, int? companyContactId, DateTime? dateFrom, DateTime? dateTo, int? companyId, int? maxRows);
-}
+    }
 }

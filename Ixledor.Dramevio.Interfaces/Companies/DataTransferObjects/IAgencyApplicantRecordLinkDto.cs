@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface IAgencyApplicantRecordLinkDto : ICommonDataTransferObject
     {
-            /// <summary>
+        /// <summary>
         /// Gets or sets Agency CompanyId value.
         /// </summary>
         /// <value>Agency CompanyId data value.</value>
@@ -60,5 +60,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         /// </summary>
         /// <value>Status data value.</value>
         byte Status { get; set; }
-}
+    }
 }

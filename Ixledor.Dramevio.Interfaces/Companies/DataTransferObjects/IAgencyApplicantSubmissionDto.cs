@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface IAgencyApplicantSubmissionDto : ICommonDataTransferObject
     {
-            int AgencyCompanyId { get; set; }
+        int AgencyCompanyId { get; set; }
         /// <summary>
         /// Nullable, so a submission with no earlier submission it follows on from carries null
         /// here.
@@ -29,5 +29,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         string Notes { get; set; }
         int? StatusListItemId { get; set; }
         int? PersonId { get; set; }
-}
+    }
 }

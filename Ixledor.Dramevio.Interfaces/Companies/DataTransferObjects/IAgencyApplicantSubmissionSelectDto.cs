@@ -3,32 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface IAgencyApplicantSubmissionSelectDto : ICommonDataTransferObject
+    public interface IAgencyApplicantSubmissionSelectDto : IAgencyApplicantSubmissionDto
     {
-            int AgencyCompanyId { get; set; }
-        /// <summary>
-        /// Nullable, so a submission with no earlier submission it follows on from carries null
-        /// here.
-        /// </summary>
-        int? PreviousAgencyApplicantSubmissionId { get; set; }
-        int? JobId { get; set; }
-        int? AgencyTierDetailId { get; set; }
-        string Title { get; set; }
-        string FirstName { get; set; }
-        string MiddleName { get; set; }
-        string LastName { get; set; }
-        DateTime? NextAvailableDate { get; set; }
-        int NoticePeriod { get; set; }
-        /// <summary>
-        /// Stored as a byte, so only 0 to 255 fit; read together with NoticePeriod.
-        /// </summary>
-        byte NoticeInterval { get; set; }
-        byte AvailabilityType { get; set; }
-        decimal? SubmittedRateSalary { get; set; }
-        byte? SubmittedContractRateInterval { get; set; }
-        string Notes { get; set; }
-        int? StatusListItemId { get; set; }
-        int? PersonId { get; set; }
         string StatusName { get; set; }
         string CompanyName { get; set; }
         string PersonFirstName { get; set; }
@@ -40,5 +16,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         byte? TierLevel { get; set; }
         int? JobFunctionListItemId { get; set; }
         string JobFunctionName { get; set; }
-}
+    }
 }

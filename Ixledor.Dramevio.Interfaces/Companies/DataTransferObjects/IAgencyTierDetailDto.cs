@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface IAgencyTierDetailDto : ICommonDataTransferObject
     {
-            int AgencyCompanyId { get; set; }
+        int AgencyCompanyId { get; set; }
         byte TierLevel { get; set; }
         /// <summary>
         /// Both dates are nullable, so a tier may have an open start or an open end.
@@ -16,5 +16,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int? JobFunctionListItemId { get; set; }
         string Description { get; set; }
         bool IsActive { get; set; }
-}
+    }
 }

@@ -3,21 +3,10 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface IAgencyTierDetailSelectDto : ICommonDataTransferObject
+    public interface IAgencyTierDetailSelectDto : IAgencyTierDetailDto
     {
-            int AgencyCompanyId { get; set; }
-        byte TierLevel { get; set; }
-        /// <summary>
-        /// Both dates are nullable, so a tier may have an open start or an open end.
-        /// </summary>
-        DateTime? StartDate { get; set; }
-        DateTime? EndDate { get; set; }
-        int? CategoryListItemId { get; set; }
-        int? JobFunctionListItemId { get; set; }
-        string Description { get; set; }
-        bool IsActive { get; set; }
         string JobFunctionName { get; set; }
         string CategoryName { get; set; }
         string CompanyName { get; set; }
-}
+    }
 }

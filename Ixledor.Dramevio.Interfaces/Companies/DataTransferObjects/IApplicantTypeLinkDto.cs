@@ -4,8 +4,8 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface IApplicantTypeLinkDto : ICommonDataTransferObject
     {
-            int TableId { get; set; }
+        int TableId { get; set; }
         int RecordId { get; set; }
         int TypeListItemId { get; set; }
-}
+    }
 }

@@ -3,12 +3,9 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface IApplicantTypeLinkSelectDto : ICommonDataTransferObject
+    public interface IApplicantTypeLinkSelectDto : IApplicantTypeLinkDto
     {
-            int TableId { get; set; }
-        int RecordId { get; set; }
-        int TypeListItemId { get; set; }
         string Name { get; set; }
         int? Colour { get; set; }
-}
+    }
 }

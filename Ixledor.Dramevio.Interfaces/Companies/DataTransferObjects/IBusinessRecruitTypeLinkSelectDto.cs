@@ -2,10 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface IBusinessRecruitTypeLinkSelectDto : ICommonDataTransferObject
+    public interface IBusinessRecruitTypeLinkSelectDto : IBusinessRecruitTypeLinkDto
     {
-            int TableId { get; set; }
-        int RecordId { get; set; }
-        int ApplicantTypeListItemId { get; set; }
-}
+    }
 }

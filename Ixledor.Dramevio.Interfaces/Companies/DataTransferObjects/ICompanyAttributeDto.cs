@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface ICompanyAttributeDto : ICommonDataTransferObject
     {
-            int CompanyId { get; set; }
+        int CompanyId { get; set; }
         string Name { get; set; }
         string Description { get; set; }
         int? TypeListItemId { get; set; }
@@ -16,5 +16,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         /// Stored as a byte, so only 0 to 255 fit.
         /// </summary>
         byte AwrType { get; set; }
-}
+    }
 }

@@ -4,8 +4,8 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface ICompanyAttributeLinkDto : ICommonDataTransferObject
     {
-            int CompanyAttributeId { get; set; }
+        int CompanyAttributeId { get; set; }
         int TableId { get; set; }
         int RecordId { get; set; }
-}
+    }
 }

@@ -2,10 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICompanyAttributeLinkSelectDto : ICommonDataTransferObject
+    public interface ICompanyAttributeLinkSelectDto : ICompanyAttributeLinkDto
     {
-            int CompanyAttributeId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-}
+    }
 }

@@ -3,20 +3,9 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICompanyAttributeSelectDto : ICommonDataTransferObject
+    public interface ICompanyAttributeSelectDto : ICompanyAttributeDto
     {
-            int CompanyId { get; set; }
-        string Name { get; set; }
-        string Description { get; set; }
-        int? TypeListItemId { get; set; }
-        string StartText { get; set; }
-        DateTime? StartDate { get; set; }
-        DateTime? EndDate { get; set; }
-        /// <summary>
-        /// Stored as a byte, so only 0 to 255 fit.
-        /// </summary>
-        byte AwrType { get; set; }
         string TypeName { get; set; }
         int SystemType { get; set; }
-}
+    }
 }

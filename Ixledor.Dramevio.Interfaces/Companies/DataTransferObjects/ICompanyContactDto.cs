@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface ICompanyContactDto : IPersonDto, ICommonDataTransferObject
     {
-            int PersonId { get; set; }
+        int PersonId { get; set; }
         int? CompanyContactId { get; set; }
         int CompanyId { get; set; }
         byte ContactLevel { get; set; }
@@ -31,5 +31,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int? MaximumNumberOfCvsToSend { get; set; }
         int? AssociatedPlacementId { get; set; }
         byte DefaultJobWorkType { get; set; }
-}
+    }
 }

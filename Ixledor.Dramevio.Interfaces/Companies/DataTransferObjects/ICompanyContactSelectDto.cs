@@ -4,22 +4,9 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICompanyContactSelectDto : IPersonDto, ICommonDataTransferObject
+    public interface ICompanyContactSelectDto : IPersonDto, ICommonDataTransferObject, ICompanyContactDto
     {
-            int CompanyRecordStatus { get; set; }
-        int PersonId { get; set; }
-        int? CompanyContactId { get; set; }
-        int CompanyId { get; set; }
-        /// <summary>
-        /// Nullable link to another contact this one works for; null means none is recorded.
-        /// </summary>
-        int? WorkingForCompanyContactId { get; set; }
-        DateTime? StartDate { get; set; }
-        DateTime? EndDate { get; set; }
-        int? CompanyDepartmentId { get; set; }
-        int? PreviousCompanyContactId { get; set; }
-        byte ContactLevel { get; set; }
-        bool IsHiringManager { get; set; }
+        int CompanyRecordStatus { get; set; }
         /// <inheritdoc />
         int? PrimaryAddressId { get; set; }
         /// <inheritdoc />
@@ -91,19 +78,8 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int? ImageRecordId { get; set; }
         int? ImageTableId { get; set; }
         int? ImagePermissionGroupId { get; set; }
-        byte DefaultJobWorkType { get; set; }
         /// <inheritdoc />
         bool IsFavourite { get; set; }
-        string LinkedInUrlSearch { get; set; }
-        /// <summary>
-        /// These hold several ids in one string, so the format must match on both sides.
-        /// </summary>
-        string RecordGroupIds { get; set; }
-        string OwnerIds { get; set; }
-        string SourceIds { get; set; }
-        bool IsInvoiceContact { get; set; }
-        int? MaximumNumberOfCvsToSend { get; set; }
-        int? AssociatedPlacementId { get; set; }
         int AssigneeCount { get; set; }
         int? TermsStatus { get; set; }
         string TermsStatusName { get; set; }
@@ -115,7 +91,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int? CompanyImagePermissionGroupId { get; set; }
         int RelatedContactCount { get; set; }
         int? CompanyStatusColour { get; set; }
-        bool IsTopLevel { get; set; }
         bool IsDepartmentOwner { get; set; }
         bool HasEmployees { get; set; }
         /// <summary>
@@ -128,5 +103,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         string MarketingPreferenceData { get; set; }
         string RecruitsForData { get; set; }
         string AddressData { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface ICompanyCreditCheckDto : ICommonDataTransferObject
     {
-            int CompanyId { get; set; }
+        int CompanyId { get; set; }
         DateTime CheckedDate { get; set; }
         DateTime? NextCheckDate { get; set; }
         /// <summary>
@@ -20,5 +20,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int CreditScore { get; set; }
         int CreditScoreSourceListItemId { get; set; }
         string Notes { get; set; }
-}
+    }
 }

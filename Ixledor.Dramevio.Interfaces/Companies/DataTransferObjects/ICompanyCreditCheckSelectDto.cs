@@ -3,23 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICompanyCreditCheckSelectDto : ICommonDataTransferObject
+    public interface ICompanyCreditCheckSelectDto : ICompanyCreditCheckDto
     {
-            int CompanyId { get; set; }
-        DateTime CheckedDate { get; set; }
-        DateTime? NextCheckDate { get; set; }
-        /// <summary>
-        /// Nullable, so an unset limit is kept apart from a limit of zero.
-        /// </summary>
-        decimal? CreditLimit { get; set; }
-        byte? CreditLimitInterval { get; set; }
-        int? CreditLimitCurrencyId { get; set; }
-        byte CreditLimitOption { get; set; }
-        decimal? OutstandingBalance { get; set; }
-        DateTime? LastOutstandingBalanceDateTime { get; set; }
-        int CreditScore { get; set; }
-        int CreditScoreSourceListItemId { get; set; }
-        string Notes { get; set; }
         string CompanyName { get; set; }
         byte CreditCheckCompliantLevel { get; set; }
         string CreditScoreSource { get; set; }
@@ -39,5 +24,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         string DocumentName { get; set; }
         string DocumentFileName { get; set; }
         int? DocumentFileId { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface ICompanyDepartmentDto : ICommonDataTransferObject
     {
-            int CompanyId { get; set; }
+        int CompanyId { get; set; }
         string Name { get; set; }
         int? CostCentreId { get; set; }
         int? InvoiceCompanyContactId { get; set; }
@@ -14,5 +14,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         string Notes { get; set; }
         int? InvoiceCompanyAddressId { get; set; }
         int? ParentCompanyDepartmentId { get; set; }
-}
+    }
 }

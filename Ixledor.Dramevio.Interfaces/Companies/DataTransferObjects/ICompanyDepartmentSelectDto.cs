@@ -3,15 +3,9 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICompanyDepartmentSelectDto : ICommonDataTransferObject
+    public interface ICompanyDepartmentSelectDto : ICompanyDepartmentDto
     {
-            int CompanyId { get; set; }
-        string Name { get; set; }
-        int? CostCentreId { get; set; }
-        int? InvoiceCompanyContactId { get; set; }
-        int? TypeListItemId { get; set; }
         int? TypeListItemColour { get; set; }
-        int? CompanyContactId { get; set; }
         string InvoiceCompanyContactTitle { get; set; }
         string InvoiceCompanyContactFirstName { get; set; }
         string InvoiceCompanyContactMiddleName { get; set; }
@@ -28,13 +22,11 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         /// invoice address still carries a value here.
         /// </summary>
         int InvoiceGeoLocationId { get; set; }
-        string Notes { get; set; }
         string DefaultTelephone { get; set; }
         string DefaultEmail { get; set; }
         string CostCentreName { get; set; }
         int? DefaultTelephoneCommunicationId { get; set; }
         int? DefaultEmailCommunicationId { get; set; }
         int ContactCount { get; set; }
-        int? ParentCompanyDepartmentId { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
     public interface ICompanyDto : ICommonDataTransferObject
     {
-            string Name { get; set; }
+        string Name { get; set; }
         int? ParentCompanyId { get; set; }
         int? StatusListItemId { get; set; }
         int? AccessUserGroupId { get; set; }
@@ -53,5 +53,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         byte SmsMarketingOption { get; set; }
         byte EmailMarketingOption { get; set; }
         byte LetterMarketingOption { get; set; }
-}
+    }
 }

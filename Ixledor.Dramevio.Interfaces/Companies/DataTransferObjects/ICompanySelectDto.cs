@@ -3,64 +3,20 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICompanySelectDto : ICommonDataTransferObject
+    public interface ICompanySelectDto : ICompanyDto
     {
-            string Name { get; set; }
-        int? ParentCompanyId { get; set; }
-        int? StatusListItemId { get; set; }
-        int? AccessUserGroupId { get; set; }
-        string GeneralNotes { get; set; }
-        bool IsAgency { get; set; }
-        bool NoCompanyMarketing { get; set; }
-        bool IsUmbrella { get; set; }
-        bool IsSupplier { get; set; }
-        /// <summary>
-        /// These flags are independent, so one company may be a customer, agency, supplier and more
-        /// at once.
-        /// </summary>
-        bool IsCustomer { get; set; }
-        string RegistrationNumber { get; set; }
-        bool IsVatRegistered { get; set; }
-        string VatRegistrationNumber { get; set; }
-        byte? CreditCheckCompliantLevel { get; set; }
-        bool IsExclusive { get; set; }
-        byte PoNumberOption { get; set; }
-        bool IsCis { get; set; }
-        string UniqueTaxReference { get; set; }
-        bool IsCompetitor { get; set; }
-        int? ReferenceMonths { get; set; }
-        int? ReferenceNumber { get; set; }
-        string KnownAs { get; set; }
-        int? CompanySizeListItemId { get; set; }
         string CompanySizeName { get; set; }
         /// <summary>
         /// Nullable so a missing size lookup stays distinct from a colour value of zero.
         /// </summary>
         int? CompanySizeColour { get; set; }
-        string CultureNotes { get; set; }
         /// <summary>
         /// Nullable because a company need not have a parent; null means no parent group rather
         /// than group zero.
         /// </summary>
         int? ParentAccessUserGroupId { get; set; }
-        byte BusinessType { get; set; }
-        byte BusinessSector { get; set; }
-        int? IndustryListItemId { get; set; }
-        int? BusinessTypeListItemId { get; set; }
-        string ProfileHtml { get; set; }
-        string Profile { get; set; }
-        int? CurrencyId { get; set; }
         string CurrencyName { get; set; }
         string CurrencyDisplaySymbol { get; set; }
-        byte DefaultJobWorkType { get; set; }
-        /// <summary>
-        /// Each marketing channel has its own byte option, so changing one leaves the others as
-        /// they are.
-        /// </summary>
-        byte CvMarketingOption { get; set; }
-        byte SmsMarketingOption { get; set; }
-        byte EmailMarketingOption { get; set; }
-        byte LetterMarketingOption { get; set; }
         bool IsTermsOfBusinessSent { get; set; }
         bool IsCreditChecked { get; set; }
         string ParentCompanyName { get; set; }
@@ -93,7 +49,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int ChildCount { get; set; }
         string IndustryName { get; set; }
         string BusinessTypeName { get; set; }
-        int? MaximumNumberOfCvsToSend { get; set; }
         DateTime? LastContactedDateTime { get; set; }
         /// <summary>
         /// Non-nullable, so a company with no assignees reads as zero rather than null.
@@ -132,9 +87,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         /// Terms company currency
         /// </summary>
         int TermsCurrencyId { get; set; }
-        string ShortComment { get; set; }
-        byte ShortCommentType { get; set; }
-        DateTime? ArchivedDate { get; set; }
         /// <summary>
         /// Total rows present in the table
         /// </summary>
@@ -160,5 +112,5 @@ namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
         int JobCount { get; set; }
         int PlacementCount { get; set; }
         int LivePlacementCount { get; set; }
-}
+    }
 }

@@ -3,12 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects
 {
-    public interface ICvMarketingEventSelectDto : ICommonDataTransferObject
+    public interface ICvMarketingEventSelectDto : ICvMarketingEventDto
     {
-            string Name { get; set; }
-        /// <summary>
-        /// Nullable because an event need not be linked to a lead.
-        /// </summary>
-        int? LeadId { get; set; }
-}
+    }
 }
