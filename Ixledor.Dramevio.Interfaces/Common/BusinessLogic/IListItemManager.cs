@@ -2,6 +2,7 @@ using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {
@@ -25,5 +26,12 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <param name="documentType">Type of the document.</param>
         /// <returns>System.Int32.</returns>
         int GetSpecialDocumentCategoryId(DocumentType documentType);
+        /// <summary>
+        /// Items the type of the by.
+        /// </summary>
+        /// <param name="type">The type.</param>
+        /// <param name="excludeArchived">if set to <c>true</c> [exclude archived].</param>
+        /// <returns>IList&lt;IListItem&gt;.</returns>
+        IList<IListItem> ItemsByType(DramevioListItemRecordType type, bool excludeArchived = true);
 }
 }

@@ -54,5 +54,8 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <param name="emailAddress">The email address.</param>
         /// <returns></returns>
         ICollection<IPerson> SelectPossibleContactDuplicate(string firstName, string lastName, string telephone, string webAddress, string emailAddress);
+        void ClearWorkspaces();
+        IWorkspace<IPerson> CreateWorkSpace(IPerson sourceItem = null);
+        void SetLastCommittedItem(IPerson item);
 }
 }

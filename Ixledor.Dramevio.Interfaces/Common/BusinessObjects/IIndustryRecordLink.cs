@@ -3,7 +3,7 @@ using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IIndustryRecordLink : ICommonBusinessObject
+    public interface IIndustryRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             /// <summary>
         /// Industry list item id

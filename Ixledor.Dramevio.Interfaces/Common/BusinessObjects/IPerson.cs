@@ -191,5 +191,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// <summary> Gets or sets the Membership number. </summary>
         /// <value> The Membership number is a single string variable. </value>
         string MembershipNumber { get; set; }
+        string FirstAndLastName { get; }
 }
 }

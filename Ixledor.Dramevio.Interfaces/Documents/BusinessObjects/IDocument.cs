@@ -89,5 +89,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
         /// checked out; zero is also treated as not checked out.
         /// </summary>
         bool IsCheckedOut { get; }
+        bool IsPrimary { get; set; }
 }
 }

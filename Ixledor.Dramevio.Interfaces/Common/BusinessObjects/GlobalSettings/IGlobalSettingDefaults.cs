@@ -15,5 +15,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects.GlobalSettings
         /// Nullable: null means no default comment type is set.
         /// </summary>
         int? DefaultCommentType { get; set; }
+        string OriginalCvDefaultDocumentName { get; set; }
 }
 }

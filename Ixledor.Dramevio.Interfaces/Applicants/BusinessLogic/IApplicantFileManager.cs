@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic
+{
+    public interface IApplicantFileManager : IBaseBusinessObjectManager<IApplicantFile>
+    {
+    }
+}

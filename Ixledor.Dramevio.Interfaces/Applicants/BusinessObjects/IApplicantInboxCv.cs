@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
+{
+    public interface IApplicantInboxCv
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
+{
+    public interface IApplicantCvPathDetailSelectDto : ICommonDataTransferObject
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
+{
+    public interface IMainNewApplicantCacheObject : IBaseMainNewRecordCacheObject
+    {
+    }
+}

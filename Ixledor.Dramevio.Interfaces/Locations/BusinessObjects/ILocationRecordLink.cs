@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Locations.BusinessObjects
+{
+    public interface ILocationRecordLink
+    {
+    }
+}

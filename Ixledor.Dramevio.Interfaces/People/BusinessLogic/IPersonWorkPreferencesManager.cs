@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.People.BusinessLogic
+{
+    public interface IPersonWorkPreferencesManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.References.BusinessLogic
+{
+    public interface IReferenceManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Services
+{
+    public interface IDramevioDocumentService
+    {
+    }
+}
