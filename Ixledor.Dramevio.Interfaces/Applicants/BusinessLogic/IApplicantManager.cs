@@ -9,6 +9,8 @@ using Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.Locations.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic
 {
