@@ -1,6 +1,6 @@
 namespace Ixledor.Common.Lib.Helpers
 {
-    public class IntHelper
+    public static class IntHelper
     {
         public static int GetGreatestCommonDivisor(int a, int b)
         {
@@ -12,7 +12,7 @@ namespace Ixledor.Common.Lib.Helpers
             return id>0 ? id : null;
         }
 
-        public static int? ValueRoNullIfZero(int? value)
+        public static int? ValueRoNullIfZero(this int? value)
         {
             return value > 0 ? value : null;
         }

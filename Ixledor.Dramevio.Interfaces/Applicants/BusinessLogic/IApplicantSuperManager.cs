@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic
 {
     public interface IApplicantSuperManager
     {
+        bool IsNameValid { get; }
     }
 }

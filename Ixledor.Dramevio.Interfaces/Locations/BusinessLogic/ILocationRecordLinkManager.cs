@@ -1,6 +1,11 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Locations.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Locations.BusinessLogic
 {
-    public interface ILocationRecordLinkManager
+    public interface ILocationRecordLinkManager : IBaseBusinessObjectManager<ILocationRecordLink>
     {
+        int Count { get; }
+        bool CommitAll(bool removeWorkSpace = true);
     }
 }

@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Locations.BusinessObjects
 {
-    public interface ILocationRecordLink
+    public interface ILocationRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
     }
 }

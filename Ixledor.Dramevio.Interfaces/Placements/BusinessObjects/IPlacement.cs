@@ -4,7 +4,7 @@ using Ixledor.Dramevio.Lib.Jobs;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
-    public interface IPlacement : IBaseMainRecord
+    public interface IPlacement : IBaseMainRecord, IBusinessObjectXElementRow
     {
             int? CompanyContactId { get; set; }
         int? CompanyId { get; set; }
@@ -30,5 +30,7 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         int? JobId { get; set; }
         string PersonFullName { get; }
         string ContactFullName { get; }
+        int? PaymentCurrencyId { get; set; }
+        int? ChargeCurrencyId { get; set; }
 }
 }

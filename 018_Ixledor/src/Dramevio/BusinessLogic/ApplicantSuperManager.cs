@@ -5,7 +5,6 @@ using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Interfaces.UnitOfWork;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
@@ -45,7 +44,6 @@ using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
-using Ixledor.Dramevio.Lib.Notes;
 using Ixledor.Dramevio.Lib.People;
 
 namespace Ixledor.Dramevio.BusinessLogic
@@ -773,7 +771,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                                 continue;
                             }
 
-                            if (!PlacementManager.UpdateCurrency(lastCommittedPlacement.Id, StaticUserProxy.UserProxy.User.Id, lastCommittedPlacement.PaymentCurrencyId, lastCommittedPlacement.PaymentCurrencyId))
+                            if (!PlacementManager.UpdateCurrency(lastCommittedPlacement.Id, StaticUserProxy.UserProxy.User.Id, lastCommittedPlacement.PaymentCurrencyId, lastCommittedPlacement.ChargeCurrencyId))
                             {
                                 return false;
                             }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;

@@ -1,4 +1,3 @@
-using Ixledor.Common.Lib.AppSetting;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System;
