@@ -1,6 +1,7 @@
 using System;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
