@@ -62,5 +62,11 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
         /// describe the documents in cvDocumentXmlData.
         /// </summary>
         bool SuperUpdate(int modifiedUserId, int applicantId, string applicantTitle, string applicantFirstName, string applicantMiddleName, string applicantLastName, string applicantKnownAs, byte? applicantBirthDay, byte? applicantBirthMonth, short? applicantBirthYear, int? appliedStatusListItemId, byte documentCompressionVersion, byte documentEncryptionVersion, string keywordAddIdList, string keywordRemoveIdList, string appliedJobIdList, string defaultCommunicationLinkIdList, string communicationXmlData, string cvDocumentXmlData, string recordSourceXmlData, string marketingPreferenceXmlData);
+        /// <summary>
+        /// General applicant listing. appIds is a single string of ids for the procedure to split;
+        /// an empty or null value is passed through unchanged. auditSinceDateTime defaults to null,
+        /// so existing callers send no audit cut-off.
+        /// </summary>
+        ICollection<IApplicantSelectDto> Select(bool cvScanOnly, bool personSubmissionsOnly, int? personSubmissionCompanyId, int? personSubmissionCompanyContactId, int? userId, string appIds, DateTime? auditSinceDateTime = null);
 }
 }

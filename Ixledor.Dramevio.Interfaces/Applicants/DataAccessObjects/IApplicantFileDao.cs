@@ -1,6 +1,7 @@
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using System;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
 {
@@ -11,5 +12,10 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
         /// matching row.
         /// </summary>
         IApplicantFileSelectDto SelectProfile(int? applicantId);
+        /// <summary>
+        /// Both filters are nullable and passed through as given; how a null filter is treated is
+        /// decided by the stored procedure.
+        /// </summary>
+        ICollection<IApplicantFileSelectDto> Select(int? applicantId, byte? fileType);
 }
 }

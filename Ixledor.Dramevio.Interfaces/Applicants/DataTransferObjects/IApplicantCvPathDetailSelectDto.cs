@@ -4,5 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
     public interface IApplicantCvPathDetailSelectDto : ICommonDataTransferObject
     {
+        string OriginalPath { get; set; }
     }
 }

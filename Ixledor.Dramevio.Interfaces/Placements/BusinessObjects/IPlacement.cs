@@ -33,5 +33,6 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         string ContactFullName { get; }
         int? PaymentCurrencyId { get; set; }
         int? ChargeCurrencyId { get; set; }
+        decimal? UnlinkedPayment { get; set; }
 }
 }

@@ -11,13 +11,38 @@ using Ixledor.Common.Lib.Exceptions;
 namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
-    /// Declares no members of its own, so every conversion between a CV, its select form and its
-    /// transfer form comes from CommonWorkspaceAdaptor. Behaviour specific to CVs would have to be
-    /// added here as overrides, in the same way ApplicantAdaptor overrides the three conversions
-    /// for applicants. The long using list brings in no extra behaviour, because nothing in this
-    /// class refers to any of those namespaces.
+    /// A CV carries only the fields every business object has, so each conversion creates the
+    /// object and copies the identity and audit fields.
     /// </summary>
     public class ApplicantCvAdaptor : CommonWorkspaceAdaptor<IApplicantCv, IApplicantCvSelectDto, IApplicantCvDto>
     {
+        public override IApplicantCv CreateBusinessObject(IApplicantCvSelectDto item)
+        {
+            // The fields shared by all business objects are copied by the base adaptor.
+            return item == null ? null : new ApplicantCv();
+        }
+
+        public override IApplicantCv CreateBusinessObjectFromDto(IApplicantCvDto item)
+        {
+            if (item == null)
+            {
+                return null;
+            }
+
+            return new ApplicantCv()
+            {
+                Id = item.Id,
+                CreatedUserId = item.CreatedUserId,
+                CreatedDateTime = item.CreatedDateTime,
+                ModifiedUserId = item.ModifiedUserId,
+                ModifiedDateTime = item.ModifiedDateTime
+            };
+        }
+
+        public override IApplicantCvDto CreateDataTransferObject(IApplicantCv item)
+        {
+            // The fields shared by all business objects are copied by the base adaptor.
+            return item == null ? null : new ApplicantCvDto();
+        }
     }
 }

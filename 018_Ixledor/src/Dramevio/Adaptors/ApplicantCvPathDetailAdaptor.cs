@@ -10,5 +10,21 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public class ApplicantCvPathDetailAdaptor : BaseAdaptor<IApplicantCvPathDetail, IApplicantCvPathDetailSelectDto>
     {
+        /// <summary>
+        /// A null row gives null; the fields shared by all business objects are copied by the base
+        /// adaptor.
+        /// </summary>
+        public override IApplicantCvPathDetail CreateBusinessObject(IApplicantCvPathDetailSelectDto item)
+        {
+            if (item == null)
+            {
+                return null;
+            }
+
+            return new ApplicantCvPathDetail()
+            {
+                OriginalPath = item.OriginalPath
+            };
+        }
     }
 }

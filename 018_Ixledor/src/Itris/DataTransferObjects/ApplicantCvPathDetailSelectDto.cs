@@ -17,5 +17,8 @@ namespace Ixledor.Dramevio.DataTransferObjects
         public ApplicantCvPathDetailSelectDto() : base() { }
 
         #endregion
+
+        [DataMember]
+        public string OriginalPath { get; set; }
     }
 }

@@ -21,9 +21,9 @@ namespace Ixledor.Dramevio.Validators
                 Common.Lib.Enums.ValidationAction.Create | Ixledor.Common.Lib.Enums.ValidationAction.Update, false, false));
             // A file name of 1 to 600 characters passes; an empty name fails the 1-character
             // minimum.
-            base.Add(new StringLengthValidator(nameof(IApplicantFile.FileName), "FileName is required to be from 1 - 600 characters",
+            base.Add(new StringLengthValidator(nameof(IApplicantFile.FilePath), "FileName is required to be from 1 - 600 characters",
                 Ixledor.Common.Lib.Enums.ValidationAction.Create | Ixledor.Common.Lib.Enums.ValidationAction.Update, 1, 600, false));
-            base.Add(new RequiredValidator(nameof(IApplicantFile.FileDate), "FileDate requires a value",
+            base.Add(new RequiredValidator(nameof(IApplicantFile.FileDateTime), "FileDate requires a value",
                 Common.Lib.Enums.ValidationAction.Create | Ixledor.Common.Lib.Enums.ValidationAction.Update, false, false));
         }
 
