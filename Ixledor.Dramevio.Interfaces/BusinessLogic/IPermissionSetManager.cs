@@ -4,7 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.BusinessLogic
 {
     public interface IPermissionSetManager
     {
-            IPermissionSet GetPermissionSetForGroupId(int permissionGroupId);
             /// <summary>
         /// Count on the number of items in the list
         /// The List must have already been filled before calling this method

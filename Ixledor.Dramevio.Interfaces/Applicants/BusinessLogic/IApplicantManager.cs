@@ -16,6 +16,6 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic
 {
     public interface IApplicantManager : IBaseBusinessObjectManager<IApplicant>
     {
-            int SuperInsert(IPerson person, string cvParsedData, CvParserType cvParserType, IPersonWorkPreferences workPreferences, IEnumerable<int> recordGroupIdList, IEnumerable<IKeywordRecordLink> keywordRecordLinkXmlData, IEnumerable<IUserFieldValue> customFieldXmlData, IEnumerable<IAddress> addressXmlData, IEnumerable<ILocationRecordLink> locationRecordLinkXmlData, IEnumerable<IIndustryRecordLink> industryRecordLinkXmlData, IEnumerable<ICommunication> communicationXmlData, IEnumerable<ISingleInsertDocumentObject> documentXmlData, IEnumerable<IRecordSource> recordSourceXmlData, IEnumerable<IRecordOwner> recordOwnerXmlData, IEnumerable<IPlacement> placementHistoryXmlData, IEnumerable<IMarketingPreference> marketingPreferencesXmlData, IEnumerable<int> jobIdList);
-}
+        int SuperInsert(IPerson person, string cvParsedData, CvParserType cvParserType, IPersonWorkPreferences workPreferences, IEnumerable<int> recordGroupIdList, IEnumerable<IKeywordRecordLink> keywordRecordLinkXmlData, IEnumerable<IUserFieldValue> customFieldXmlData, IEnumerable<IAddress> addressXmlData, IEnumerable<ILocationRecordLink> locationRecordLinkXmlData, IEnumerable<IIndustryRecordLink> industryRecordLinkXmlData, IEnumerable<ICommunication> communicationXmlData, IEnumerable<ISingleInsertDocumentObject> documentXmlData, IEnumerable<IRecordSource> recordSourceXmlData, IEnumerable<IRecordOwner> recordOwnerXmlData, IEnumerable<IPlacement> placementHistoryXmlData, IEnumerable<IMarketingPreference> marketingPreferencesXmlData, IEnumerable<int> jobIdList);
+    }
 }

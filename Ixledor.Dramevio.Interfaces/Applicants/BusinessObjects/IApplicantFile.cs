@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
     public interface IApplicantFile : ICommonBusinessObject
     {
-            int ApplicantId { get; set; }
+        int ApplicantId { get; set; }
         ApplicantFileType FileType { get; set; }
         string FilePath { get; set; }
         DateTime FileDateTime { get; set; }
@@ -15,5 +15,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
         string Comment { get; set; }
         DateTime? FileTextModifiedDateTime { get; set; }
         int? FileTextModifiedUserId { get; set; }
-}
+    }
 }

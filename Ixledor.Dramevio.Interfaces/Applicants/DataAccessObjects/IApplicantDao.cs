@@ -8,7 +8,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
 {
     public interface IApplicantDao : IBaseDataAccessObject<IApplicantDto>
     {
-            /// <summary>
+        /// <summary>
         /// Returns the first row only, so if the procedure yields several rows the rest are
         /// dropped.
         /// </summary>
@@ -68,5 +68,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
         /// so existing callers send no audit cut-off.
         /// </summary>
         ICollection<IApplicantSelectDto> Select(bool cvScanOnly, bool personSubmissionsOnly, int? personSubmissionCompanyId, int? personSubmissionCompanyContactId, int? userId, string appIds, DateTime? auditSinceDateTime = null);
-}
+    }
 }

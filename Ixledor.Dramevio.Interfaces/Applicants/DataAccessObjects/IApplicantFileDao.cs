@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
 {
     public interface IApplicantFileDao : IBaseDataAccessObject<IApplicantFileDto>
     {
-            /// <summary>
+        /// <summary>
         /// Same procedure as Select with the file type fixed to 2, returning only the first
         /// matching row.
         /// </summary>
@@ -17,5 +17,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
         /// decided by the stored procedure.
         /// </summary>
         ICollection<IApplicantFileSelectDto> Select(int? applicantId, byte? fileType);
-}
+    }
 }

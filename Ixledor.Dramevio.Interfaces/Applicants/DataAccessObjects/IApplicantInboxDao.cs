@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
 {
     public interface IApplicantInboxDao : IBaseDataAccessObject<IApplicantInboxDto>
     {
-            /// <summary>
+        /// <summary>
         /// Reads a single inbox entry by id through the same select procedure, so it does not pass
         /// the current user or any list filter.
         /// </summary>
@@ -22,5 +22,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataAccessObjects
         /// gets the state the procedure left behind.
         /// </summary>
         IApplicantInboxSelectDto SetProcessingState(int id, byte status, int? personId = null);
-}
+    }
 }

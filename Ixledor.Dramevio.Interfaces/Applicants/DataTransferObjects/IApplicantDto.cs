@@ -5,9 +5,9 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
     public interface IApplicantDto : ICommonDataTransferObject, IPersonDto
     {
-            string RecordGroupIds { get; set; }
+        string RecordGroupIds { get; set; }
         string OwnerIds { get; set; }
         string FaoIds { get; set; }
         string SourceIds { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
     public interface IApplicantFileDto : ICommonDataTransferObject
     {
-            int ApplicantId { get; set; }
+        int ApplicantId { get; set; }
         /// <summary>
         /// Stored as a byte, so file types range from 0 to 255.
         /// </summary>
@@ -23,5 +23,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
         /// </summary>
         DateTime? FileTextModifiedDateTime { get; set; }
         int? FileTextModifiedUserId { get; set; }
-}
+    }
 }

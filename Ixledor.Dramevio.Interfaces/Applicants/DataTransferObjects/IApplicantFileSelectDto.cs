@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
     public interface IApplicantFileSelectDto : ICommonDataTransferObject
     {
-            /// <summary>
+        /// <summary>
         /// Repeats ApplicantFileDto's members rather than inheriting them; a field added there must
         /// be added here too.
         /// </summary>
@@ -21,5 +21,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
         string Comment { get; set; }
         DateTime? FileTextModifiedDateTime { get; set; }
         int? FileTextModifiedUserId { get; set; }
-}
+    }
 }

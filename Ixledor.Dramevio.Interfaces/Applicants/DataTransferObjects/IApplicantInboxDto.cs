@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
     public interface IApplicantInboxDto : ICommonDataTransferObject
     {
-            /// <summary>
+        /// <summary>
         /// Both person ids are nullable, so an inbox item can exist with neither set.
         /// </summary>
         int? InboundPersonId { get; set; }
@@ -25,5 +25,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
         /// </summary>
         string NotifyUserIds { get; set; }
         string NotifyMessage { get; set; }
-}
+    }
 }

@@ -3,25 +3,10 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
-    public interface IApplicantInboxSelectDto : ICommonDataTransferObject
+    public interface IApplicantInboxSelectDto : IApplicantInboxDto
     {
-            /// <summary>
-        /// Both person ids are nullable, so an inbox item can exist with neither set.
-        /// </summary>
-        int? InboundPersonId { get; set; }
-        int? PersonId { get; set; }
-        string Payload { get; set; }
-        /// <summary>
-        /// Stored as a byte, so status values range from 0 to 255.
-        /// </summary>
-        byte Status { get; set; }
-        int? ProcessUserId { get; set; }
         string ProcessByUserFirstName { get; set; }
         string ProcessByUserLastName { get; set; }
-        string Title { get; set; }
-        string FirstName { get; set; }
-        string MiddleName { get; set; }
-        string LastName { get; set; }
         /// <summary>
         /// Nullable byte, so null stays apart from any stored value from 0 to 255.
         /// </summary>
@@ -36,5 +21,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
         int? ImageRecordId { get; set; }
         int? ImageTableId { get; set; }
         int? StatusColour { get; set; }
-}
+    }
 }

@@ -1,5 +1,6 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;

@@ -1,4 +1,5 @@
 using Ixledor.Common.Adaptors;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 

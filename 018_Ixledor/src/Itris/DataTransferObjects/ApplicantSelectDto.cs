@@ -1,5 +1,6 @@
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects;
+using Ixledor.Dramevio.Interfaces.SearchGlobal.BusinessObjects;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
-{
-    public interface IMainRecordExistenceStatistics
-    {
-    }
-}
