@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Banking.BusinessObjects
+{
+    public interface IBankAccount
+    {
+    }
+}

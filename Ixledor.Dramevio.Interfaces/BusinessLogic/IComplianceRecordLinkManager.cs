@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.BusinessLogic
+{
+    public interface IComplianceRecordLinkManager
+    {
+    }
+}

@@ -1,0 +1,30 @@
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
+using System.Collections.Generic;
+
+namespace Ixledor.Dramevio.Interfaces.BusinessObjects
+{
+    public interface IComplianceData
+    {
+            List<IComplianceItem> GlobalComplianceItems { get; set; }
+        List<IComplianceItem> ComplianceItems { get; set; }
+        List<IJob> Jobs { get; set; }
+        List<IPlacement> Placements { get; set; }
+        List<IPersonSubmissionLevel> SubmissionLevels { get; set; }
+        IList<IPerson> People { get; set; }
+        List<ICompany> Companies { get; set; }
+        List<IComplianceRequest> ComplianceRequests { get; set; }
+        List<IReference> References { get; set; }
+        List<IComplianceAssignmentScenario> ComplianceAssignmentScenarios { get; set; }
+        List<IPermissionOverrideLog> PermissionOverrides { get; set; }
+        List<IUserFieldValue> CustomFieldValues { get; set; }
+        List<IUserField> CustomFields { get; set; }
+        List<IDocument> CustomFieldDocuments { get; set; }
+}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
+{
+    public interface IComplianceRequestManager
+    {
+    }
+}
