@@ -1,5 +1,6 @@
 using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
 using System;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {

@@ -17,7 +17,6 @@ using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Compliance;
-using Ixledor.Dramevio.Lib.Enums;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
