@@ -51,5 +51,10 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// again, so whether repeat calls add duplicate rows depends on the procedure.
         /// </summary>
         bool CreateSampleData();
+        /// <summary>
+        /// Select CompliancieItem
+        /// </summary>
+        /// <returns></returns>
+        ICollection<IComplianceItemSelectDto> Select(int parentTableId, int parentRecordId, bool includeParentGroup, bool includeChildItems, bool onlyTemplates = false, bool onlyGlobal = false, bool onlyJobFunction = false, bool onlyIndustry = false);
 }
 }

@@ -12,6 +12,11 @@ namespace Ixledor.Common.BusinessObjects.Validators
 		/// </summary>
 		AreEquals = IsNotEqualTo,
 		NotEqual = IsNotEqualTo,
-		NotEquals = IsNotEqualTo
+		NotEquals = IsNotEqualTo,
+		/// <summary>
+		/// The value must be one of the listed values.
+		/// </summary>
+		IncludeOnly = IsContainedIn,
+		Exclude = IsNotEqualTo
 	}
 }

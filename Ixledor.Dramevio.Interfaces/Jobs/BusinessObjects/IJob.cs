@@ -3,7 +3,7 @@ using Ixledor.Dramevio.Lib.Jobs;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IJob : IBaseMainRecord
+    public interface IJob : IBaseMainRecord, IJobPlacementShared
     {
             int? CompanyContactId { get; set; }
         int CompanyId { get; set; }
@@ -24,9 +24,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         bool PoNumberRequired { get; set; }
         int? ReferenceMonths { get; set; }
         int? ReferenceNumber { get; set; }
-        int? ChargeCurrencyId { get; set; }
-        int? PaymentCurrencyId { get; set; }
-        int? InvoiceCompanyContactId { get; set; }
         string InvoiceContactTitle { get; set; }
         string InvoiceContactFirstName { get; set; }
         string InvoiceContactMiddleName { get; set; }

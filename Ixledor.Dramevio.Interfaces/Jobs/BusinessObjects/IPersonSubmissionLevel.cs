@@ -4,5 +4,7 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
     public interface IPersonSubmissionLevel : ICommonBusinessObject
     {
+        int PersonId { get; set; }
+        int? JobId { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
-    public interface IPlacement : IBaseMainRecord, IBusinessObjectXElementRow
+    public interface IPlacement : IBaseMainRecord, IBusinessObjectXElementRow, IJobPlacementShared
     {
             int? CompanyContactId { get; set; }
         int? CompanyId { get; set; }
@@ -31,8 +31,6 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         int? JobId { get; set; }
         string PersonFullName { get; }
         string ContactFullName { get; }
-        int? PaymentCurrencyId { get; set; }
-        int? ChargeCurrencyId { get; set; }
         decimal? UnlinkedPayment { get; set; }
 }
 }

@@ -2,6 +2,8 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Compliance;
 using System;
+using System.Collections.Generic;
+using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
 {
@@ -37,5 +39,7 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
         /// leaves them out and they come back as defaults on the receiving side.
         /// </summary>
         string Name { get; set; }
+        List<IDocument> Documents { get; set; }
+        ComplianceVerificationStatus VerificationStatus { get; set; }
 }
 }

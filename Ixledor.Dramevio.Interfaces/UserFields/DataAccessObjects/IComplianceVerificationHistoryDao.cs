@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects;
 
@@ -15,5 +16,15 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects
         /// Returns the with the specified selected dto
         /// </returns>
         IComplianceVerificationHistorySelectDto SelectFirst(int id);
+        /// <summary>
+        /// Gets the list of complianceVerificationhistories by the specificed user field value.
+        /// </summary>
+        /// <param name="userFieldValueId">
+        /// The userFieldValue id.
+        /// </param>
+        /// <returns>
+        /// Returns a list of complianceVerificationHistories
+        /// </returns>
+        ICollection<IComplianceVerificationHistorySelectDto> Select(int userFieldValueId);
 }
 }

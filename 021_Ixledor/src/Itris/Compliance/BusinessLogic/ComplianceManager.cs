@@ -50,7 +50,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
         /// Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceManager"/> class.
         /// </summary>
         public ComplianceManager()
-            : base(new ComplianceDao())
+            : base(new ComplianceDao(), null)
         {
             // The cast holds because the base constructor was just given a new ComplianceDao; if
             // that argument ever changes to a type that does not implement IComplianceDao, this
@@ -334,6 +334,15 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
             targetData.CustomFieldValues = UserFieldValueHelper.AdaptFromXmlData(sourceData.CustomFieldValueData);
             targetData.CustomFields = XmlDataHelper.MapXmlData<IUserField>(sourceData.CustomFieldData);
             targetData.CustomFieldDocuments = XmlDataHelper.MapXmlData<IDocument>(sourceData.CustomFieldDocumentData);
+        }
+
+        /// <summary>
+        /// Compliance data is read and assembled here, not saved through workspaces, so there is no
+        /// validator.
+        /// </summary>
+        protected override IBaseDataValidator<IBasicBusinessObject> GetDataValidator()
+        {
+            return null;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Ixledor.Dramevio.Compliance.DataAccessObjects
         /// <summary>
         /// Constructor
         /// </summary>
-        public ComplianceItemDao(IDataProxy dataProxy) : base(dataProxy) { }
+        public ComplianceItemDao(IDataProxy dataProxy = null) : base(dataProxy) { }
 
         /// <summary>
         /// Select First

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.Compliance.DataAccessObjects
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public ComplianceRecordLinkDao(IDataProxy dataProxy) : base(dataProxy) { }
+		public ComplianceRecordLinkDao(IDataProxy dataProxy = null) : base(dataProxy) { }
 
         /// <summary>
         /// Select First ComplianceRecordLink

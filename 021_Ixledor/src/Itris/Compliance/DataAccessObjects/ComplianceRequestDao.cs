@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.Compliance.DataAccessObjects
         /// <param name="dataProxy">
         /// The data proxy.
         /// </param>
-        public ComplianceRequestDao(IDataProxy dataProxy) : base(dataProxy)
+        public ComplianceRequestDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 

@@ -22,7 +22,7 @@ namespace Ixledor.Dramevio.Compliance.DataAccessObjects
         /// <param name="dataProxy">
         /// The data proxy.
         /// </param>
-        public ComplianceVerificationHistoryDao(IDataProxy dataProxy) : base(dataProxy)
+        public ComplianceVerificationHistoryDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
 
