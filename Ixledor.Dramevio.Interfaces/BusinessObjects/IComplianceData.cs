@@ -12,7 +12,7 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
     public interface IComplianceData
     {
-            List<IComplianceItem> GlobalComplianceItems { get; set; }
+        List<IComplianceItem> GlobalComplianceItems { get; set; }
         List<IComplianceItem> ComplianceItems { get; set; }
         List<IJob> Jobs { get; set; }
         List<IPlacement> Placements { get; set; }
@@ -26,5 +26,5 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         List<IUserFieldValue> CustomFieldValues { get; set; }
         List<IUserField> CustomFields { get; set; }
         List<IDocument> CustomFieldDocuments { get; set; }
-}
+    }
 }

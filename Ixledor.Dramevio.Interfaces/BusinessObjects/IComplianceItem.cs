@@ -8,7 +8,7 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
     public interface IComplianceItem : ICommonBusinessObject
     {
-            /// <summary>
+        /// <summary>
         /// Gets the list of compliance links.
         /// </summary>
         IList<IComplianceRecordLink> Links { get; set; }
@@ -123,5 +123,5 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         /// Gets or sets the value of the RequiresVerification field.
         /// </summary>
         bool RequiresVerification { get; set; }
-}
+    }
 }

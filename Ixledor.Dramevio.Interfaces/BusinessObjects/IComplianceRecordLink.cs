@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
     public interface IComplianceRecordLink : ICommonBusinessObject
     {
-            /// <summary>
+        /// <summary>
         /// Gets or sets the value of the ComplianceItemId field.
         /// </summary>
         int ComplianceItemId { get; set; }
@@ -17,5 +17,5 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         /// Gets or sets the value of the RecordId field.
         /// </summary>
         int RecordId { get; set; }
-}
+    }
 }

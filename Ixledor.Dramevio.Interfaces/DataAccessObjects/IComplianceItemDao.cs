@@ -8,7 +8,7 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
 {
     public interface IComplianceItemDao : IBaseDataAccessObject<IComplianceItemDto>
     {
-            /// <summary>
+        /// <summary>
         /// Select First
         /// </summary>
         /// <param name="id"></param>
@@ -56,5 +56,5 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// </summary>
         /// <returns></returns>
         ICollection<IComplianceItemSelectDto> Select(int parentTableId, int parentRecordId, bool includeParentGroup, bool includeChildItems, bool onlyTemplates = false, bool onlyGlobal = false, bool onlyJobFunction = false, bool onlyIndustry = false);
-}
+    }
 }

@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
 {
     public interface IComplianceRecordLinkDao : IBaseDataAccessObject<IComplianceRecordLinkDto>
     {
-            /// <summary>
+        /// <summary>
         /// Select First ComplianceRecordLink
         /// </summary>
         /// <param name="id">A specific ComplianceRecordLink ID to select.</param>
@@ -22,5 +22,5 @@ namespace Ixledor.Dramevio.Interfaces.DataAccessObjects
         /// <param name="recordId">Required RecordId. Instructs the procedure to return only ComplianceRecordLinks existing for the selected Record.</param>
         /// <returns></returns>
         ICollection<IComplianceRecordLinkSelectDto> Select(int? id, int? complianceItemId, int? tableId, int? recordId);
-}
+    }
 }

@@ -4,7 +4,7 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
     public interface IComplianceDataSelectDto
     {
-            bool? AnyAutoCompliance { get; set; }
+        bool? AnyAutoCompliance { get; set; }
         /// <summary>
         /// Nullable, so null means the flag was not worked out, which differs from false.
         /// </summary>
@@ -28,5 +28,5 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
         string CustomFieldValueData { get; set; }
         string CustomFieldData { get; set; }
         string CustomFieldDocumentData { get; set; }
-}
+    }
 }

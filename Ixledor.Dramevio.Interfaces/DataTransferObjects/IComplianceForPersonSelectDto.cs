@@ -4,7 +4,7 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
     public interface IComplianceForPersonSelectDto
     {
-            /// <summary>
+        /// <summary>
         /// The result is stored as an int, not as a compliance status enum.
         /// </summary>
         int ComplianceResult { get; set; }
@@ -32,5 +32,5 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
         string CompanyName { get; set; }
         string JobTitle { get; set; }
         int? JobFunctionListItemId { get; set; }
-}
+    }
 }

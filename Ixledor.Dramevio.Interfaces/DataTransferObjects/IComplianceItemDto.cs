@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
     public interface IComplianceItemDto : ICommonDataTransferObject
     {
-            int ParentTableId { get; set; }
+        int ParentTableId { get; set; }
         int ParentRecordId { get; set; }
         int? UserFieldId { get; set; }
         byte CompliantLevel { get; set; }
@@ -37,5 +37,5 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
         bool CanApplicantUpdate { get; set; }
         DateTime? ReferenceTargetDate { get; set; }
         byte? ChargeType { get; set; }
-}
+    }
 }

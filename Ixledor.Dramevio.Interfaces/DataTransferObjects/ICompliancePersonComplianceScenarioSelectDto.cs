@@ -4,7 +4,7 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
     public interface ICompliancePersonComplianceScenarioSelectDto
     {
-            int? SourceTableId { get; set; }
+        int? SourceTableId { get; set; }
         int? JobId { get; set; }
         int? OwnerUserId { get; set; }
         string OwnerUserFirstName { get; set; }
@@ -20,5 +20,5 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
         /// </summary>
         byte HighestSubmissionLevel { get; set; }
         byte? ComplianceTriggerLevel { get; set; }
-}
+    }
 }

@@ -4,8 +4,8 @@ namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
     public interface IComplianceRecordLinkDto : ICommonDataTransferObject
     {
-            int ComplianceItemId { get; set; }
+        int ComplianceItemId { get; set; }
         int TableId { get; set; }
         int RecordId { get; set; }
-}
+    }
 }

@@ -2,10 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IComplianceRecordLinkSelectDto : ICommonDataTransferObject
+    public interface IComplianceRecordLinkSelectDto : IComplianceRecordLinkDto
     {
-            int ComplianceItemId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
     public interface IApplicantSelectDto : IPersonDto, ICommonDataTransferObject
     {
-            DateTime? LastCvReceivedDateTime { get; set; }
+        DateTime? LastCvReceivedDateTime { get; set; }
         DateTime? LastFormattedCvDateTime { get; set; }
         int? LinkedCompanyId { get; set; }
         int? LinkedCompanyContactId { get; set; }
@@ -133,5 +133,5 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
         /// Non-nullable int; an unset value reads as 0.
         /// </summary>
         int TotalRows { get; set; }
-}
+    }
 }

@@ -6,12 +6,12 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
 {
     public interface IComplianceManager
     {
-            /// <summary>
+        /// <summary>
         /// Retrieves the compliance data that is applicable to a specific placement.
         /// </summary>
         /// <param name="placementId">The Id of the placement to select for.</param>
         /// <param name="globalComplianceItemTemplateId">The Id of the compliance item group to retrieve. If no id is specified, then all items will be retrieved. However, this is currently reserved as a hidden option only in the most severe of rare circumstances due to the bandwidth intensity.</param>
         /// <returns>An instance of <see cref="IComplianceData"/>.</returns>
         IComplianceData SelectPlacementComplianceData(int placementId, int? globalComplianceItemTemplateId);
-}
+    }
 }

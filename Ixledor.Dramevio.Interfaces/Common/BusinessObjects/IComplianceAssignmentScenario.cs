@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
     public interface IComplianceAssignmentScenario : ICommonBusinessObject
     {
-            /// <summary>
+        /// <summary>
         /// Gets or sets the PersonId.
         /// </summary>
         int PersonId { get; set; }
@@ -51,5 +51,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// Gets or sets the CompanyId.
         /// </summary>
         int? CompanyId { get; set; }
-}
+    }
 }

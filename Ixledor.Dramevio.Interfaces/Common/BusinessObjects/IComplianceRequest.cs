@@ -7,7 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
     public interface IComplianceRequest : ICommonBusinessObject
     {
-            /// <summary>
+        /// <summary>
         /// Gets or sets the value of the SourceType field.
         /// </summary>
         DramevioTableId SourceTableId { get; set; }
@@ -57,5 +57,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// Gets or sets the value of the CompanyId field.
         /// </summary>
         int? CompanyId { get; set; }
-}
+    }
 }

@@ -8,7 +8,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
     public interface IComplianceAssignmentScenarioDao : IBaseDataAccessObject<IComplianceAssignmentScenarioDto>
     {
-            /// <summary>
+        /// <summary>
         /// Calls the same procedure as Select but passes only Id, so the procedure has to accept
         /// the other parameters being absent. It returns the first row, or whatever ExecuteFirst
         /// gives when there are no rows.
@@ -19,5 +19,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// underlying values must match the codes the procedure expects.
         /// </summary>
         ICollection<IComplianceAssignmentScenarioSelectDto> Select(int? assignedUserId, int? personId, ComplianceRequestStatus option, int? id);
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
 {
     public interface IComplianceDao
     {
-            /// <summary>
+        /// <summary>
         /// Only the first row is mapped into the result (ExecuteFirst). A null template or job id
         /// is passed through to the procedure rather than being left out.
         /// </summary>
@@ -55,5 +55,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataAccessObjects
         /// decided by the procedure.
         /// </summary>
         bool HasComplianceForEntity(int? parentTableId, int? parentRecordId, int? globalParentRecordId, int? jobFunctionListItemId, byte? complianceWorkType, int? requiredCompliantLevel);
-}
+    }
 }

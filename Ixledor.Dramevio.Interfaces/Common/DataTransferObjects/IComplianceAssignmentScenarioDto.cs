@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
     public interface IComplianceAssignmentScenarioDto : ICommonDataTransferObject
     {
-            /// <summary>
+        /// <summary>
         /// Person being assessed; required, unlike the optional placement, job and request links.
         /// </summary>
         int PersonId { get; set; }
@@ -26,5 +26,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// A byte field, so valid values run from 0 to 255.
         /// </summary>
         byte Priority { get; set; }
-}
+    }
 }

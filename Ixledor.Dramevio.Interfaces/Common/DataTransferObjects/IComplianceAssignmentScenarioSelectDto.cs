@@ -3,29 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IComplianceAssignmentScenarioSelectDto : ICommonDataTransferObject
+    public interface IComplianceAssignmentScenarioSelectDto : IComplianceAssignmentScenarioDto
     {
-            /// <summary>
-        /// Person being assessed; required, unlike the optional placement, job and request links.
-        /// </summary>
-        int PersonId { get; set; }
-        int AssignedUserId { get; set; }
-        /// <summary>
-        /// Null when the scenario is not tied to a placement.
-        /// </summary>
-        int? PlacementId { get; set; }
-        int? JobId { get; set; }
-        int? JobFunctionListItemId { get; set; }
-        int? ComplianceRequestId { get; set; }
-        string Notes { get; set; }
-        /// <summary>
-        /// Null while the scenario is still open.
-        /// </summary>
-        DateTime? CompletedDateTime { get; set; }
-        /// <summary>
-        /// A byte field, so valid values run from 0 to 255.
-        /// </summary>
-        byte Priority { get; set; }
         /// <summary>
         /// The select form adds display names and image data to the base scenario fields, for use
         /// in lists.
@@ -67,5 +46,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// </summary>
         DateTime? StartDate { get; set; }
         DateTime? EndDate { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
     public interface IComplianceRequestDto : ICommonDataTransferObject
     {
-            int SourceTableId { get; set; }
+        int SourceTableId { get; set; }
         int SourceRecordId { get; set; }
         int TargetTableId { get; set; }
         int TargetRecordId { get; set; }
@@ -22,5 +22,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// </summary>
         int? GlobalComplianceGroupId { get; set; }
         int? JobFunctionListItemId { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
     public interface IComplianceRequestSelectDto : ICommonDataTransferObject
     {
-            int SourceTableId { get; set; }
+        int SourceTableId { get; set; }
         int SourceRecordId { get; set; }
         int TargetTableId { get; set; }
         int TargetRecordId { get; set; }
@@ -64,5 +64,5 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// </summary>
         int? GlobalComplianceGroupId { get; set; }
         bool IsCancelled { get; set; }
-}
+    }
 }

@@ -5,7 +5,7 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
 {
     public interface IComplianceVerificationHistory : ICommonBusinessObject
     {
-            /// <summary>
+        /// <summary>
         /// Gets or sets the value of the UserFieldValueId field.
         /// </summary>
         int UserFieldValueId { get; set; }
@@ -17,5 +17,5 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects
         /// Gets or sets the value of the Notes field.
         /// </summary>
         string Notes { get; set; }
-}
+    }
 }

@@ -6,7 +6,7 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects
 {
     public interface IComplianceVerificationHistoryDao : IBaseDataAccessObject<IComplianceVerificationHistoryDto>
     {
-            /// <summary>
+        /// <summary>
         /// Gets the first complianceVerificationHistory by specific id.
         /// </summary>
         /// <param name="id">
@@ -26,5 +26,5 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.DataAccessObjects
         /// Returns a list of complianceVerificationHistories
         /// </returns>
         ICollection<IComplianceVerificationHistorySelectDto> Select(int userFieldValueId);
-}
+    }
 }

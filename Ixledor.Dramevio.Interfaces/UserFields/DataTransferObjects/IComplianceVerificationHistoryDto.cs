@@ -4,8 +4,8 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects
 {
     public interface IComplianceVerificationHistoryDto : ICommonDataTransferObject
     {
-            int UserFieldValueId { get; set; }
+        int UserFieldValueId { get; set; }
         byte VerificationStatus { get; set; }
         string Notes { get; set; }
-}
+    }
 }

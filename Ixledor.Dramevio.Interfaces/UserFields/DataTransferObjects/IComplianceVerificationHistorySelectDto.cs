@@ -5,9 +5,9 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects
 {
     public interface IComplianceVerificationHistorySelectDto : ICommonDataTransferObject
     {
-            int UserFieldValueId { get; set; }
+        int UserFieldValueId { get; set; }
         byte VerificationStatus { get; set; }
         string Notes { get; set; }
         int? AssociatedUserFieldValueId { get; set; }
-}
+    }
 }
