@@ -4,5 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects
 {
     public interface IApplicantCvPathDetail : ICommonBusinessObject
     {
+        string OriginalPath { get; set; }
     }
 }
