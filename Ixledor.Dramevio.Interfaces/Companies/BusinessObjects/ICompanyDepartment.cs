@@ -13,5 +13,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int? CompanyContactId { get; set; }
         string Notes { get; set; }
         int? ParentCompanyDepartmentId { get; set; }
+        int InvoiceCompanyAddressId { get; set; }
     }
 }

@@ -1,10 +1,14 @@
 using System;
+using System.Linq;
 using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Dramevio.Validators;
+using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.Companies
@@ -88,6 +92,22 @@ namespace Ixledor.Tests.Companies
             Assert.True(validator.Validate(new CompanyDepartment { Id = 4, CompanyId = 2, Name = "Sales" }, WorkspaceAction.Edit, true));
             Assert.True(validator.Validate(new CompanyDepartment { CompanyId = 2, Name = "Finance" }, WorkspaceAction.New, true));
             Assert.False(validator.Validate(new CompanyDepartment { CompanyId = 2 }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void ADepartmentIsSavedWithItsInvoiceAddressAndReadBackWithIt()
+        {
+            var databaseName = "Companies" + Guid.NewGuid().ToString("N");
+            var proxy = new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret"));
+            var departments = new CompanyDepartmentManager(User, proxy, ManagerOptionMode.WriteThrough);
+            var sales = departments.CreateWorkSpaceForInsert().Item;
+            sales.CompanyId = 2;
+            sales.Name = "Sales";
+            sales.InvoiceCompanyAddressId = 6;
+
+            Assert.True(departments.CommitAll());
+            Assert.Equal(6, Convert.ToInt32(StandInDatabase.Named(databaseName).Tables.Tables["CompanyDepartment"].Rows[0]["InvoiceCompanyAddressId"]));
+            Assert.Equal(6, new CompanyDepartmentManager(User, proxy, ManagerOptionMode.WriteThrough).Select(2).Single().InvoiceCompanyAddressId);
         }
     }
 }

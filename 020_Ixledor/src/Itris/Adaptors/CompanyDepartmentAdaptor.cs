@@ -1,6 +1,7 @@
 namespace Ixledor.Dramevio.Adaptors
 {
     using Ixledor.Common.Adaptors;
+    using Ixledor.Common.Lib.Helpers;
     using Ixledor.Dramevio.BusinessObjects;
     using Ixledor.Dramevio.DataTransferObjects;
     using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
@@ -34,6 +35,7 @@ namespace Ixledor.Dramevio.Adaptors
                 Name = item.Name,
                 CostCentreId = item.CostCentreId,
                 InvoiceCompanyContactId = item.InvoiceCompanyContactId,
+                InvoiceCompanyAddressId = item.InvoiceCompanyAddressId ?? 0,
                 TypeListItemId = item.TypeListItemId,
                 TypeListItemColour = item.TypeListItemColour,
                 CompanyContactId = item.CompanyContactId,
@@ -84,6 +86,7 @@ namespace Ixledor.Dramevio.Adaptors
                 Name = item.Name,
                 CostCentreId = item.CostCentreId,
                 InvoiceCompanyContactId = item.InvoiceCompanyContactId,
+                InvoiceCompanyAddressId = item.InvoiceCompanyAddressId ?? 0,
                 TypeListItemId = item.TypeListItemId,
                 CompanyContactId = item.CompanyContactId,
                 Notes = item.Notes,
@@ -113,6 +116,7 @@ namespace Ixledor.Dramevio.Adaptors
                 Name = item.Name,
                 CostCentreId = item.CostCentreId,
                 InvoiceCompanyContactId = item.InvoiceCompanyContactId,
+                InvoiceCompanyAddressId = ((int?)item.InvoiceCompanyAddressId).ValueRoNullIfZero(),
                 TypeListItemId = item.TypeListItemId,
                 CompanyContactId = item.CompanyContactId,
                 Notes = item.Notes,
