@@ -55,5 +55,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// Gets the full path to the check out folder that resides under the Ixledor Dramevio 9 local application data folder
         /// </summary>
         string DocumentCheckoutFolderPath { get; }
+        string DramevioApplicationFilePath { get; }
 }
 }

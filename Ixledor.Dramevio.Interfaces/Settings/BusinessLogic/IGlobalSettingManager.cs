@@ -57,10 +57,16 @@ namespace Ixledor.Dramevio.Interfaces.Settings.BusinessLogic
         /// <param name="removeWorkSpace"></param>
         /// <returns></returns>
         bool CommitAll(bool removeWorkSpace = true);
+        /// <summary>
+        /// Commits a setting (updates the DB)
+        /// </summary>
+        /// <param name="settingId">Setting id</param>
+        bool CommitSetting(int settingId);
         IDramevioLicenseData DramevioLicenseData { get; }
         /// <summary>
         /// This is the GUID that uniquely identifies this company.
         /// </summary>
         Guid CompanyGuid { get; set; }
+        string DramevioVersionNumber { get; }
 }
 }
