@@ -3,7 +3,7 @@ using Ixledor.Dramevio.Lib.Jobs;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IJob : IBaseMainRecord
+    public interface IJob : IBaseMainRecord, IJobPlacementShared
     {
             int? CompanyContactId { get; set; }
         int CompanyId { get; set; }
@@ -19,5 +19,14 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         string WorkingForContactLastName { get; set; }
         string WorkingForContactMiddleName { get; set; }
         string WorkingForContactTitle { get; set; }
+        string ContactName { get; }
+        int? MaximumNumberOfCvsToSend { get; set; }
+        bool PoNumberRequired { get; set; }
+        int? ReferenceMonths { get; set; }
+        int? ReferenceNumber { get; set; }
+        string InvoiceContactTitle { get; set; }
+        string InvoiceContactFirstName { get; set; }
+        string InvoiceContactMiddleName { get; set; }
+        string InvoiceContactLastName { get; set; }
 }
 }

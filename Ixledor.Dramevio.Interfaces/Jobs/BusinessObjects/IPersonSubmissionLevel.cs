@@ -1,6 +1,10 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IPersonSubmissionLevel
+    public interface IPersonSubmissionLevel : ICommonBusinessObject
     {
+        int PersonId { get; set; }
+        int? JobId { get; set; }
     }
 }

@@ -1,10 +1,11 @@
 using System;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
-    public interface IPlacement : IBaseMainRecord
+    public interface IPlacement : IBaseMainRecord, IBusinessObjectXElementRow, IJobPlacementShared
     {
             int? CompanyContactId { get; set; }
         int? CompanyId { get; set; }
@@ -27,5 +28,9 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         string WorkingForContactLastName { get; set; }
         string WorkingForContactMiddleName { get; set; }
         string WorkingForContactTitle { get; set; }
+        int? JobId { get; set; }
+        string PersonFullName { get; }
+        string ContactFullName { get; }
+        decimal? UnlinkedPayment { get; set; }
 }
 }
