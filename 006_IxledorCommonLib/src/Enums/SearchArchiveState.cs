@@ -13,16 +13,16 @@ namespace Ixledor.Common.Lib.Enums
     Archived,
     NotArchived,
     NotAssigned,
-    Both,
-    NormalAndArchive,
-    None,
-    IncludeArchived,
-    Normal,
     FutureAndArchived,
-    All,
-    ArchiveOnly,
-    NotUsed,
-    OnlyNotArchived,
-    ActivesAndArchives
+    NormalAndArchive = Any,
+    Both = Any,
+    IncludeArchived = Any,
+    All = Any,
+    ActivesAndArchives = Any,
+    Normal = NotArchived,
+    OnlyNotArchived = NotArchived,
+    ArchiveOnly = Archived,
+    None = NotAssigned,
+    NotUsed = NotAssigned
   }
 }
