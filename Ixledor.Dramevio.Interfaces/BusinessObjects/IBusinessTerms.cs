@@ -2,6 +2,8 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Dramevio.Lib.Common;
 using System;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using System.Collections.Generic;
 
 namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
@@ -60,5 +62,9 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         /// false.
         /// </summary>
         bool IsStatusAgreed { get; }
+        BusinessTermsStatus? StatusListItemSystemType { get; set; }
+        string StatusListItemName { get; set; }
+        List<IPlacementFee> PlacementFees { get; set; }
+        List<IRebateStage> RebateStages { get; set; }
 }
 }

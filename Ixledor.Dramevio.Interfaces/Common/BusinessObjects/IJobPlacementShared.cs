@@ -26,5 +26,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         DateTime? StartDate { get; set; }
         WorkLocationArrangement? WorkLocationArrangement { get; set; }
         WorkType WorkType { get; set; }
+        string RecordSourceName { get; set; }
     }
 }

@@ -191,5 +191,9 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// <summary> Gets or sets the Membership number. </summary>
         /// <value> The Membership number is a single string variable. </value>
         string MembershipNumber { get; set; }
+        /// <summary>
+        /// First and last name only, with no title or middle name; the same as FirstAndLastName.
+        /// </summary>
+        string Name { get; }
 }
 }

@@ -5,7 +5,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IRebateStage : ICommonBusinessObject
+    public interface IRebateStage : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             /// <summary>
         /// The type of work this rebate is for

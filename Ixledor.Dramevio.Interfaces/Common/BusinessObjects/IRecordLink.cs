@@ -12,5 +12,8 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         int TargetRecordId { get; set; }
         string Notes { get; set; }
         bool IsPrimary { get; set; }
+        string LinkedPersonFirstName { get; set; }
+        string LinkedPersonLastName { get; set; }
+        string EmailAddress { get; set; }
 }
 }

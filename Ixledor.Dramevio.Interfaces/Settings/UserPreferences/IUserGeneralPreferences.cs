@@ -13,5 +13,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// Zero means none is set and the system's default currency applies.
         /// </summary>
         int DefaultCurrencyId { get; set; }
+        bool PlacesRetainedPeople { get; set; }
 }
 }

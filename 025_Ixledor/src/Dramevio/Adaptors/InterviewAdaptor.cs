@@ -10,7 +10,6 @@ using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Helpers;
 
 namespace Ixledor.Dramevio.Adaptors
 {

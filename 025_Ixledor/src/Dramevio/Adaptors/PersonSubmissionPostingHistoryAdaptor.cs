@@ -7,7 +7,6 @@ using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Lib.Common;
 using System.Data.SqlClient;
-using Ixledor.Dramevio.Lib.Candidates;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;

@@ -6,12 +6,9 @@ namespace Ixledor.Dramevio.Adaptors
 	using Ixledor.Common.BusinessObjects;
 	using Ixledor.Dramevio.BusinessObjects;
 	using Ixledor.Dramevio.DataTransferObjects;
-	using Ixledor.Dramevio.Interfaces.Core.Adaptors;
-	using Ixledor.Dramevio.Interfaces.Jobs.Adaptors;
 	using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 	using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 	using Ixledor.Dramevio.Lib.Common;
-	using Ixledor.Dramevio.Lib.Core;
 
 	/// <summary>
 	/// Maps retained job fees between the select DTO, the save DTO and the business object, keeping

@@ -10,7 +10,6 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Diary.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;

@@ -7,15 +7,12 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
-using Ixledor.Common.Lib.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.BusinessObjects.Descriptors;
-using Ixledor.Dramevio.BusinessObjects.ShiftsAndRates;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Comments.BusinessLogic;
@@ -41,7 +38,6 @@ using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Managers;
 
 #endregion
 
@@ -523,7 +519,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // saveDataCommit false only stages the items. They are written in
             // PostSaveCommitActions once the job id exists.
-            RetainedJobFeeManager.SaveAllItems(saveDataCommit: false);
+            RetainedJobFeeManager.SaveAllItems(isCommittingToDatabase: false);
         }
 
         /// <summary>

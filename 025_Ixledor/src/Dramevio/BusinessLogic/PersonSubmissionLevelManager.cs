@@ -16,14 +16,9 @@ using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Common.Lib.Infrastructure.IO;
-using Ixledor.Common.Lib.Infrastructure.ReportingServices;
-using Ixledor.Common.Lib.Instrumentation;
-using Ixledor.Common.Lib.Model;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Common.BusinessLogic;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
@@ -529,7 +524,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// </summary>
         /// <param name="id">id to reload</param>
         /// <returns>true if item found and replaced</returns>
-        public override bool ReloadById(int id)
+        public bool ReloadById(int id)
         {
             // A reload passes no user id, matching the unscoped lookup in SelectFirst.
             var item = SelectFirst(id, null);

@@ -1,10 +1,7 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Lib.Instrumentation;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Common.BusinessLogic;
-using Ixledor.Dramevio.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;

@@ -2,18 +2,13 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Helpers;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Interfaces.Global;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Managers;
-using Ixledor.DataAccessObjects;
-using Ixledor.Interfaces.Global;
 using Ixledor.Dramevio.Interfaces.Common;
-using Ixledor.Dramevio.Interfaces.Globals.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Dramevio.Managers;
 using System;
 using System.Transactions;
 

@@ -7,7 +7,6 @@ using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Helpers;
-using Ixledor.Dramevio.Interfaces.Common.Constants;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;

@@ -1,14 +1,9 @@
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Common.Logic;
-using Ixledor.Dramevio.Interfaces.Common.Services;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Jobs.Logic;
-using Ixledor.Dramevio.Interfaces.Jobs.Services;
 using Ixledor.Dramevio.Interfaces.Notifications.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Placements.Logic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;

@@ -9,7 +9,6 @@ using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Emails.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Common.BusinessObjects;

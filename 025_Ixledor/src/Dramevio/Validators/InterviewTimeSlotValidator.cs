@@ -2,7 +2,6 @@
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Validators;

@@ -2,7 +2,6 @@ using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Dramevio.Interfaces.Common;
 
 

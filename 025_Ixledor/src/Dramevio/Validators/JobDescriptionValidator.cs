@@ -1,7 +1,6 @@
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Enums;

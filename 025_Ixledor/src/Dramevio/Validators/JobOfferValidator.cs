@@ -1,6 +1,5 @@
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Lib.Enums;

@@ -1,5 +1,4 @@
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Common.BusinessObjects.Validators;
 

@@ -3,7 +3,6 @@ using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.BusinessObjects.Validators;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Dramevio.Lib.Jobs;
 
 namespace Ixledor.Dramevio.Validators

@@ -1,6 +1,5 @@
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Jobs.Validators;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Common.Lib.Enums;

@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.Validators
             : base(manager)
         {
             // The required check on JobId is reported against StageListItemId as well.
-            Add(new RequiredValidator("JobId", identifyBy: new []{ "StageListItemId" }));
+            Add(new RequiredValidator("JobId") { ReferencePropertyName = "StageListItemId" });
             Add(new RequiredValidator("Value"));
             Add(new RequiredValidator("StageListItemId"));
             // ValueType must be either a percentage or a fixed value.

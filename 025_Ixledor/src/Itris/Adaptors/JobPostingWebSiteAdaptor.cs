@@ -1,9 +1,6 @@
 using System.Linq;
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib.Exceptions;
-using Ixledor.Common.Lib.Services;
-using Ixledor.DataTransferObjects;
-using Ixledor.Dramevio.Documents;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Jobs;

@@ -1,16 +1,12 @@
 using System.Linq;
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.Lib.Exceptions;
-using Ixledor.Common.Lib.Services;
-using Ixledor.DataTransferObjects;
-using Ixledor.Dramevio.Documents;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Dramevio.Core.Lib.BusinessRules.Jobs;
 
 namespace Ixledor.Dramevio.Adaptors
 {

@@ -9,15 +9,12 @@ namespace Ixledor.Dramevio.Adaptors
     using Ixledor.Common.DataProxies;
     using Ixledor.Dramevio.BusinessObjects;
     using Ixledor.Dramevio.DataTransferObjects;
-    using Ixledor.Dramevio.Interfaces.Common.Actions;
-    using Ixledor.Dramevio.Interfaces.Common.Security;
     using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
     using Ixledor.Dramevio.Lib.Common;
     using Ixledor.Dramevio.Lib.Jobs;
     using Ixledor.Dramevio.Lib.Placements;
-    using Ixledor.Dramevio.Lib.Security;
     #endregion
 
     /// <summary>

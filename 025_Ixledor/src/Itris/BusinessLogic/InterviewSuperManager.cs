@@ -12,7 +12,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Notifications.BusinessLogic;
 using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 

@@ -4,7 +4,6 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Interfaces.Exceptions;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Managers;

@@ -7,7 +7,6 @@ namespace Ixledor.Dramevio.BusinessObjects
     using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-    using Ixledor.Dramevio.Interfaces.Communications.BusinessObjects;
     using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
     using Ixledor.Dramevio.Lib.Common;
     using Ixledor.Dramevio.Lib.Communications;

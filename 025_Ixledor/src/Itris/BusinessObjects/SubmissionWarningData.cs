@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Lib.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Dramevio.Common.BusinessObjects;
-using Ixledor.Dramevio.Core.Common;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
@@ -19,8 +16,6 @@ using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.People;
-using Ixledor.Dramevio.Lib.UserFields;
-using DataFields = Ixledor.Dramevio.Lib.UserFields.DataFields;
 
 namespace Ixledor.Dramevio.BusinessObjects
 {

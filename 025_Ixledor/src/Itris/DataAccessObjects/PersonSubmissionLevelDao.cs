@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using static Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;

@@ -1,6 +1,4 @@
-using Ixledor.Common.BusinessObjects.Base;
 using Ixledor.Common.Interfaces.BusinessObjects;
-using Ixledor.Common.Lib.Data;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;

@@ -5,6 +5,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		None = 0,
 		NotDefined = 0,
 		Percentage = 1,
+		Value = 2,
 		Monetary = 2
 	}
 }

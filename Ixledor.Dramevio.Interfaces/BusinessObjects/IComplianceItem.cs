@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.BusinessObjects
+{
+    public interface IComplianceItem
+    {
+    }
+}

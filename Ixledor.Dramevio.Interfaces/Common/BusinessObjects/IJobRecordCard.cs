@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
+{
+    public interface IJobRecordCard
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
+{
+    public interface ICvMarketingEvent
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
+{
+    public interface IJobTemplateRecordLinkManager : IBaseBusinessObjectManager<IJobTemplateRecordLink>
+    {
+    }
+}

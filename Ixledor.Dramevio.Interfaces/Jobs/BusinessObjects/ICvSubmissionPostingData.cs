@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
+{
+    public interface ICvSubmissionPostingData
+    {
+    }
+}

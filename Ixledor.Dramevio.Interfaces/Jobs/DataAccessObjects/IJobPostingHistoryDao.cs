@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
+{
+    public interface IJobPostingHistoryDao : IBaseDataAccessObject<IJobPostingHistoryDto>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
+{
+    public interface IJobPostingHistorySelectDto : ICommonDataTransferObject
+    {
+            int JobId { get; set; }
+        byte PostingProvider { get; set; }
+}
+}

@@ -1,0 +1,11 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
+{
+    public interface IJobPostingWebSiteDescriptionLinkSelectDto : ICommonDataTransferObject
+    {
+            int JobPostingWebSiteId { get; set; }
+        int JobDescriptionId { get; set; }
+        bool IsActive { get; set; }
+}
+}

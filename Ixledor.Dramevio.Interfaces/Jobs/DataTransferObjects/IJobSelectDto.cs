@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
+{
+    public interface IJobSelectDto : IJobDto
+    {
+    }
+}

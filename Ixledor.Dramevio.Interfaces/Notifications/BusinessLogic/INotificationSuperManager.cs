@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Notifications.BusinessLogic
+{
+    public interface INotificationSuperManager
+    {
+    }
+}

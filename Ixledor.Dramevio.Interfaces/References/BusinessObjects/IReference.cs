@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.References.BusinessObjects
+{
+    public interface IReference
+    {
+    }
+}
