@@ -27,5 +27,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         WorkLocationArrangement? WorkLocationArrangement { get; set; }
         WorkType WorkType { get; set; }
         string RecordSourceName { get; set; }
+        int? WorkingForCompanyContactId { get; set; }
     }
 }

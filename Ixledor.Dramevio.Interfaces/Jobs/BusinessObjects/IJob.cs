@@ -17,7 +17,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         string ContactMiddleName { get; set; }
         string ContactTitle { get; set; }
         WorkType WorkType { get; set; }
-        int? WorkingForCompanyContactId { get; set; }
         string WorkingForContactDefaultEmail { get; set; }
         string WorkingForContactFirstName { get; set; }
         string WorkingForContactLastName { get; set; }
