@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 
@@ -5,5 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.BusinessLogic
 {
     public interface IAccountingEntityManager : IBaseBusinessObjectManager<IAccountingEntity>
     {
+        ICollection<IAccountingEntity> Select();
     }
 }

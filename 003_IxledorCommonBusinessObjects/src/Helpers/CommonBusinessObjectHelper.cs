@@ -9,7 +9,7 @@ namespace Ixledor.Common.BusinessObjects.Helpers
 		/// Prepares an object to be saved as a new record. The newId argument is ignored and Id is
 		/// always set to 0.
 		/// </summary>
-		public static void InitialiseAuditInformation(ICommonBusinessObject obj, int newId = 0)
+		public static void InitialiseAuditInformation(this ICommonBusinessObject obj, int newId = 0)
 		{
 			obj.Id = 0;
 			obj.CreatedDateTime = null;

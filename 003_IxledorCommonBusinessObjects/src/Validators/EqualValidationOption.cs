@@ -7,6 +7,7 @@ namespace Ixledor.Common.BusinessObjects.Validators
     {
 		IsEqualTo, IsNotEqualTo,
 		IsContainedIn = IsEqualTo,
+		Equal = IsEqualTo,
 		/// <summary>
 		/// Its callers name the unset value that a property must not equal, such as NotDefined.
 		/// </summary>

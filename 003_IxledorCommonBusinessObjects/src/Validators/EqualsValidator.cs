@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
 
@@ -29,6 +30,16 @@ namespace Ixledor.Common.BusinessObjects.Validators
         /// </summary>
         public EqualsValidator(string propertyName, object compareValue)
             : this(propertyName, null, ValidationAction.All, EqualValidationOption.IsNotEqualTo, compareValue)
+        {
+        }
+
+        /// <summary>
+        /// The property must, or must not, equal compareValue on every save; an array stands for
+        /// each of its values.
+        /// </summary>
+        public EqualsValidator(string propertyName, object compareValue, EqualValidationOption equalValidationOption)
+            : this(propertyName, ValidationAction.All, equalValidationOption,
+                   compareValue is System.Collections.IEnumerable values && !(compareValue is string) ? values.Cast<object>() : new[] { compareValue })
         {
         }
 

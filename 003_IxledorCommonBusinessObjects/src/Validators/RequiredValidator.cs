@@ -32,6 +32,11 @@ namespace Ixledor.Common.BusinessObjects.Validators
         {
         }
 
+        /// <summary>
+        /// Set by the rules on a parent's id that an import may leave to the parent's own save.
+        /// </summary>
+        public bool AllowedOnImport { get; set; }
+
         public override bool Validate(object value)
         {
             IsValid = CheckIsValid(value);

@@ -85,7 +85,7 @@ namespace Ixledor.Common.Lib.Helpers
             return commaValueList;
         }
 
-        public static List<T> CreateClone<T>(List<T> items) where T : class
+        public static List<T> CreateClone<T>(this List<T> items) where T : class
         {
             if (items == null)
             {

@@ -78,7 +78,7 @@ namespace Ixledor.Common.DataProxies.Helpers
     /// </summary>
     /// <param name="item"></param>
     /// <returns></returns>
-    public static string ToXmlSqlSingleParameter<TInterface>(TInterface item) where TInterface : class, IBusinessObjectXElementRow
+    public static string ToXmlSqlSingleParameter<TInterface>(this TInterface item) where TInterface : class, IBusinessObjectXElementRow
     {
       // Same contract as the list overload: a null item yields null, and otherwise there is
       // exactly one Row under Records.

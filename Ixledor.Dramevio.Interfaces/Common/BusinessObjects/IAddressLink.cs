@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IAddressLink : ICommonBusinessObject
+    public interface IAddressLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             int AddressId { get; set; }
         DramevioTableId TableId { get; set; }

@@ -1,3 +1,5 @@
+using Ixledor.Dramevio.Lib.People;
+
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
     /// <summary>
@@ -7,5 +9,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
     {
         int? CompanyId { get; set; }
         int? CompanyContactId { get; set; }
+        PersonExclusionType ExclusionType { get; set; }
     }
 }

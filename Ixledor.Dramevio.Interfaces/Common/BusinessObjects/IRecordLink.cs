@@ -3,7 +3,7 @@ using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IRecordLink : ICommonBusinessObject
+    public interface IRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             RecordLinkRecordType RecordType { get; set; }
         DramevioTableId LinkedTableId { get; set; }

@@ -1,6 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessObjects
 {
-    public interface ISingleInsertDocumentObject
+    public interface ISingleInsertDocumentObject : IBusinessObjectXElementRow
     {
     }
 }

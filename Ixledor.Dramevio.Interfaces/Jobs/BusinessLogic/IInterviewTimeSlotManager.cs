@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
@@ -5,5 +7,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
 {
     public interface IInterviewTimeSlotManager : IBaseBusinessObjectManager<IInterviewTimeSlot>
     {
+        ICollection<IInterviewTimeSlot> Select(int jobId, DateTime? fromDateTime);
     }
 }

@@ -17,5 +17,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         int Count { get; }
         void RemoveItem(IJobDescription item);
         void ApplyAssignedRecordId(int sourceId, int targetId);
+        void ApplyAssignedRecordId(string idPropertyName, int id, bool whereNullOrZero = true);
 }
 }

@@ -1,3 +1,4 @@
+using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
@@ -21,5 +22,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         IList<IWorkspace<IPersonSubmission>> WorkSpaces { get; }
         ICollection<ICvMarketingMultiSubmissionResult> CreateMultiCvMarketingItemsForContact(int contactId, IEnumerable<int> personIdList, int userId, int marketingEventId, int submissionLevelStatusId, string submissionNotes, bool asExternal);
         PersonSubmissionLevelRecordType GetMaximumLevelForPerson(int personId);
+        ICollection<IPersonSubmission> Select(int? personId, int? jobId, PersonSubmissionLevelRecordType? recordType, bool liveOnly, int? companyContactId, int? companyId, CompliantLevel compliantLevel = CompliantLevel.None, int? marketingEventId = null, int? leadId = null);
 }
 }

@@ -2,7 +2,7 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IJobDescription : ICommonBusinessObject
+    public interface IJobDescription : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             /// <summary>
         /// Gets or sets the JobId value.

@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IRetainedJobFee : ICommonBusinessObject
+    public interface IRetainedJobFee : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             DateTime? InvoicedDate { get; set; }
         decimal? AmountPaid { get; set; }

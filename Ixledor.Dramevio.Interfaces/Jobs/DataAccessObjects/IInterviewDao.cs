@@ -118,5 +118,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// them.
         /// </summary>
         ICollection<IInterviewSelectDto> ApiFromCriteriaSelect(DateTime? createdFromDateTime = null, DateTime? createdToDateTime = null, DateTime? modifiedFromDateTime = null, DateTime? modifiedToDateTime = null, string createdUserIdList = null, string statusIdList = null, string companyIdList = null, bool? includeDraft = false, int? startRow = null, int? endRow = null);
+        ICollection<IInterviewSelectDto> Select(int? currentUserId, int? personId, int? jobId, int? companyId, int? companyContactId, DateTime? startDate, DateTime? endDate, int? startRowNumber = null, int? endRowNumber = null, String filterText = null, bool includeHistoric = true, DateTime? auditSinceDateTime = null);
 }
 }

@@ -9,5 +9,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// Looks up the options by their own id, using the same procedure as the per-person lookup.
         /// </summary>
         IJobAlertOptionsSelectDto SelectFirst(int id);
+        IJobAlertOptionsSelectDto Select(int personId);
 }
 }

@@ -109,5 +109,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// <param name="modifiedUserId">The modified user identifier.</param>
         /// <param name="lastSentDateTime">The last sent date time.</param>
         bool UpdateConfirmationSent(int id, int modifiedUserId, DateTime? lastSentDateTime);
+        ICollection<IJobOfferSelectDto> Select(int? currentUserId, int? personId, int? jobId, int? companyId, int? companyContactId, int maxRows, int? startRowNumber = null, int? endRowNumber = null, string filterText = null, bool includeHistoric = true, DateTime? auditSinceDateTime = null, int? personSubmissionLevelId = null);
 }
 }

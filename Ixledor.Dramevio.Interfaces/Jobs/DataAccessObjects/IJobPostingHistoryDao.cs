@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
@@ -5,5 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
 {
     public interface IJobPostingHistoryDao : IBaseDataAccessObject<IJobPostingHistoryDto>
     {
+        ICollection<IJobPostingHistorySelectDto> Select(int? id, int? jobId, int? postingProvider);
     }
 }

@@ -49,5 +49,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// Both filters are optional and are sent as null when not given.
         /// </summary>
         ICollection<IPersonSubmissionSelectDto> SelectMarketingEventSubmissionDetails(int? id, int? excludeAssignedJobId);
+        ICollection<IPersonSubmissionSelectDto> Select(int? personId, int? jobId, int? recordType = null, bool liveOnly = false, int? companyContactId = null, int? companyId = null, byte compliantLevel = 0, int? marketingEventId = null, int? leadId = null, DateTime? auditSinceDateTime = null);
 }
 }

@@ -68,5 +68,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// true, inactive rows are asked to be excluded.
         /// </summary>
         ICollection<IPersonSubmissionLevelSelectDto> SelectBasicByJobId(int jobId, int minimumLevel, bool isActiveOnly);
+        ICollection<IPersonSubmissionLevelSelectDto> Select(int? currentUserId, int? personSubmissionId, int? jobId = null, int? personId = null, int? companyContactId = null);
 }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 
@@ -10,5 +11,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// Select(int jobId) uses, filtered on Id instead of JobId.
         /// </summary>
         IRetainedJobFeeSelectDto SelectFirst(int id);
+        ICollection<IRetainedJobFeeSelectDto> Select(int jobId);
 }
 }

@@ -2,5 +2,6 @@ namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
 {
     public interface IMainNewJobCacheObject
     {
+        void UpdateJobDescriptionsAsCompleted(int id, int newId);
     }
 }

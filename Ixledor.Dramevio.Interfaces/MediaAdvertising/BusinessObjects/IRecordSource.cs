@@ -4,7 +4,7 @@ using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
 {
-    public interface IRecordSource : ICommonBusinessObject
+    public interface IRecordSource : ICommonBusinessObject, IBusinessObjectXElementRow
     {
         DramevioTableId TableId { get; set; }
         int RecordId { get; set; }

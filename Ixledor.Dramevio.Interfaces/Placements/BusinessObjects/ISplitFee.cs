@@ -2,7 +2,7 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
-    public interface ISplitFee : ICommonBusinessObject
+    public interface ISplitFee : ICommonBusinessObject, IBusinessObjectXElementRow
     {
     }
 }

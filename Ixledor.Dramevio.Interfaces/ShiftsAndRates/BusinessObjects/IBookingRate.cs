@@ -5,7 +5,7 @@ using Ixledor.Dramevio.Lib.Placements;
 
 namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
 {
-    public interface IBookingRate : ICommonBusinessObject
+    public interface IBookingRate : ICommonBusinessObject, IBusinessObjectXElementRow
     {
         DramevioTableId TableId { get; set; }
         int RecordId { get; set; }

@@ -4,7 +4,7 @@ using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
 {
-    public interface IWorkShift : ICommonBusinessObject
+    public interface IWorkShift : ICommonBusinessObject, IBusinessObjectXElementRow
     {
         DramevioTableId TableId { get; set; }
         int RecordId { get; set; }

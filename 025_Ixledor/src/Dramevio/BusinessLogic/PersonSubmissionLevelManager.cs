@@ -100,7 +100,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             _dao = dao;
             // Tags this manager's records with their table id; set after the base constructor, so
             // base constructor code cannot rely on it.
-            TableId = DramevioTableId.PersonSubmissionLevel;
+            TableId = (int)DramevioTableId.PersonSubmissionLevel;
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Transactions;
 

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	public class JobAlertOptionsDao : BaseDataAccessObject<IJobAlertOptionsDto, JobAlertOptionsDto>, IJobAlertOptionsDao
 	{
 		//constructors
-		public JobAlertOptionsDao(IDataProxy dataProxy)
+		public JobAlertOptionsDao(IDataProxy dataProxy = null)
 			: base(dataProxy, null)
 		{ }
 

@@ -32,7 +32,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         ///   Initializes a new instance of the JobDao class
         /// </summary>
-        public JobDao(IDataProxy dataProxy, int? userId = null)
+        public JobDao(IDataProxy dataProxy = null, int? userId = null)
             : base(dataProxy, userId)
         {
         }

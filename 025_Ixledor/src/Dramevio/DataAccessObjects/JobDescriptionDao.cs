@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 		/// <summary>
 		/// Creates a new instance of this class using the specified db object.
 		/// </summary>
-		public JobDescriptionDao(IDataProxy dataProxy)
+		public JobDescriptionDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 		/// Initializes a new instance of the <see cref="JobOfferDao"/> class.
 		/// </summary>
 		/// <param name="dataProxy">The data proxy.</param>
-		public JobOfferDao(IDataProxy dataProxy) : base(dataProxy)
+		public JobOfferDao(IDataProxy dataProxy = null) : base(dataProxy)
 		{
 		}
 

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	{
 		#region Constructor
 
-		public JobPostingHistoryDao(IDataProxy dataProxy) : base(dataProxy)
+		public JobPostingHistoryDao(IDataProxy dataProxy = null) : base(dataProxy)
 		{
 		}
 

@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 {
 	public class PersonSubmissionDao : BaseDataAccessObject<IPersonSubmissionDto, PersonSubmissionDto>, IPersonSubmissionDao
 	{
-		public PersonSubmissionDao(IDataProxy dataProxy) : base(dataProxy)
+		public PersonSubmissionDao(IDataProxy dataProxy = null) : base(dataProxy)
 		{
 		}
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Transactions;
 using static Ixledor.Common.BusinessObjects.StaticUserProxy;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.Adaptors;
@@ -26,8 +27,10 @@ using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Validators;
 using Ixledor.Common.Lib.Infrastructure;
+using Serialisers = Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
@@ -46,7 +49,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// Default constructor for creation of <see cref="JobManager"/> object
         /// </summary>
         public JobManager()
-            : this(new JobDao(userId: UserProxy.User.Id),
+            : this(new JobDao(userId: StaticUserProxy.UserProxy.User.Id),
                    new JobAdaptor(),
                    ManagerOptionMode.Default)
         {
@@ -64,7 +67,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         public JobManager(IUserProxy userProxy = null,
                           IDataProxy dataProxy = null,
                           ManagerOptionMode? managerOptionMode = null)
-            : this(new JobDao(dataProxy, userId: UserProxy.User.Id),
+            : this(new JobDao(dataProxy, userId: StaticUserProxy.UserProxy.User.Id),
                    new JobAdaptor(),
                    managerOptionMode,
                    userProxy)
@@ -475,21 +478,21 @@ namespace Ixledor.Dramevio.BusinessLogic
             var result = new JobData
             {
                 CompanyId = companyId,
-                Company = XmlDataHelper.MapXmlFirstData(data.CompanyData),
-                Contacts = XmlDataHelper.MapXmlData(data.ContactData),
-                Addresses = XmlDataHelper.MapXmlData(data.AddressData),
-                CompanyDepartments = XmlDataHelper.MapXmlData(data.CompanyDepartmentData),
-                UserFields = XmlDataHelper.MapXmlData(data.UserFieldData),
-                Job = XmlDataHelper.MapXmlFirstData(data.JobData),
-                BookingRates = XmlDataHelper.MapXmlData(data.BookingRateData),
-                WorkShifts = XmlDataHelper.MapXmlData(data.WorkShiftData),
-                JobDescriptions = XmlDataHelper.MapXmlData(data.JobDescriptionData),
-                Keywords = XmlDataHelper.MapXmlData(data.KeywordData),
-                UserFieldValues = XmlDataHelper.MapXmlData(data.UserFieldValueData),
-                RebateStages = XmlDataHelper.MapXmlData(data.RebateStageData),
-                PlacementFees = XmlDataHelper.MapXmlData(data.PlacementFeeData),
-                RetainedJobFees = XmlDataHelper.MapXmlData(data.RetainedJobFeeData),
-                BusinessTerms = XmlDataHelper.MapXmlFirstData(data.BusinessTermsData),
+                Company = XmlDataHelper.MapXmlFirstData<ICompany>(data.CompanyData),
+                Contacts = XmlDataHelper.MapXmlData<ICompanyContact>(data.ContactData),
+                Addresses = XmlDataHelper.MapXmlData<IAddressLink>(data.AddressData),
+                CompanyDepartments = XmlDataHelper.MapXmlData<ICompanyDepartment>(data.CompanyDepartmentData),
+                UserFields = XmlDataHelper.MapXmlData<IUserField>(data.UserFieldData),
+                Job = XmlDataHelper.MapXmlFirstData<IJob>(data.JobData),
+                BookingRates = XmlDataHelper.MapXmlData<IBookingRate>(data.BookingRateData),
+                WorkShifts = XmlDataHelper.MapXmlData<IWorkShift>(data.WorkShiftData),
+                JobDescriptions = XmlDataHelper.MapXmlData<IJobDescription>(data.JobDescriptionData),
+                Keywords = XmlDataHelper.MapXmlData<IKeywordRecordLink>(data.KeywordData),
+                UserFieldValues = XmlDataHelper.MapXmlData<IUserFieldValue>(data.UserFieldValueData),
+                RebateStages = XmlDataHelper.MapXmlData<IRebateStage>(data.RebateStageData),
+                PlacementFees = XmlDataHelper.MapXmlData<IPlacementFee>(data.PlacementFeeData),
+                RetainedJobFees = XmlDataHelper.MapXmlData<IRetainedJobFee>(data.RetainedJobFeeData),
+                BusinessTerms = XmlDataHelper.MapXmlFirstData<IBusinessTerms>(data.BusinessTermsData),
                 JobDescriptionIds = XmlDataHelper.GetValueList<int>(data.JobDescriptionIdsData),
                 RecordImagePermissionGroup = new RecordImagePermissionGroup
                 {
@@ -1167,12 +1170,12 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             return new PersonSubmissionBulkSendData
             {
-                Submissions = XmlDataHelper.MapXmlData(data.SubmissionData),
-                PostingHistory = XmlDataHelper.MapXmlData(data.PostingHistoryData),
-                PostedDocument = XmlDataHelper.MapXmlData(data.PostedDocumentData),
-                Contacts = XmlDataHelper.MapXmlData(data.ContactData),
-                Jobs = XmlDataHelper.MapXmlData(data.JobData),
-                Communications = XmlDataHelper.MapXmlData(data.CommunicationData)
+                Submissions = XmlDataHelper.MapXmlData<IPersonSubmission>(data.SubmissionData),
+                PostingHistory = XmlDataHelper.MapXmlData<IPersonSubmissionPostingHistory>(data.PostingHistoryData),
+                PostedDocument = XmlDataHelper.MapXmlData<IDocument>(data.PostedDocumentData),
+                Contacts = XmlDataHelper.MapXmlData<IRecordLink>(data.ContactData),
+                Jobs = XmlDataHelper.MapXmlData<IJob>(data.JobData),
+                Communications = XmlDataHelper.MapXmlData<ICommunication>(data.CommunicationData)
             };
         }
 
@@ -1292,12 +1295,12 @@ namespace Ixledor.Dramevio.BusinessLogic
             var result = new JobActivityData { JobId = jobId };
             // Each missing section maps to an empty list, so callers can iterate the result
             // without null checks.
-            result.Submissions = XmlDataHelper.MapXmlData(data.SubmissionData) ?? new List<IPersonSubmissionLevel>();
-            result.JobOffers = XmlDataHelper.MapXmlData(data.JobOfferData) ?? new List<IJobOffer>();
-            result.Interviews = XmlDataHelper.MapXmlData(data.InterviewData) ?? new List<IInterview>();
-            result.PrePlacements = XmlDataHelper.MapXmlData(data.PrePlacementData) ?? new List<IPrePlacement>();
-            result.Placements = XmlDataHelper.MapXmlData(data.PlacementData) ?? new List<IPlacement>();
-            result.Documents = XmlDataHelper.MapXmlData(data.DocumentData) ?? new List<IDocument>();
+            result.Submissions = XmlDataHelper.MapXmlData<IPersonSubmissionLevel>(data.SubmissionData) ?? new List<IPersonSubmissionLevel>();
+            result.JobOffers = XmlDataHelper.MapXmlData<IJobOffer>(data.JobOfferData) ?? new List<IJobOffer>();
+            result.Interviews = XmlDataHelper.MapXmlData<IInterview>(data.InterviewData) ?? new List<IInterview>();
+            result.PrePlacements = XmlDataHelper.MapXmlData<IPrePlacement>(data.PrePlacementData) ?? new List<IPrePlacement>();
+            result.Placements = XmlDataHelper.MapXmlData<IPlacement>(data.PlacementData) ?? new List<IPlacement>();
+            result.Documents = XmlDataHelper.MapXmlData<IDocument>(data.DocumentData) ?? new List<IDocument>();
 
             // Runs after all collections are assigned, since documents are attached to the
             // submissions and other items mapped above.
@@ -1515,8 +1518,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 rebateStageXmlData.ToXmlSqlParameter(),
                 retainedFeesData.ToXmlSqlParameter(),
                 job.Profile,
-                job.ProfileHtml,
-                withAudit: false
+                job.ProfileHtml
             );
         }
 

@@ -605,7 +605,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         public IPlacement FirstRetainedPlacement => Placements?.FirstOrDefault(obj =>
                                                         obj.JobId == JobId &&
                                                         obj.PlacementType == Dramevio.Lib.Jobs.JobType.Perm &&
-                                                        obj.Status != Dramevio.Lib.Common.PlacementStatus.Deleted);
+                                                        obj.Status != Dramevio.Lib.Placements.PlacementStatus.Deleted);
 
 
         /// <summary>

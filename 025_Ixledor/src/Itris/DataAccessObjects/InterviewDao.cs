@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Parameterized Constructor
         /// </summary>
         /// <param name="dataProxy">Data Proxy</param>
-        public InterviewDao(IDataProxy dataProxy)
+        public InterviewDao(IDataProxy dataProxy = null)
             :base(dataProxy)
         {
         }

@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	public class JobTemplateDao : BaseDataAccessObject<IJobTemplateDto, JobTemplateDto>, IJobTemplateDao
 	{
 
-		public JobTemplateDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy) : base(dataProxy)
+		public JobTemplateDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null) : base(dataProxy)
 		{
 		}
 

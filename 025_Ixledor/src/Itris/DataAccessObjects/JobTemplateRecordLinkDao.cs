@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	/// </summary>
 	public class JobTemplateRecordLinkDao : BaseDataAccessObject<IJobTemplateRecordLinkDto, JobTemplateRecordLinkDto>, IJobTemplateRecordLinkDao
 	{
-		public JobTemplateRecordLinkDao(IDataProxy dataProxy) : base(dataProxy) { }
+		public JobTemplateRecordLinkDao(IDataProxy dataProxy = null) : base(dataProxy) { }
 
 		/// <summary>
 		/// Shares the select procedure with Select below; only the Id parameter is passed here, and

@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	/// </summary>
 	public class LiveJobDao : BaseDataAccessObject, ILiveJobDao
 	{
-		public LiveJobDao(IDataProxy dataProxy) : base(dataProxy) { }
+		public LiveJobDao(IDataProxy dataProxy = null) : base(dataProxy) { }
 
 		/// <summary>
 		/// Every filter is passed straight to the procedure; nullable arguments go through as null,

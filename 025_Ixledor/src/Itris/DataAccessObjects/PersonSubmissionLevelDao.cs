@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     public class PersonSubmissionLevelDao : Ixledor.Common.DataProxies.BaseDataAccessObject<IPersonSubmissionLevelDto, PersonSubmissionLevelDto>, IPersonSubmissionLevelDao
     {
         #region Constructors
-        public PersonSubmissionLevelDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy)
+        public PersonSubmissionLevelDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null)
             : base(dataProxy) { }
         #endregion Constructors
 

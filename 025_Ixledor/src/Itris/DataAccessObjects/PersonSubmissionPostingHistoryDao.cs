@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         /// Initializes a new instance of the PersonSubmissionPostingHistoryDao class.
         /// </summary>
-        public PersonSubmissionPostingHistoryDao(IDataProxy dataProxy)
+        public PersonSubmissionPostingHistoryDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

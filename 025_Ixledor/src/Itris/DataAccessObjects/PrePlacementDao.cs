@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         /// Initializes a new instance of the PrePlacementDao class.
         /// </summary>
-        public PrePlacementDao(IDataProxy dataProxy) : base(dataProxy)
+        public PrePlacementDao(IDataProxy dataProxy = null) : base(dataProxy)
         {
         }
         #endregion

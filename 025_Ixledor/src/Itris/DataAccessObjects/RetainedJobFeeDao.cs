@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects {
     public class RetainedJobFeeDao : BaseDataAccessObject<IRetainedJobFeeDto, RetainedJobFeeDto>, IRetainedJobFeeDao {
 
         #region Constructors and 'copy' logic
-        public RetainedJobFeeDao(IDataProxy dataProxy) :base(dataProxy) {
+        public RetainedJobFeeDao(IDataProxy dataProxy = null) :base(dataProxy) {
         }
         #endregion //Constructors and 'copy' logic
 
