@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.Validators
             Add(new RequiredValidator("Value"));
             Add(new RequiredValidator("StageListItemId"));
             // ValueType must be either a percentage or a fixed value.
-            Add(new EqualsValidator("ValueType", new List<object>{DramevioValuePercentageType.Percentage, DramevioValuePercentageType.Value}));
+            Add(new EqualsValidator("ValueType", new List<object>{DramevioValuePercentageType.Percentage, DramevioValuePercentageType.Value}, EqualValidationOption.IsContainedIn));
         }
 
         protected override bool ValidateGroup(IRetainedJobFee item, WorkspaceAction mode, bool validateAllErrors, bool isCommit)

@@ -1,0 +1,145 @@
+using System;
+using System.Linq;
+using Ixledor.Common.BusinessObjects.Validators;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.Adaptors;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Placements;
+using Ixledor.Dramevio.Validators;
+using Xunit;
+
+namespace Ixledor.Tests.Jobs
+{
+    public class JobsTests
+    {
+        /// <summary>
+        /// The properties a validator refuses on the record, in name order; empty when it passes.
+        /// </summary>
+        private static string[] Refused<T>(BaseDataValidator<T> validator, T item) where T : class, ICommonBusinessObject
+        {
+            var valid = validator.Validate(item, WorkspaceAction.New, true);
+            var refused = validator.Exceptions.Select(e => e.PropertyName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
+            Assert.Equal(refused.Length == 0, valid);
+            return refused;
+        }
+
+        [Fact]
+        public void JobValidatorRefusesWhatItsRulesRefuseAndPassesAGoodJob()
+        {
+            var validator = new JobValidator(null);
+            var job = new Job { CompanyId = 3, CompanyContactId = 4, WorkType = WorkType.Permanent, StatusListItemId = 5, JobTitle = "Welder", PaymentCurrencyId = 1, ChargeCurrencyId = 1 };
+            Assert.Empty(Refused(validator, job));
+
+            job.WorkType = WorkType.Contract;
+            Assert.Equal(new[] { "EndDate" }, Refused(validator, job));
+
+            Assert.Equal(new[] { "ChargeCurrencyId", "CompanyContactId", "CompanyId", "JobTitle", "NumberRequired", "PaymentCurrencyId", "StatusListItemId", "WorkType" },
+                Refused(validator, new Job { NumberRequired = 0 }));
+        }
+
+        [Fact]
+        public void SubmissionValidatorsRefuseWhatTheirRulesRefuseAndPassAGoodRecord()
+        {
+            var submissions = new PersonSubmissionManager(new PersonSubmissionDao(), new PersonSubmissionAdaptor(), ManagerOptionMode.Default);
+            var submissionValidator = new PersonSubmissionValidator(submissions);
+            var submission = new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission, OriginalRecordType = PersonSubmissionLevelRecordType.Submission };
+            Assert.Empty(Refused(submissionValidator, submission));
+            Assert.Equal(new[] { "JobId", "OriginalRecordType", "PersonId" }, Refused(submissionValidator, new PersonSubmission { RecordType = PersonSubmissionLevelRecordType.Submission }));
+            Assert.Equal(new[] { "CompanyContactId", "JobId" }, Refused(submissionValidator, new PersonSubmission { PersonId = 8, JobId = 2, CompanyContactId = 6, RecordType = PersonSubmissionLevelRecordType.Marketing, OriginalRecordType = PersonSubmissionLevelRecordType.Marketing }));
+
+            // The same person at the same level of the same job is a duplicate of the one the manager holds.
+            submissions.AddItem(new PersonSubmission { Id = 40, PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission });
+            Assert.Equal(new[] { "RecordType" }, Refused(submissionValidator, submission));
+            Assert.True(submissionValidator.IsCreatingDuplicate);
+
+            var levelValidator = new PersonSubmissionLevelValidator(null);
+            Assert.Empty(Refused(levelValidator, new PersonSubmissionLevel { PersonSubmissionId = 40, StatusListItemId = 2, RecordType = PersonSubmissionLevelRecordType.Interview }));
+            Assert.Equal(new[] { "PersonSubmissionId", "RecordType", "StatusListItemId" }, Refused(levelValidator, new PersonSubmissionLevel()));
+
+            var agreementValidator = new PersonSubmissionAgreementValidator(null);
+            var agreement = new PersonSubmissionAgreement { PersonSubmissionId = 40, AgreementSource = PersonSubmissionAgreementSource.Onlineform, AgreementStatus = PersonSubmissionAgreementStatus.Open };
+            Assert.Empty(Refused(agreementValidator, agreement));
+            Assert.Equal(new[] { "AgreementSource", "AgreementStatus", "PersonSubmissionId" }, Refused(agreementValidator, new PersonSubmissionAgreement()));
+            Assert.Equal(new[] { "AgreementSource", "DocumentFileId" }, Refused(agreementValidator, new PersonSubmissionAgreement { PersonSubmissionId = 40, AgreementStatus = PersonSubmissionAgreementStatus.Open }));
+
+            var postingValidator = new PersonSubmissionPostingHistoryValidator(null);
+            Assert.Empty(Refused(postingValidator, new PersonSubmissionPostingHistory { PersonSubmissionId = 40, PostedByUserId = 7 }));
+            Assert.Equal(new[] { "PersonSubmissionId", "PostedByUserId" }, Refused(postingValidator, new PersonSubmissionPostingHistory()));
+        }
+
+        [Fact]
+        public void InterviewOfferAndPrePlacementValidatorsRefuseWhatTheirRulesRefuseAndPassAGoodRecord()
+        {
+            var interviewValidator = new InterviewValidator(null);
+            Assert.Empty(Refused(interviewValidator, new Interview { PersonId = 8, StatusListItemId = 3, PersonSubmissionLevelId = 41, JobId = 2, InterviewDateTime = DateTime.Today }));
+            Assert.Empty(Refused(interviewValidator, new Interview { PersonId = 8, StatusListItemId = 3, PersonSubmissionLevelId = 41, CompanyContactId = 6, IsDraft = true }));
+            Assert.Equal(new[] { "CompanyContactId", "InterviewDateTime", "JobId", "PersonId", "PersonSubmissionId", "PersonSubmissionLevelId", "StatusListItemId" }, Refused(interviewValidator, new Interview()));
+
+            var slots = new InterviewTimeSlotManager(new InterviewTimeSlotDao(null), new InterviewTimeSlotAdaptor(), ManagerOptionMode.Default);
+            slots.AddItem(new InterviewTimeSlot { Id = 1, DateTimeFrom = DateTime.Today.AddHours(9), DateTimeTo = DateTime.Today.AddHours(10) });
+            var slotValidator = new InterviewTimeSlotValidator(slots);
+            var slot = new InterviewTimeSlot { JobId = 2, NumberOfCandidates = 3, InterviewCompanyContactId = 6, DateTimeFrom = DateTime.Today.AddHours(10.5), DateTimeTo = DateTime.Today.AddHours(11) };
+            Assert.Empty(Refused(slotValidator, slot));
+            slot.DateTimeFrom = DateTime.Today.AddHours(9.5);
+            Assert.Equal(new[] { "DateOverlap" }, Refused(slotValidator, slot));
+            Assert.Equal(new[] { "DateTimeFrom", "InterviewCompanyContactId", "JobId", "NumberOfCandidates", "StartAfterEnd" }, Refused(slotValidator, new InterviewTimeSlot()));
+
+            var offerValidator = new JobOfferValidator(null);
+            Assert.Empty(Refused(offerValidator, new JobOffer { PersonId = 8, JobId = 2, CompanyContactId = 6, PaymentInterval = ChargePaymentInterval.Salary, PaymentCurrencyId = 1, StatusListItemId = 3, PersonSubmissionLevelId = 41 }));
+            Assert.Equal(new[] { "CompanyContactId", "JobId", "PaymentCurrencyId", "PaymentInterval", "PersonId", "PersonSubmissionLevelId", "StatusListItemId" }, Refused(offerValidator, new JobOffer()));
+
+            var prePlacementValidator = new PrePlacementValidator(null);
+            Assert.Empty(Refused(prePlacementValidator, new PrePlacement { JobId = 2, PersonId = 8, StatusListItemId = 3, Liklihood = 50 }));
+            Assert.Equal(new[] { "JobId", "Liklihood", "PersonId", "StatusListItemId" }, Refused(prePlacementValidator, new PrePlacement()));
+        }
+
+        [Fact]
+        public void ValidatorsOfAJobsLinkedRecordsRefuseWhatTheirRulesRefuseAndPassAGoodRecord()
+        {
+            Assert.Empty(Refused(new JobAgencyCompanyLinkValidator(null), new JobAgencyCompanyLink { JobId = 2, AgencyCompanyId = 9, TierLevel = 1 }));
+            Assert.Equal(new[] { "AgencyCompanyId", "JobId", "TierLevel" }, Refused(new JobAgencyCompanyLinkValidator(null), new JobAgencyCompanyLink()));
+            Assert.Empty(Refused(new JobAlertOptionsValidator(null), new JobAlertOptions { PersonId = 8 }));
+            Assert.Equal(new[] { "PersonId" }, Refused(new JobAlertOptionsValidator(null), new JobAlertOptions()));
+            Assert.Empty(Refused(new JobDescriptionValidator(null), new JobDescription { JobId = 2 }));
+            Assert.Equal(new[] { "JobId" }, Refused(new JobDescriptionValidator(null), new JobDescription()));
+            Assert.Empty(Refused(new JobPostingWebSiteValidator(null), new JobPostingWebSite { Name = "Board" }));
+            Assert.Equal(new[] { "Name" }, Refused(new JobPostingWebSiteValidator(null), new JobPostingWebSite { Name = " " }));
+            Assert.Empty(Refused(new JobPostingWebSiteDescriptionLinkValidator(null), new JobPostingWebSiteDescriptionLink { JobPostingWebSiteId = 4, JobDescriptionId = 5 }));
+            Assert.Equal(new[] { "JobDescriptionId", "JobPostingWebSiteId" }, Refused(new JobPostingWebSiteDescriptionLinkValidator(null), new JobPostingWebSiteDescriptionLink()));
+            Assert.Empty(Refused(new JobTemplateValidator(null), new JobTemplate { JobTitle = "Welder" }));
+            Assert.Equal(new[] { "JobTitle" }, Refused(new JobTemplateValidator(null), new JobTemplate()));
+
+            var linkValidator = new JobTemplateRecordLinkValidator(null);
+            Assert.Empty(Refused(linkValidator, new JobTemplateRecordLink { JobTemplateId = 1, LinkedRecordId = 9, LinkedTableId = DramevioTableId.Company }));
+            Assert.Equal(new[] { "JobTemplateId", "LinkedRecordId", "LinkedTableId" }, Refused(linkValidator, new JobTemplateRecordLink { LinkedTableId = DramevioTableId.Job }));
+
+            var projects = new JobProjectManager(new JobProjectDao(null), new JobProjectAdaptor(), ManagerOptionMode.Default);
+            projects.AddItem(new JobProject { Id = 1, CompanyId = 3, Name = "Phase 1" });
+            var projectValidator = new JobProjectValidator(projects);
+            Assert.Empty(Refused(projectValidator, new JobProject { CompanyId = 4, Name = "Phase 1" }));
+            Assert.Equal(new[] { "Duplicate" }, Refused(projectValidator, new JobProject { CompanyId = 3, Name = "PHASE 1" }));
+            Assert.Equal(new[] { "CompanyId", "Name" }, Refused(projectValidator, new JobProject()));
+        }
+
+        [Fact]
+        public void RetainedFeeValidatorRefusesAFeeWithoutItsAmountsOrValueType()
+        {
+            var validator = new RetainedJobFeeValidator(null);
+            var fee = new RetainedJobFee { JobId = 2, StageListItemId = 5, Value = 25, ValueType = DramevioValuePercentageType.Percentage };
+            Assert.Empty(Refused(validator, fee));
+
+            fee.InvoicedDate = DateTime.Today;
+            fee.ConfirmedDate = DateTime.Today;
+            Assert.Equal(new[] { "AmountConfirmed", "AmountPaid" }, Refused(validator, fee));
+
+            var empty = new RetainedJobFee();
+            Assert.Equal(new[] { "JobId", "StageListItemId", "Value", "ValueType" }, Refused(validator, empty));
+            Assert.Equal("StageListItemId", validator.GetExceptionByName("JobId").ReferencePropertyName);
+        }
+    }
+}
