@@ -3,22 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IInterviewSelectDto : ICommonDataTransferObject
+    public interface IInterviewSelectDto : IInterviewDto
     {
-            int? PersonSubmissionId { get; set; }
-        DateTime? InterviewDateTime { get; set; }
-        string Notes { get; set; }
-        int? ArrangedUserId { get; set; }
-        DateTime? ArrangedDateTime { get; set; }
-        DateTime? SmsSendDateTime { get; set; }
-        string Location { get; set; }
-        /// <summary>
-        /// Not nullable, so every interview must carry a status list item.
-        /// </summary>
-        int StatusListItemId { get; set; }
-        string ContactPreparation { get; set; }
-        string ApplicantPreparation { get; set; }
-        int? TypeListItemId { get; set; }
         /// <summary>
         /// This interview's place in the sequence for the submission. Compare it with
         /// HighestInterviewNumber to find the latest.
@@ -29,8 +15,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
         /// </summary>
         int InterviewerCount { get; set; }
         int AddressId { get; set; }
-        string Address { get; set; }
-        string PostCode { get; set; }
         int AddressLinkId { get; set; }
         /// <summary>
         /// Company and contact columns come from the interviewing company's side.
@@ -45,7 +29,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
         int? JobId { get; set; }
         string JobTitle { get; set; }
         string JobReference { get; set; }
-        int PersonId { get; set; }
         string PersonTitle { get; set; }
         string PersonFirstName { get; set; }
         string PersonMiddleName { get; set; }
@@ -80,21 +63,12 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
         DateTime? AfterReminderDateTime { get; set; }
         int WarningCount { get; set; }
         int RestrictionCount { get; set; }
-        /// <summary>
-        /// Stored as a byte, so the allowed range is 0 to 255.
-        /// </summary>
-        byte ReminderOptionBefore { get; set; }
-        byte ReminderOptionAfter { get; set; }
         string ArrangedUserFirstName { get; set; }
         string ArrangedUserLastName { get; set; }
         string CompanyContactDefaultEmail { get; set; }
         string CompanyContactDefaultTelephone { get; set; }
         string DefaultTelephone { get; set; }
         string DefaultEmail { get; set; }
-        /// <summary>
-        /// Null when the interview was not booked into a time slot.
-        /// </summary>
-        int? InterviewTimeSlotId { get; set; }
         int? CompanyContactStatusListItemId { get; set; }
         string CompanyContactStatusName { get; set; }
         int? CompanyContactStatusColour { get; set; }
@@ -105,7 +79,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
         string PersonStatusName { get; set; }
         int? PersonStatusColour { get; set; }
         bool IsActive { get; set; }
-        int PersonSubmissionLevelId { get; set; }
         int? SourceTableId { get; set; }
         int? SourceRecordId { get; set; }
         int? MediaChannelListItemId { get; set; }
@@ -133,10 +106,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
         int RecordCount { get; set; }
         int? PreviousSubmissionLevelId { get; set; }
         byte? PreviousLevelRecordType { get; set; }
-        /// <summary>
-        /// Marks an interview saved but not yet finalised.
-        /// </summary>
-        bool IsDraft { get; set; }
         bool IsHighestLevelActive { get; set; }
         bool IsHighestLevelDraft { get; set; }
         int? PlacementId { get; set; }

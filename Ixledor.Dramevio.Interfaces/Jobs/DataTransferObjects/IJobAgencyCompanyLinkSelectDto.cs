@@ -3,16 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IJobAgencyCompanyLinkSelectDto : ICommonDataTransferObject
+    public interface IJobAgencyCompanyLinkSelectDto : IJobAgencyCompanyLinkDto
     {
-            int JobId { get; set; }
-        int AgencyCompanyId { get; set; }
-        int? AgencyCompanyContactId { get; set; }
-        /// <summary>
-        /// The agency's tier for this job.
-        /// </summary>
-        int TierLevel { get; set; }
-        string Notes { get; set; }
         string CompanyName { get; set; }
         int JobSubmissionCount { get; set; }
         int TierSubmissionCount { get; set; }
@@ -26,14 +18,5 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
         int? ImageRecordId { get; set; }
         int? ImageTableId { get; set; }
         int? ImagePermissionGroupId { get; set; }
-        /// <summary>
-        /// The link status stored as a byte code.
-        /// </summary>
-        byte Status { get; set; }
-        /// <summary>
-        /// Dates the link was initiated and rejected. Each stays null until that event happens.
-        /// </summary>
-        DateTime? InitiatedDateTime { get; set; }
-        DateTime? RejectedDateTime { get; set; }
 }
 }

@@ -2,9 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IJobPostingHistorySelectDto : ICommonDataTransferObject
+    public interface IJobPostingHistorySelectDto : IJobPostingHistoryDto
     {
-            int JobId { get; set; }
-        byte PostingProvider { get; set; }
 }
 }

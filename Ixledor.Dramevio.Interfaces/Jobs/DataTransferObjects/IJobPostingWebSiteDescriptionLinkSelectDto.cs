@@ -2,10 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IJobPostingWebSiteDescriptionLinkSelectDto : ICommonDataTransferObject
+    public interface IJobPostingWebSiteDescriptionLinkSelectDto : IJobPostingWebSiteDescriptionLinkDto
     {
-            int JobPostingWebSiteId { get; set; }
-        int JobDescriptionId { get; set; }
-        bool IsActive { get; set; }
 }
 }

@@ -3,12 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IJobPostingWebSiteSelectDto : ICommonDataTransferObject
+    public interface IJobPostingWebSiteSelectDto : IJobPostingWebSiteDto
     {
-            string Name { get; set; }
-        bool IsActive { get; set; }
-        string Description { get; set; }
-        int? LanguageId { get; set; }
         string LanguageName { get; set; }
         string Code { get; set; }
 }

@@ -2,10 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IJobProjectSelectDto : ICommonDataTransferObject
+    public interface IJobProjectSelectDto : IJobProjectDto
     {
-            int CompanyId { get; set; }
-        string Name { get; set; }
-        string Description { get; set; }
 }
 }

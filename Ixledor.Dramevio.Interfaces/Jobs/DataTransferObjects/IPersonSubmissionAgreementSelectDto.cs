@@ -3,28 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IPersonSubmissionAgreementSelectDto : ICommonDataTransferObject
+    public interface IPersonSubmissionAgreementSelectDto : IPersonSubmissionAgreementDto
     {
-            /// <summary>
-        /// Gets or sets a value representing the PersonSubmissionAgreement Source
-        /// </summary>
-        byte AgreementSource { get; set; }
-        /// <summary>
-        /// Gets or sets a value representing the PersonSubmission Identifier
-        /// </summary>
-        int PersonSubmissionId { get; set; }
-        /// <summary>
-        /// Gets or sets a value representing a Comment associated with the PersonSubmissionAgreement
-        /// </summary>
-        string Comment { get; set; }
-        /// <summary>
-        /// Gets or sets a value representing the PersonSubmissionAgreement Status
-        /// </summary>
-        byte AgreementStatus { get; set; }
-        /// <summary>
-        /// Gets or sets a value indicating if the PersonSubmissionAgreement is the current selection
-        /// </summary>
-        bool IsCurrent { get; set; }
         /// <summary>
         /// Gets or sets a value representing the Job Identifier linked to the Person Submission
         /// </summary>

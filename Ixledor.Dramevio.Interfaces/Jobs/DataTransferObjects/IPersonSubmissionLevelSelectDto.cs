@@ -3,24 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects
 {
-    public interface IPersonSubmissionLevelSelectDto : ICommonDataTransferObject
+    public interface IPersonSubmissionLevelSelectDto : IPersonSubmissionLevelDto
     {
-            /// <summary>
-        /// Gets or sets a value representing a Person Submission Identifier
-        /// </summary>
-        int PersonSubmissionId { get; set; }
-        /// <summary>
-        /// Gets or sets the record type of the level
-        /// </summary>
-        byte RecordType { get; set; }
-        /// <summary>
-        /// Gets or sets a value representing the Confidence Level Identifier
-        /// </summary>
-        int? StatusListItemId { get; set; }
-        /// <summary>
-        /// Gets or sets a value representing a Note for the Confidence Level
-        /// </summary>
-        string Notes { get; set; }
         /// <summary>
         /// Null when the submission is not tied to a job.
         /// </summary>
