@@ -1,15 +1,13 @@
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Placements;
 using System;
 
 namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
 {
-    public interface IJobOffer : ICommonBusinessObject
+    public interface IJobOffer : ICommonBusinessObject, ISubmissionShared
     {
-            int PersonId { get; set; }
-        int? JobId { get; set; }
-        int? CompanyContactId { get; set; }
         /// <summary>
         /// Gets or sets the Offered Date
         /// </summary>
@@ -42,7 +40,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         /// Gets or sets the Offer Details
         /// </summary>
         string Details { get; set; }
-        int StatusListItemId { get; set; }
         /// <summary>
         /// Gets or sets the Special Conditions
         /// </summary>
@@ -67,7 +64,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         /// Gets or sets the ApprovedByUserId
         /// </summary>
         int? ApprovedByUserId { get; set; }
-        int PersonSubmissionLevelId { get; set; }
         /// <summary>
         /// Gets or sets the user who gained the response
         /// </summary>
@@ -76,48 +72,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         /// Gets or sets the OfferNumber - order of offers for candidate
         /// </summary>
         int OfferNumber { get; set; }
-        bool IsActive { get; set; }
-        string CompanyName { get; set; }
-        string JobTitle { get; set; }
-        RecordImagePermissionGroup CompanyRecordImagePermissionGroup { get; set; }
-        /// <summary>
-        /// Stores the Title of this persons record.
-        /// </summary>
-        string PersonTitle { get; set; }
-        /// <summary>
-        /// Gets and sets the FirstName of this applicant.
-        /// </summary>
-        string PersonFirstName { get; set; }
-        /// <summary>
-        /// Stores the MiddleName of this persons record.
-        /// </summary>
-        string PersonMiddleName { get; set; }
-        /// <summary>
-        /// Gets and sets the LastName of this applicant.
-        /// </summary>
-        string PersonLastName { get; set; }
-        RecordImagePermissionGroup RecordImagePermissionGroup { get; set; }
-        int? StatusColour { get; set; }
-        RecordImagePermissionGroup ContactRecordImagePermissionGroup { get; set; }
-        int? CompanyStatusColour { get; set; }
-        int? ContactStatusColour { get; set; }
-        int? ReminderId { get; set; }
-        /// <summary>
-        /// Not a data member, so it is lost when the object is serialized and must be filled in
-        /// again afterwards.
-        /// </summary>
-        DateTime? ReminderDateTime { get; set; }
-        int? RecordSourceId { get; set; }
-        string SourceName1 { get; set; }
-        string SourceName2 { get; set; }
-        int? SourceRecordId { get; set; }
-        DramevioTableId? SourceTableId { get; set; }
-        DramevioTableId? SuppliedByTableId { get; set; }
-        int? SuppliedByRecordId { get; set; }
-        DateTime? SuppliedDateTime { get; set; }
-        string SuppliedByPersonLastName { get; set; }
-        string SuppliedByPersonFirstName { get; set; }
-        string SuppliedByCompanyName { get; set; }
         /// <summary>
         /// Gets the OfferedDate for the job offer.
         /// </summary>
