@@ -1,8 +1,13 @@
 using System;
+using System.Data;
 using System.Linq;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
@@ -11,6 +16,7 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Validators;
+using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.Jobs
@@ -26,6 +32,24 @@ namespace Ixledor.Tests.Jobs
             var refused = validator.Exceptions.Select(e => e.PropertyName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
             Assert.Equal(refused.Length == 0, valid);
             return refused;
+        }
+
+        [Fact]
+        public void NewSubmissionIsSavedWithItsFirstLevel()
+        {
+            // As the program's database connection leaves it for the managers a super manager creates.
+            if (ManagerMode.StaticManagerMode == null) ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+            var credential = new Credential { ServerName = "sql01", DatabaseName = "Jobs" + Guid.NewGuid().ToString("N"), UserName = "ann", Password = "s3cret" };
+            var superManager = new PersonSubmissionSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 7 }), new DatabaseProxy(new ConnectionPoolSqlClient(credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
+            var submission = new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission, OriginalRecordType = PersonSubmissionLevelRecordType.Submission };
+
+            Assert.True(superManager.AddNewSubmission(submission, 3, "Sent", PersonSubmissionLevelMethod.Email));
+
+            var tables = StandInDatabase.Named(credential.DatabaseName).Tables.Tables;
+            var stored = tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
+            var level = tables["PersonSubmissionLevel"].Rows.Cast<DataRow>().Single();
+            Assert.Equal((8, 2), (Convert.ToInt32(stored["PersonId"]), Convert.ToInt32(stored["JobId"])));
+            Assert.Equal((stored["Id"].ToString(), 3, "Sent"), (level["PersonSubmissionId"].ToString(), Convert.ToInt32(level["StatusListItemId"]), level["Notes"].ToString()));
         }
 
         [Fact]

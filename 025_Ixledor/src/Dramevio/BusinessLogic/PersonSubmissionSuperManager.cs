@@ -49,7 +49,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     public bool AddNewSubmission(IPersonSubmission personSubmission, int levelStatusId, string levelNotes, PersonSubmissionLevelMethod submissionMethod)
     {
       //Create personSubmission work space
-      var submissionWorkspace = this.PersonSubmissionManager.CreateWorkSpaceForInsert();
+      var submissionWorkspace = this.PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
 
       //attempt commit personSubmission work space, only commit people submission level work space if succeed
       if (submissionWorkspace.Commit())
