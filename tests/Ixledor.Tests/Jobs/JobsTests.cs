@@ -34,22 +34,40 @@ namespace Ixledor.Tests.Jobs
             return refused;
         }
 
-        [Fact]
-        public void NewSubmissionIsSavedWithItsFirstLevel()
+        private readonly Credential _credential = new Credential { ServerName = "sql01", DatabaseName = "Jobs" + Guid.NewGuid().ToString("N"), UserName = "ann", Password = "s3cret" };
+
+        private DataTableCollection Tables => StandInDatabase.Named(_credential.DatabaseName).Tables.Tables;
+
+        private PersonSubmissionSuperManager Submissions()
         {
             // As the program's database connection leaves it for the managers a super manager creates.
             if (ManagerMode.StaticManagerMode == null) ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
-            var credential = new Credential { ServerName = "sql01", DatabaseName = "Jobs" + Guid.NewGuid().ToString("N"), UserName = "ann", Password = "s3cret" };
-            var superManager = new PersonSubmissionSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 7 }), new DatabaseProxy(new ConnectionPoolSqlClient(credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
+            return new PersonSubmissionSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 7 }), new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
+        }
+
+        [Fact]
+        public void NewSubmissionIsSavedWithItsFirstLevel()
+        {
             var submission = new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission, OriginalRecordType = PersonSubmissionLevelRecordType.Submission };
 
-            Assert.True(superManager.AddNewSubmission(submission, 3, "Sent", PersonSubmissionLevelMethod.Email));
+            Assert.True(Submissions().AddNewSubmission(submission, 3, "Sent", PersonSubmissionLevelMethod.Email));
 
-            var tables = StandInDatabase.Named(credential.DatabaseName).Tables.Tables;
-            var stored = tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
-            var level = tables["PersonSubmissionLevel"].Rows.Cast<DataRow>().Single();
+            var stored = Tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
+            var level = Tables["PersonSubmissionLevel"].Rows.Cast<DataRow>().Single();
             Assert.Equal((8, 2), (Convert.ToInt32(stored["PersonId"]), Convert.ToInt32(stored["JobId"])));
             Assert.Equal((stored["Id"].ToString(), 3, "Sent"), (level["PersonSubmissionId"].ToString(), Convert.ToInt32(level["StatusListItemId"]), level["Notes"].ToString()));
+        }
+
+        [Fact]
+        public void MarketingSubmissionToAContactIsSavedWithItsLevelAndPosting()
+        {
+            var postingId = Submissions().CreateMarketingSubmission(9, 6, 7, null, 3, "Marketed");
+
+            var marketed = Tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
+            var posting = Tables["PersonSubmissionPostingHistory"].Rows.Cast<DataRow>().Single();
+            Assert.Equal((9, 6), (Convert.ToInt32(marketed["PersonId"]), Convert.ToInt32(marketed["CompanyContactId"])));
+            Assert.Equal(marketed["Id"].ToString(), Tables["PersonSubmissionLevel"].Rows.Cast<DataRow>().Single()["PersonSubmissionId"].ToString());
+            Assert.Equal((posting["Id"].ToString(), marketed["Id"].ToString()), (postingId.ToString(), posting["PersonSubmissionId"].ToString()));
         }
 
         [Fact]
@@ -74,7 +92,7 @@ namespace Ixledor.Tests.Jobs
             var submission = new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission, OriginalRecordType = PersonSubmissionLevelRecordType.Submission };
             Assert.Empty(Refused(submissionValidator, submission));
             Assert.Equal(new[] { "JobId", "OriginalRecordType", "PersonId" }, Refused(submissionValidator, new PersonSubmission { RecordType = PersonSubmissionLevelRecordType.Submission }));
-            Assert.Equal(new[] { "CompanyContactId", "JobId" }, Refused(submissionValidator, new PersonSubmission { PersonId = 8, JobId = 2, CompanyContactId = 6, RecordType = PersonSubmissionLevelRecordType.Marketing, OriginalRecordType = PersonSubmissionLevelRecordType.Marketing }));
+            Assert.Equal(new[] { "CompanyContactId", "JobId" }, Refused(submissionValidator, new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Marketing, OriginalRecordType = PersonSubmissionLevelRecordType.Marketing }));
 
             // The same person at the same level of the same job is a duplicate of the one the manager holds.
             submissions.AddItem(new PersonSubmission { Id = 40, PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission });

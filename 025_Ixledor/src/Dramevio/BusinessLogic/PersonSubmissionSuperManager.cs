@@ -128,6 +128,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         personSubmissionWorkspace.Item.CompanyContactId = contactId;
         personSubmissionWorkspace.Item.IsActive = true;
         personSubmissionWorkspace.Item.RecordType = PersonSubmissionLevelRecordType.Marketing;
+        personSubmissionWorkspace.Item.OriginalRecordType = PersonSubmissionLevelRecordType.Marketing;
         personSubmissionWorkspace.Item.CvMarketingEventId = marketingEventId;
         personSubmissionWorkspace.Item.StatusListItemId = submissionLevelStatusId;
         if(!personSubmissionWorkspace.Commit()) return false;

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 namespace Ixledor.Dramevio.Validators
 {
     /// <summary>
-    /// Validates candidate submissions: marketing records carry no job or contact, other records
+    /// Validates candidate submissions: marketing records carry a contact and no job, other records
     /// need a job, and no two records share a person, job and record type.
     /// </summary>
     public class PersonSubmissionValidator : BaseDataValidator<IPersonSubmission>
@@ -33,7 +33,7 @@ namespace Ixledor.Dramevio.Validators
                     retVal = false;
                 }
 
-                if (item.CompanyContactId != null)
+                if (item.CompanyContactId == null)
                 {
                     AddCustomExceptionMessage("CompanyContactId", ValidationType.ChildExists);
                     retVal = false;
