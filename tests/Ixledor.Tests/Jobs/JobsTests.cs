@@ -38,11 +38,15 @@ namespace Ixledor.Tests.Jobs
 
         private DataTableCollection Tables => StandInDatabase.Named(_credential.DatabaseName).Tables.Tables;
 
+        private InstanceUserProxy User => new InstanceUserProxy(new CommonUserObject { Id = 7 });
+
+        private DatabaseProxy Database => new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString()));
+
         private PersonSubmissionSuperManager Submissions()
         {
             // As the program's database connection leaves it for the managers a super manager creates.
             if (ManagerMode.StaticManagerMode == null) ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
-            return new PersonSubmissionSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 7 }), new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
+            return new PersonSubmissionSuperManager(User, Database, ManagerOptionMode.WriteThrough);
         }
 
         [Fact]
@@ -68,6 +72,16 @@ namespace Ixledor.Tests.Jobs
             Assert.Equal((9, 6), (Convert.ToInt32(marketed["PersonId"]), Convert.ToInt32(marketed["CompanyContactId"])));
             Assert.Equal(marketed["Id"].ToString(), Tables["PersonSubmissionLevel"].Rows.Cast<DataRow>().Single()["PersonSubmissionId"].ToString());
             Assert.Equal((posting["Id"].ToString(), marketed["Id"].ToString()), (postingId.ToString(), posting["PersonSubmissionId"].ToString()));
+        }
+
+        [Fact]
+        public void PostingIsSavedWithItsTargetTable()
+        {
+            var postings = new PersonSubmissionPostingHistoryManager(User, Database, ManagerOptionMode.WriteThrough);
+            Assert.True(postings.CreatePostingHistory(40, 7, PersonSubmissionLevelMethod.Email, SubmissionPostingStatus.Pending, 6, DramevioTableId.CompanyContact, PersonSubmissionPostingType.New));
+
+            var posting = Tables["PersonSubmissionPostingHistory"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(((int)DramevioTableId.CompanyContact, 6), (Convert.ToInt32(posting["TargetTableId"]), Convert.ToInt32(posting["MainRecipientCompanyContactId"])));
         }
 
         [Fact]

@@ -85,10 +85,6 @@ namespace Ixledor.Dramevio.BusinessLogic
       return workspace.Commit();
     }
 
-    /// <summary>
-    /// Target table and posting type are accepted but not set on the item, so the inserted row
-    /// keeps whatever defaults the workspace gives them.
-    /// </summary>
     public bool CreatePostingHistory(int personSubmissionId, int postedByUserId, PersonSubmissionLevelMethod submissionMethod, SubmissionPostingStatus postingStatus, int? companyContactId, DramevioTableId targetTableId, PersonSubmissionPostingType postingType)
     {
       var workspace = CreateWorkSpaceForInsert();
@@ -97,6 +93,8 @@ namespace Ixledor.Dramevio.BusinessLogic
       workspace.Item.SendMethod = submissionMethod;
       workspace.Item.Status = postingStatus;
       workspace.Item.MainRecipientCompanyContactId = companyContactId;
+      workspace.Item.TargetTableId = targetTableId;
+      workspace.Item.PostingType = postingType;
       return workspace.Commit();
 
     }
