@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
@@ -12,6 +13,8 @@ using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
+using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;
@@ -196,6 +199,33 @@ namespace Ixledor.Tests.Jobs
             var empty = new RetainedJobFee();
             Assert.Equal(new[] { "JobId", "StageListItemId", "Value", "ValueType" }, Refused(validator, empty));
             Assert.Equal("StageListItemId", validator.GetExceptionByName("JobId").ReferencePropertyName);
+        }
+
+        [Fact]
+        public void JobActivityKeepsEachPrePlacementOnceAndReadsWhetherItsPersonIsActive()
+        {
+            var activity = new JobActivityData { JobId = 2, Submissions = new List<IPersonSubmissionLevel>(), Interviews = new List<IInterview>(), JobOffers = new List<IJobOffer>(), PrePlacements = new List<IPrePlacement>() };
+
+            Assert.True(activity.AddUpdateSubmissionItem(new PrePlacement { Id = 5, PersonId = 8, IsActive = false }));
+            Assert.True(activity.IsPrePlacement(8));
+            Assert.False(activity.IsPersonActive(8));
+
+            Assert.True(activity.AddUpdateSubmissionItem(new PrePlacement { Id = 5, PersonId = 8, IsActive = true }));
+            Assert.Equal(1, activity.PrePlacementCount);
+            Assert.True(activity.IsPersonActive(8));
+            Assert.False(activity.IsPrePlacement(9));
+        }
+
+        [Fact]
+        public void RetainedFeesLeaveABalanceInPercentOnlyWhileEveryFeeIsAnUnconfirmedPercentage()
+        {
+            var percentages = new[] { new RetainedJobFee { Value = 25, ValueType = DramevioValuePercentageType.Percentage }, new RetainedJobFee { Value = 30, ValueType = DramevioValuePercentageType.Percentage } };
+            var balance = RetainedJobFeeHelper.GetBalanceValue(percentages, 4000);
+            Assert.Equal((DramevioValuePercentageType.Percentage, 45m, 1800m), (balance.BalanceValueType, balance.BalanceTypeValue, balance.ChargeBalance));
+
+            var mixed = new[] { percentages[0], new RetainedJobFee { Value = 500, ValueType = DramevioValuePercentageType.Monetary }, new RetainedJobFee { Value = 10, ValueType = DramevioValuePercentageType.Percentage, ConfirmedDate = DateTime.Today, AmountConfirmed = 350 } };
+            balance = RetainedJobFeeHelper.GetBalanceValue(mixed, 4000);
+            Assert.Equal((DramevioValuePercentageType.Monetary, 2150m, 2150m), (balance.BalanceValueType, balance.BalanceTypeValue, balance.ChargeBalance));
         }
     }
 }
