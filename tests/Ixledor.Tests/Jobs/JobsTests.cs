@@ -14,9 +14,12 @@ using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Validators;
 using SqlServer.StandIn;
@@ -226,6 +229,27 @@ namespace Ixledor.Tests.Jobs
             var mixed = new[] { percentages[0], new RetainedJobFee { Value = 500, ValueType = DramevioValuePercentageType.Monetary }, new RetainedJobFee { Value = 10, ValueType = DramevioValuePercentageType.Percentage, ConfirmedDate = DateTime.Today, AmountConfirmed = 350 } };
             balance = RetainedJobFeeHelper.GetBalanceValue(mixed, 4000);
             Assert.Equal((DramevioValuePercentageType.Monetary, 2150m, 2150m), (balance.BalanceValueType, balance.BalanceTypeValue, balance.ChargeBalance));
+        }
+
+        [Fact]
+        public void SubmissionWarningsSplitTheCompanysExclusionsAndMatchTheJobsCountryThroughAnActiveVisa()
+        {
+            var visa = new PersonVisa { DestinationCountryId = 44 };
+            var warnings = new SubmissionWarningData(null, PersonSubmissionLevelRecordType.Submission)
+            {
+                CompanyId = 3, JobCountryId = 44, PrimaryNationalityId = 1, PersonVisas = new List<IPersonVisa> { visa },
+                Exclusions = new List<IPersonExclusion>
+                {
+                    new PersonExclusion { CompanyId = 3, ExclusionType = PersonExclusionType.Hard },
+                    new PersonExclusion { CompanyId = 3, ExclusionType = PersonExclusionType.Soft },
+                    new PersonExclusion { CompanyId = 4, ExclusionType = PersonExclusionType.Hard }
+                }
+            };
+
+            Assert.Equal((1, 1), (warnings.HardExclusions.Count, warnings.SoftExclusions.Count));
+            Assert.False(warnings.MatchesCountry);
+            visa.IsActive = true;
+            Assert.True(warnings.MatchesCountry);
         }
     }
 }
