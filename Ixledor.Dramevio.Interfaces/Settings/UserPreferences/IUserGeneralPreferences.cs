@@ -1,4 +1,5 @@
 using System;
+using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
 {
@@ -14,5 +15,6 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// </summary>
         int DefaultCurrencyId { get; set; }
         bool PlacesRetainedPeople { get; set; }
+        DistanceType DistanceType { get; set; }
 }
 }
