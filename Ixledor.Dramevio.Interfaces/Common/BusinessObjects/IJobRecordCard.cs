@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
-{
-    public interface IJobRecordCard
-    {
-    }
-}
