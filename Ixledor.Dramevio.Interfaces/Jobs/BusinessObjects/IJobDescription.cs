@@ -28,5 +28,7 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         /// Gets or sets a value indicating whether OkToPostToWeb
         /// </summary>
         bool IsOkToPostToWeb { get; set; }
+        int? LanguageId { get; set; }
+        int? SignedOffByUserId { get; set; }
 }
 }

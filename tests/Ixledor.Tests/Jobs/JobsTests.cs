@@ -251,5 +251,25 @@ namespace Ixledor.Tests.Jobs
             visa.IsActive = true;
             Assert.True(warnings.MatchesCountry);
         }
+
+        [Fact]
+        public void SubmissionLevelsOfARecordAreAskedForWithMarketedPeopleOnlyWhenTheCallerSaysSo()
+        {
+            var levels = new PersonSubmissionLevelManager(User, Database, ManagerOptionMode.WriteThrough);
+
+            levels.SelectByRecordTableId(7, DramevioTableId.Jobs, 2, null);
+            levels.SelectByRecordTableId(7, DramevioTableId.Jobs, 2, null, includeMarketed: true);
+
+            var calls = StandInDatabase.Named(_credential.DatabaseName).Calls.Where(c => c.Text == "ip_PersonSubmissionLevelSelect").ToArray();
+            Assert.Equal(new object[] { false, true }, calls.Select(c => c.Parameters["IncludeMarketed"]).ToArray());
+        }
+
+        [Fact]
+        public void JobDescriptionKeepsItsLanguageAndSignOffOnTheWayToTheDatabase()
+        {
+            var dto = new JobDescriptionAdaptor().CreateDataTransferObject(new JobDescription { JobId = 2, Title = "Welder", LanguageId = 3, SignedOffByUserId = 7 });
+
+            Assert.Equal((3, 7), (dto.LanguageId, dto.SignedOffByUserId));
+        }
     }
 }

@@ -7,7 +7,7 @@ using Ixledor.Dramevio.Interfaces.Jobs.DataTransferObjects;
 namespace Ixledor.Dramevio.Adaptors
 {
     /// <summary>
-    /// Maps job descriptions. The select DTO adds language, sign-off user, document details and
+    /// Maps job descriptions. The select DTO adds the sign-off user's name, document details and
     /// count for display; none of these are written back.
     /// </summary>
     public class JobDescriptionAdaptor : CommonWorkspaceAdaptor<IJobDescription, IJobDescriptionSelectDto, IJobDescriptionDto>
@@ -34,8 +34,8 @@ namespace Ixledor.Dramevio.Adaptors
         }
 
         /// <summary>
-        /// Objects built from the plain DTO lack language, sign-off and document fields, so callers
-        /// must not rely on those here.
+        /// Objects built from the plain DTO lack the document fields, so callers must not rely on
+        /// those here.
         /// </summary>
         public override IJobDescription CreateBusinessObjectFromDto(IJobDescriptionDto item)
         {
@@ -45,15 +45,13 @@ namespace Ixledor.Dramevio.Adaptors
                 Title = item.Title,
                 TextPlain = item.TextPlain,
                 TextHtml = item.TextHtml,
+                LanguageId = item.LanguageId,
+                SignedOffByUserId = item.SignedOffByUserId,
                 IsPostToWeb = item.IsPostToWeb,
                 IsOkToPostToWeb = item.IsOkToPostToWeb
             };
         }
 
-        /// <summary>
-        /// Only title, text and the two web posting flags are persisted; language and sign-off
-        /// changes on the business object are dropped.
-        /// </summary>
         public override IJobDescriptionDto CreateDataTransferObject(IJobDescription item)
         {
             return new JobDescriptionDto
@@ -62,6 +60,8 @@ namespace Ixledor.Dramevio.Adaptors
                 Title = item.Title,
                 TextPlain = item.TextPlain,
                 TextHtml = item.TextHtml,
+                LanguageId = item.LanguageId,
+                SignedOffByUserId = item.SignedOffByUserId,
                 IsPostToWeb = item.IsPostToWeb,
                 IsOkToPostToWeb = item.IsOkToPostToWeb
             };

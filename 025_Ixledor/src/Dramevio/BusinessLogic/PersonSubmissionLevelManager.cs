@@ -210,9 +210,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             bool includeActioned = true,
             bool includeMarketed = false)
         {
-            // The final argument is always true, so includeMarketed has no effect; marketed people
-            // are always requested. A null level is passed as a null int so that no level filter
-            // is applied.
+            // A null level is passed as a null int so that no level filter is applied.
             return RunToListAdaptor(() => _dao.SelectByRecordTableId(
                 currentUserId,
                 (int)tableId,
@@ -224,7 +222,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 filterText,
                 includeHistoric,
                 includeActioned,
-                true));
+                includeMarketed));
         }
 
         /// <summary>
@@ -253,8 +251,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             bool includeActioned = true,
             bool includeMarketed = false)
         {
-            // As in SelectByRecordTableId, the marketed flag sent is always true whatever
-            // includeMarketed says. No paging is applied, so every matching id is returned.
+            // No paging is applied, so every matching id is returned.
             var result = _dao.SelectIdsByRecordTableId(
                 currentUserId,
                 (int)tableId,
@@ -264,7 +261,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 filterText,
                 includeHistoric,
                 includeActioned,
-                true);
+                includeMarketed);
             // Null from the DAO becomes null here, not an empty collection.
             if (result == null) return null;
 
