@@ -143,6 +143,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                     personSubmission.RecordType = (personSubmission.JobId != null)
                                                       ? PersonSubmissionLevelRecordType.JobApplication
                                                       : PersonSubmissionLevelRecordType.JobSeekerApplication;
+                    // A new submission starts at that type, which is stored as its original record type.
+                    if (personSubmission.IsNew) personSubmission.OriginalRecordType = personSubmission.RecordType;
                     // Even a reused submission goes through an insert workspace. The interview
                     // then takes the id that workspace reports after commit.
                     var personSubmissionWorkspace = PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
