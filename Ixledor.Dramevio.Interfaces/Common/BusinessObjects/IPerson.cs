@@ -195,5 +195,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// First and last name only, with no title or middle name; the same as FirstAndLastName.
         /// </summary>
         string Name { get; }
+        string FirstAndLastName { get; }
 }
 }

@@ -37,4 +37,20 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         int SuperInsert(IJob job, IEnumerable<int> recordGroupIdList, IEnumerable<IKeywordRecordLink> keywordRecordLinkXmlData, IEnumerable<IUserFieldValue> customFieldXmlData, IEnumerable<IAddressLink> addressLinkXmlData, IRecordSource recordSource, IEnumerable<IRecordOwner> recordOwnerXmlData, IEnumerable<ISingleInsertDocumentObject> documentXmlData, IEnumerable<IBookingRate> bookingRateXmlData, IEnumerable<IWorkShift> workShiftXmlData, IEnumerable<IJobDescription> jobDescriptionXmlData, IEnumerable<ISingleInsertDocumentObject> jobDescriptionDocumentXmlData, IEnumerable<ISplitFee> splitFeeXmlData, IEnumerable<IRebateStage> rebateStageXmlData, IEnumerable<IRetainedJobFee> retainedFeesData);
         void SetLastCommittedItem(IJob item);
 }
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
+{
+    public interface IJobManager
+    {
+        /// <summary>
+        /// Selects only a single record from the database.
+        /// </summary>
+        /// <param name="id">primary Key of record to select</param>
+        /// <param name="userId">user make the select</param>
+        /// <param name="currencyId">currency to optionally convert financial values to</param>
+        /// <param name="isApi">isApi</param>
+        /// <returns></returns>
+        IJob SelectFirst(int id, int? userId, int? currencyId, bool isApi = false);
+    }
 }

@@ -7,6 +7,7 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
     public interface IPersonSubmissionLevelManager : IBaseBusinessObjectManager<IPersonSubmissionLevel>
     {
             /// <summary>
+        /// <summary>
         ///     Get or loads the item in the collection or database for the job id, person id and submission level
         /// </summary>
         /// <param name="jobId">Job Id</param>
@@ -21,4 +22,5 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         /// <returns>true if successful, false if failed</returns>
         bool AddNewLevel(IPersonSubmissionLevel submissionLevel);
 }
+    }
 }

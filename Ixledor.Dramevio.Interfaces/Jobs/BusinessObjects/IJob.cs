@@ -23,6 +23,11 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         string WorkingForContactMiddleName { get; set; }
         string WorkingForContactTitle { get; set; }
         RecordImagePermissionGroup RecordImagePermissionGroup { get; set; }
+        string ContactName { get; }
+        int? MaximumNumberOfCvsToSend { get; set; }
+        bool PoNumberRequired { get; set; }
+        int? ReferenceMonths { get; set; }
+        int? ReferenceNumber { get; set; }
         string InvoiceContactTitle { get; set; }
         string InvoiceContactFirstName { get; set; }
         string InvoiceContactMiddleName { get; set; }

@@ -18,4 +18,12 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         SubmissionPostingStatus PostingStatus { get; set; }
         List<IPerson> Recipients { get; set; }
 }
+
+namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
+{
+    public interface IPersonSubmissionLevel : ICommonBusinessObject
+    {
+        int PersonId { get; set; }
+        int? JobId { get; set; }
+    }
 }

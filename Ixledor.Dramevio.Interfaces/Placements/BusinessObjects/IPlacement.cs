@@ -8,6 +8,11 @@ using System.Collections.Generic;
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
     public interface IPlacement : IBaseMainRecord, IJobPlacementShared
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
+{
+    public interface IPlacement : IBaseMainRecord, IBusinessObjectXElementRow, IJobPlacementShared
     {
         int? CompanyId { get; set; }
         string CompanyName { get; set; }
@@ -49,5 +54,9 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         PlacementStatus Status { get; set; }
         List<IAddressLink> Addresses { get; set; }
         WorkCapacity WorkCapacity { get; set; }
+        int? JobId { get; set; }
+        string PersonFullName { get; }
+        string ContactFullName { get; }
+        decimal? UnlinkedPayment { get; set; }
 }
 }

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic
+{
+    public interface IApplicantSuperManager
+    {
+        bool IsNameValid { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Interfaces.Companies.BusinessLogic
+{
+    public interface ICompanyContactSuperManager
+    {
+        bool IsNameValid { get; }
+    }
+}

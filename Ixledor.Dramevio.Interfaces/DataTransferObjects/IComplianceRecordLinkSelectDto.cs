@@ -1,0 +1,8 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
+{
+    public interface IComplianceRecordLinkSelectDto : IComplianceRecordLinkDto
+    {
+    }
+}
