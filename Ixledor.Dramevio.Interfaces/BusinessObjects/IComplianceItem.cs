@@ -1,7 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.BusinessObjects
-{
-    public interface IComplianceItem
-    {
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Compliance;

@@ -57,7 +57,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int? MaximumNumberOfCvsToSend { get; set; }
         string ProfileHtml { get; set; }
         int? CurrencyId { get; set; }
-        WorkType DefaultJobWorkType { get; set; }
         string ShortComment { get; set; }
         ShortCommentType ShortCommentType { get; set; }
         DateTime? ArchivedDate { get; set; }
@@ -67,7 +66,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         MarketingOption LetterMarketingOption { get; set; }
         string DefaultUrl { get; set; }
         bool HasTerms { get; }
-        int TermsCurrencyId { get; set; }
         bool IsKeyAccount { get; set; }
         string ParentCompanyName { get; set; }
         string CompanySizeName { get; set; }

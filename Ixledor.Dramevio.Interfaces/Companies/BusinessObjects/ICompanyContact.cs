@@ -33,7 +33,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         bool IsInvoiceContact { get; set; }
         int? MaximumNumberOfCvsToSend { get; set; }
         int? AssociatedPlacementId { get; set; }
-        WorkType DefaultJobWorkType { get; set; }
         bool IsTopLevel { get; set; }
         string WorkingForFirstName { get; set; }
         string WorkingForLastName { get; set; }

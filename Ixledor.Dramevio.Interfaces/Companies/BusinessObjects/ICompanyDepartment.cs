@@ -1,7 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
-{
-    public interface ICompanyDepartment
-    {
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
 

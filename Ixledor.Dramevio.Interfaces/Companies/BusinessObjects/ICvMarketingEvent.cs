@@ -1,7 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
-{
-    public interface ICvMarketingEvent
-    {
 using Ixledor.Common.Interfaces.BusinessObjects;
 using System;
 

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
 {
     public interface IJobManager : IBaseBusinessObjectManager<IJob>
     {
-            void ClearWorkspaces();
+        void ClearWorkspaces();
         /// <summary>
         /// Performs an insert call in one go
         /// </summary>
@@ -36,13 +36,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         /// <returns>new job id</returns>
         int SuperInsert(IJob job, IEnumerable<int> recordGroupIdList, IEnumerable<IKeywordRecordLink> keywordRecordLinkXmlData, IEnumerable<IUserFieldValue> customFieldXmlData, IEnumerable<IAddressLink> addressLinkXmlData, IRecordSource recordSource, IEnumerable<IRecordOwner> recordOwnerXmlData, IEnumerable<ISingleInsertDocumentObject> documentXmlData, IEnumerable<IBookingRate> bookingRateXmlData, IEnumerable<IWorkShift> workShiftXmlData, IEnumerable<IJobDescription> jobDescriptionXmlData, IEnumerable<ISingleInsertDocumentObject> jobDescriptionDocumentXmlData, IEnumerable<ISplitFee> splitFeeXmlData, IEnumerable<IRebateStage> rebateStageXmlData, IEnumerable<IRetainedJobFee> retainedFeesData);
         void SetLastCommittedItem(IJob item);
-}
-using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-
-namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
-{
-    public interface IJobManager
-    {
         /// <summary>
         /// Selects only a single record from the database.
         /// </summary>

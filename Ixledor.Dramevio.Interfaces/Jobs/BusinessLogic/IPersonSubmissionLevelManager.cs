@@ -6,7 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
 {
     public interface IPersonSubmissionLevelManager : IBaseBusinessObjectManager<IPersonSubmissionLevel>
     {
-            /// <summary>
         /// <summary>
         ///     Get or loads the item in the collection or database for the job id, person id and submission level
         /// </summary>
@@ -21,6 +20,5 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         /// <param name="submissionLevel">Submission Level</param>
         /// <returns>true if successful, false if failed</returns>
         bool AddNewLevel(IPersonSubmissionLevel submissionLevel);
-}
     }
 }

@@ -58,17 +58,13 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         string CustomerReference { get; set; }
         int? LeadId { get; set; }
         int? JobProjectId { get; set; }
-        int? MaximumNumberOfCvsToSend { get; set; }
         DateTime? CvSendDeadlineDateTime { get; set; }
         DateTime? CvSendExpiryAlertSentDateTime { get; set; }
         int NumberRequired { get; set; }
         string WorkingDetails { get; set; }
         DateTime? ExpiryDate { get; set; }
         bool IsHotJob { get; set; }
-        bool PoNumberRequired { get; set; }
         decimal? YearsExperience { get; set; }
-        int? ReferenceMonths { get; set; }
-        int? ReferenceNumber { get; set; }
         int? LocationId { get; set; }
         string LocationName { get; set; }
         string CareerLevelName { get; set; }

@@ -17,13 +17,5 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
         PersonSubmissionLevelMethod SendMethod { get; set; }
         SubmissionPostingStatus PostingStatus { get; set; }
         List<IPerson> Recipients { get; set; }
-}
-
-namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects
-{
-    public interface IPersonSubmissionLevel : ICommonBusinessObject
-    {
-        int PersonId { get; set; }
-        int? JobId { get; set; }
     }
 }

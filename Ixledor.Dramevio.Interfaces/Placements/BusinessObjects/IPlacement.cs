@@ -4,15 +4,11 @@ using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Placements;
 using System.Collections.Generic;
-
-namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
-{
-    public interface IPlacement : IBaseMainRecord, IJobPlacementShared
 using Ixledor.Common.Interfaces.BusinessObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
-    public interface IPlacement : IBaseMainRecord, IBusinessObjectXElementRow, IJobPlacementShared
+    public interface IPlacement : IBaseMainRecord, IJobPlacementShared, IBusinessObjectXElementRow
     {
         int? CompanyId { get; set; }
         string CompanyName { get; set; }
@@ -54,9 +50,8 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         PlacementStatus Status { get; set; }
         List<IAddressLink> Addresses { get; set; }
         WorkCapacity WorkCapacity { get; set; }
-        int? JobId { get; set; }
         string PersonFullName { get; }
         string ContactFullName { get; }
         decimal? UnlinkedPayment { get; set; }
-}
+    }
 }

@@ -1,7 +1,3 @@
-namespace Ixledor.Dramevio.Interfaces.References.BusinessObjects
-{
-    public interface IReference
-    {
 using System;
 using Ixledor.Common.Interfaces.BusinessObjects;
 
