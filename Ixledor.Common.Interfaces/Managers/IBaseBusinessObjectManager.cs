@@ -12,6 +12,7 @@ namespace Ixledor.Common.Interfaces.Managers
     {
         IWorkspace<TInterface> CreateWorkSpaceForDelete(TInterface sourceItem);
 
+        IWorkspace<TInterface> CreateWorkSpace(TInterface sourceItem = null);
         IWorkspace<TInterface> CreateWorkSpaceForInsert(TInterface sourceItem = null);
 
         void CancelAll();

@@ -28,5 +28,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         bool SetDocumentRecordLinkForDelete(int documentId, DramevioTableId linkedTableId, int linkedRecordId);
         ICollection<IDocumentRecordLink> Select(DramevioTableId? tableId = null, int? recordId = null, int? documentId = null);
         IDocumentRecordLink FirstOrDefault(Func<IDocumentRecordLink, bool> predicate);
+        bool AddLink(int documentId, DramevioTableId tableId, int recordId, bool isPrimary = false);
 }
 }

@@ -1,3 +1,5 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+using System;
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
@@ -33,5 +35,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// last one in the list wins.
         /// </summary>
         IDocument GetLatestDocumentByType(DocumentType documentType);
+        bool AttachNewDocument(IWorkspace<IDocument> documentWorkspace, string fileName, byte[] fileContent, DateTime fileModifiedTime, IEnumerable<ITableRecordId> tableRecordLinks = null, bool includeSearchText = false, bool includeReadingText = false, string fileText = null, DramevioTableId tableId = DramevioTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true);
 }
 }
