@@ -1,3 +1,8 @@
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Common;
+using System.Collections.Generic;
+using System;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Companies;
@@ -11,6 +16,14 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
     public interface ICompany : IBaseMainRecord
     {
             string Name { get; set; }
+        WorkType DefaultJobWorkType { get; set; }
+        string TermsStatusName { get; set; }
+        BusinessTermsStatus? TermsStatus { get; set; }
+        DateTime? TermsProposedDateTime { get; set; }
+        DateTime? TermsAgreedDateTime { get; set; }
+        string TermsNotes { get; set; }
+        int TermsCurrencyId { get; set; }
+        List<IPlacementFee> PlacementFees { get; set; }
         /// <summary>
         /// True when at least one of the five type flags is set; the flags are independent, so a
         /// company can be several types at once.
@@ -44,7 +57,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         int? MaximumNumberOfCvsToSend { get; set; }
         string ProfileHtml { get; set; }
         int? CurrencyId { get; set; }
-        WorkType DefaultJobWorkType { get; set; }
         string ShortComment { get; set; }
         ShortCommentType ShortCommentType { get; set; }
         DateTime? ArchivedDate { get; set; }
@@ -54,7 +66,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         MarketingOption LetterMarketingOption { get; set; }
         string DefaultUrl { get; set; }
         bool HasTerms { get; }
-        int TermsCurrencyId { get; set; }
         bool IsKeyAccount { get; set; }
         string ParentCompanyName { get; set; }
         string CompanySizeName { get; set; }

@@ -1,3 +1,5 @@
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Dramevio.Lib.Jobs;
@@ -9,6 +11,10 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
     {
             int CompanyId { get; set; }
         int PersonId { get; set; }
+        WorkType DefaultJobWorkType { get; set; }
+        string CompanyName { get; set; }
+        RecordImagePermissionGroup CompanyRecordImagePermissionGroup { get; set; }
+        bool IsActive { get; }
         int? CompanyContactId { get; set; }
         ContactLevel ContactLevel { get; set; }
         /// <summary>
@@ -27,7 +33,6 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         bool IsInvoiceContact { get; set; }
         int? MaximumNumberOfCvsToSend { get; set; }
         int? AssociatedPlacementId { get; set; }
-        WorkType DefaultJobWorkType { get; set; }
         bool IsTopLevel { get; set; }
         string WorkingForFirstName { get; set; }
         string WorkingForLastName { get; set; }

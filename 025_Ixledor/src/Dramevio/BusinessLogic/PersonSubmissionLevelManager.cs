@@ -16,14 +16,9 @@ using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Common.Lib.Infrastructure.IO;
-using Ixledor.Common.Lib.Infrastructure.ReportingServices;
-using Ixledor.Common.Lib.Instrumentation;
-using Ixledor.Common.Lib.Model;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Common.BusinessLogic;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
@@ -105,7 +100,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             _dao = dao;
             // Tags this manager's records with their table id; set after the base constructor, so
             // base constructor code cannot rely on it.
-            TableId = DramevioTableId.PersonSubmissionLevel;
+            TableId = (int)DramevioTableId.PersonSubmissionLevel;
         }
 
         /// <summary>
@@ -215,9 +210,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             bool includeActioned = true,
             bool includeMarketed = false)
         {
-            // The final argument is always true, so includeMarketed has no effect; marketed people
-            // are always requested. A null level is passed as a null int so that no level filter
-            // is applied.
+            // A null level is passed as a null int so that no level filter is applied.
             return RunToListAdaptor(() => _dao.SelectByRecordTableId(
                 currentUserId,
                 (int)tableId,
@@ -229,7 +222,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 filterText,
                 includeHistoric,
                 includeActioned,
-                true));
+                includeMarketed));
         }
 
         /// <summary>
@@ -258,8 +251,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             bool includeActioned = true,
             bool includeMarketed = false)
         {
-            // As in SelectByRecordTableId, the marketed flag sent is always true whatever
-            // includeMarketed says. No paging is applied, so every matching id is returned.
+            // No paging is applied, so every matching id is returned.
             var result = _dao.SelectIdsByRecordTableId(
                 currentUserId,
                 (int)tableId,
@@ -269,7 +261,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 filterText,
                 includeHistoric,
                 includeActioned,
-                true);
+                includeMarketed);
             // Null from the DAO becomes null here, not an empty collection.
             if (result == null) return null;
 
@@ -529,7 +521,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// </summary>
         /// <param name="id">id to reload</param>
         /// <returns>true if item found and replaced</returns>
-        public override bool ReloadById(int id)
+        public bool ReloadById(int id)
         {
             // A reload passes no user id, matching the unscoped lookup in SelectFirst.
             var item = SelectFirst(id, null);

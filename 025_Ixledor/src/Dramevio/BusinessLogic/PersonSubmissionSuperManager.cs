@@ -2,18 +2,14 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Helpers;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Common.Interfaces.Global;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Managers;
-using Ixledor.DataAccessObjects;
-using Ixledor.Interfaces.Global;
 using Ixledor.Dramevio.Interfaces.Common;
-using Ixledor.Dramevio.Interfaces.Globals.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Lib.Jobs;
-using Ixledor.Dramevio.Managers;
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Transactions;
 
@@ -53,7 +49,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     public bool AddNewSubmission(IPersonSubmission personSubmission, int levelStatusId, string levelNotes, PersonSubmissionLevelMethod submissionMethod)
     {
       //Create personSubmission work space
-      var submissionWorkspace = this.PersonSubmissionManager.CreateWorkSpaceForInsert();
+      var submissionWorkspace = this.PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
 
       //attempt commit personSubmission work space, only commit people submission level work space if succeed
       if (submissionWorkspace.Commit())
@@ -132,6 +128,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         personSubmissionWorkspace.Item.CompanyContactId = contactId;
         personSubmissionWorkspace.Item.IsActive = true;
         personSubmissionWorkspace.Item.RecordType = PersonSubmissionLevelRecordType.Marketing;
+        personSubmissionWorkspace.Item.OriginalRecordType = PersonSubmissionLevelRecordType.Marketing;
         personSubmissionWorkspace.Item.CvMarketingEventId = marketingEventId;
         personSubmissionWorkspace.Item.StatusListItemId = submissionLevelStatusId;
         if(!personSubmissionWorkspace.Commit()) return false;

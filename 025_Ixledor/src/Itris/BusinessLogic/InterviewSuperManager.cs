@@ -12,7 +12,6 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Notifications.BusinessLogic;
 using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 
@@ -144,6 +143,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                     personSubmission.RecordType = (personSubmission.JobId != null)
                                                       ? PersonSubmissionLevelRecordType.JobApplication
                                                       : PersonSubmissionLevelRecordType.JobSeekerApplication;
+                    // A new submission starts at that type, which is stored as its original record type.
+                    if (personSubmission.IsNew) personSubmission.OriginalRecordType = personSubmission.RecordType;
                     // Even a reused submission goes through an insert workspace. The interview
                     // then takes the id that workspace reports after commit.
                     var personSubmissionWorkspace = PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);

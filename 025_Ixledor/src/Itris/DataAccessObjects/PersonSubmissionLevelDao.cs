@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using static Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Common.DataProxies;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects;
@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     public class PersonSubmissionLevelDao : Ixledor.Common.DataProxies.BaseDataAccessObject<IPersonSubmissionLevelDto, PersonSubmissionLevelDto>, IPersonSubmissionLevelDao
     {
         #region Constructors
-        public PersonSubmissionLevelDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy)
+        public PersonSubmissionLevelDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null)
             : base(dataProxy) { }
         #endregion Constructors
 
