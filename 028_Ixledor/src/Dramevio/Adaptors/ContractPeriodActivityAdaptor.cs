@@ -1,8 +1,6 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.DataTransferObjects;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.BusinessObjects.Placements;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;

@@ -1,23 +1,10 @@
-using Ixledor.Interfaces.Exceptions;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
-using Ixledor.Common.BusinessObjects.XmlDataBinders;
-using Ixledor.Dramevio.Lib.Bookings;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Jobs.Common;
-using Ixledor.Dramevio.Core.Common.Rules;
-using Ixledor.Dramevio.Lib.Events;
-using Ixledor.Dramevio.Interfaces.Placements.Finders;
 using Ixledor.Dramevio.BusinessLogic;
-using Ixledor.Dramevio.BusinessObjects.Placements;
-using Ixledor.Dramevio.Core.Lib.BusinessObjects.PagingHelpers;
-using Ixledor.Dramevio.BusinessLogic.Common;
-using Ixledor.Dramevio.BusinessObjects.Placements.Finders;
-using Ixledor.Dramevio.BusinessObjects.Placements.XmlDataBinders;
-using Ixledor.Dramevio.Core.Interfaces.BusinessObjects.PagingHelpers;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System.Transactions;
 using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
@@ -26,23 +13,14 @@ using Ixledor.Dramevio.Validators;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
-using Ixledor.Common.Managers.Options;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Lib.Validation;
-using Ixledor.Common.BusinessObjects.Validation;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.DataProxies;
-using Ixledor.Dramevio.Lib.Common.DataProxy;
-using Ixledor.Common.Interfaces.DataProxy;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.DataAccessObject.CommonDatabase;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.BusinessObjects.Helpers;
-using Ixledor.Dramevio.BusinessLogic.Common.DataAccessObject;
-using Ixledor.Dramevio.BusinessLogic.BusinessProcessing;
 
 namespace Ixledor.Dramevio.BusinessLogic
 {

@@ -9,7 +9,6 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Attributes;
 using Ixledor.Common.Lib.Helpers;
-using Ixledor.Dramevio.BusinessObjects.Common;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessObjects;
@@ -143,7 +142,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// <summary>
         /// Nullable, but initialised to Unknown, so it is null only when a caller assigns null.
         /// </summary>
-        public WorkLocationArrangement? WorkLocationArrangement { get; set; } = WorkLocationArrangement.Unknown;
+        public WorkLocationArrangement? WorkLocationArrangement { get; set; } = Lib.Common.WorkLocationArrangement.Unknown;
 
 
         #region Joined row fields

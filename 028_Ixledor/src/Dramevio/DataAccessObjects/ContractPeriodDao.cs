@@ -8,9 +8,7 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;
-using Ixledor.Dramevio.Core.Common.Exceptions;
 using System.Data;
-using Ixledor.Dramevio.Core.Exceptions;
 
 namespace Ixledor.Dramevio.DataAccessObjects
 {
@@ -26,7 +24,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 		/// </summary>
 		public bool IsParentValueUpdated { get; set; } = true;
 
-		public ContractPeriodDao(IDataProxy dataProxy)
+		public ContractPeriodDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

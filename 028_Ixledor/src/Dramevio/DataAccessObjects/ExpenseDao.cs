@@ -8,9 +8,7 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;
-using Ixledor.Dramevio.Core.Common.Exceptions;
 using System.Data;
-using Ixledor.Dramevio.Core.Exceptions;
 
 namespace Ixledor.Dramevio.DataAccessObjects
 {
@@ -20,7 +18,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	/// </summary>
 	public class ExpenseDao : BaseDataAccessObject<IExpenseDto, ExpenseDto>, IExpenseDao
 	{
-		public ExpenseDao(IDataProxy dataProxy)
+		public ExpenseDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

@@ -7,9 +7,7 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;
-using Ixledor.Dramevio.Core.Common.Exceptions;
 using System.Data;
-using Ixledor.Dramevio.Core.Exceptions;
 
 namespace Ixledor.Dramevio.DataAccessObjects
 {
@@ -18,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 	/// </summary>
 	public class PlacementCheckInLogDao : BaseDataAccessObject<IPlacementCheckInLogDto, PlacementCheckInLogDto>, IPlacementCheckInLogDao
 	{
-		public PlacementCheckInLogDao(IDataProxy dataProxy)
+		public PlacementCheckInLogDao(IDataProxy dataProxy = null)
 			: base(dataProxy)
 		{
 		}

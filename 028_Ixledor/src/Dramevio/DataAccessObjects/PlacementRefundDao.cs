@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Initializes a new instance of the <see cref="PlacementRefundDao"/> class.
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
-        public PlacementRefundDao(IDataProxy dataProxy)
+        public PlacementRefundDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Initializes a new instance of the <see cref="SplitFeeDao"/> class.
         /// </summary>
         /// <param name="dataProxy">The data proxy.</param>
-        public SplitFeeDao(IDataProxy dataProxy)
+        public SplitFeeDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -2,7 +2,6 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
-using Ixledor.Dramevio.ShiftsAndRates.Constants;
 using System;
 using System.Collections;
 using System.Collections.Generic;

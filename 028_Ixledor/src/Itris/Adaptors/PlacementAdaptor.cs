@@ -1,16 +1,12 @@
 using Ixledor.Common.Adaptors;
 using Ixledor.Common.DataProxies;
-using Ixledor.Interfaces.Security.Core;
-using Ixledor.Dramevio.Business.Common;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Common.Managers;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.People.Managers;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
@@ -22,15 +18,9 @@ using Ixledor.Dramevio.Lib.Placements;
 using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Common.Managers.Selects;
-using Ixledor.Dramevio.Interfaces.Finance;
-using Ixledor.Dramevio.Interfaces.Finance.Managers;
-using Ixledor.Dramevio.Interfaces.Managers;
-using Ixledor.Dramevio.Interfaces.Managers.Selects;
 using Ixledor.Dramevio.Interfaces.Placements;
 using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.ShiftsAndRates.Managers;
 
 namespace Ixledor.Dramevio.Adaptors
 {

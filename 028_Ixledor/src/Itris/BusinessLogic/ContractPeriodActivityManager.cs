@@ -7,7 +7,6 @@ namespace Ixledor.Dramevio.BusinessLogic
 	using Ixledor.Common.Interfaces.DataAccessObjects;
 	using Ixledor.Common.Interfaces.Managers;
 	using Ixledor.Common.Lib.Enums;
-	using Ixledor.Common.Manager.Interfaces;
 	using Ixledor.Common.Managers;
 	using Ixledor.Dramevio.Adaptors;
 	using Ixledor.Dramevio.BusinessObjects;
@@ -19,7 +18,6 @@ namespace Ixledor.Dramevio.BusinessLogic
 	using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 	using Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects;
 	using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
-	using Ixledor.Dramevio.Interfaces.Security.BusinessLogic;
 	using Ixledor.Dramevio.Lib.Common;
 	using Ixledor.Dramevio.Lib.Placements;
 	using System.Collections.Generic;

@@ -82,7 +82,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {            
             // retainItemState is false, so the result reflects the freshly loaded rows rather than
             // any state kept on items from an earlier load.
-            return RunToListAdaptor(() => _dao.Select(placementId, companyId, personId,  isUninvoiced, isUnpaid), retainItemState: false);
+            return RunToListAdaptor(() => _dao.Select(placementId, companyId, personId,  isUninvoiced, isUnpaid), false);
         }
 
         /// <summary>

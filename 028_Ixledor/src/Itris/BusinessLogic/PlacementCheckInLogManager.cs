@@ -86,7 +86,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // retainItemState is false, so the returned logs reflect the database rather than
             // state kept from an earlier load.
-            return RunToListAdaptor(() => _dao.Select(placementId), retainItemState: false);
+            return RunToListAdaptor(() => _dao.Select(placementId), false);
         }
     }
 }

@@ -92,7 +92,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // comma-separated string for the DAO. Nullable filters are passed through as given.
             return RunToListAdaptor(() => _dao.Select(placementId, (int?)tableId, recordId,
                                                       ListHelper.ConvertIntListToCommaString(placementIdList),
-                                                      includeRecordName), retainItemState: false);
+                                                      includeRecordName), false);
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {           
             // The date range and isNotCovered are passed to the DAO unchanged. retainItemState is
             // false, so the result reflects the freshly loaded rows.
-            return RunToListAdaptor(() => _dao.Select(placementId, fromDate, toDate, isNotCovered), retainItemState: false);
+            return RunToListAdaptor(() => _dao.Select(placementId, fromDate, toDate, isNotCovered), false);
         }
         
         /// <summary>

@@ -33,6 +33,7 @@ using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Accounting;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.People;
+using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Validators;
 
@@ -527,7 +528,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             return result;
         }
 
-        public bool UpdateEndDate(IPlacement placement, DateTime? endDate, int modifiedUserId, bool isAudited, string auditComment)
+        public bool UpdateEndDate(IPlacement placement, DateTime? endDate, int modifiedUserId, bool isAudited, string auditComment = null)
         {
             var result = _dao.UpdateEndDate(placement.Id, endDate, modifiedUserId, isAudited, auditComment);
             if (result)

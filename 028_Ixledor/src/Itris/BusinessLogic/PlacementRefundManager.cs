@@ -11,7 +11,6 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Common.Lib.OperationResult;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;

@@ -4,7 +4,6 @@ using System.Transactions;
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.Lib.WorkSpaces;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib;
 using Ixledor.Common.Lib.Extensions;

@@ -16,7 +16,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     public class ContractPeriodActivityDao : BaseDataAccessObject<IContractPeriodActivityDto, ContractPeriodActivityDto>, IContractPeriodActivityDao
     {
         #region Constructor
-        public ContractPeriodActivityDao(IDataProxy dataProxy)
+        public ContractPeriodActivityDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Constructor
         /// </summary>
         /// <param name="dataProxy"></param>
-        public PlacementCommissionDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy)
+        public PlacementCommissionDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null)
             : base(dataProxy, null)
         {
         }

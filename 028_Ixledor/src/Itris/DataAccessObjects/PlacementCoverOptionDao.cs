@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// Constructor
         /// </summary>
         /// <param name="dataProxy"></param>
-        public PlacementCoverOptionDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy)
+        public PlacementCoverOptionDao(Ixledor.Common.Interfaces.DataAccessObjects.IDataProxy dataProxy = null)
             : base(dataProxy, null)
         {
         }
