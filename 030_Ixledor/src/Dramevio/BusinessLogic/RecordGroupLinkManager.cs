@@ -3,7 +3,6 @@ namespace Ixledor.Dramevio.BusinessLogic
     using System.Collections.Generic;
 
     using Ixledor.Common.Adaptors;
-    using Ixledor.Common.DataAccessObjects;
     using Ixledor.Common.Interfaces;
     using Ixledor.Common.Interfaces.Adaptors;
     using Ixledor.Common.Interfaces.BusinessObjects;

@@ -1,7 +1,6 @@
 using Ixledor.Common.Interfaces;
 using Ixledor.Dramevio.DataAccessObjects;
 using System.Collections.Generic;
-using Ixledor.Common.DataAccessObjects;
 using Ixledor.Common.Interfaces.Adaptors;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;

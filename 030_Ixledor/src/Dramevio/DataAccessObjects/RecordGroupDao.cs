@@ -1,7 +1,6 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Dramevio.Core.Common.AuditLogs;
 using Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;
@@ -20,7 +19,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         /// The second base argument is passed as null for this DAO.
         /// </summary>
-        public RecordGroupDao(IDataProxy dataProxy) : base(dataProxy, null) { }
+        public RecordGroupDao(IDataProxy dataProxy = null) : base(dataProxy, null) { }
 
         /// <summary>
         /// Returns the first row for the group id, filtered by the current user as owner unless

@@ -1,7 +1,6 @@
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
-using Ixledor.Dramevio.Core.Common.AuditLogs;
 using Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 using Ixledor.Dramevio.DataTransferObjects;

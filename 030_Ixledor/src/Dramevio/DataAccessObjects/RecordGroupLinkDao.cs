@@ -24,7 +24,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <param name="dataProxy">
         /// The data Proxy.
         /// </param>
-        public RecordGroupLinkDao(IDataProxy dataProxy)
+        public RecordGroupLinkDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <param name="dataProxy">
         /// The data Proxy.
         /// </param>
-        public RecordGroupLinkJobDao(IDataProxy dataProxy)
+        public RecordGroupLinkJobDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <param name="dataProxy">
         /// The data Proxy.
         /// </param>
-        public RecordGroupLinkPlacementDao(IDataProxy dataProxy)
+        public RecordGroupLinkPlacementDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

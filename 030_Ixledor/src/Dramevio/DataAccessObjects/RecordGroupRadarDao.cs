@@ -25,7 +25,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <param name="dataProxy">
         /// The data Proxy.
         /// </param>
-        public RecordGroupRadarDao(IDataProxy dataProxy)
+        public RecordGroupRadarDao(IDataProxy dataProxy = null)
             : base(dataProxy)
         {
         }

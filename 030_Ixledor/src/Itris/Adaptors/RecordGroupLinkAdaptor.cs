@@ -1,5 +1,4 @@
 using Ixledor.Common.Adaptors;
-using Ixledor.Dramevio.Adaptors.Concrete_Classes;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;

@@ -5,7 +5,6 @@ using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Common.Adaptors;
 using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 using Ixledor.Dramevio.Adaptors;
-using Ixledor.Dramevio.Interfaces.RecordGroups.xmlDataTypes;
 using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 #endregion // using ...

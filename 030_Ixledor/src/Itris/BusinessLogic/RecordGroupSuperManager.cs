@@ -6,8 +6,6 @@ using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Companies.DataTransferObjects;
-using Ixledor.Dramevio.Interfaces.Contacts.BusinessLogic;
-using Ixledor.Dramevio.Interfaces.Contacts.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;

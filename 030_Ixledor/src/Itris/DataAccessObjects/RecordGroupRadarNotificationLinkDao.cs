@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
     /// Initializes a new instance of the <see cref="RecordGroupRadarNotificationLinkDao"/> class.
     /// </summary>
     /// <param name="dataProxy">The data proxy.</param>
-    public RecordGroupRadarNotificationLinkDao(IDataProxy dataProxy)
+    public RecordGroupRadarNotificationLinkDao(IDataProxy dataProxy = null)
       : base(dataProxy)
 		{
 		}
