@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Keywords.BusinessObjects
 {
-    public interface IKeywordRecordLink : ICommonBusinessObject
+    public interface IKeywordRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
         int? KeywordCategoryId { get; set; }
         int RecordId { get; set; }

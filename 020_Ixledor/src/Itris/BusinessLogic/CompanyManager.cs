@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Common.BusinessObjects.StaticUserProxy;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Helpers;
 using Ixledor.Common.Interfaces.Adaptors;
@@ -12,7 +12,6 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.Adaptors;
-using Ixledor.Dramevio.BusinessLogic.Base;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.BusinessLogic;
@@ -32,7 +31,6 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Dramevio.Lib.Extensions;
-using Ixledor.Dramevio.Lib.Extensions.Model;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Validators;
 
@@ -52,17 +50,17 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// The parameterless constructor uses properties-only mode and the current user's id for
         /// the DAO.
         /// </summary>
-        public CompanyManager() : this(new CompanyDao(null, UserProxy.User.Id), new CompanyAdaptor(), ManagerOptionMode.PropertiesOnly)
+        public CompanyManager() : this(new CompanyDao(null, StaticUserProxy.UserProxy.User.Id), new CompanyAdaptor(), ManagerOptionMode.PropertiesOnly)
         {
             _dao = (ICompanyDao)Dao;
         }
 
-        public CompanyManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode)
+        public CompanyManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, StaticUserProxy.UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode)
         {
             _dao = (ICompanyDao)Dao;
         }
 
-        public CompanyManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode, userProxy)
+        public CompanyManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new CompanyDao(dataProxy, StaticUserProxy.UserProxy.User.Id), new CompanyAdaptor(), managerOptionMode, userProxy)
         {
             _dao = (ICompanyDao)Dao;
         }
