@@ -14,6 +14,7 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         /// Zero means none is set and the system's default currency applies.
         /// </summary>
         int DefaultCurrencyId { get; set; }
+        bool PlacesRetainedPeople { get; set; }
         DistanceType DistanceType { get; set; }
 }
 }
