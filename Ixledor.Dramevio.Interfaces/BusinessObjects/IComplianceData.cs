@@ -7,6 +7,7 @@ using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using System.Collections.Generic;
+using System;
 
 namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
@@ -26,5 +27,14 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         List<IUserFieldValue> CustomFieldValues { get; set; }
         List<IUserField> CustomFields { get; set; }
         List<IDocument> CustomFieldDocuments { get; set; }
-    }
+            bool IsSubjectToCompliance(IComplianceRequest request);
+        /// <summary>
+        /// Every job and every placement in this data gets the same end date.
+        /// </summary>
+        void UpdateEndDate(DateTime newEndDate);
+        List<IComplianceItem> GetComplianceItemsForJob(int jobId);
+        List<IUserFieldValue> GetCustomFieldValuesForPerson(int personId);
+        List<IDocument> GetAttachmentsForPerson(int personId);
+        List<IReference> GetReferencesForPerson(int personId);
+}
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Ixledor.Dramevio.Interfaces.BusinessObjects
 {
     public interface IEstimatedValueData
@@ -7,5 +9,11 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         /// (is the same as Estimated Value if no refunds have been processed).
         /// </summary>
         decimal EstimatedValueAfterRefund { get; }
+        decimal EstimatedValue { get; set; }
+        /// <summary>
+        /// Indicates if any amount has been refunded for the cost item
+        /// </summary>
+        bool HasRefund { get; }
+        decimal? RefundValue { get; set; }
 }
 }

@@ -30,5 +30,9 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         string Extension { get; set; }
         bool IsDefaultSms { get; set; }
         bool IsPhoneNumber { get; }
+        /// <summary>
+        /// Telephone content combined with its extension.
+        /// </summary>
+        string FullContent { get; }
 }
 }

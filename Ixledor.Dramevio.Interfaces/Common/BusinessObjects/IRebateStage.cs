@@ -37,5 +37,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// since comparisons against null are false.
         /// </summary>
         bool IsCurrent(DateTime? atDate = null);
+        DateTime? EndDate { get; }
 }
 }

@@ -27,5 +27,11 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         bool CommitNewJobItems(int jobId);
         void MoveUncommittedItemsToWorkspaces();
         IList<IWorkspace<IRetainedJobFee>> WorkSpaces { get; }
+        /// <summary>
+        /// Commits, or saves, all the items in the list.
+        /// </summary>
+        /// <param name="removeWorkSpace"></param>
+        /// <returns></returns>
+        bool CommitAll(bool removeWorkSpace = true);
 }
 }

@@ -5,6 +5,8 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Placements;
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
 {
@@ -53,5 +55,60 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
         string PersonFullName { get; }
         string ContactFullName { get; }
         decimal? UnlinkedPayment { get; set; }
-    }
+            int? FilledByUserId { get; set; }
+        int? DepartmentUserGroupId { get; set; }
+        int? DivisionUserGroupId { get; set; }
+        string ExpectedDuration { get; set; }
+        string ReasonForLeaving { get; set; }
+        int? PayrollReferenceId { get; set; }
+        DateTime? InvoicedDate { get; set; }
+        int? AgencyCompanyId { get; set; }
+        DateTime? OnlineTimesheetStartDate { get; set; }
+        BusinessType? EmploymentType { get; set; }
+        bool WantsToLeave { get; set; }
+        bool IsFixedTermContract { get; set; }
+        OnlineTimesheetAuthorisation OnlineTimesheetAuthorisation { get; set; }
+        bool IsIncludeCv { get; set; }
+        bool IsTimesheetsRequired { get; set; }
+        bool HasExpenses { get; set; }
+        PlacementCheckInOption CheckInOption { get; set; }
+        bool PoNumberChecked { get; set; }
+        string CompanyContactJobTitle { get; set; }
+        string JobDescription { get; set; }
+        string JobDescriptionHtml { get; set; }
+        int? ParentPlacementId { get; set; }
+        int? CompanyDepartmentId { get; set; }
+        bool IsAvailable { get; set; }
+        int? IndustryListItemId { get; set; }
+        int? BusinessTypeListItemId { get; set; }
+        BusinessSector BusinessSector { get; set; }
+        string CompanyDepartmentName { get; set; }
+        string UnlinkedAddress { get; set; }
+        ChargePaymentInterval? UnlinkedPaymentInterval { get; set; }
+        ChargePaymentInterval DefaultChargeInterval { get; set; }
+        int? EmploymentTypeListItemId { get; set; }
+        DramevioTableId? EmploymentTypeTableId { get; set; }
+        int? EmploymentTypeRecordId { get; set; }
+        string ProfileHtml { get; set; }
+        RecordImagePermissionGroup RecordImagePermissionGroup { get; set; }
+        /// <summary>
+        /// A generic property you can use to store extra data for data binding in the UI.
+        /// This property doesn't get persisted in the DB.
+        /// </summary>
+        object Tag { get; set; }
+        decimal EstimatedValue { get; set; }
+        IEstimatedValueData PlacementValue { get; set; }
+        bool IsJobDescriptionLoaded { get; set; }
+        int? LocationId { get; set; }
+        int? CountryId { get; set; }
+        string CountryName { get; set; }
+        string CareerLevelName { get; set; }
+        string JobFunctionName { get; set; }
+        TimeSpan? StartTime { get; set; }
+        TimeSpan? EndTime { get; set; }
+        DateTime? NotificationDate { get; set; }
+        string FilledByUserFirstName { get; set; }
+        string FilledByUserLastName { get; set; }
+        IRecordSourceItem RecordSource { get; set; }
+}
 }

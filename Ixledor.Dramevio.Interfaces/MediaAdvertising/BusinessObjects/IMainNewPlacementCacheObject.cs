@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
+{
+    public interface IMainNewPlacementCacheObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Placements.BusinessLogic
+{
+    public interface IPlacementTimesheetConfigManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects
+{
+    public interface IPlacementTimeOffDao : IBaseDataAccessObject<IPlacementTimeOffDto>
+    {
+    }
+}

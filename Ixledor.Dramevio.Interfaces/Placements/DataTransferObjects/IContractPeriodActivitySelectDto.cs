@@ -1,0 +1,42 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
+{
+    public interface IContractPeriodActivitySelectDto : ICommonDataTransferObject
+    {
+            int ContractPeriodId { get; set; }
+        /// <summary>
+        /// Together with RecipientRecordId this identifies the recipient as a table and record
+        /// pair, so the recipient can be any kind of record.
+        /// </summary>
+        int RecipientTableId { get; set; }
+        int RecipientRecordId { get; set; }
+        DateTime? SentDateTime { get; set; }
+        DateTime? ReceivedDateTime { get; set; }
+        DateTime? ReturnRequiredByDate { get; set; }
+        byte SendMethod { get; set; }
+        byte ReceiveMethod { get; set; }
+        string InstructionText { get; set; }
+        string Notes { get; set; }
+        DateTime? ContractPeriodStartDate { get; set; }
+        DateTime? ContractPeriodEndDate { get; set; }
+        int PlacementId { get; set; }
+        DateTime? SentDocumentFileDateTime { get; set; }
+        DateTime? ReceivedDocumentFileDateTime { get; set; }
+        /// <summary>
+        /// The count can exceed one while only a single name and file are carried, so these
+        /// describe just one of the sent documents.
+        /// </summary>
+        int SentDocumentCount { get; set; }
+        string SentDocumentName { get; set; }
+        string SentDocumentFileName { get; set; }
+        int? SentDocumentFileId { get; set; }
+        int ReceivedDocumentCount { get; set; }
+        string ReceivedDocumentName { get; set; }
+        string ReceivedDocumentFileName { get; set; }
+        int? ReceivedDocumentFileId { get; set; }
+        string RecipientFirstName { get; set; }
+        string RecipientLastName { get; set; }
+}
+}

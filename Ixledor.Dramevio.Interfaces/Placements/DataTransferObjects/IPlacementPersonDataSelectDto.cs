@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
+{
+    public interface IPlacementPersonDataSelectDto
+    {
+            string TradeDetailsData { get; set; }
+}
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects
+{
+    public interface IPlacementPersonData
+    {
+    }
+}

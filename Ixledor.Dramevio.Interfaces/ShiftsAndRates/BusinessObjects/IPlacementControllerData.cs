@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
+{
+    public interface IPlacementControllerData
+    {
+    }
+}
