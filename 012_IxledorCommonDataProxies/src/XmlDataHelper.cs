@@ -107,7 +107,7 @@ namespace Ixledor.Common.DataProxies
         /// <summary>
         /// Returns the first mapped item, or the default when nothing maps.
         /// </summary>
-        public static T MapXmlFirstData<T>(string xmlData)
+        public static T MapXmlFirstData<T>(this string xmlData)
         {
             xmlData = RemoveInvalidElements(ref xmlData);
 

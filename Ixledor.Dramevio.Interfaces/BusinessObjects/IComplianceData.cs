@@ -36,5 +36,7 @@ namespace Ixledor.Dramevio.Interfaces.BusinessObjects
         List<IUserFieldValue> GetCustomFieldValuesForPerson(int personId);
         List<IDocument> GetAttachmentsForPerson(int personId);
         List<IReference> GetReferencesForPerson(int personId);
+
+        bool IsSubjectToCompliance(IPlacement placement);
 }
 }

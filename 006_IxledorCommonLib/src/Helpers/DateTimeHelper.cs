@@ -655,7 +655,7 @@ namespace Ixledor.Common.Lib.Helpers
       }
     }
 
-    public static bool IsBetween(DateTime dateTime, DateTime startDateTime, DateTime endDateTime)
+    public static bool IsBetween(this DateTime dateTime, DateTime startDateTime, DateTime endDateTime)
     {
       // Both ends are inclusive.
       return (dateTime >= startDateTime && dateTime <= endDateTime);

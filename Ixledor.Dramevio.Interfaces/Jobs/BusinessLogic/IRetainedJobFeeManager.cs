@@ -33,5 +33,7 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
         /// <param name="removeWorkSpace"></param>
         /// <returns></returns>
         bool CommitAll(bool removeWorkSpace = true);
+
+        ICollection<IRetainedJobFee> Select(int jobId);
 }
 }

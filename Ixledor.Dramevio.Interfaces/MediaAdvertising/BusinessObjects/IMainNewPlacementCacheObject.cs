@@ -1,6 +1,6 @@
 namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
 {
-    public interface IMainNewPlacementCacheObject
+    public interface IMainNewPlacementCacheObject : IBaseMainNewRecordCacheObject
     {
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 
@@ -13,5 +14,14 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessLogic
         /// <param name="recipientRecordId">The Id of this table?</param>
         /// <returns>The newly created item or null if it failed</returns>
         IContractPeriodActivity AddActivity(int contractPeriodId, DramevioTableId recipientTableId, int recipientRecordId);
+
+        /// <summary>
+        /// Select the activities of a placement or contract period
+        /// </summary>
+        /// <param name="placementId">The placement Id</param>
+        /// <param name="contractPeriodId">The contract period Id</param>
+        /// <param name="isIncomplete">Only incomplete activities?</param>
+        /// <returns>The activities found</returns>
+        ICollection<IContractPeriodActivity> Select(int? placementId, int? contractPeriodId, bool isIncomplete);
 }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Common.Interfaces.Managers;
@@ -13,5 +14,7 @@ namespace Ixledor.Dramevio.Interfaces.Placements.BusinessLogic
         /// The placement start and end dates are seeded from the first period's own dates.
         /// </summary>
         bool AddInitialPeriod(int placementId, DateTime startDate, DateTime endDate, ContractPeriodContractOption option);
+
+        ICollection<IContractPeriod> Select(int placementId, bool hasIncompleteActivity);
 }
 }

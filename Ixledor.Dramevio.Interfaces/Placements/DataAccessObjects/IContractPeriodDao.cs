@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System;
@@ -16,5 +17,11 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects
         /// update instead.
         /// </summary>
         bool UpdateStartEndDate(int placementId, DateTime? startDate, DateTime? endDate, int modifiedUserId);
+
+        /// <summary>
+        /// Returns the contract periods of one placement; hasIncompleteActivity is passed through
+        /// as a filter flag to the procedure.
+        /// </summary>
+        ICollection<IContractPeriodSelectDto> Select(int placementId, bool hasIncompleteActivity);
 }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 using System;
@@ -26,5 +27,11 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects
         /// the placement value should change.
         /// </summary>
         bool IsPlacementValueUpdated { get; set; }
+
+        /// <summary>
+        /// Each nullable id is sent as given, so a null leaves that filter for the procedure to
+        /// interpret.
+        /// </summary>
+        ICollection<IExpenseSelectDto> Select(int? placementId, int? companyId, int? personId, bool isUninvoiced, bool isUnpaid);
 }
 }

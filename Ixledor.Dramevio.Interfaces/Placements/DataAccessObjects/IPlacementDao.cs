@@ -686,5 +686,28 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects
         /// <param name="auditComment">Audit comment describing the update i.e. 'Profile updated', etc.</param>
         /// <returns>True if successful else false.</returns>
         bool UpdateProfile(int id, string profileHtml, string profile, int? modifiedUserId = null, bool isAudited = false, string auditComment = null);
+
+        /// <summary>
+        /// Selects the data for the matching PlacementDto based on passed parameters if a required.
+        /// </summary>
+        /// <remarks>The PlacementDto data has a 3-way relationship. You may supply one of the three main parameters;
+        /// jobId, companyId, or personId.</remarks>
+        /// <param name="recordType">Placement recordType to filter by.</param>
+        /// <param name="companyId">The companyId to match the PlacementDto with, or NULL.</param>
+        /// <param name="jobId">The jobId to match the PlacementDto with, or NULL.</param>
+        /// <param name="companyContactId">The companyContactId to match the PlacementDto with, or NULL.</param>
+        /// <param name="personId">The personId to match the PlacementDto with, or NULL.</param>
+        /// <param name="includeLinkedContact">if set to <c>true</c> [include linked contact].</param>
+        /// <param name="openOnly">True to only select an open job, otherwise false.</param>
+        /// <param name="filledByUserId">The user the Placement will be selected from - defaulted to the logged in user.</param>
+        /// <param name="ownerUserId">The owner user id.</param>
+        /// <param name="needAmending">Flag asking if this is a amending request.</param>
+        /// <param name="currencyId">The currency id.</param>
+        /// <param name="auditSinceDateTime">The audit since date time.</param>
+        /// <returns>Returns a PlacementDto object populated with the matching record data. In the case of an Execute method this
+        ///  will be a PlacementDto collection containing all of the matching records, while in the case of the ExecuteFirst method
+        ///  it will be just the first matching result or NULL. Records are returned by privilege, i.e. if User owns the record
+        ///  it is returned, else object teams and user links are validated.</returns>
+        ICollection<IPlacementSelectDto> Select(byte? recordType, int? companyId, int? jobId, int? companyContactId, int? personId, bool includeLinkedContact, bool openOnly, int? filledByUserId, int? ownerUserId, bool needAmending, int? currencyId = null, DateTime? auditSinceDateTime = null);
 }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects;
 
@@ -10,5 +11,13 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects
         /// </summary>
         /// <param name="dto">To delete.</param>
         bool Delete(IPlacementRefundDto dto);
+
+        /// <summary>
+        /// Lists the refunds recorded against one placement. The two trailing nulls are passed
+        /// straight through to the base Execute call.
+        /// </summary>
+        ICollection<IPlacementRefundSelectDto> Select(int placementId);
+
+        bool Delete(int placementId);
 }
 }

@@ -1,3 +1,4 @@
+using Ixledor.Dramevio.Lib.Common;
 using System;
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
@@ -24,5 +25,15 @@ namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic
         /// Lines up the dates of the standard rates; a null rate means the whole set.
         /// </summary>
         void SynchroniseStandardRateDates(IBookingRate changedBookingRate);
+
+        ICollection<IBookingRate> Select(DramevioTableId tableId, int recordId, int? currencyId);
+        /// <summary>
+        /// The standard rate of the record, the last one when there are several.
+        /// </summary>
+        IBookingRate GetLastStandardRate();
+        /// <summary>
+        /// Adds a standard rate from the given one, with the new rate and dates.
+        /// </summary>
+        void AddNewStandardRate(IBookingRate basedOnRate, decimal rate, DateTime endDate, DateTime startDate, string description, string name);
     }
 }

@@ -1,3 +1,4 @@
+using Ixledor.Dramevio.Lib.Common;
 using System.Collections.Generic;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
@@ -11,5 +12,7 @@ namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic
         IList<IWorkspace<IWorkShift>> WorkSpaces { get; }
         void MoveUncommittedItemsToWorkspaces();
         void ApplyAssignedRecordId(string idPropertyName, int id, bool whereNullOrZero = true);
+
+        ICollection<IWorkShift> Select(DramevioTableId tableId, int recordId);
     }
 }

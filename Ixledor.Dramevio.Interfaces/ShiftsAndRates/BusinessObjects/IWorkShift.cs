@@ -18,5 +18,14 @@ namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessObjects
         bool IsFriday { get; set; }
         bool IsSaturday { get; set; }
         bool IsSunday { get; set; }
+
+        DateTime? StartDate { get; set; }
+        DateTime? EndDate { get; set; }
+        /// <summary>
+        /// A shift that ends the day after it starts.
+        /// </summary>
+        bool IsOvernight { get; }
+        bool OccursOnDate(DateTime date);
+        bool IsWorkingOnDayOfWeekNext(DayOfWeek dayOfWeek);
     }
 }

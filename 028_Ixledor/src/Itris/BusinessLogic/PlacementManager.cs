@@ -807,7 +807,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// </summary>
         public bool UpdateFeedback(IFeedback feedback, int modifiedUserId)
         {
-            return _dao.UpdateFeedback(feedback.ToFeedbackDto(), modifiedUserId);
+            return _dao.UpdateFeedback(FeedbackAdaptor.ToFeedbackDto(feedback), modifiedUserId);
         }
 
         #endregion

@@ -474,7 +474,7 @@ namespace Ixledor.Dramevio.Helpers
                 IComplianceData complianceData = complianceManager.SelectJobComplianceData(
                     placement.JobId.Value,
                     personId: placement.PersonId,
-                    recordType: PersonSubmissionLevelRecordType.None);
+                    fromSubmissionLevel: PersonSubmissionLevelRecordType.None, globalComplianceItemTemplateId: null);
 
                 if (complianceData.IsSubjectToCompliance(placement))
                 {

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.People.BusinessObjects
+{
+    public interface IPersonTradeDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.Placements.BusinessObjects
+{
+    public interface IPlacementData
+    {
+    }
+}

@@ -1,6 +1,0 @@
-namespace Ixledor.Dramevio.Interfaces.RecordOwnership.BusinessObjects
-{
-    public interface IPlacementExternalCompanyData
-    {
-    }
-}
