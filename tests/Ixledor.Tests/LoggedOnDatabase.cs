@@ -1,0 +1,60 @@
+using System;
+using System.Data;
+using System.Linq;
+using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
+using Ixledor.Common.Lib.Infrastructure.Manager;
+using SqlServer.StandIn;
+
+namespace Ixledor.Tests
+{
+    /// <summary>
+    /// The program after a direct log-on (BaseDatabaseConnection) to a new database of the SQL Server
+    /// stand-in: the static data proxy, the pool and the proxy in the container, the silent manager
+    /// mode and the user logged on. Disposing puts the previous static proxy back.
+    /// </summary>
+    internal sealed class LoggedOnDatabase : IDisposable
+    {
+        private readonly IDataProxy _previous = DataProxy.StaticDataProxy;
+
+        public LoggedOnDatabase(int userId = 7)
+        {
+            if (!IoC.IsInitialised())
+                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
+            if (ManagerMode.StaticManagerMode == null)
+                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+            var pool = new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=" + Name);
+            IoC.Register<IConnectionPool>(pool);
+            DataProxy.StaticDataProxy = new DatabaseProxy(pool);
+            IoC.Register<IDataProxy>(DataProxy.StaticDataProxy);
+            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = userId };
+        }
+
+        public string Name { get; } = "Core" + Guid.NewGuid().ToString("N");
+
+        public StandInDatabase Database => StandInDatabase.Named(Name);
+
+        public string[] ProceduresCalled() => Database.Calls.Where(c => c.Type == CommandType.StoredProcedure).Select(c => c.Text).ToArray();
+
+        /// <summary>
+        /// A table of the database, its Id counting from 1 as an identity column does.
+        /// </summary>
+        public DataTable Table(string name, params (string Column, Type Type)[] columns)
+        {
+            var table = Database.Tables.Tables.Add(name);
+            var id = table.Columns.Add("Id", typeof(int));
+            id.AutoIncrement = true;
+            id.AutoIncrementSeed = 1;
+            foreach (var column in columns)
+                table.Columns.Add(column.Column, column.Type);
+            return table;
+        }
+
+        public void Dispose() => DataProxy.StaticDataProxy = _previous;
+    }
+}

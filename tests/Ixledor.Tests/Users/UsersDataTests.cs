@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
+using Xunit;
+
+namespace Ixledor.Tests.Users
+{
+    [Collection("The program's static proxy and container")]
+    public class UsersDataTests
+    {
+        [Fact]
+        public void AccessGroupsLinkTheUserFirstOneAsPrimaryAndPermissionsGiveTheHighestLevel()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                var users = new UserManager(new BinaryDataHelper(Guid.NewGuid().ToString()), (IUserProxy)null, null);
+                users.Select();
+                foreach (var name in new[] { "ann", "bob" })
+                {
+                    var user = users.CreateWorkSpaceForInsert().Item;
+                    (user.UserName, user.FirstName, user.LastName, user.PersonId) = (name, name, "Smith", 3);
+                    Assert.True(users.CommitAll());
+                }
+                var groups = new UserGroupManager((IUserProxy)null, null);
+                foreach (var name in new[] { "Sales", "Finance", "Sales" })
+                {
+                    var group = groups.CreateWorkSpaceForInsert().Item;
+                    (group.Name, group.RecordType) = (name, UserGroupRecordType.AccessGroup);
+                    groups.CommitAll();
+                }
+                Assert.Equal(new[] { "Finance", "Sales" }, new UserGroupManager((IUserProxy)null, null).Select(UserGroupRecordType.AccessGroup).Select(g => g.Name).OrderBy(n => n));
+
+                var ann = new UserManager(new BinaryDataHelper(Guid.NewGuid().ToString()), (IUserProxy)null, null).SelectByUserName("ann");
+                Assert.NotNull(ann);
+                var superManager = new UserGroupSuperManager(groups, new UserGroupUserLinkManager());
+                foreach (var group in groups.AccessGroups)
+                    Assert.True(superManager.AddUserGroupUserLink(group, ann));
+
+                Assert.Equal(new[] { true, false }, new UserGroupUserLinkManager().Select(null, ann.Id).Select(l => l.IsPrimary));
+                Assert.Equal(new[] { "Finance", "Sales" }, superManager.GetGroupsForUser(UserGroupRecordType.AccessGroup, ann.Id).Select(g => g.Name).OrderBy(n => n));
+                // Bob, in no access group, sees every access group.
+                Assert.Equal(2, superManager.GetGroupsForUser(UserGroupRecordType.AccessGroup, users.GetUserByUserName("bob").Id).Count());
+
+                // Permission sets of one permission group: the person's own and a job's; a person set
+                // with no person is refused.
+                var permissions = new PermissionSetManager();
+                PermissionSet Set(DramevioTableId table, int record, PermissionSetLevel level) => new PermissionSet { PermissionGroupId = 4, SourceTableId = table, SourceRecordId = record, PermissionLevel = level };
+                Assert.True(permissions.SaveItem(Set(DramevioTableId.Person, ann.PersonId, PermissionSetLevel.View)));
+                Assert.True(permissions.SaveItem(Set(DramevioTableId.Job, 5, PermissionSetLevel.Modify)));
+                Assert.ThrowsAny<Exception>(() => permissions.SaveItem(Set(DramevioTableId.Person, 0, PermissionSetLevel.RemoveOrDelete)));
+                var stored = new PermissionSetManager();
+                stored.SelectForGroupId(4);
+                Assert.Equal(2, stored.Count);
+                Assert.Equal(PermissionSetLevel.Modify, stored.GetLevelForGroupId(4));
+                Assert.Equal(PermissionSetLevel.None, stored.GetLevelForGroupId(5));
+            }
+        }
+    }
+}
