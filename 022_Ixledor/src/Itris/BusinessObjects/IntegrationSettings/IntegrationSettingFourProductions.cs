@@ -1,5 +1,6 @@
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.IntegrationSettings;
 using Ixledor.Common.BusinessObjects;
+using System.Runtime.Serialization;
 
 namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
 {
@@ -12,6 +13,7 @@ namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
         private string _userName;
         private string _password;
 
+        [DataMember(Name = "UserName")]
         public string UserName
         {
             get { return _userName; }
@@ -22,6 +24,7 @@ namespace Ixledor.Dramevio.BusinessObjects.IntegrationSettings
             }
         }
 
+        [DataMember(Name = "Password")]
         public string Password
         {
             get { return _password; }

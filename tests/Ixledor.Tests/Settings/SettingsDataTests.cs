@@ -1,0 +1,52 @@
+using System;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Jobs;
+using Ixledor.Dramevio.Lib.Settings;
+using Xunit;
+
+namespace Ixledor.Tests.Settings
+{
+    [Collection("The program's static proxy and container")]
+    public class SettingsDataTests
+    {
+        [Fact]
+        public void GlobalUserAndIntegrationSettingsAreStoredAndTheSuperManagerDecidesFromThem()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                var table = database.Table("Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("RecordId", typeof(int)), ("TableId", typeof(int)), ("StringValue", typeof(string)));
+                table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.General, null, null, "{\"ApplyAccessGroupToApplicant\":true}");
+                table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IdAssignment, null, null, "{\"DefaultCvSentSourceId\":14}");
+                table.Rows.Add(null, (byte)SettingType.User, (int)UserSettingId.Permissions, 7, (int)DramevioTableId.User, "{\"Applicant\":{\"AccessLevel\":1},\"General\":{\"CanChangeAccessGroupOnInsert\":false}}");
+                // The user's settings, which the main application registers for the logged-on user.
+                var userSettings = new UserSettingManager(7, (IUserProxy)null, null);
+                IoC.Register<IUserSettingManager>(userSettings);
+                var settings = new SettingSuperManager(null, new GlobalSettingManager(), userSettings, null);
+
+                Assert.True(settings.IsApplicantsAvailable);
+                Assert.False(settings.IsJobsAvailable);
+                Assert.Equal(14, settings.GetDefaultSourceForSubmissionLevel(PersonSubmissionLevelRecordType.CvSent));
+                Assert.False(settings.IsApplicantAccessGroupValid);
+                userSettings.Preferences.NewRecords.DefaultAccessGroupId = 12;
+                Assert.True(userSettings.CommitAll());
+                Assert.True(settings.IsApplicantAccessGroupValid);
+                Assert.Equal(12, new UserSettingManager(7, (IUserProxy)null, null).Preferences.NewRecords.DefaultAccessGroupId);
+                Assert.Null(new UserSettingManager(8, (IUserProxy)null, null).Preferences.NewRecords.DefaultAccessGroupId);
+
+                var integration = new IntegrationSettingManager((IUserProxy)null, null);
+                ((IntegrationSettingFourProductions)integration.FourProductions).UserName = "agency";
+                Assert.True(integration.CommitAll());
+                Assert.Equal("agency", ((IntegrationSettingFourProductions)new IntegrationSettingManager((IUserProxy)null, null).FourProductions).UserName);
+
+                // A setting of no data type is refused.
+                userSettings.CreateWorkSpaceForInsert().Item.SettingId = (int)UserSettingId.LinkedInUrl;
+                Assert.ThrowsAny<Exception>(() => userSettings.CommitAll());
+            }
+        }
+    }
+}
