@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using System.Linq;
+using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.DataAccessObjects;
+using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Communications;
+using Xunit;
+
+namespace Ixledor.Tests.Communications
+{
+    [Collection("The program's static proxy and container")]
+    public class CommunicationsDataTests
+    {
+        [Fact]
+        public void RecordKeepsOneDefaultOfEachTypeFromTheMethodsOfItsTable()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                var methods = database.Table("CommunicationMethod", ("Name", typeof(string)), ("RecordType", typeof(byte)), ("SystemType", typeof(byte)), ("RecordStatus", typeof(byte)));
+                methods.Rows.Add(null, "Email", (byte)CommunicationMethodRecordType.Email, (byte)0, (byte)RecordStatus.Active);
+                methods.Rows.Add(null, "Office", (byte)CommunicationMethodRecordType.Telephone, (byte)0, (byte)RecordStatus.Active);
+                methods.Rows.Add(null, "Fax", (byte)CommunicationMethodRecordType.Telephone, (byte)0, (byte)RecordStatus.Archived);
+                methods.Rows.Add(null, "Pager", (byte)CommunicationMethodRecordType.Telephone, (byte)0, (byte)RecordStatus.Active);
+                var associations = database.Table("RecordTableAssociation", ("TableId", typeof(int)), ("RecordId", typeof(int)), ("AssociatedTableId", typeof(int)));
+                foreach (var methodId in new[] { 1, 2, 3 })
+                    associations.Rows.Add(null, (int)DramevioTableId.CommunicationMethod, methodId, (int)DramevioTableId.Company);
+                // The record-table associations the main application shares through the container.
+                IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager((IDataProxy)null));
+
+                var communications = new CommunicationSuperManager((IUserProxy)null, null);
+                communications.CheckMethodsLoaded(DramevioTableId.Company);
+                Assert.Equal(new[] { "Office" }, communications.GetMethodsForTableIdAndRecordType(DramevioTableId.Company, CommunicationMethodRecordType.Telephone).Select(m => m.Name));
+
+                var contacts = (CommunicationManager)communications.CommunicationManager;
+                Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 5, 2, CommunicationMethodRecordType.Telephone, CommunicationMethodSystemType.Undefined, "01234 567890"));
+                Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 5, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "info@acme.test"));
+                Assert.ThrowsAny<Exception>(() => contacts.CommitCommunication(DramevioTableId.Company, 6, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "not an address"));
+                // A new address replaces the company's default e-mail.
+                Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 5, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "sales@acme.test"));
+
+                Assert.Equal(("sales@acme.test", "01234 567890"), (contacts.DefaultEmail, contacts.DefaultTelephone));
+                // Stored with the search content the database searches: reversed, for "ends with".
+                var stored = database.Database.Tables.Tables["Communication"].Rows.Cast<DataRow>().Select(c => ((string)c["Content"], (string)c["SearchContent"]));
+                Assert.Equal(new[] { ("01234 567890", "0987654321"), ("sales@acme.test", "tset.emca@selas") }, stored);
+            }
+        }
+    }
+}
