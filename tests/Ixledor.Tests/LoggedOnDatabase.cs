@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
@@ -16,13 +17,14 @@ namespace Ixledor.Tests
     /// <summary>
     /// The program after a direct log-on (BaseDatabaseConnection) to a new database of the SQL Server
     /// stand-in: the static data proxy, the pool and the proxy in the container, the silent manager
-    /// mode and the user logged on. Disposing puts the previous static proxy back.
+    /// mode and the user logged on, in these access groups. Disposing puts the previous static proxy
+    /// back.
     /// </summary>
     internal sealed class LoggedOnDatabase : IDisposable
     {
         private readonly IDataProxy _previous = DataProxy.StaticDataProxy;
 
-        public LoggedOnDatabase(int userId = 7)
+        public LoggedOnDatabase(int userId = 7, params int[] accessGroupIds)
         {
             if (!IoC.IsInitialised())
                 IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
@@ -32,7 +34,7 @@ namespace Ixledor.Tests
             IoC.Register<IConnectionPool>(pool);
             DataProxy.StaticDataProxy = new DatabaseProxy(pool);
             IoC.Register<IDataProxy>(DataProxy.StaticDataProxy);
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = userId };
+            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = userId, UserAccessGroupIds = new List<int>(accessGroupIds) };
         }
 
         public string Name { get; } = "Core" + Guid.NewGuid().ToString("N");
