@@ -299,8 +299,10 @@ namespace Ixledor.Dramevio.Helpers
 				case SearchTextOption.EndsWith:
 					return string.Format("%{0}", text);
 				case SearchTextOption.Contains:
+				case SearchTextOption.FullWildcard:
 					return string.Format("%{0}%", text);
 				case SearchTextOption.StartsWith:
+				case SearchTextOption.EndWildcard:
 					return string.Format("{0}%", text);
 			}
 			// Reached for any enum value not listed above, including values cast from an integer.
