@@ -7,11 +7,17 @@ namespace Ixledor.Common.BusinessObjects.Validators
     {
 		IsEqualTo, IsNotEqualTo,
 		IsContainedIn = IsEqualTo,
+		Equal = IsEqualTo,
 		/// <summary>
 		/// Its callers name the unset value that a property must not equal, such as NotDefined.
 		/// </summary>
 		AreEquals = IsNotEqualTo,
 		NotEqual = IsNotEqualTo,
-		NotEquals = IsNotEqualTo
+		NotEquals = IsNotEqualTo,
+		/// <summary>
+		/// The value must be one of the listed values.
+		/// </summary>
+		IncludeOnly = IsContainedIn,
+		Exclude = IsNotEqualTo
 	}
 }

@@ -1,8 +1,11 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+using System;
 using System.Collections.Generic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
 
 namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
 {
@@ -27,5 +30,11 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// </summary>
         List<ISingleInsertDocumentObject> GetNewSingleDocumentObjects( DramevioTableId tableId = DramevioTableId.Undefined, int recordId = 0);
         bool UpdateImageDocumentFileContent(int documentId, byte[] fileContent, string fileName);
-    }
+            /// <summary>
+        /// A default document of the type wins over the newest one; if several are default, the
+        /// last one in the list wins.
+        /// </summary>
+        IDocument GetLatestDocumentByType(DocumentType documentType);
+        bool AttachNewDocument(IWorkspace<IDocument> documentWorkspace, string fileName, byte[] fileContent, DateTime fileModifiedTime, IEnumerable<ITableRecordId> tableRecordLinks = null, bool includeSearchText = false, bool includeReadingText = false, string fileText = null, DramevioTableId tableId = DramevioTableId.Undefined, int? recordId = null, bool isCommittingToDatabase = true);
+}
 }

@@ -9,7 +9,6 @@ using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Emails.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Common.BusinessObjects;
@@ -33,7 +32,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <summary>
         ///   Initializes a new instance of the JobDao class
         /// </summary>
-        public JobDao(IDataProxy dataProxy, int? userId = null)
+        public JobDao(IDataProxy dataProxy = null, int? userId = null)
             : base(dataProxy, userId)
         {
         }

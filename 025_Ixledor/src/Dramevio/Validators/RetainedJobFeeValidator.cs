@@ -19,11 +19,11 @@ namespace Ixledor.Dramevio.Validators
             : base(manager)
         {
             // The required check on JobId is reported against StageListItemId as well.
-            Add(new RequiredValidator("JobId", identifyBy: new []{ "StageListItemId" }));
+            Add(new RequiredValidator("JobId") { ReferencePropertyName = "StageListItemId" });
             Add(new RequiredValidator("Value"));
             Add(new RequiredValidator("StageListItemId"));
             // ValueType must be either a percentage or a fixed value.
-            Add(new EqualsValidator("ValueType", new List<object>{DramevioValuePercentageType.Percentage, DramevioValuePercentageType.Value}));
+            Add(new EqualsValidator("ValueType", new List<object>{DramevioValuePercentageType.Percentage, DramevioValuePercentageType.Value}, EqualValidationOption.IsContainedIn));
         }
 
         protected override bool ValidateGroup(IRetainedJobFee item, WorkspaceAction mode, bool validateAllErrors, bool isCommit)

@@ -15,18 +15,15 @@ using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.Compliance.BusinessObjects;
 using Ixledor.Dramevio.Compliance.DataAccessObjects;
-using Ixledor.Dramevio.Compliance.DataAccessObjects.Common.Compliance;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Common.BusinessObjects.Attachments;
 using Ixledor.Dramevio.Interfaces.Common.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.Common.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Companies.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.DataTransferObjects;
 using Ixledor.Dramevio.Interfaces.Documents.BusinessObjects;
-using Ixledor.Dramevio.Interfaces.Invoices.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Placements.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.References.BusinessObjects;
@@ -53,7 +50,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
         /// Initializes a new instance of the <see cref="Ixledor.Dramevio.Compliance.BusinessLogic.ComplianceManager"/> class.
         /// </summary>
         public ComplianceManager()
-            : base(new ComplianceDao())
+            : base(new ComplianceDao(), null)
         {
             // The cast holds because the base constructor was just given a new ComplianceDao; if
             // that argument ever changes to a type that does not implement IComplianceDao, this
@@ -337,6 +334,15 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
             targetData.CustomFieldValues = UserFieldValueHelper.AdaptFromXmlData(sourceData.CustomFieldValueData);
             targetData.CustomFields = XmlDataHelper.MapXmlData<IUserField>(sourceData.CustomFieldData);
             targetData.CustomFieldDocuments = XmlDataHelper.MapXmlData<IDocument>(sourceData.CustomFieldDocumentData);
+        }
+
+        /// <summary>
+        /// Compliance data is read and assembled here, not saved through workspaces, so there is no
+        /// validator.
+        /// </summary>
+        protected override IBaseDataValidator<IBasicBusinessObject> GetDataValidator()
+        {
+            return null;
         }
     }
 }

@@ -1,0 +1,9 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+
+namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
+{
+    public interface IApplicantCvPathDetailSelectDto : ICommonDataTransferObject
+    {
+        string OriginalPath { get; set; }
+    }
+}
