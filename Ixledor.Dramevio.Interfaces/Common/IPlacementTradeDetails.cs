@@ -14,5 +14,6 @@ namespace Ixledor.Dramevio.Interfaces.Common
         string RegistrationNumber { get; set; }
         bool IsVatRegistered { get; set; }
         string VatRegistrationNumber { get; set; }
+        string EmploymentTypeName { get; set; }
 }
 }

@@ -15,5 +15,6 @@ namespace Ixledor.Dramevio.Interfaces.Common
         int? SourceRecordId { get; set; }
         int? MediaChannelListItemId { get; set; }
         DateTime? LinkedOnDate { get; set; }
+        string SourceName { get; }
 }
 }

@@ -26,5 +26,35 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects
         /// The table identifier.
         /// </value>
         DramevioTableId TableId { get; set; }
-    }
+            /// <summary>
+        /// Gets or sets the name of the record group.
+        /// </summary>
+        /// <value>
+        /// The name of the record group.
+        /// </value>
+        string RecordGroupName { get; set; }
+        /// <summary>
+        /// Same rights as on RecordGroup, carried here so a link can be checked without loading the
+        /// group.
+        /// </summary>
+        bool CanAssign { get; set; }
+        bool CanRemove { get; set; }
+        RecordGroupRecordType RecordType { get; set; }
+        bool CanFlag { get; set; }
+        bool IsHidden { get; set; }
+        /// <summary>
+        /// Delimited id list sent in one call; together with ReplaceAll it can replace the group's
+        /// whole membership.
+        /// </summary>
+        string RecordIdList { get; set; }
+        bool ReplaceAll { get; set; }
+        /// <summary>
+        /// Upper bound on records handled; zero is the default when left unset.
+        /// </summary>
+        int MaxRecords { get; set; }
+        /// <summary>
+        /// A list of link ids, separate from RecordIdList, which lists record ids.
+        /// </summary>
+        string IdList { get; set; }
+}
 }

@@ -1,0 +1,6 @@
+namespace Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic
+{
+    public interface IRecordGroupLinkApplicantManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Ixledor.Common.Interfaces.BusinessObjects;
+
+namespace Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects
+{
+    public interface IRecordGroupLinkCompany : ICommonBusinessObject
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using Ixledor.Common.Interfaces.DataTransferObjects;
+using System;
+
+namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
+{
+    public interface IRecordGroupLinkSelectDto : ICommonDataTransferObject
+    {
+            int RecordGroupId { get; set; }
+        int RecordId { get; set; }
+        int TableId { get; set; }
+        byte RecordType { get; set; }
+        int? OwnerUserId { get; set; }
+        string RecordGroupName { get; set; }
+        /// <summary>
+        /// Nullable, so a count may be absent.
+        /// </summary>
+        int? RecordGroupCount { get; set; }
+        bool CanAssign { get; set; }
+        bool CanRemove { get; set; }
+}
+}
