@@ -18,6 +18,7 @@ namespace Ixledor.Common.BusinessObjects.Validators
 		/// The value must be one of the listed values.
 		/// </summary>
 		IncludeOnly = IsContainedIn,
-		Exclude = IsNotEqualTo
+		Exclude = IsNotEqualTo,
+		Ignore = IsNotEqualTo
 	}
 }

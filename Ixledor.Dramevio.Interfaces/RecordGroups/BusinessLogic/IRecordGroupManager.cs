@@ -1,3 +1,4 @@
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Dramevio.Interfaces.RecordGroups.BusinessObjects;
 using System.Collections.Generic;
@@ -21,5 +22,7 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.BusinessLogic
         /// current user context comes back.
         /// </summary>
         ICollection<IRecordGroup> SelectAllForUser();
+
+        ICollection<IRecordGroup> Select(DramevioTableId? tableId = null, int? recordId = null, RecordGroupRecordType? recordType = null, bool noUserId = false);
 }
 }

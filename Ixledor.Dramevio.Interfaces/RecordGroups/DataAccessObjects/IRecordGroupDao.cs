@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects;
 
@@ -10,5 +11,11 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects
         /// noUserId is set.
         /// </summary>
         IRecordGroupSelectDto SelectFirst(int id, bool noUserId = false);
+
+        /// <summary>
+        /// Lists groups, optionally limited to those holding a given record; the three include
+        /// flags choose which of the user's own, global and shared groups come back.
+        /// </summary>
+        ICollection<IRecordGroupSelectDto> Select(int? tableId = null, int? recordId = null, byte? recordType = null, bool includeMyGroups = true, bool includeGlobalGroups = true, bool includeSharedGroups = true, bool noUserId = false);
 }
 }

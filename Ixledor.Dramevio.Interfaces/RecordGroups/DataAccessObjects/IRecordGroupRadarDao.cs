@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects
         /// <returns>
         /// The first record group radar.
         /// </returns>
-        IRecordGroupRadarSelectDto SelectFirst(int? id, int? recordGroupId);
+        IRecordGroupRadarSelectDto SelectFirst(int? id, int? recordGroupId = null);
         /// <summary>
         /// Selects record radars that are due for execution.
         /// </summary>
@@ -34,5 +34,19 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects
         /// <param name="mode">The mode.</param>
         /// <returns></returns>
         bool UpdateRadarMode(int radarId, byte mode);
+
+        /// <summary>
+        /// Selects record group radars from the database
+        /// </summary>
+        /// <param name="id">
+        /// The id.
+        /// </param>
+        /// <param name="recordGroupId">
+        /// The recordGroupId.
+        /// </param>
+        /// <returns>
+        /// The record group radars of which only one will do.
+        /// </returns>
+        ICollection<IRecordGroupRadarSelectDto> Select(int? id = null, int? recordGroupId = null);
 }
 }

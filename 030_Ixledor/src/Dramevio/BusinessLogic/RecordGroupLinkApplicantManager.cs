@@ -81,7 +81,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     , (int)parameters.SortOrder
                     , parameters.SearchLastAccessedDateTime
                     , parameters.IncludeArchived
-                    ), isMergeAdaptor: true);
+                    ), true);
             }
             // This call takes the same arguments as the merge branch, so any change to the DAO
             // call must be made in both.
