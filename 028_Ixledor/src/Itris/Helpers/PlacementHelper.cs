@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixledor.Common.Interfaces.Models;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Infrastructure;
@@ -475,7 +474,7 @@ namespace Ixledor.Dramevio.Helpers
                 IComplianceData complianceData = complianceManager.SelectJobComplianceData(
                     placement.JobId.Value,
                     personId: placement.PersonId,
-                    recordType: PersonSubmissionLevelRecordType.None);
+                    fromSubmissionLevel: PersonSubmissionLevelRecordType.None, globalComplianceItemTemplateId: null);
 
                 if (complianceData.IsSubjectToCompliance(placement))
                 {
