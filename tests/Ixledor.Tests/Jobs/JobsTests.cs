@@ -8,15 +8,12 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
 using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Helpers;
-using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
@@ -24,7 +21,6 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Lib.Placements;
-using Ixledor.Dramevio.Services;
 using Ixledor.Dramevio.Validators;
 using SqlServer.StandIn;
 using Xunit;
@@ -95,40 +91,22 @@ namespace Ixledor.Tests.Jobs
             Assert.Equal(((int)DramevioTableId.CompanyContact, 6), (Convert.ToInt32(posting["TargetTableId"]), Convert.ToInt32(posting["MainRecipientCompanyContactId"])));
         }
 
-        /// <summary>
-        /// The main application's task module (not part of this code), which raises the tasks a trigger sets off: here it notes the triggers.
-        /// </summary>
-        private class TaskTriggers : ITaskSuperManager
-        {
-            public List<(int RecordId, TaskTriggerAreaAction Action, WorkType WorkType)> Raised { get; } = new List<(int, TaskTriggerAreaAction, WorkType)>();
-
-            public void CreateTaskEventFromTrigger(DramevioTableId triggerTableId, int triggerRecordId, TaskTriggerAreaAction actionType, WorkType workType, int? companyId) => Raised.Add((triggerRecordId, actionType, workType));
-        }
-
         [Fact]
         public void JobsAreSavedAndReadBackWithTheInterviewsAndOffersMadeOnThem()
         {
-            // As the log-on leaves the program: the user, and the database proxy the managers' default constructors take;
-            // then the task events, which the main application registers.
-            var previous = DataProxy.StaticDataProxy;
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
-            DataProxy.StaticDataProxy = Database;
-            if (ManagerMode.StaticManagerMode == null) ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
-            if (!IoC.IsInitialised())
-                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
-            var tasks = new TaskTriggers();
-            IoC.Register<ITaskSuperManager>(tasks);
-            IoC.Register<ITaskEventService>(new TaskEventService());
-            try
+            // As the log-on leaves the program; then the task events, which the main application registers.
+            using (var database = new LoggedOnDatabase())
             {
-                var jobs = new JobManager(User, Database, ManagerOptionMode.WriteThrough);
+                var tasks = new TaskTriggers();
+                var proxy = DataProxy.StaticDataProxy;
+                var jobs = new JobManager(User, proxy, ManagerOptionMode.WriteThrough);
                 Job NewJob(string title, WorkType workType, DateTime? endDate) => new Job { CompanyId = 3, CompanyContactId = 4, WorkType = workType, EndDate = endDate, StatusListItemId = 5, JobTitle = title, NumberRequired = 2, PaymentCurrencyId = 1, ChargeCurrencyId = 1 };
                 jobs.CreateWorkSpaceForInsert(NewJob("Welder", WorkType.Permanent, null));
                 jobs.CreateWorkSpaceForInsert(NewJob("Fitter", WorkType.Contract, DateTime.Today.AddMonths(6)));
                 Assert.True(jobs.CommitAll());
                 jobs.CreateWorkSpaceForInsert(NewJob("Rigger", WorkType.Contract, null));
                 Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => jobs.CommitAll()).Message);
-                Assert.Equal(new[] { "ip_JobInsert", "ip_JobInsert" }, StandInDatabase.Named(_credential.DatabaseName).Calls.Where(c => c.Text.StartsWith("ip_Job")).Select(c => c.Text));
+                Assert.Equal(new[] { "ip_JobInsert", "ip_JobInsert" }, database.ProceduresCalled().Where(c => c.StartsWith("ip_Job")));
 
                 var saved = jobs.Select(3, null, false, null, null, false, null, null).Cast<Job>().OrderBy(j => j.JobTitle).ToList();
                 Assert.Equal(new[] { ("Fitter", false, 2, JobFilledStatus.Unfilled), ("Welder", true, 2, JobFilledStatus.Unfilled) }, saved.Select(j => (j.JobTitle, j.IsPermanent, j.PlacementsRemainingCount, j.FilledStatus)));
@@ -144,24 +122,20 @@ namespace Ixledor.Tests.Jobs
                     Assert.True(interviews.Save(interview, new IRecordLink[0]));
                     submissionId = interview.Item.PersonSubmissionId;
                 }
-                var submission = Tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
+                var submission = database.Database.Tables.Tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
                 Assert.Equal((submissionId, (byte)PersonSubmissionLevelRecordType.JobApplication), (Convert.ToInt32(submission["Id"]), Convert.ToByte(submission["OriginalRecordType"])));
                 var held = (InterviewManager)interviews.InterviewManager;
                 held.SynchroniseInterviewNumber(submissionId);
                 Assert.Equal(new[] { (1, 1), (3, 2) }, held.Items.Select(i => ((i.InterviewDateTime.Value - DateTime.Today).Days, i.InterviewNumber)).OrderBy(i => i.Item1));
 
-                var offers = new JobOfferManager(User, Database, ManagerOptionMode.WriteThrough);
+                var offers = new JobOfferManager(User, proxy, ManagerOptionMode.WriteThrough);
                 foreach (var day in new[] { 5, 2 })
                     offers.CreateWorkSpaceForInsert(new JobOffer { PersonId = 8, JobId = welder.Id, CompanyContactId = 4, PaymentInterval = ChargePaymentInterval.Salary, PaymentCurrencyId = 1, StatusListItemId = 3, PersonSubmissionLevelId = 41, StartDateTime = DateTime.Today.AddDays(day) });
                 Assert.True(offers.CommitAll());
-                var made = new JobOfferManager(User, Database, ManagerOptionMode.WriteThrough);
+                var made = new JobOfferManager(User, proxy, ManagerOptionMode.WriteThrough);
                 made.AddItems(made.Select(7, 8, welder.Id, null, null, 10));
                 made.SynchroniseJobOfferNumber(8, welder.Id);
                 Assert.Equal(new[] { (2, 1), (5, 2) }, made.Items.Select(o => ((o.OfferedDate.Value - DateTime.Today).Days, o.OfferNumber)).OrderBy(o => o.Item1));
-            }
-            finally
-            {
-                DataProxy.StaticDataProxy = previous;
             }
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
@@ -38,6 +40,39 @@ namespace Ixledor.Tests.Placements
             foreach (var column in columns)
                 table.Columns.Add(column.Name, column.Type);
             return table;
+        }
+
+        [Fact]
+        public void PlacementsAreSavedAndReadBackAndAContractIsExtendedWithItsContracts()
+        {
+            using (var database = new LoggedOnDatabase(3))
+            {
+                var tasks = new TaskTriggers();
+                var placements = new PlacementManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough);
+                Placement Standard(string title, DateTime start, DateTime end) => new Placement
+                {
+                    RecordType = PlacementSource.Standard, WorkType = WorkType.Temporary, Status = PlacementStatus.Active, JobTitle = title, PersonId = 8, JobId = 4, CompanyId = 2, CompanyContactId = 6,
+                    FilledByUserId = 3, PaymentCurrencyId = 1, ChargeCurrencyId = 1, EmploymentType = BusinessType.Paye, WorkCapacity = WorkCapacity.FullTime, StartDate = start, EndDate = end
+                };
+                placements.CreateWorkSpaceForInsert(Standard("Welder", new DateTime(2024, 1, 1), new DateTime(2024, 6, 30)));
+                placements.CreateWorkSpaceForInsert(Standard("Fitter", DateTime.Today.AddDays(10), DateTime.Today.AddDays(19)));
+                Assert.True(placements.CommitAll());
+                placements.CreateWorkSpaceForInsert(Standard("", DateTime.Today, DateTime.Today));
+                Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => placements.CommitAll()).Message);
+                Assert.Equal(2, database.ProceduresCalled().Count(p => p == "ip_PlacementInsert"));
+
+                var saved = placements.SelectForJob(4).Cast<Placement>().OrderBy(p => p.JobTitle).ToList();
+                Assert.Equal(new[] { ("Fitter", 10, PlacementCalculatedStatus.NotStarted), ("Welder", 182, PlacementCalculatedStatus.TimeExpired) }, saved.Select(p => (p.JobTitle, p.DaysInPlacement, p.PlacementCurrentStatus)));
+                Assert.Equal(saved.Select(p => p.Id).OrderBy(id => id), tasks.Raised.Where(t => t.Table == DramevioTableId.Placement && t.Action == TaskTriggerAreaAction.FirstCommit).Select(t => t.RecordId).OrderBy(id => id));
+
+                // The placement's contract is extended, with a contract each for the client's contact and the worker.
+                var contracts = new ContractPeriodSuperManager(new ContractPeriodManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough), new ContractPeriodActivityManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough));
+                Assert.True(contracts.AddExtension(saved[1].Id, ContractPeriodContractOption.BothContracts, new DateTime(2024, 7, 1), new DateTime(2024, 9, 30), "Extended", 6, 8));
+                var period = database.Database.Tables.Tables["ContractPeriod"].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal((saved[1].Id, (byte)ContractPeriodContractOption.BothContracts), (Convert.ToInt32(period["PlacementId"]), Convert.ToByte(period["ContractOption"])));
+                Assert.Equal(new[] { (period["Id"], (int)DramevioTableId.Contact, 6, (byte)ContractPeriodActivityTransportMethod.Email), (period["Id"], (int)DramevioTableId.Applicant, 8, (byte)ContractPeriodActivityTransportMethod.Email) },
+                    database.Database.Tables.Tables["ContractPeriodActivity"].Rows.Cast<System.Data.DataRow>().Select(a => (a["ContractPeriodId"], Convert.ToInt32(a["RecipientTableId"]), Convert.ToInt32(a["RecipientRecordId"]), Convert.ToByte(a["SendMethod"]))));
+            }
         }
 
         [Fact]
