@@ -1,5 +1,8 @@
 using System;
+using System.Data;
+using System.Linq;
 using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
@@ -29,6 +32,33 @@ namespace Ixledor.Tests.RecordGroups
         private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
 
         private static InstanceUserProxy User => new InstanceUserProxy(StaticUserProxy.UserProxy.User);
+
+        [Fact]
+        public void TheSuperManagerMakesTheUsersFavouriteGroupsOneWithARecordRefusesASecondGroupOfTheSameNameAndFindsAGroupsRadar()
+        {
+            using (var database = new LoggedOnDatabase(3))
+            {
+                var groups = new RecordGroupSuperManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.ContentList);
+                Assert.True(groups.CreateNewFavouritesRecordGroup(DramevioTableId.Company, "Hot leads"));
+                Assert.True(groups.CreateNewFavouritesRecordGroupForRecord(DramevioTableId.Applicant, 11, "Ann Lee"));
+                Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => groups.CreateNewFavouritesRecordGroup(DramevioTableId.Company, "HOT LEADS")).Message);
+                var annLee = groups.RecordGroupManager.Items.Single(g => g.Name == "Ann Lee");
+                var link = database.Database.Tables.Tables["RecordGroupLink"].Rows.Cast<DataRow>().Single();
+                Assert.Equal((annLee.Id, 11, 3), (Convert.ToInt32(link["RecordGroupId"]), Convert.ToInt32(link["RecordId"]), Convert.ToInt32(link["CreatedUserId"])));
+                // A radar on the group, as the main application saves it (the modes are named there, not in this code).
+                var radar = database.Table("RecordGroupRadar", ("RecordGroupId", typeof(int)), ("RadarMode", typeof(byte)), ("Definition", typeof(string)));
+                radar.Rows.Add(null, annLee.Id, 1, "<search name=\"Ann\"/>");
+
+                // Another session of the user loads its groups: its own, by table then name; none for another user.
+                var loaded = new RecordGroupSuperManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.ContentList);
+                loaded.LoadAllForUserIfNotLoaded();
+                var mine = (RecordGroupManager)loaded.RecordGroupManager;
+                Assert.Equal(new[] { ("Ann Lee", DramevioTableId.Applicant), ("Hot leads", DramevioTableId.Company) }, mine.ItemByTableIdUserAndRecordType(3, null, RecordGroupRecordType.User).Select(g => (g.Name, g.TableId)));
+                Assert.Empty(mine.ItemByTableIdUserAndRecordType(4, null, null));
+                var found = ((RecordGroupRadarManager)loaded.RecordGroupRadarManager).SelectFirstByRecordGroupId(annLee.Id);
+                Assert.Equal((annLee.Id, "<search name=\"Ann\"/>"), (found.RecordGroupId, found.Definition));
+            }
+        }
 
         [Fact]
         public void AGroupNeedsANameOfUpToAHundredCharactersThatNoOtherGroupOfItsOwnerHasForTheTable()
