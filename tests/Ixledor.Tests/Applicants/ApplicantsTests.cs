@@ -5,8 +5,19 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
+using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Applicants.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
 using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Validators;
 using SqlServer.StandIn;
@@ -60,6 +71,63 @@ namespace Ixledor.Tests.Applicants
 
             Assert.Equal(@"\\files\cvs\ann-lee.docx", detail.OriginalPath);
             Assert.Equal(12, StandInDatabase.Named(_databaseName).Calls.Single(c => c.Text == "ip_GetApplicantCVPathDetails").Parameters["AppId"]);
+        }
+
+        [Fact]
+        public void TheSuperManagerSavesNewApplicantsWithTheirOriginalCvAndRefusesOneWithNoLastName()
+        {
+            var tables = StandInDatabase.Named(_databaseName).Tables.Tables;
+            var buzzWords = tables.Add("FullTextBuzzWord");
+            foreach (var column in new[] { "BuzzWord", "SearchText" })
+                buzzWords.Columns.Add(column, typeof(string));
+            buzzWords.Rows.Add("C#", "CSHARPLANG");
+            var categories = tables.Add("ListItem");
+            foreach (var (column, type) in new[] { ("Id", typeof(int)), ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)) })
+                categories.Columns.Add(column, type);
+            categories.Rows.Add(31, (int)DramevioListItemRecordType.DocumentCategory, (int)CategoryType.Original, true, "Original CVs");
+            categories.Rows.Add(32, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.ApplicantProfileImage, true, "Profile images");
+            // What the log-on registers (the global settings), then what the main application registers and hands in.
+            if (!IoC.IsInitialised())
+                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
+            if (ManagerMode.StaticManagerMode == null)
+                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+            var settings = new GlobalSettingManager(Proxy);
+            IoC.Register<IGlobalSettingManager>(settings);
+            IoC.Register<IPersonManager>(new PersonManager(User, Proxy, ManagerOptionMode.NewRecord));
+            IoC.Register<IApplicantManager>(new ApplicantManager(User, Proxy));
+            IoC.Register<IFullTextBuzzWordManager>(new FullTextBuzzWordManager(User, Proxy));
+            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(Proxy));
+            IoC.Register<IListItemManager>(new ListItemManager(null, User, Proxy));
+            var binaryDataHelper = new BinaryDataHelper("s3cret");
+            var applicants = new ApplicantSuperManager(null, new MandatoryFieldsApplicant { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, Proxy),
+                null, null, null, null, null, settings, null, null, null, binaryDataHelper, 1, communicationMethodIdEmail: 4, userProxy: User, dataProxy: Proxy);
+            void Enter(string firstName, string lastName)
+            {
+                applicants.CreateRecord(true);
+                var person = applicants.CurrentWorkSpace.Item;
+                (person.FirstName, person.LastName, person.RegistrationType, person.AvailabilityType) = (firstName, lastName, RegistrationType.FullRegistered, AvailabilityType.AvailableImmediately);
+                applicants.Address = firstName + "'s house";
+                applicants.EmailAddress = firstName.ToLower() + "@example.com";
+            }
+
+            foreach (var (firstName, lastName) in new[] { ("Ann", "Lee"), ("Bob", "Ray") })
+            {
+                Enter(firstName, lastName);
+                Assert.True(applicants.IsDetailsValid);
+                Assert.True(applicants.SaveRecord(null, null, firstName, lastName, $@"C:\cvs\{firstName}.docx", $"{firstName} {lastName}, C# developer", new byte[] { 1, 2, 3 }, "<cv/>"));
+            }
+            Enter("Cy", "");
+            Assert.False(applicants.IsValid);
+
+            // One insert a new applicant, with its address, e-mail and original CV (its text as the full-text search holds it).
+            var saved = tables["ApplicantSuper"].Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new object[] { "Ann", "Bob" }, saved.Select(r => r["FirstName"]));
+            Assert.Equal(saved[1]["Id"], IoC.Resolve<IPersonManager>().LastCommittedItem.Id);
+            Assert.Equal(3, Convert.ToInt32(saved[1]["CreatedUserId"]));
+            Assert.Contains("Address=\"Bob's house\"", (string)saved[1]["AddressXmlData"]);
+            Assert.Contains("Content=\"bob@example.com\"", (string)saved[1]["CommunicationXmlData"]);
+            Assert.Contains("Name=\"Original CV\" FileName=\"Bob.docx\" CategoryListItemId=\"31\"", (string)saved[1]["DocumentXmlData"]);
+            Assert.Contains("SearchText=\"Bob Ray, CSHARPLANG developer", (string)saved[1]["DocumentXmlData"]);
         }
     }
 }

@@ -1450,6 +1450,9 @@ namespace Ixledor.Dramevio.BusinessLogic
                   (dramevioTableId == DramevioTableId.Venue) ||
                   (dramevioTableId == DramevioTableId.Person) ||
                   (dramevioTableId == DramevioTableId.Client) ||
+                  // The tables of the super managers built on this class, which pass their own.
+                  (dramevioTableId == DramevioTableId.Applicant) || (dramevioTableId == DramevioTableId.Company) || (dramevioTableId == DramevioTableId.CompanyContact) ||
+                  (dramevioTableId == DramevioTableId.Jobs) || (dramevioTableId == DramevioTableId.Placement) || (dramevioTableId == DramevioTableId.Users) ||
                   (dramevioTableId == DramevioTableId.CompAcquisition)))
             {
                 throw new ArgumentException(string.Format("BaseMainRecordSuperManager does not support DramevioTableId: {0}.", dramevioTableId));
