@@ -1,11 +1,24 @@
 using System;
+using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
+using Ixledor.Common.Lib.Infrastructure.Manager;
+using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Companies.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
+using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Documents;
+using Ixledor.Dramevio.Mediator;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Dramevio.Validators;
 using SqlServer.StandIn;
@@ -108,6 +121,84 @@ namespace Ixledor.Tests.Companies
             Assert.True(departments.CommitAll());
             Assert.Equal(6, Convert.ToInt32(StandInDatabase.Named(databaseName).Tables.Tables["CompanyDepartment"].Rows[0]["InvoiceCompanyAddressId"]));
             Assert.Equal(6, new CompanyDepartmentManager(User, proxy, ManagerOptionMode.WriteThrough).Select(2).Single().InvoiceCompanyAddressId);
+        }
+
+        [Fact]
+        public void TheSuperManagersSaveNewCompaniesWithWhatTheyRecruitForAndTheirContactsAndRefuseOneOfEach()
+        {
+            var databaseName = "Companies" + Guid.NewGuid().ToString("N");
+            var proxy = new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret"));
+            var tables = StandInDatabase.Named(databaseName).Tables.Tables;
+            var categories = tables.Add("ListItem");
+            foreach (var (column, type) in new[] { ("Id", typeof(int)), ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)) })
+                categories.Columns.Add(column, type);
+            categories.Rows.Add(32, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.Image, true, "Images");
+            categories.Rows.Add(33, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.ProfileImage, true, "Profile images");
+            // What the log-on and the launcher register (the global settings, the mediator), then what the main application registers and hands in.
+            if (!IoC.IsInitialised())
+                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
+            if (ManagerMode.StaticManagerMode == null)
+                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
+            var settings = new GlobalSettingManager(proxy);
+            IoC.Register<IGlobalSettingManager>(settings);
+            if (!IoC.IsRegistered<IDramevioMediatorMessageService>())
+            {
+                IoC.Register<IMediatorMessageService>(new MediatorMessageService());
+                IoC.Register<IDramevioMediatorMessageService>(new DramevioMediatorMessageService());
+            }
+            IoC.Register<ICompanyManager>(new CompanyManager(User, proxy));
+            IoC.Register<ICompanyContactManager>(new CompanyContactManager(User, proxy));
+            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(proxy));
+            IoC.Register<IListItemManager>(new ListItemManager(null, User, proxy));
+            var binaryDataHelper = new BinaryDataHelper("s3cret");
+            // A new record's screen has a super manager of its own; the user field panel reports its fields (none here) assigned and valid.
+            CompanySuperManager Company(string name, bool isCustomer, params int[] recruitsFor)
+            {
+                var company = new CompanySuperManager(null, new MandatoryFieldsCompany { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, proxy),
+                    null, null, new ApplicantTypeLinkManager(User, proxy), binaryDataHelper, null, null, 4, null, 1, userProxy: User, dataProxy: proxy) { IsMandatoryCustomFieldsAssigned = true, IsCustomFieldsValid = true };
+                company.CreateRecord(true);
+                (company.CurrentWorkSpace.Item.Name, company.CurrentWorkSpace.Item.IsCustomer) = (name, isCustomer);
+                company.Address = "1 " + name + " Road";
+                company.EmailAddress = "info@" + name.ToLower() + ".test";
+                foreach (var id in recruitsFor)
+                    company.AddRecruitsForId(id);
+                return company;
+            }
+            CompanyContactSuperManager Contact(int companyId, string firstName, ContactLevel level)
+            {
+                var contact = new CompanyContactSuperManager(null, new MandatoryFieldsContact(), null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, proxy), null, null, null, binaryDataHelper, settings, null, null, 4, null, 1, User, proxy)
+                    { IsMandatoryCustomFieldsAssigned = true, IsCustomFieldsValid = true };
+                contact.CreateRecord(true);
+                (contact.CurrentWorkSpace.Item.CompanyId, contact.CurrentWorkSpace.Item.PrimaryAddressId, contact.CurrentWorkSpace.Item.FirstName, contact.CurrentWorkSpace.Item.LastName, contact.CurrentWorkSpace.Item.ContactLevel) = (companyId, 6, firstName, "Smith", level);
+                contact.EmailAddress = firstName.ToLower() + "@acme.test";
+                return contact;
+            }
+
+            var acme = Company("Acme", true, 5, 6, 5);
+            Assert.True(acme.IsValid && acme.SaveRecord(null, null));
+            var acmeId = IoC.Resolve<ICompanyManager>().LastCommittedItem.Id;
+            var globex = Company("Globex", true);
+            Assert.True(globex.IsValid && globex.SaveRecord(null, null));
+            Assert.False(Company("Initech", false).IsValid);
+            foreach (var firstName in new[] { "Dee", "Eve" })
+            {
+                var contact = Contact(acmeId, firstName, ContactLevel.Level3);
+                Assert.True(contact.IsValid && contact.SaveRecord(null, null, null));
+            }
+            Assert.False(Contact(acmeId, "Fay", ContactLevel.Invalid).IsValid);
+
+            // One insert a new record, with what a company recruits for (each once), the address and the e-mail typed in; a contact linked to its company's address.
+            var companies = tables["CompanySuper"].Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new object[] { "Acme", "Globex" }, companies.Select(r => r["Name"]));
+            Assert.Equal(acmeId, companies[0]["Id"]);
+            Assert.Equal(("5,6", 3), ((string)companies[0]["JobFunctionIdList"], Convert.ToInt32(companies[0]["CreatedUserId"])));
+            Assert.Contains("Address=\"1 Acme Road\"", (string)companies[0]["AddressXmlData"]);
+            Assert.Contains("Content=\"info@acme.test\"", (string)companies[0]["CommunicationXmlData"]);
+            var contacts = tables["CompanyContactSuper"].Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new object[] { "Dee", "Eve" }, contacts.Select(r => r["FirstName"]));
+            Assert.All(contacts, r => Assert.Equal(acmeId, Convert.ToInt32(r["CompanyId"])));
+            Assert.Single(System.Xml.Linq.XElement.Parse((string)contacts[1]["AddressLinkXmlData"]).Elements(), a => (string)a.Attribute("AddressId") == "6" && (string)a.Attribute("TableId") == "3");
+            Assert.Contains("Content=\"eve@acme.test\"", (string)contacts[1]["CommunicationXmlData"]);
         }
     }
 }
