@@ -3,7 +3,7 @@ using Ixledor.Dramevio.Lib.Common;
 
 namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
 {
-    public interface IRecordLink : ICommonBusinessObject
+    public interface IRecordLink : ICommonBusinessObject, IBusinessObjectXElementRow
     {
             RecordLinkRecordType RecordType { get; set; }
         DramevioTableId LinkedTableId { get; set; }
@@ -12,5 +12,8 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         int TargetRecordId { get; set; }
         string Notes { get; set; }
         bool IsPrimary { get; set; }
+        string LinkedPersonFirstName { get; set; }
+        string LinkedPersonLastName { get; set; }
+        string EmailAddress { get; set; }
 }
 }

@@ -1,0 +1,7 @@
+namespace Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects
+{
+    public interface IMainNewJobCacheObject
+    {
+        void UpdateJobDescriptionsAsCompleted(int id, int newId);
+    }
+}
