@@ -1,10 +1,14 @@
 using System;
+using System.Linq;
 using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.Compliance.BusinessLogic;
 using Ixledor.Dramevio.Compliance.BusinessObjects;
 using Ixledor.Dramevio.Compliance.Validators;
 using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.Compliance;
 using Xunit;
 
 namespace Ixledor.Tests.Compliance
@@ -50,6 +54,22 @@ namespace Ixledor.Tests.Compliance
             var assignments = new ComplianceAssignmentScenarioValidator(new ComplianceAssignmentScenarioManager(User, null, ManagerOptionMode.ContentList));
             Assert.False(assignments.Validate(new ComplianceAssignmentScenario { PersonId = 8, AssignedUserId = 3 }, WorkspaceAction.New, true));
             Assert.True(assignments.Validate(new ComplianceAssignmentScenario { PersonId = 8, AssignedUserId = 3, JobId = 5 }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void ThePlacementsItemsAreSavedAndReadBackInTheOrderOfTheirKindAndASecondOfAKindIsADuplicate()
+        {
+            var proxy = new DatabaseProxy(new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=Compliance" + Guid.NewGuid().ToString("N")));
+            var items = new ComplianceItemManager(User, proxy, ManagerOptionMode.WriteThrough);
+
+            Assert.True(items.CreateBaseItem(DramevioTableId.Placement, 4, "Two references", ComplianceRequiredOption.Reference, ComplianceItemGroupOption.All));
+            Assert.True(items.CreateBaseItem(DramevioTableId.Placement, 4, "Start date", ComplianceRequiredOption.Date, ComplianceItemGroupOption.All));
+            Assert.ThrowsAny<Exception>(() => items.CreateBaseItem(DramevioTableId.Company, 4, "Insurance", ComplianceRequiredOption.Date, ComplianceItemGroupOption.All));
+
+            var stored = new ComplianceItemManager(User, proxy, ManagerOptionMode.WriteThrough);
+            Assert.Equal(new[] { "Start date", "Two references" }, stored.Select(DramevioTableId.Placement, 4, false, false).Select(i => i.GroupName));
+            Assert.Equal(ComplianceItemDuplicationStatus.FieldHasDuplicates, stored.GetDuplicationState(new ComplianceItem { ParentTableId = DramevioTableId.Placement, ParentRecordId = 4, ComplianceItemType = ComplianceRequiredOption.Reference }));
+            Assert.Equal(ComplianceItemDuplicationStatus.NoDuplicates, stored.GetDuplicationState(new ComplianceItem { ParentTableId = DramevioTableId.Placement, ParentRecordId = 5, ComplianceItemType = ComplianceRequiredOption.Reference }));
         }
     }
 }
