@@ -2,8 +2,10 @@
 // database. A procedure ip_<Entity><Verb> works on the table <Entity>: Insert adds a row from its
 // parameters and gives back the new Id as its single row, Update changes the row with that Id,
 // Delete removes it, Select returns the rows whose columns equal each non-null parameter that names
-// a column. Any other command returns the rows a caller put in Results for it, or none. Every
-// command is recorded in Calls with its parameters.
+// a column. An Update of an entity that is no table but starts with one, with no Id but that table's
+// <Table>Id, changes that table's row (ip_DocumentDocumentFileIdUpdate(DocumentId, DocumentFileId)).
+// Any other command returns the rows a caller put in Results for it, or none. Every command is
+// recorded in Calls with its parameters.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -48,8 +50,16 @@ namespace SqlServer.StandIn
                     return rows;
                 }
 
-                var table = Table(procedure.Groups[1].Value);
+                var entity = procedure.Groups[1].Value;
                 var verb = procedure.Groups[2].Value.ToLowerInvariant();
+                var owner = Tables.Tables.Cast<DataTable>().FirstOrDefault(t => verb == "update" && !Tables.Tables.Contains(entity) && !parameters.ContainsKey("Id")
+                    && entity.StartsWith(t.TableName, StringComparison.OrdinalIgnoreCase) && parameters.ContainsKey(t.TableName + "Id"));
+                if (owner != null)
+                {
+                    parameters = parameters.ToDictionary(p => p.Key == owner.TableName + "Id" ? "Id" : p.Key, p => p.Value, StringComparer.OrdinalIgnoreCase);
+                    entity = owner.TableName;
+                }
+                var table = Table(entity);
                 if (verb == "select")
                 {
                     var selected = table.Clone();

@@ -9,6 +9,7 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
 using Ixledor.Dramevio.Validators;
 using SqlServer.StandIn;
@@ -21,9 +22,10 @@ namespace Ixledor.Tests.Documents
         private readonly string _databaseName = "Documents" + Guid.NewGuid().ToString("N");
         private readonly BinaryDataHelper _binaryDataHelper = new BinaryDataHelper("s3cret");
 
+        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+
         private DocumentSuperManager Documents(ApplicationDataManager applicationData = null) =>
-            new DocumentSuperManager(_binaryDataHelper, applicationData, new InstanceUserProxy(new CommonUserObject { Id = 3, FirstName = "Ann" }),
-                new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret")));
+            new DocumentSuperManager(_binaryDataHelper, applicationData, new InstanceUserProxy(new CommonUserObject { Id = 3, FirstName = "Ann" }), Proxy);
 
         private System.Data.DataTable Table(string name, params (string Name, Type Type)[] columns)
         {
@@ -102,6 +104,27 @@ namespace Ixledor.Tests.Documents
             Assert.False(files.Validate(file, WorkspaceAction.New, true));
             file.FileContent = new byte[] { 1, 2, 3, 4 };
             Assert.True(files.Validate(file, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void NewDocumentsAreSavedWithTheirFilesAndAnApplicantsDocumentsAreReadBackWithTheirContent()
+        {
+            var documents = Documents();
+            bool Attach(string name, int? categoryListItemId, string content) =>
+                documents.AttachNewDocument(documents.DocumentManager.CreateWorkSpaceForInsert(new Document { Name = name, CategoryListItemId = categoryListItemId }), name.ToLower() + ".txt",
+                    Encoding.UTF8.GetBytes(content), new DateTime(2024, 3, 4), null, tableId: DramevioTableId.Applicant, recordId: 12);
+
+            Assert.True(Attach("CV", 4, "Ann Lee, developer"));
+            Assert.True(Attach("Passport", 5, "P<GBRLEE<<ANN"));
+            Assert.ThrowsAny<Exception>(() => Attach("Notes", null, "no category"));
+
+            var forApplicant = new DocumentManager(_binaryDataHelper, new InstanceUserProxy(new CommonUserObject { Id = 3 }), Proxy, ManagerOptionMode.Select).Select(DramevioTableId.Applicant, 12, 3);
+            Assert.Equal(new[] { "CV", "Passport" }, forApplicant.Select(d => d.Name));
+            var passport = forApplicant.Last();
+            Assert.Equal((".txt", 13L), (passport.FileExtension, Convert.ToInt64(Table("DocumentFile").Rows[1]["FileSize"])));
+            // Stored packed, read back as it was.
+            Assert.Equal("P<GBRLEE<<ANN", Encoding.UTF8.GetString(Documents().LoadDocumentFileContent(passport.Id)));
+            Assert.NotEqual(Encoding.UTF8.GetBytes("P<GBRLEE<<ANN"), (byte[])Table("DocumentFile").Rows[1]["FileContent"]);
         }
     }
 }
