@@ -7,8 +7,6 @@ using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
-using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
@@ -76,51 +74,45 @@ namespace Ixledor.Tests.Applicants
         [Fact]
         public void TheSuperManagerSavesNewApplicantsWithTheirOriginalCvAndRefusesOneWithNoLastName()
         {
-            var tables = StandInDatabase.Named(_databaseName).Tables.Tables;
-            var buzzWords = tables.Add("FullTextBuzzWord");
-            foreach (var column in new[] { "BuzzWord", "SearchText" })
-                buzzWords.Columns.Add(column, typeof(string));
-            buzzWords.Rows.Add("C#", "CSHARPLANG");
-            var categories = tables.Add("ListItem");
-            foreach (var (column, type) in new[] { ("Id", typeof(int)), ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)) })
-                categories.Columns.Add(column, type);
+            using var database = new LoggedOnDatabase(3);
+            var proxy = DataProxy.StaticDataProxy;
+            database.Table("FullTextBuzzWord", ("BuzzWord", typeof(string)), ("SearchText", typeof(string))).Rows.Add(null, "C#", "CSHARPLANG");
+            var categories = database.Table("ListItem", ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)));
             categories.Rows.Add(31, (int)DramevioListItemRecordType.DocumentCategory, (int)CategoryType.Original, true, "Original CVs");
             categories.Rows.Add(32, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.ApplicantProfileImage, true, "Profile images");
             // What the log-on registers (the global settings), then what the main application registers and hands in.
-            if (!IoC.IsInitialised())
-                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
-            if (ManagerMode.StaticManagerMode == null)
-                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
-            var settings = new GlobalSettingManager(Proxy);
+            var settings = new GlobalSettingManager(proxy);
             IoC.Register<IGlobalSettingManager>(settings);
-            IoC.Register<IPersonManager>(new PersonManager(User, Proxy, ManagerOptionMode.NewRecord));
-            IoC.Register<IApplicantManager>(new ApplicantManager(User, Proxy));
-            IoC.Register<IFullTextBuzzWordManager>(new FullTextBuzzWordManager(User, Proxy));
-            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(Proxy));
-            IoC.Register<IListItemManager>(new ListItemManager(null, User, Proxy));
+            IoC.Register<IPersonManager>(new PersonManager(User, proxy, ManagerOptionMode.NewRecord));
+            IoC.Register<IApplicantManager>(new ApplicantManager(User, proxy));
+            IoC.Register<IFullTextBuzzWordManager>(new FullTextBuzzWordManager(User, proxy));
+            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(proxy));
+            IoC.Register<IListItemManager>(new ListItemManager(null, User, proxy));
             var binaryDataHelper = new BinaryDataHelper("s3cret");
-            var applicants = new ApplicantSuperManager(null, new MandatoryFieldsApplicant { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, Proxy),
-                null, null, null, null, null, settings, null, null, null, binaryDataHelper, 1, communicationMethodIdEmail: 4, userProxy: User, dataProxy: Proxy);
-            void Enter(string firstName, string lastName)
+            // A new record's screen has a super manager of its own.
+            ApplicantSuperManager Applicant(string firstName, string lastName)
             {
-                applicants.CreateRecord(true);
-                var person = applicants.CurrentWorkSpace.Item;
+                var applicant = new ApplicantSuperManager(null, new MandatoryFieldsApplicant { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, proxy),
+                    null, null, null, null, null, settings, null, null, null, binaryDataHelper, 1, communicationMethodIdEmail: 4, userProxy: User, dataProxy: proxy);
+                applicant.CreateRecord(true);
+                var person = applicant.CurrentWorkSpace.Item;
                 (person.FirstName, person.LastName, person.RegistrationType, person.AvailabilityType) = (firstName, lastName, RegistrationType.FullRegistered, AvailabilityType.AvailableImmediately);
-                applicants.Address = firstName + "'s house";
-                applicants.EmailAddress = firstName.ToLower() + "@example.com";
+                applicant.Address = firstName + "'s house";
+                applicant.EmailAddress = firstName.ToLower() + "@example.com";
+                return applicant;
             }
 
             foreach (var (firstName, lastName) in new[] { ("Ann", "Lee"), ("Bob", "Ray") })
             {
-                Enter(firstName, lastName);
-                Assert.True(applicants.IsDetailsValid);
-                Assert.True(applicants.SaveRecord(null, null, firstName, lastName, $@"C:\cvs\{firstName}.docx", $"{firstName} {lastName}, C# developer", new byte[] { 1, 2, 3 }, "<cv/>"));
+                var applicant = Applicant(firstName, lastName);
+                // IsValid goes on past the details to the work preferences, whose manager only the main application hands in.
+                Assert.True(applicant.IsDetailsValid);
+                Assert.True(applicant.SaveRecord(null, null, firstName, lastName, $@"C:\cvs\{firstName}.docx", $"{firstName} {lastName}, C# developer", new byte[] { 1, 2, 3 }, "<cv/>"));
             }
-            Enter("Cy", "");
-            Assert.False(applicants.IsValid);
+            Assert.False(Applicant("Cy", "").IsValid);
 
             // One insert a new applicant, with its address, e-mail and original CV (its text as the full-text search holds it).
-            var saved = tables["ApplicantSuper"].Rows.Cast<DataRow>().ToArray();
+            var saved = database.Database.Tables.Tables["ApplicantSuper"].Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "Ann", "Bob" }, saved.Select(r => r["FirstName"]));
             Assert.Equal(saved[1]["Id"], IoC.Resolve<IPersonManager>().LastCommittedItem.Id);
             Assert.Equal(3, Convert.ToInt32(saved[1]["CreatedUserId"]));

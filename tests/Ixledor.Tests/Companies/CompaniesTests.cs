@@ -7,8 +7,6 @@ using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
-using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
-using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
@@ -126,19 +124,12 @@ namespace Ixledor.Tests.Companies
         [Fact]
         public void TheSuperManagersSaveNewCompaniesWithWhatTheyRecruitForAndTheirContactsAndRefuseOneOfEach()
         {
-            var databaseName = "Companies" + Guid.NewGuid().ToString("N");
-            var proxy = new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret"));
-            var tables = StandInDatabase.Named(databaseName).Tables.Tables;
-            var categories = tables.Add("ListItem");
-            foreach (var (column, type) in new[] { ("Id", typeof(int)), ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)) })
-                categories.Columns.Add(column, type);
+            using var database = new LoggedOnDatabase(3);
+            var proxy = DataProxy.StaticDataProxy;
+            var categories = database.Table("ListItem", ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)));
             categories.Rows.Add(32, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.Image, true, "Images");
             categories.Rows.Add(33, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.ProfileImage, true, "Profile images");
             // What the log-on and the launcher register (the global settings, the mediator), then what the main application registers and hands in.
-            if (!IoC.IsInitialised())
-                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
-            if (ManagerMode.StaticManagerMode == null)
-                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
             var settings = new GlobalSettingManager(proxy);
             IoC.Register<IGlobalSettingManager>(settings);
             if (!IoC.IsRegistered<IDramevioMediatorMessageService>())
@@ -188,13 +179,13 @@ namespace Ixledor.Tests.Companies
             Assert.False(Contact(acmeId, "Fay", ContactLevel.Invalid).IsValid);
 
             // One insert a new record, with what a company recruits for (each once), the address and the e-mail typed in; a contact linked to its company's address.
-            var companies = tables["CompanySuper"].Rows.Cast<DataRow>().ToArray();
+            var companies = database.Database.Tables.Tables["CompanySuper"].Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "Acme", "Globex" }, companies.Select(r => r["Name"]));
             Assert.Equal(acmeId, companies[0]["Id"]);
             Assert.Equal(("5,6", 3), ((string)companies[0]["JobFunctionIdList"], Convert.ToInt32(companies[0]["CreatedUserId"])));
             Assert.Contains("Address=\"1 Acme Road\"", (string)companies[0]["AddressXmlData"]);
             Assert.Contains("Content=\"info@acme.test\"", (string)companies[0]["CommunicationXmlData"]);
-            var contacts = tables["CompanyContactSuper"].Rows.Cast<DataRow>().ToArray();
+            var contacts = database.Database.Tables.Tables["CompanyContactSuper"].Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "Dee", "Eve" }, contacts.Select(r => r["FirstName"]));
             Assert.All(contacts, r => Assert.Equal(acmeId, Convert.ToInt32(r["CompanyId"])));
             Assert.Single(System.Xml.Linq.XElement.Parse((string)contacts[1]["AddressLinkXmlData"]).Elements(), a => (string)a.Attribute("AddressId") == "6" && (string)a.Attribute("TableId") == "3");
