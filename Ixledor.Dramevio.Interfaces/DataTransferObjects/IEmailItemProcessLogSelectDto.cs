@@ -3,15 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IEmailItemProcessLogSelectDto : ICommonDataTransferObject
+    public interface IEmailItemProcessLogSelectDto : ICommonDataTransferObject, IEmailItemProcessLogDto
     {
-            /// <summary>
-        /// Nullable so that a log entry need not point to another entry.
-        /// </summary>
-        int? EmailItemProcessLogId { get; set; }
-        byte Direction { get; set; }
-        string MachineName { get; set; }
-        string MessageId { get; set; }
-        string InReplyTo { get; set; }
 }
 }

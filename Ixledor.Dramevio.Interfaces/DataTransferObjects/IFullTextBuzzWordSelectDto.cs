@@ -3,13 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IFullTextBuzzWordSelectDto : ICommonDataTransferObject
+    public interface IFullTextBuzzWordSelectDto : ICommonDataTransferObject, IFullTextBuzzWordDto
     {
-            /// <inheritdoc />
-        string BuzzWord { get; set; }
-        /// <inheritdoc />
-        string SearchText { get; set; }
-        /// <inheritdoc />
-        DateTime? SearchDataLastUpdateDateTime { get; set; }
 }
 }

@@ -2,15 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface ILanguageSelectDto : ICommonDataTransferObject
+    public interface ILanguageSelectDto : ICommonDataTransferObject, ILanguageDto
     {
-            /// <inheritdoc />
-        string Name { get; set; }
-        /// <inheritdoc />
-        byte LanguageType { get; set; }
-        /// <inheritdoc />
-        string Code { get; set; }
-        /// <inheritdoc />
-        bool IsEnabled { get; set; }
 }
 }

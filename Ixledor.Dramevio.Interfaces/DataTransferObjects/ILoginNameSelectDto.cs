@@ -3,14 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface ILoginNameSelectDto : ICommonDataTransferObject
+    public interface ILoginNameSelectDto : ICommonDataTransferObject, ILoginNameDto
     {
-            /// <inheritdoc />
-        string AliasName { get; set; }
-        /// <inheritdoc />
-        string Login { get; set; }
-        /// <inheritdoc />
-        string Password { get; set; }
         /// <inheritdoc />
         int? AssignedUserId { get; set; }
 }

@@ -2,12 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IMediaChannelLinkSelectDto : ICommonDataTransferObject
+    public interface IMediaChannelLinkSelectDto : ICommonDataTransferObject, IMediaChannelLinkDto
     {
-            /// <inheritdoc />
-        int MediaId { get; set; }
-        /// <inheritdoc />
-        int MediaChannelListItemId { get; set; }
         /// <inheritdoc />
         string MediaName { get; set; }
         /// <inheritdoc />

@@ -2,9 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IPermissionGroupSelectDto : ICommonDataTransferObject
+    public interface IPermissionGroupSelectDto : ICommonDataTransferObject, IPermissionGroupDto
     {
-            /// <inheritdoc />
-        string Name { get; set; }
 }
 }

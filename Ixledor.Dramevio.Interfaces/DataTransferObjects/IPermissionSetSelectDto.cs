@@ -2,22 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IPermissionSetSelectDto : ICommonDataTransferObject
+    public interface IPermissionSetSelectDto : ICommonDataTransferObject, IPermissionSetDto
     {
-            /// <inheritdoc />
-        int PermissionGroupId { get; set; }
-        /// <inheritdoc />
-        int SourceTableId { get; set; }
-        /// <inheritdoc />
-        int SourceRecordId { get; set; }
-        /// <inheritdoc />
-        bool CanView { get; set; }
-        /// <inheritdoc />
-        bool CanCreateOrAssign { get; set; }
-        /// <inheritdoc />
-        bool CanModify { get; set; }
-        /// <inheritdoc />
-        bool CanRemoveOrDelete { get; set; }
         /// <inheritdoc />
         string PermissionGroupName { get; set; }
         /// <inheritdoc />

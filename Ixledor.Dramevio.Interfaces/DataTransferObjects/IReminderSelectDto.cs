@@ -3,18 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IReminderSelectDto : ICommonDataTransferObject
+    public interface IReminderSelectDto : ICommonDataTransferObject, IReminderDto
     {
-            int TableId { get; set; }
-        int RecordId { get; set; }
-        int? ParentTableId { get; set; }
-        int? ParentRecordId { get; set; }
-        int? UserId { get; set; }
-        byte ReminderOption { get; set; }
-        DateTime ReminderDateTime { get; set; }
-        bool IsDismissed { get; set; }
-        byte ReminderType { get; set; }
-        bool IsViewed { get; set; }
-        string Details { get; set; }
 }
 }

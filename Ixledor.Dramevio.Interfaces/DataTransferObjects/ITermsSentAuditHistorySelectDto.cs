@@ -3,16 +3,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface ITermsSentAuditHistorySelectDto : ICommonDataTransferObject
+    public interface ITermsSentAuditHistorySelectDto : ICommonDataTransferObject, ITermsSentAuditHistoryDto
     {
-            /// <summary>
-        /// SourceTableId with SourceRecordId identifies the record whose terms were sent.
-        /// </summary>
-        int SourceTableId { get; set; }
-        int SourceRecordId { get; set; }
-        /// <summary>
-        /// Non-nullable, so an unset value is DateTime.MinValue.
-        /// </summary>
-        DateTime SentDateTime { get; set; }
 }
 }

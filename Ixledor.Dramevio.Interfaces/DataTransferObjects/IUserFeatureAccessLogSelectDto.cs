@@ -1,15 +1,9 @@
+using Ixledor.Dramevio.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.DataTransferObjects
 {
-    public interface IUserFeatureAccessLogSelectDto : ICommonDataTransferObject
+    public interface IUserFeatureAccessLogSelectDto : ICommonDataTransferObject, IUserFeatureAccessLogDto
     {
-            /// <summary>
-        /// AccessCount counts accesses per user, feature and record.
-        /// </summary>
-        int UserId { get; set; }
-        int FeatureId { get; set; }
-        int RecordId { get; set; }
-        int AccessCount { get; set; }
 }
 }

@@ -3,17 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Accounting.DataTransferObjects
 {
-    public interface IFeatureSuggestionSelectDto : ICommonDataTransferObject
+    public interface IFeatureSuggestionSelectDto : ICommonDataTransferObject, IFeatureSuggestionDto
     {
-            int UserId { get; set; }
-        string FeatureAreaName { get; set; }
-        string Description { get; set; }
-        string Benefits { get; set; }
-        string CurrentVersion { get; set; }
-        string AdditionalInformation { get; set; }
-        /// <summary>
-        /// Stays null until the suggestion has been sent.
-        /// </summary>
-        DateTime? SentDateTime { get; set; }
 }
 }

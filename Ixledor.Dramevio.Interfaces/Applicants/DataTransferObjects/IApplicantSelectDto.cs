@@ -4,7 +4,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Applicants.DataTransferObjects
 {
-    public interface IApplicantSelectDto : IPersonDto, ICommonDataTransferObject
+    public interface IApplicantSelectDto : IPersonDto, ICommonDataTransferObject, IApplicantDto
     {
         DateTime? LastCvReceivedDateTime { get; set; }
         DateTime? LastFormattedCvDateTime { get; set; }

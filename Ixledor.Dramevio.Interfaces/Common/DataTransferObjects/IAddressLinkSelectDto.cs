@@ -3,19 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IAddressLinkSelectDto : ICommonDataTransferObject
+    public interface IAddressLinkSelectDto : ICommonDataTransferObject, IAddressLinkDto
     {
-            int AddressId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-        DateTime? StartDate { get; set; }
-        DateTime? EndDate { get; set; }
-        /// <summary>
-        /// IsPrimary and IsInvoicing are held per link, so one address can be primary for one
-        /// record and not for another.
-        /// </summary>
-        bool IsPrimary { get; set; }
-        bool IsInvoicing { get; set; }
         string Name { get; set; }
         string Address { get; set; }
         string PostCode { get; set; }

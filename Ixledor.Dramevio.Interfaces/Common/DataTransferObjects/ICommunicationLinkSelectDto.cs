@@ -3,19 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface ICommunicationLinkSelectDto : ICommonDataTransferObject
+    public interface ICommunicationLinkSelectDto : ICommonDataTransferObject, ICommunicationLinkDto
     {
-            int CommunicationId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-        /// <summary>
-        /// Default flags mark the preferred entry of its kind for the record; nothing here stops
-        /// more than one being set.
-        /// </summary>
-        bool IsDefaultBaseType { get; set; }
-        int DisplayOrder { get; set; }
-        string Extension { get; set; }
-        bool IsDefaultSms { get; set; }
         DateTime? ImageDateTime { get; set; }
         int? ImageDocumentFileId { get; set; }
         int? ImageDocumentId { get; set; }

@@ -2,11 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface ICommunityPostReactionSelectDto : ICommonDataTransferObject
+    public interface ICommunityPostReactionSelectDto : ICommonDataTransferObject, ICommunityPostReactionDto
     {
-            int CommunityPostId { get; set; }
-        int ReactionUserId { get; set; }
-        byte ReactionType { get; set; }
         string ReactionUserFirstName { get; set; }
         string ReactionUserLastName { get; set; }
         byte RecordAreaType { get; set; }

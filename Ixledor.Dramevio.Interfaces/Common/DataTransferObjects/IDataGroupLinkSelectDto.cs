@@ -2,9 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IDataGroupLinkSelectDto : ICommonDataTransferObject
+    public interface IDataGroupLinkSelectDto : ICommonDataTransferObject, IDataGroupLinkDto
     {
-            int DataGroupId { get; set; }
-        int RecordId { get; set; }
 }
 }

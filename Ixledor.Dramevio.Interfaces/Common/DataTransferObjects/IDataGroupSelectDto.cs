@@ -3,14 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IDataGroupSelectDto : ICommonDataTransferObject
+    public interface IDataGroupSelectDto : ICommonDataTransferObject, IDataGroupDto
     {
-            string Name { get; set; }
-        string Description { get; set; }
-        byte RecordType { get; set; }
-        /// <summary>
-        /// Null for a group at the top of the tree.
-        /// </summary>
-        int? ParentDataGroupId { get; set; }
 }
 }

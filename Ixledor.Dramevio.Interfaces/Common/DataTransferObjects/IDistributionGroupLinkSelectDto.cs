@@ -2,11 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IDistributionGroupLinkSelectDto : ICommonDataTransferObject
+    public interface IDistributionGroupLinkSelectDto : ICommonDataTransferObject, IDistributionGroupLinkDto
     {
-            int DistributionGroupId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
         string RecordName { get; set; }
         int RecordType { get; set; }
 }

@@ -2,11 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IDistributionGroupSelectDto : ICommonDataTransferObject
+    public interface IDistributionGroupSelectDto : ICommonDataTransferObject, IDistributionGroupDto
     {
-            string Name { get; set; }
-        string Description { get; set; }
-        byte RecordType { get; set; }
         int Count { get; set; }
 }
 }

@@ -3,11 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IEducationInstituteSelectDto : ICommonDataTransferObject
+    public interface IEducationInstituteSelectDto : ICommonDataTransferObject, IEducationInstituteDto
     {
-            string Name { get; set; }
-        int? InstitutionTypeListItemId { get; set; }
-        int? AddressId { get; set; }
         string InstitutionTypeName { get; set; }
         int InstitutionTypeColour { get; set; }
 }

@@ -2,8 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IEducationQualificationSelectDto : ICommonDataTransferObject
+    public interface IEducationQualificationSelectDto : ICommonDataTransferObject, IEducationQualificationDto
     {
-            string Name { get; set; }
 }
 }

@@ -3,19 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IKpiTargetSelectDto : ICommonDataTransferObject
+    public interface IKpiTargetSelectDto : ICommonDataTransferObject, IKpiTargetDto
     {
-            /// <inheritdoc />
-        int UserId { get; set; }
-        /// <inheritdoc />
-        byte KpiTargetType { get; set; }
-        /// <inheritdoc />
-        decimal TargetValue { get; set; }
-        /// <inheritdoc />
-        int NumberOfWeeks { get; set; }
-        /// <inheritdoc />
-        DateTime StartDate { get; set; }
-        /// <inheritdoc />
-        DateTime? EndDate { get; set; }
 }
 }

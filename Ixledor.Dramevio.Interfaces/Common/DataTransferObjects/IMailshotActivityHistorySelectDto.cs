@@ -3,14 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IMailshotActivityHistorySelectDto : ICommonDataTransferObject
+    public interface IMailshotActivityHistorySelectDto : ICommonDataTransferObject, IMailshotActivityHistoryDto
     {
-            /// <inheritdoc />
-        int MailshotActivityId { get; set; }
-        /// <inheritdoc />
-        int PersonId { get; set; }
-        /// <inheritdoc />
-        int? CompanyContactId { get; set; }
         /// <inheritdoc />
         string FirstName { get; set; }
         /// <inheritdoc />

@@ -3,15 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IMetaTableUpdateSelectDto : ICommonDataTransferObject
+    public interface IMetaTableUpdateSelectDto : ICommonDataTransferObject, IMetaTableUpdateDto
     {
-            /// <inheritdoc />
-        int TableId { get; set; }
-        /// <inheritdoc />
-        int? UserId { get; set; }
-        /// <inheritdoc />
-        DateTime LastUpdateDateTime { get; set; }
-        /// <inheritdoc />
-        int? SystemType { get; set; }
 }
 }

@@ -2,9 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface INationalitySelectDto : ICommonDataTransferObject
+    public interface INationalitySelectDto : ICommonDataTransferObject, INationalityDto
     {
-            /// <inheritdoc />
-        string Name { get; set; }
 }
 }

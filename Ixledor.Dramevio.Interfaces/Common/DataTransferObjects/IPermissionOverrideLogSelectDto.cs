@@ -3,31 +3,11 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IPermissionOverrideLogSelectDto : ICommonDataTransferObject
+    public interface IPermissionOverrideLogSelectDto : ICommonDataTransferObject, IPermissionOverrideLogDto
     {
-            /// <inheritdoc />
-        int OverrideUserId { get; set; }
-        /// <inheritdoc />
-        int TableId { get; set; }
-        /// <inheritdoc />
-        int RecordId { get; set; }
-        /// <inheritdoc />
-        byte OverrideArea { get; set; }
-        /// <inheritdoc />
-        byte? OverrideSubmissionLevel { get; set; }
-        /// <inheritdoc />
-        DateTime? AgreedDateTime { get; set; }
-        /// <inheritdoc />
-        bool IsAgreed { get; set; }
         /// <inheritdoc />
         string AgreedUserFirstName { get; set; }
         /// <inheritdoc />
         string AgreedUserLastName { get; set; }
-        /// <inheritdoc />
-        int? IsAgreedByUserId { get; set; }
-        /// <inheritdoc />
-        string ComputerName { get; set; }
-        /// <inheritdoc />
-        string Notes { get; set; }
 }
 }

@@ -3,27 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordActionLogSelectDto : ICommonDataTransferObject
+    public interface IRecordActionLogSelectDto : ICommonDataTransferObject, IRecordActionLogDto
     {
-            int? ActionedUserId { get; set; }
-        /// <summary>
-        /// Declared as short here, while most other DTOs use int for TableId.
-        /// </summary>
-        short TableId { get; set; }
-        int RecordId { get; set; }
-        byte ActionType { get; set; }
-        string Comment { get; set; }
-        string VerificationComment { get; set; }
-        int? VerifiedByUserId { get; set; }
-        DateTime? VerifiedDateTime { get; set; }
-        bool IsVerified { get; set; }
-        int? ActionReasonListItemId { get; set; }
-        string RequestedMachineName { get; set; }
-        string RecordName { get; set; }
-        string RecordDetails { get; set; }
-        bool IsActioned { get; set; }
-        int? DeletedByUserId { get; set; }
-        string DeletedMachineName { get; set; }
-        DateTime? DeleteActionedDate { get; set; }
 }
 }

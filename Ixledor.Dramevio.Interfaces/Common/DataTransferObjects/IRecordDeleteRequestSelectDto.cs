@@ -3,19 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordDeleteRequestSelectDto : ICommonDataTransferObject
+    public interface IRecordDeleteRequestSelectDto : ICommonDataTransferObject, IRecordDeleteRequestDto
     {
-            int UserId { get; set; }
-        int? DeleteReasonListItemId { get; set; }
-        string RequestedMachineName { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-        string RecordName { get; set; }
-        string RecordDetails { get; set; }
-        string Comment { get; set; }
-        bool IsDeleted { get; set; }
-        int? DeletedByUserId { get; set; }
-        string DeletedMachineName { get; set; }
         string RequestedUserFirstName { get; set; }
         string RequestedUserLastName { get; set; }
         string DeletedUserFirstName { get; set; }

@@ -2,11 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordEventLogSelectDto : ICommonDataTransferObject
+    public interface IRecordEventLogSelectDto : ICommonDataTransferObject, IRecordEventLogDto
     {
-            int TableId { get; set; }
-        int RecordId { get; set; }
-        byte RecordType { get; set; }
-        string Comment { get; set; }
 }
 }

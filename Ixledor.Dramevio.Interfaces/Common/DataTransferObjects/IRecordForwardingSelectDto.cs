@@ -3,14 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordForwardingSelectDto : ICommonDataTransferObject
+    public interface IRecordForwardingSelectDto : ICommonDataTransferObject, IRecordForwardingDto
     {
-            int SourceTableId { get; set; }
-        int SourceRecordId { get; set; }
-        int ForwardedTableId { get; set; }
-        int ForwardedRecordId { get; set; }
-        int? StatusListItemId { get; set; }
-        byte TierLevel { get; set; }
-        string Notes { get; set; }
 }
 }

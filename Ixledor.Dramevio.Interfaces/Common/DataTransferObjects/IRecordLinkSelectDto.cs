@@ -2,15 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordLinkSelectDto : ICommonDataTransferObject
+    public interface IRecordLinkSelectDto : ICommonDataTransferObject, IRecordLinkDto
     {
-            byte RecordType { get; set; }
-        int LinkedTableId { get; set; }
-        int LinkedRecordId { get; set; }
-        int TargetTableId { get; set; }
-        int TargetRecordId { get; set; }
-        string Notes { get; set; }
-        bool IsPrimary { get; set; }
         string LinkedPersonTitle { get; set; }
         string LinkedPersonFirstName { get; set; }
         string LinkedPersonMiddleName { get; set; }

@@ -3,10 +3,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordRecurrenceExceptionSelectDto : ICommonDataTransferObject
+    public interface IRecordRecurrenceExceptionSelectDto : ICommonDataTransferObject, IRecordRecurrenceExceptionDto
     {
-            int RecordRecurrenceId { get; set; }
-        DateTime StartDate { get; set; }
-        DateTime EndDate { get; set; }
 }
 }

@@ -3,11 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IRecordTableAssociationSelectDto : ICommonDataTransferObject
+    public interface IRecordTableAssociationSelectDto : ICommonDataTransferObject, IRecordTableAssociationDto
     {
-            int RecordId { get; set; }
-        int TableId { get; set; }
-        int AssociatedTableId { get; set; }
-        byte? ExtendedType { get; set; }
 }
 }

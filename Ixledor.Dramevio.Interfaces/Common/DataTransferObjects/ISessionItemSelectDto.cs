@@ -3,10 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface ISessionItemSelectDto : ICommonDataTransferObject
+    public interface ISessionItemSelectDto : ICommonDataTransferObject, ISessionItemDto
     {
-            string SessionStateData { get; set; }
-        byte SessionState { get; set; }
         int UserId { get; set; }
         /// <summary>
         /// Adds login, person and timing details to a session row. Non-nullable DateTimes default

@@ -2,14 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IStructuredDataSelectDto : ICommonDataTransferObject
+    public interface IStructuredDataSelectDto : ICommonDataTransferObject, IStructuredDataDto
     {
-            int DocumentFileId { get; set; }
-        /// <summary>
-        /// FileContent can be null or empty; Parser is a byte code that picks how the content is
-        /// read.
-        /// </summary>
-        byte[] FileContent { get; set; }
-        byte Parser { get; set; }
 }
 }

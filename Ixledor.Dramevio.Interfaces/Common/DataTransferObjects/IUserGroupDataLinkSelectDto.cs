@@ -2,14 +2,8 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IUserGroupDataLinkSelectDto : ICommonDataTransferObject
+    public interface IUserGroupDataLinkSelectDto : ICommonDataTransferObject, IUserGroupDataLinkDto
     {
-            /// <summary>
-        /// Links a user group to any record by the TableId and RecordId pair.
-        /// </summary>
-        int UserGroupId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
         /// <summary>
         /// Adds the group's status, name and type for display.
         /// </summary>

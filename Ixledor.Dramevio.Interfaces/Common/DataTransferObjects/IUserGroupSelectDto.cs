@@ -3,15 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IUserGroupSelectDto : ICommonDataTransferObject
+    public interface IUserGroupSelectDto : ICommonDataTransferObject, IUserGroupDto
     {
-            /// <summary>
-        /// RecordType is a byte code for the kind of group.
-        /// </summary>
-        string Name { get; set; }
-        byte RecordType { get; set; }
-        string Description { get; set; }
-        string Reference { get; set; }
         /// <summary>
         /// Also implements IDocumentLinkDetails, so the Document fields must stay in line with that
         /// interface.

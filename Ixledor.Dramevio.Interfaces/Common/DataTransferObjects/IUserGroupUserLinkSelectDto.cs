@@ -3,19 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IUserGroupUserLinkSelectDto : ICommonDataTransferObject
+    public interface IUserGroupUserLinkSelectDto : ICommonDataTransferObject, IUserGroupUserLinkDto
     {
-            /// <summary>
-        /// IsLeader and IsPrimary are independent; nothing here limits a user to one primary group.
-        /// </summary>
-        int UserGroupId { get; set; }
-        int UserId { get; set; }
-        bool IsLeader { get; set; }
-        bool IsPrimary { get; set; }
-        /// <summary>
-        /// A null EndDate means the link is open-ended.
-        /// </summary>
-        DateTime? EndDate { get; set; }
         /// <summary>
         /// Flattens user, group and image details onto each link row.
         /// </summary>

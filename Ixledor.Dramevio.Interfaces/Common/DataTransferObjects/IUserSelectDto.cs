@@ -3,24 +3,12 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
 {
-    public interface IUserSelectDto : ICommonDataTransferObject
+    public interface IUserSelectDto : ICommonDataTransferObject, IUserDto
     {
-            int PersonId { get; set; }
-        DateTime StartDate { get; set; }
-        /// <summary>
-        /// A null EndDate means the user has no end date.
-        /// </summary>
-        DateTime? EndDate { get; set; }
-        string UserName { get; set; }
-        int? CountryId { get; set; }
         /// <summary>
         /// Property describing the CountryName of the User
         /// </summary>
         string CountryName { get; set; }
-        byte RecordType { get; set; }
-        byte LoginStatus { get; set; }
-        string LoginStatusDetails { get; set; }
-        DateTime? LastLoggedOnDateTime { get; set; }
         /// <summary>
         /// Property describing the IsLoggedOn of the User
         /// </summary>
@@ -49,7 +37,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// Property describing the KnownAs for the User
         /// </summary>
         string KnownAs { get; set; }
-        string JobTitle { get; set; }
         /// <summary>
         /// Property describing the RegistrationType for the Contact/CandidateContact
         /// </summary>
@@ -78,30 +65,18 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// Property describing the name of the active team user group
         /// </summary>
         string TeamUserGroupName { get; set; }
-        int? DivisionUserGroupId { get; set; }
         /// <summary>
         /// Property describing the name of the active division user group
         /// </summary>
         string DivisionUserGroupName { get; set; }
-        int? DepartmentUserGroupId { get; set; }
         /// <summary>
         /// Property describing the name of the active department user group
         /// </summary>
         string DepartmentUserGroupName { get; set; }
         /// <summary>
-        /// Brand, division and department group ids are each nullable and separate.
-        /// </summary>
-        int? BrandUserGroupId { get; set; }
-        /// <summary>
         /// Property describing the name of the active brand user group
         /// </summary>
         string BrandUserGroupName { get; set; }
-        string Address { get; set; }
-        string PostCode { get; set; }
-        string HomeTelephone { get; set; }
-        string WorkTelephone { get; set; }
-        string WorkExtension { get; set; }
-        string EmailAddress { get; set; }
         /// <summary>
         /// Property describing the number of groups the user is a member of
         /// </summary>
@@ -130,7 +105,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// Property describing if the user is a SysAdmin
         /// </summary>
         bool IsSysAdmin { get; set; }
-        bool HasControlledLogin { get; set; }
         string ShortComment { get; set; }
         /// <summary>
         /// Property describing the unique id for the primary address Id
@@ -208,12 +182,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
         /// Property describing the Birthday year for the User
         /// </summary>
         short? BirthYear { get; set; }
-        /// <summary>
-        /// OverridePassword is paired with IsOverrideEnabled; nothing here stops a password from
-        /// being set while disabled.
-        /// </summary>
-        string OverridePassword { get; set; }
-        bool IsOverrideEnabled { get; set; }
         /// <summary>
         /// Property describing the default file extension for the Users Image
         /// </summary>

@@ -2,15 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Keywords.DataTransferObjects
 {
-    public interface IKeywordAliasSelectDto : ICommonDataTransferObject
+    public interface IKeywordAliasSelectDto : ICommonDataTransferObject, IKeywordAliasDto
     {
-            ///<summary>
-        /// Access to the KeywordId field
-        ///</summary>
-        int KeywordId { get; set; }
-        ///<summary>
-        /// Access to the Name field
-        ///</summary>
-        string Name { get; set; }
 }
 }

@@ -3,15 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Language.DataTransferObjects
 {
-    public interface ILanguageStringSelectDto : ICommonDataTransferObject
+    public interface ILanguageStringSelectDto : ICommonDataTransferObject, ILanguageStringDto
     {
-            string LanguageKey { get; set; }
-        byte LanguageType { get; set; }
-        string Text { get; set; }
-        int MajorVersion { get; set; }
-        int MinorVersion { get; set; }
-        int Build { get; set; }
-        int Release { get; set; }
         string TranslationName { get; set; }
         /// <summary>
         /// Null when no translation is joined for this row.

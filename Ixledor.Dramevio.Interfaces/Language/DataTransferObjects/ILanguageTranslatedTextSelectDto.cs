@@ -3,11 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Language.DataTransferObjects
 {
-    public interface ILanguageTranslatedTextSelectDto : ICommonDataTransferObject
+    public interface ILanguageTranslatedTextSelectDto : ICommonDataTransferObject, ILanguageTranslatedTextDto
     {
-            int LanguageTranslationId { get; set; }
-        int LanguageStringId { get; set; }
-        string Text { get; set; }
         string LanguageKey { get; set; }
         string OriginalText { get; set; }
         byte? LanguageType { get; set; }

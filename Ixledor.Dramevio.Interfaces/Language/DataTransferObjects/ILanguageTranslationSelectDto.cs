@@ -2,9 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.Language.DataTransferObjects
 {
-    public interface ILanguageTranslationSelectDto : ICommonDataTransferObject
+    public interface ILanguageTranslationSelectDto : ICommonDataTransferObject, ILanguageTranslationDto
     {
-            string Name { get; set; }
-        string LocalTag { get; set; }
 }
 }

@@ -3,14 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.People.DataTransferObjects
 {
-    public interface IPersonRetainedSelectDto : ICommonDataTransferObject
+    public interface IPersonRetainedSelectDto : ICommonDataTransferObject, IPersonRetainedDto
     {
-            int PersonId { get; set; }
-        int CompanyId { get; set; }
-        int? JobId { get; set; }
-        DateTime? ReleaseDate { get; set; }
-        string Notes { get; set; }
-        byte Status { get; set; }
         string PersonTitle { get; set; }
         string PersonFirstName { get; set; }
         string PersonMiddleName { get; set; }

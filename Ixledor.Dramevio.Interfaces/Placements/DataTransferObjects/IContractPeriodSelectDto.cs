@@ -3,18 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
 {
-    public interface IContractPeriodSelectDto : ICommonDataTransferObject
+    public interface IContractPeriodSelectDto : ICommonDataTransferObject, IContractPeriodDto
     {
-            int PreviousContractPeriodId { get; set; }
-        int PlacementId { get; set; }
-        /// <summary>
-        /// Both dates are nullable, so a period may be open at either end.
-        /// </summary>
-        DateTime? StartDate { get; set; }
-        DateTime? EndDate { get; set; }
-        byte ContractOption { get; set; }
-        string Notes { get; set; }
-        int? ReasonListItemId { get; set; }
         string ReasonName { get; set; }
         int CompanyId { get; set; }
         string CompanyName { get; set; }

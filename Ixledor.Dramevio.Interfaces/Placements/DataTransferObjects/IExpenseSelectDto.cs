@@ -3,23 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
 {
-    public interface IExpenseSelectDto : ICommonDataTransferObject
+    public interface IExpenseSelectDto : ICommonDataTransferObject, IExpenseDto
     {
-            int PlacementId { get; set; }
-        decimal Value { get; set; }
-        /// <summary>
-        /// The tax is kept apart from Value and may be absent.
-        /// </summary>
-        decimal? TaxValue { get; set; }
-        int CurrencyId { get; set; }
-        bool HasReceipt { get; set; }
-        string Description { get; set; }
-        DateTime IncurredOnDate { get; set; }
-        /// <summary>
-        /// The paid and invoiced dates stay null until those steps happen.
-        /// </summary>
-        DateTime? PaidOnDate { get; set; }
-        DateTime? InvoicedDate { get; set; }
         int PersonId { get; set; }
         string PersonTitle { get; set; }
         string PersonFirstName { get; set; }
@@ -38,18 +23,14 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
         /// This is a raw status code held apart from StatusListItemId and StatusName.
         /// </summary>
         byte Status { get; set; }
-        string Notes { get; set; }
         int? DocumentId { get; set; }
         int? DocumentFileId { get; set; }
         string DocumentName { get; set; }
         string FileName { get; set; }
-        int TypeListItemId { get; set; }
-        int StatusListItemId { get; set; }
         int? TypeColour { get; set; }
         string TypeName { get; set; }
         string StatusName { get; set; }
         string Currency { get; set; }
-        byte PaymentSource { get; set; }
         /// <summary>
         /// Serialised document details held in one string.
         /// </summary>

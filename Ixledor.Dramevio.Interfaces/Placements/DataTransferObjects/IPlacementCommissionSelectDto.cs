@@ -3,16 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
 {
-    public interface IPlacementCommissionSelectDto : ICommonDataTransferObject
+    public interface IPlacementCommissionSelectDto : ICommonDataTransferObject, IPlacementCommissionDto
     {
-            int PlacementId { get; set; }
-        /// <summary>
-        /// The percentage is nullable, so a commission row may exist without a share set.
-        /// </summary>
-        decimal? Percentage { get; set; }
-        string Reason { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
         int CompanyId { get; set; }
         string CompanyName { get; set; }
         int CompanyContactId { get; set; }

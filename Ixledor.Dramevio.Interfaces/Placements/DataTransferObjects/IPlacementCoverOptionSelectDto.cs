@@ -3,18 +3,9 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
 {
-    public interface IPlacementCoverOptionSelectDto : ICommonDataTransferObject
+    public interface IPlacementCoverOptionSelectDto : ICommonDataTransferObject, IPlacementCoverOptionDto
     {
             int JobId { get; set; }
-        int PlacementId { get; set; }
-        /// <summary>
-        /// Stays null when no covering placement is linked yet.
-        /// </summary>
-        int? CoverPlacementId { get; set; }
-        DateTime CoverStartDateTime { get; set; }
-        DateTime CoverEndDateTime { get; set; }
-        int TypeListItemId { get; set; }
-        string Notes { get; set; }
         string JobTitle { get; set; }
         DateTime PlacementStartDate { get; set; }
         /// <summary>

@@ -3,19 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
 {
-    public interface ISplitFeeSelectDto : ICommonDataTransferObject
+    public interface ISplitFeeSelectDto : ICommonDataTransferObject, ISplitFeeDto
     {
-            int PersonId { get; set; }
-        int SourceTableId { get; set; }
-        int SourceRecordId { get; set; }
-        int RecipientTableId { get; set; }
-        int RecipientRecordId { get; set; }
-        /// <summary>
-        /// Value is read through ValueType, so change the two together.
-        /// </summary>
-        decimal Value { get; set; }
-        int ValueType { get; set; }
-        string Reason { get; set; }
         int CompanyId { get; set; }
         string CompanyName { get; set; }
         int CompanyContactId { get; set; }

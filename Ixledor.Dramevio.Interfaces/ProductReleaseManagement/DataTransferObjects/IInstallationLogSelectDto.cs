@@ -2,13 +2,10 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects
 {
-    public interface IInstallationLogSelectDto : ICommonDataTransferObject
+    public interface IInstallationLogSelectDto : ICommonDataTransferObject, IInstallationLogDto
     {
-        int ProductReleaseId { get; set; }
 
-        string Information { get; set; }
 
-        string ErrorInformation { get; set; }
 
         /// <summary>
         /// Nullable, so a log row can come back without a status.

@@ -3,12 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.ProductReleaseManagement.DataTransferObjects
 {
-    public interface IProductReleaseFileSelectDto : ICommonDataTransferObject
+    public interface IProductReleaseFileSelectDto : ICommonDataTransferObject, IProductReleaseFileDto
     {
-            int ProductReleaseId { get; set; }
-        string FileName { get; set; }
-        byte[] FileData { get; set; }
-        byte FileType { get; set; }
         /// <summary>
         /// Nullable; it is filled only by the select procedure.
         /// </summary>

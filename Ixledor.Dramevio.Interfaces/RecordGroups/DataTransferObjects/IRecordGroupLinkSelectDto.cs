@@ -3,11 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
 {
-    public interface IRecordGroupLinkSelectDto : ICommonDataTransferObject
+    public interface IRecordGroupLinkSelectDto : ICommonDataTransferObject, IRecordGroupLinkDto
     {
-            int RecordGroupId { get; set; }
-        int RecordId { get; set; }
-        int TableId { get; set; }
         byte RecordType { get; set; }
         int? OwnerUserId { get; set; }
         string RecordGroupName { get; set; }

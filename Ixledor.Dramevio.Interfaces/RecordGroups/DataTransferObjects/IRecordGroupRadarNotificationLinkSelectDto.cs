@@ -2,13 +2,7 @@ using Ixledor.Common.Interfaces.DataTransferObjects;
 
 namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
 {
-    public interface IRecordGroupRadarNotificationLinkSelectDto : ICommonDataTransferObject
+    public interface IRecordGroupRadarNotificationLinkSelectDto : ICommonDataTransferObject, IRecordGroupRadarNotificationLinkDto
     {
-            int RecordGroupRadarId { get; set; }
-        int UserId { get; set; }
-        /// <summary>
-        /// Lets a subscription be kept but switched off.
-        /// </summary>
-        bool Enabled { get; set; }
 }
 }

@@ -3,15 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
 {
-    public interface IRecordGroupRadarSelectDto : ICommonDataTransferObject
+    public interface IRecordGroupRadarSelectDto : ICommonDataTransferObject, IRecordGroupRadarDto
     {
-            int RecordGroupId { get; set; }
-        byte RadarMode { get; set; }
-        string Definition { get; set; }
-        /// <summary>
-        /// Null when the search has not yet been run.
-        /// </summary>
-        DateTime? LastRunDateTime { get; set; }
         int TableId { get; set; }
         DateTime? LastViewedDateTime { get; set; }
         bool? RadarNotificationEnabled { get; set; }

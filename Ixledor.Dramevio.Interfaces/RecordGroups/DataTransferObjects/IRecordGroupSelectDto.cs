@@ -3,15 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
 {
-    public interface IRecordGroupSelectDto : ICommonDataTransferObject
+    public interface IRecordGroupSelectDto : ICommonDataTransferObject, IRecordGroupDto
     {
-            string Name { get; set; }
-        int TableId { get; set; }
-        /// <summary>
-        /// Nullable, so a group may have no owning user.
-        /// </summary>
-        int? OwnerUserId { get; set; }
-        byte RecordType { get; set; }
         bool IsShared { get; set; }
         bool IsPersonal { get; set; }
         bool IsGlobal { get; set; }

@@ -3,14 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
 {
-    public interface IRecordGroupUserLinkSelectDto : ICommonDataTransferObject
+    public interface IRecordGroupUserLinkSelectDto : ICommonDataTransferObject, IRecordGroupUserLinkDto
     {
-            int RecordGroupId { get; set; }
-        int UserId { get; set; }
-        bool CanAssign { get; set; }
-        bool CanRemove { get; set; }
-        bool CanFlag { get; set; }
-        bool IsHidden { get; set; }
         string FirstName { get; set; }
         string LastName { get; set; }
         int PersonId { get; set; }

@@ -3,17 +3,7 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Settings.DataTransferObjects
 {
-    public interface IFeatureSettingSelectDto : ICommonDataTransferObject
+    public interface IFeatureSettingSelectDto : ICommonDataTransferObject, IFeatureSettingDto
     {
-            string ControlId { get; set; }
-        string ParentControlId { get; set; }
-        int? UserId { get; set; }
-        bool IsAvailable { get; set; }
-        bool IsAgencyControlled { get; set; }
-        /// <summary>
-        /// A null start or end leaves that side of the window open.
-        /// </summary>
-        DateTime? StartDate { get; set; }
-        DateTime? EndDate { get; set; }
 }
 }

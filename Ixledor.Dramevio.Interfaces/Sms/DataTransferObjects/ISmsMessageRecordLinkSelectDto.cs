@@ -3,22 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects
 {
-    public interface ISmsMessageRecordLinkSelectDto : ICommonDataTransferObject
+    public interface ISmsMessageRecordLinkSelectDto : ICommonDataTransferObject, ISmsMessageRecordLinkDto
     {
-            /// <summary>
-        /// One recipient of one message, so a bulk message has a link per recipient.
-        /// </summary>
-        int SmsMessageId { get; set; }
-        int RecipientTableId { get; set; }
-        int RecipientRecordId { get; set; }
-        /// <summary>
-        /// SmsState is an int here, while MessageQueueDirection elsewhere is a byte.
-        /// </summary>
-        int SmsState { get; set; }
-        string RecipientFirstName { get; set; }
-        string RecipientLastName { get; set; }
-        int? CommunicationId { get; set; }
-        int? CommunicationLinkId { get; set; }
         /// <summary>
         /// Repeats the message fields on each link row so a list can show them without a join.
         /// RowNumber and RecordCount support paging.
@@ -45,7 +31,6 @@ namespace Ixledor.Dramevio.Interfaces.Sms.DataTransferObjects
         int? SenderRecordId { get; set; }
         bool IsSelectUserRecipient { get; set; }
         int MyIncomingMessageCount { get; set; }
-        string RecipientNumber { get; set; }
         /// <summary>
         /// RecipientData is an opaque string; RecipientCount is carried apart from it, not computed
         /// from it.

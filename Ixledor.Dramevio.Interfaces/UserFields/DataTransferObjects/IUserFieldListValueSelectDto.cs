@@ -3,22 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects
 {
-    public interface IUserFieldListValueSelectDto : ICommonDataTransferObject
+    public interface IUserFieldListValueSelectDto : ICommonDataTransferObject, IUserFieldListValueDto
     {
-            int UserFieldId { get; set; }
-        DateTime? DateTimeValue { get; set; }
-        DateTime? DateValue { get; set; }
-        decimal? DecimalValue { get; set; }
-        int? IntegerValue { get; set; }
-        string TextValue { get; set; }
-        string StringValue { get; set; }
-        bool IsDefault { get; set; }
         byte DataType { get; set; }
-        /// <summary>
-        /// Used to decide whether choosing this option is compliant.
-        /// </summary>
-        bool IsCompliant { get; set; }
-        int DisplayOrder { get; set; }
-        DateTime? EndDateValue { get; set; }
 }
 }

@@ -3,29 +3,8 @@ using System;
 
 namespace Ixledor.Dramevio.Interfaces.UserFields.DataTransferObjects
 {
-    public interface IUserFieldValueSelectDto : ICommonDataTransferObject
+    public interface IUserFieldValueSelectDto : ICommonDataTransferObject, IUserFieldValueDto
     {
-            int UserFieldId { get; set; }
-        int TableId { get; set; }
-        int RecordId { get; set; }
-        string Comment { get; set; }
-        decimal? DecimalValue { get; set; }
-        int? IntegerValue { get; set; }
-        /// <summary>
-        /// Not nullable, so a YesNo value with no answer cannot be told apart from false.
-        /// </summary>
-        bool BoolValue { get; set; }
-        DateTime? DateTimeValue { get; set; }
-        string StringValue { get; set; }
-        string TextValue { get; set; }
-        DateTime? DateValue { get; set; }
-        TimeSpan? TimeValue { get; set; }
-        int? AssociatedRecordId { get; set; }
-        int? UserFieldListValueId { get; set; }
-        /// <summary>
-        /// Upper bound for DateRange values; DateValue holds the start.
-        /// </summary>
-        DateTime? EndDateValue { get; set; }
         string Name { get; set; }
         string MergeFieldName { get; set; }
         string Description { get; set; }
