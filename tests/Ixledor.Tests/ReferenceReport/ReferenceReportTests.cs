@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Linq;
-using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
-using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
-using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Common.Lib.Infrastructure.Mediator;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Currencies.BusinessLogic;
@@ -21,13 +18,13 @@ using Xunit;
 namespace Ixledor.Tests.ReferenceReport
 {
     [Collection("The program's static proxy and container")]
-    public class ReferenceReportTests
+    public class ReferenceReportTests : IDisposable
     {
-        private readonly string _databaseName = "References" + Guid.NewGuid().ToString("N");
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase();
 
-        private StandInDatabase Database => StandInDatabase.Named(_databaseName);
+        private StandInDatabase Database => _database.Database;
 
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=" + _databaseName));
+        private IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         /// <summary>
         /// What the program has in its container when a report opens: the mediator, through which
@@ -37,25 +34,19 @@ namespace Ixledor.Tests.ReferenceReport
         /// </summary>
         public ReferenceReportTests()
         {
-            var currencies = Database.Tables.Tables.Add("Currency");
-            currencies.Columns.Add("Id", typeof(int));
-            currencies.Columns.Add("Code", typeof(string));
-            currencies.Columns.Add("IsDefault", typeof(bool));
+            var currencies = _database.Table("Currency", ("Code", typeof(string)), ("IsDefault", typeof(bool)));
             currencies.Rows.Add(1, "GBP", false);
             currencies.Rows.Add(2, "EUR", true);
-            if (!IoC.IsInitialised())
-                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
             if (!IoC.IsRegistered<IDramevioMediatorMessageService>())
             {
                 IoC.Register<IMediatorMessageService>(new MediatorMessageService());
                 IoC.Register<IDramevioMediatorMessageService>(new DramevioMediatorMessageService());
             }
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
-            if (ManagerMode.StaticManagerMode == null)
-                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
             IoC.Register<ICurrencyManager>(new CurrencyManager(Proxy));
             IoC.Register<ISettingSuperManager>(new SettingSuperManager(null, new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough), new UserSettingManager(7, Proxy, ManagerOptionMode.WriteThrough), null));
         }
+
+        public void Dispose() => _database.Dispose();
 
         /// <summary>
         /// The report's manager on the database (the SQL Server stand-in).

@@ -1,13 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
-using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
-using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
@@ -24,13 +22,13 @@ using Xunit;
 namespace Ixledor.Tests.Searching
 {
     [Collection("The program's static proxy and container")]
-    public class SearchingTests
+    public class SearchingTests : IDisposable
     {
-        private readonly string _databaseName = "Searching" + Guid.NewGuid().ToString("N");
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase();
 
-        private StandInDatabase Database => StandInDatabase.Named(_databaseName);
+        private StandInDatabase Database => _database.Database;
 
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient("Data Source=sql01;Initial Catalog=" + _databaseName));
+        private IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         /// <summary>
         /// The program's global settings, read from the database (the SQL Server stand-in), in the
@@ -38,21 +36,14 @@ namespace Ixledor.Tests.Searching
         /// </summary>
         public SearchingTests()
         {
-            var table = Database.Tables.Tables.Add("Setting");
-            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
-            table.Columns.Add("SettingType", typeof(byte));
-            table.Columns.Add("SettingId", typeof(int));
-            table.Columns.Add("StringValue", typeof(string));
+            var table = _database.Table("Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)));
             table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.General, "{\"GracePeriodsMonths\":6}");
             table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.PersonalDataSettingsJson, "{\"DisableProtectedCharacteristicsSearch\":true}");
-            if (!IoC.IsInitialised())
-                IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
             IoC.Register<IGlobalSettingManager>(new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough));
             IoC.Register<IUserSettingManager>(new UserSettingManager(7, Proxy, ManagerOptionMode.WriteThrough));
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
-            if (ManagerMode.StaticManagerMode == null)
-                ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
         }
+
+        public void Dispose() => _database.Dispose();
 
         /// <summary>
         /// The row that the search procedure ip_[entity]Select gives back: the stand-in reads it
