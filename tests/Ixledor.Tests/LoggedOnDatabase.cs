@@ -18,11 +18,12 @@ namespace Ixledor.Tests
     /// The program after a direct log-on (BaseDatabaseConnection) to a new database of the SQL Server
     /// stand-in: the static data proxy, the pool and the proxy in the container, the silent manager
     /// mode and the user logged on, in these access groups. Disposing puts the previous static proxy
-    /// back.
+    /// and user back.
     /// </summary>
     internal sealed class LoggedOnDatabase : IDisposable
     {
         private readonly IDataProxy _previous = DataProxy.StaticDataProxy;
+        private readonly Ixledor.Common.Interfaces.BusinessObjects.ICommonUserObject _previousUser = StaticUserProxy.UserProxy.User;
 
         public LoggedOnDatabase(int userId = 7, params int[] accessGroupIds)
         {
@@ -57,6 +58,6 @@ namespace Ixledor.Tests
             return table;
         }
 
-        public void Dispose() => DataProxy.StaticDataProxy = _previous;
+        public void Dispose() => (DataProxy.StaticDataProxy, StaticUserProxy.UserProxy.User) = (_previous, _previousUser);
     }
 }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
@@ -18,7 +18,6 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Documents;
 using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Validators;
-using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.Applicants
@@ -26,20 +25,14 @@ namespace Ixledor.Tests.Applicants
     [Collection("The program's static proxy and container")]
     public class ApplicantsTests : IDisposable
     {
-        private readonly Ixledor.Common.Interfaces.BusinessObjects.ICommonUserObject _previousUser = StaticUserProxy.UserProxy.User;
-        private readonly string _databaseName = "Applicants" + Guid.NewGuid().ToString("N");
+        // The program as the log-on leaves it, user 3 logged on.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase(3);
 
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         private static InstanceUserProxy User => new InstanceUserProxy(StaticUserProxy.UserProxy.User);
 
-        public ApplicantsTests()
-        {
-            // The logged-on user, as the launcher sets it.
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 3 };
-        }
-
-        public void Dispose() => StaticUserProxy.UserProxy.User = _previousUser;
+        public void Dispose() => _database.Dispose();
 
         [Fact]
         public void AnApplicantNeedsARegistrationAndAnAvailabilityType()
@@ -63,37 +56,35 @@ namespace Ixledor.Tests.Applicants
             row.Columns.Add("Id", typeof(int));
             row.Columns.Add("OriginalPath", typeof(string));
             row.Rows.Add(1, @"\\files\cvs\ann-lee.docx");
-            StandInDatabase.Named(_databaseName).Results["ip_GetApplicantCVPathDetails"] = row;
+            _database.Database.Results["ip_GetApplicantCVPathDetails"] = row;
 
             var detail = new ApplicantCvPathDetailManager(User, Proxy, ManagerOptionMode.ContentList).Select(12);
 
             Assert.Equal(@"\\files\cvs\ann-lee.docx", detail.OriginalPath);
-            Assert.Equal(12, StandInDatabase.Named(_databaseName).Calls.Single(c => c.Text == "ip_GetApplicantCVPathDetails").Parameters["AppId"]);
+            Assert.Equal(12, _database.Database.Calls.Single(c => c.Text == "ip_GetApplicantCVPathDetails").Parameters["AppId"]);
         }
 
         [Fact]
         public void TheSuperManagerSavesNewApplicantsWithTheirOriginalCvAndRefusesOneWithNoLastName()
         {
-            using var database = new LoggedOnDatabase(3);
-            var proxy = DataProxy.StaticDataProxy;
-            database.Table("FullTextBuzzWord", ("BuzzWord", typeof(string)), ("SearchText", typeof(string))).Rows.Add(null, "C#", "CSHARPLANG");
-            var categories = database.Table("ListItem", ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)));
+            _database.Table("FullTextBuzzWord", ("BuzzWord", typeof(string)), ("SearchText", typeof(string))).Rows.Add(null, "C#", "CSHARPLANG");
+            var categories = _database.Table("ListItem", ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)));
             categories.Rows.Add(31, (int)DramevioListItemRecordType.DocumentCategory, (int)CategoryType.Original, true, "Original CVs");
             categories.Rows.Add(32, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.ApplicantProfileImage, true, "Profile images");
             // What the log-on registers (the global settings), then what the main application registers and hands in.
-            var settings = new GlobalSettingManager(proxy);
+            var settings = new GlobalSettingManager(Proxy);
             IoC.Register<IGlobalSettingManager>(settings);
-            IoC.Register<IPersonManager>(new PersonManager(User, proxy, ManagerOptionMode.NewRecord));
-            IoC.Register<IApplicantManager>(new ApplicantManager(User, proxy));
-            IoC.Register<IFullTextBuzzWordManager>(new FullTextBuzzWordManager(User, proxy));
-            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(proxy));
-            IoC.Register<IListItemManager>(new ListItemManager(null, User, proxy));
+            IoC.Register<IPersonManager>(new PersonManager(User, Proxy, ManagerOptionMode.NewRecord));
+            IoC.Register<IApplicantManager>(new ApplicantManager(User, Proxy));
+            IoC.Register<IFullTextBuzzWordManager>(new FullTextBuzzWordManager(User, Proxy));
+            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(Proxy));
+            IoC.Register<IListItemManager>(new ListItemManager(null, User, Proxy));
             var binaryDataHelper = new BinaryDataHelper("s3cret");
             // A new record's screen has a super manager of its own.
             ApplicantSuperManager Applicant(string firstName, string lastName)
             {
-                var applicant = new ApplicantSuperManager(null, new MandatoryFieldsApplicant { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, proxy),
-                    null, null, null, null, null, settings, null, null, null, binaryDataHelper, 1, communicationMethodIdEmail: 4, userProxy: User, dataProxy: proxy);
+                var applicant = new ApplicantSuperManager(null, new MandatoryFieldsApplicant { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, Proxy),
+                    null, null, null, null, null, settings, null, null, null, binaryDataHelper, 1, communicationMethodIdEmail: 4, userProxy: User, dataProxy: Proxy);
                 applicant.CreateRecord(true);
                 var person = applicant.CurrentWorkSpace.Item;
                 (person.FirstName, person.LastName, person.RegistrationType, person.AvailabilityType) = (firstName, lastName, RegistrationType.FullRegistered, AvailabilityType.AvailableImmediately);
@@ -112,7 +103,7 @@ namespace Ixledor.Tests.Applicants
             Assert.False(Applicant("Cy", "").IsValid);
 
             // One insert a new applicant, with its address, e-mail and original CV (its text as the full-text search holds it).
-            var saved = database.Database.Tables.Tables["ApplicantSuper"].Rows.Cast<DataRow>().ToArray();
+            var saved = _database.Database.Tables.Tables["ApplicantSuper"].Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "Ann", "Bob" }, saved.Select(r => r["FirstName"]));
             Assert.Equal(saved[1]["Id"], IoC.Resolve<IPersonManager>().LastCommittedItem.Id);
             Assert.Equal(3, Convert.ToInt32(saved[1]["CreatedUserId"]));

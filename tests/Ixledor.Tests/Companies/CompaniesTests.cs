@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
@@ -19,7 +19,6 @@ using Ixledor.Dramevio.Lib.Documents;
 using Ixledor.Dramevio.Mediator;
 using Ixledor.Dramevio.Lib.Companies;
 using Ixledor.Dramevio.Validators;
-using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.Companies
@@ -27,17 +26,14 @@ namespace Ixledor.Tests.Companies
     [Collection("The program's static proxy and container")]
     public class CompaniesTests : IDisposable
     {
-        private readonly Ixledor.Common.Interfaces.BusinessObjects.ICommonUserObject _previousUser = StaticUserProxy.UserProxy.User;
+        // The program as the log-on leaves it, user 3 logged on.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase(3);
 
-        public CompaniesTests()
-        {
-            // The logged-on user, as the launcher sets it.
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 3 };
-        }
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         private static InstanceUserProxy User => new InstanceUserProxy(StaticUserProxy.UserProxy.User);
 
-        public void Dispose() => StaticUserProxy.UserProxy.User = _previousUser;
+        public void Dispose() => _database.Dispose();
 
         [Fact]
         public void ACompanyNeedsANameOfAtMost400CharactersAndAType()
@@ -108,45 +104,41 @@ namespace Ixledor.Tests.Companies
         [Fact]
         public void ADepartmentIsSavedWithItsInvoiceAddressAndReadBackWithIt()
         {
-            var databaseName = "Companies" + Guid.NewGuid().ToString("N");
-            var proxy = new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret"));
-            var departments = new CompanyDepartmentManager(User, proxy, ManagerOptionMode.WriteThrough);
+            var departments = new CompanyDepartmentManager(User, Proxy, ManagerOptionMode.WriteThrough);
             var sales = departments.CreateWorkSpaceForInsert().Item;
             sales.CompanyId = 2;
             sales.Name = "Sales";
             sales.InvoiceCompanyAddressId = 6;
 
             Assert.True(departments.CommitAll());
-            Assert.Equal(6, Convert.ToInt32(StandInDatabase.Named(databaseName).Tables.Tables["CompanyDepartment"].Rows[0]["InvoiceCompanyAddressId"]));
-            Assert.Equal(6, new CompanyDepartmentManager(User, proxy, ManagerOptionMode.WriteThrough).Select(2).Single().InvoiceCompanyAddressId);
+            Assert.Equal(6, Convert.ToInt32(_database.Database.Tables.Tables["CompanyDepartment"].Rows[0]["InvoiceCompanyAddressId"]));
+            Assert.Equal(6, new CompanyDepartmentManager(User, Proxy, ManagerOptionMode.WriteThrough).Select(2).Single().InvoiceCompanyAddressId);
         }
 
         [Fact]
         public void TheSuperManagersSaveNewCompaniesWithWhatTheyRecruitForAndTheirContactsAndRefuseOneOfEach()
         {
-            using var database = new LoggedOnDatabase(3);
-            var proxy = DataProxy.StaticDataProxy;
-            var categories = database.Table("ListItem", ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)));
+            var categories = _database.Table("ListItem", ("RecordType", typeof(int)), ("SystemType", typeof(int)), ("IsDefault", typeof(bool)), ("Name", typeof(string)));
             categories.Rows.Add(32, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.Image, true, "Images");
             categories.Rows.Add(33, (int)DramevioListItemRecordType.DocumentSubCategory, (int)DocumentType.ProfileImage, true, "Profile images");
             // What the log-on and the launcher register (the global settings, the mediator), then what the main application registers and hands in.
-            var settings = new GlobalSettingManager(proxy);
+            var settings = new GlobalSettingManager(Proxy);
             IoC.Register<IGlobalSettingManager>(settings);
             if (!IoC.IsRegistered<IDramevioMediatorMessageService>())
             {
                 IoC.Register<IMediatorMessageService>(new MediatorMessageService());
                 IoC.Register<IDramevioMediatorMessageService>(new DramevioMediatorMessageService());
             }
-            IoC.Register<ICompanyManager>(new CompanyManager(User, proxy));
-            IoC.Register<ICompanyContactManager>(new CompanyContactManager(User, proxy));
-            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(proxy));
-            IoC.Register<IListItemManager>(new ListItemManager(null, User, proxy));
+            IoC.Register<ICompanyManager>(new CompanyManager(User, Proxy));
+            IoC.Register<ICompanyContactManager>(new CompanyContactManager(User, Proxy));
+            IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager(Proxy));
+            IoC.Register<IListItemManager>(new ListItemManager(null, User, Proxy));
             var binaryDataHelper = new BinaryDataHelper("s3cret");
             // A new record's screen has a super manager of its own; the user field panel reports its fields (none here) assigned and valid.
             CompanySuperManager Company(string name, bool isCustomer, params int[] recruitsFor)
             {
-                var company = new CompanySuperManager(null, new MandatoryFieldsCompany { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, proxy),
-                    null, null, new ApplicantTypeLinkManager(User, proxy), binaryDataHelper, null, null, 4, null, 1, userProxy: User, dataProxy: proxy) { IsMandatoryCustomFieldsAssigned = true, IsCustomFieldsValid = true };
+                var company = new CompanySuperManager(null, new MandatoryFieldsCompany { AddressOption = MandatoryFieldEitherAllOption.Any }, null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, Proxy),
+                    null, null, new ApplicantTypeLinkManager(User, Proxy), binaryDataHelper, null, null, 4, null, 1, userProxy: User, dataProxy: Proxy) { IsMandatoryCustomFieldsAssigned = true, IsCustomFieldsValid = true };
                 company.CreateRecord(true);
                 (company.CurrentWorkSpace.Item.Name, company.CurrentWorkSpace.Item.IsCustomer) = (name, isCustomer);
                 company.Address = "1 " + name + " Road";
@@ -157,7 +149,7 @@ namespace Ixledor.Tests.Companies
             }
             CompanyContactSuperManager Contact(int companyId, string firstName, ContactLevel level)
             {
-                var contact = new CompanyContactSuperManager(null, new MandatoryFieldsContact(), null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, proxy), null, null, null, binaryDataHelper, settings, null, null, 4, null, 1, User, proxy)
+                var contact = new CompanyContactSuperManager(null, new MandatoryFieldsContact(), null, null, null, null, new DocumentSuperManager(binaryDataHelper, null, User, Proxy), null, null, null, binaryDataHelper, settings, null, null, 4, null, 1, User, Proxy)
                     { IsMandatoryCustomFieldsAssigned = true, IsCustomFieldsValid = true };
                 contact.CreateRecord(true);
                 (contact.CurrentWorkSpace.Item.CompanyId, contact.CurrentWorkSpace.Item.PrimaryAddressId, contact.CurrentWorkSpace.Item.FirstName, contact.CurrentWorkSpace.Item.LastName, contact.CurrentWorkSpace.Item.ContactLevel) = (companyId, 6, firstName, "Smith", level);
@@ -179,13 +171,13 @@ namespace Ixledor.Tests.Companies
             Assert.False(Contact(acmeId, "Fay", ContactLevel.Invalid).IsValid);
 
             // One insert a new record, with what a company recruits for (each once), the address and the e-mail typed in; a contact linked to its company's address.
-            var companies = database.Database.Tables.Tables["CompanySuper"].Rows.Cast<DataRow>().ToArray();
+            var companies = _database.Database.Tables.Tables["CompanySuper"].Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "Acme", "Globex" }, companies.Select(r => r["Name"]));
             Assert.Equal(acmeId, companies[0]["Id"]);
             Assert.Equal(("5,6", 3), ((string)companies[0]["JobFunctionIdList"], Convert.ToInt32(companies[0]["CreatedUserId"])));
             Assert.Contains("Address=\"1 Acme Road\"", (string)companies[0]["AddressXmlData"]);
             Assert.Contains("Content=\"info@acme.test\"", (string)companies[0]["CommunicationXmlData"]);
-            var contacts = database.Database.Tables.Tables["CompanyContactSuper"].Rows.Cast<DataRow>().ToArray();
+            var contacts = _database.Database.Tables.Tables["CompanyContactSuper"].Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new object[] { "Dee", "Eve" }, contacts.Select(r => r["FirstName"]));
             Assert.All(contacts, r => Assert.Equal(acmeId, Convert.ToInt32(r["CompanyId"])));
             Assert.Single(System.Xml.Linq.XElement.Parse((string)contacts[1]["AddressLinkXmlData"]).Elements(), a => (string)a.Attribute("AddressId") == "6" && (string)a.Attribute("TableId") == "3");

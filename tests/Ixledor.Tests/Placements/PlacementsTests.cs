@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
@@ -10,7 +10,6 @@ using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Validators;
-using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.Placements
@@ -18,61 +17,43 @@ namespace Ixledor.Tests.Placements
     [Collection("The program's static proxy and container")]
     public class PlacementsTests : IDisposable
     {
-        private readonly Ixledor.Common.Interfaces.BusinessObjects.ICommonUserObject _previousUser = StaticUserProxy.UserProxy.User;
+        // The program as the log-on leaves it, user 3 logged on.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase(3);
 
-        private readonly string _databaseName = "Placements" + Guid.NewGuid().ToString("N");
-
-        public PlacementsTests()
-        {
-            // The logged-on user, as the launcher sets it.
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 3 };
-        }
-
-        public void Dispose() => StaticUserProxy.UserProxy.User = _previousUser;
+        public void Dispose() => _database.Dispose();
 
         private static InstanceUserProxy User => new InstanceUserProxy(StaticUserProxy.UserProxy.User);
 
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
-
-        private System.Data.DataTable Table(string name, params (string Name, Type Type)[] columns)
-        {
-            var table = StandInDatabase.Named(_databaseName).Tables.Tables.Add(name);
-            foreach (var column in columns)
-                table.Columns.Add(column.Name, column.Type);
-            return table;
-        }
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         [Fact]
         public void PlacementsAreSavedAndReadBackAndAContractIsExtendedWithItsContracts()
         {
-            using (var database = new LoggedOnDatabase(3))
+            var tasks = new TaskTriggers();
+            var placements = new PlacementManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            Placement Standard(string title, DateTime start, DateTime end) => new Placement
             {
-                var tasks = new TaskTriggers();
-                var placements = new PlacementManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough);
-                Placement Standard(string title, DateTime start, DateTime end) => new Placement
-                {
-                    RecordType = PlacementSource.Standard, WorkType = WorkType.Temporary, Status = PlacementStatus.Active, JobTitle = title, PersonId = 8, JobId = 4, CompanyId = 2, CompanyContactId = 6,
-                    FilledByUserId = 3, PaymentCurrencyId = 1, ChargeCurrencyId = 1, EmploymentType = BusinessType.Paye, WorkCapacity = WorkCapacity.FullTime, StartDate = start, EndDate = end
-                };
-                placements.CreateWorkSpaceForInsert(Standard("Welder", new DateTime(2024, 1, 1), new DateTime(2024, 6, 30)));
-                placements.CreateWorkSpaceForInsert(Standard("Fitter", DateTime.Today.AddDays(10), DateTime.Today.AddDays(19)));
-                Assert.True(placements.CommitAll());
-                placements.CreateWorkSpaceForInsert(Standard("", DateTime.Today, DateTime.Today));
-                Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => placements.CommitAll()).Message);
-                Assert.Equal(2, database.ProceduresCalled().Count(p => p == "ip_PlacementInsert"));
+                RecordType = PlacementSource.Standard, WorkType = WorkType.Temporary, Status = PlacementStatus.Active, JobTitle = title, PersonId = 8, JobId = 4, CompanyId = 2, CompanyContactId = 6,
+                FilledByUserId = 3, PaymentCurrencyId = 1, ChargeCurrencyId = 1, EmploymentType = BusinessType.Paye, WorkCapacity = WorkCapacity.FullTime, StartDate = start, EndDate = end
+            };
+            placements.CreateWorkSpaceForInsert(Standard("Welder", new DateTime(2024, 1, 1), new DateTime(2024, 6, 30)));
+            placements.CreateWorkSpaceForInsert(Standard("Fitter", DateTime.Today.AddDays(10), DateTime.Today.AddDays(19)));
+            Assert.True(placements.CommitAll());
+            placements.CreateWorkSpaceForInsert(Standard("", DateTime.Today, DateTime.Today));
+            Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => placements.CommitAll()).Message);
+            Assert.Equal(2, _database.ProceduresCalled().Count(p => p == "ip_PlacementInsert"));
 
-                var saved = placements.SelectForJob(4).Cast<Placement>().OrderBy(p => p.JobTitle).ToList();
-                Assert.Equal(new[] { ("Fitter", 10, PlacementCalculatedStatus.NotStarted), ("Welder", 182, PlacementCalculatedStatus.TimeExpired) }, saved.Select(p => (p.JobTitle, p.DaysInPlacement, p.PlacementCurrentStatus)));
-                Assert.Equal(saved.Select(p => p.Id).OrderBy(id => id), tasks.Raised.Where(t => t.Table == DramevioTableId.Placement && t.Action == TaskTriggerAreaAction.FirstCommit).Select(t => t.RecordId).OrderBy(id => id));
+            var saved = placements.SelectForJob(4).Cast<Placement>().OrderBy(p => p.JobTitle).ToList();
+            Assert.Equal(new[] { ("Fitter", 10, PlacementCalculatedStatus.NotStarted), ("Welder", 182, PlacementCalculatedStatus.TimeExpired) }, saved.Select(p => (p.JobTitle, p.DaysInPlacement, p.PlacementCurrentStatus)));
+            Assert.Equal(saved.Select(p => p.Id).OrderBy(id => id), tasks.Raised.Where(t => t.Table == DramevioTableId.Placement && t.Action == TaskTriggerAreaAction.FirstCommit).Select(t => t.RecordId).OrderBy(id => id));
 
-                // The placement's contract is extended, with a contract each for the client's contact and the worker.
-                var contracts = new ContractPeriodSuperManager(new ContractPeriodManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough), new ContractPeriodActivityManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough));
-                Assert.True(contracts.AddExtension(saved[1].Id, ContractPeriodContractOption.BothContracts, new DateTime(2024, 7, 1), new DateTime(2024, 9, 30), "Extended", 6, 8));
-                var period = database.Database.Tables.Tables["ContractPeriod"].Rows.Cast<System.Data.DataRow>().Single();
-                Assert.Equal((saved[1].Id, (byte)ContractPeriodContractOption.BothContracts), (Convert.ToInt32(period["PlacementId"]), Convert.ToByte(period["ContractOption"])));
-                Assert.Equal(new[] { (period["Id"], (int)DramevioTableId.Contact, 6, (byte)ContractPeriodActivityTransportMethod.Email), (period["Id"], (int)DramevioTableId.Applicant, 8, (byte)ContractPeriodActivityTransportMethod.Email) },
-                    database.Database.Tables.Tables["ContractPeriodActivity"].Rows.Cast<System.Data.DataRow>().Select(a => (a["ContractPeriodId"], Convert.ToInt32(a["RecipientTableId"]), Convert.ToInt32(a["RecipientRecordId"]), Convert.ToByte(a["SendMethod"]))));
-            }
+            // The placement's contract is extended, with a contract each for the client's contact and the worker.
+            var contracts = new ContractPeriodSuperManager(new ContractPeriodManager(User, Proxy, ManagerOptionMode.WriteThrough), new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.WriteThrough));
+            Assert.True(contracts.AddExtension(saved[1].Id, ContractPeriodContractOption.BothContracts, new DateTime(2024, 7, 1), new DateTime(2024, 9, 30), "Extended", 6, 8));
+            var period = _database.Database.Tables.Tables["ContractPeriod"].Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal((saved[1].Id, (byte)ContractPeriodContractOption.BothContracts), (Convert.ToInt32(period["PlacementId"]), Convert.ToByte(period["ContractOption"])));
+            Assert.Equal(new[] { (period["Id"], (int)DramevioTableId.Contact, 6, (byte)ContractPeriodActivityTransportMethod.Email), (period["Id"], (int)DramevioTableId.Applicant, 8, (byte)ContractPeriodActivityTransportMethod.Email) },
+                _database.Database.Tables.Tables["ContractPeriodActivity"].Rows.Cast<System.Data.DataRow>().Select(a => (a["ContractPeriodId"], Convert.ToInt32(a["RecipientTableId"]), Convert.ToInt32(a["RecipientRecordId"]), Convert.ToByte(a["SendMethod"]))));
         }
 
         [Fact]
@@ -124,7 +105,7 @@ namespace Ixledor.Tests.Placements
         [Fact]
         public void TimeOffMayNotOverlapOtherTimeOffOfThePlacement()
         {
-            Table("PlacementTimeOff", ("Id", typeof(int)), ("PlacementId", typeof(int)), ("StartDate", typeof(DateTime)), ("NumberOfDays", typeof(int)))
+            _database.Table("PlacementTimeOff", ("PlacementId", typeof(int)), ("StartDate", typeof(DateTime)), ("NumberOfDays", typeof(int)))
                 .Rows.Add(1, 5, new DateTime(2024, 5, 6), 5);
             var manager = new PlacementTimeOffManager(new Ixledor.Dramevio.DataAccessObjects.PlacementTimeOffDao(Proxy), new Ixledor.Dramevio.Adaptors.PlacementTimeOffAdaptor(), ManagerOptionMode.ContentList, User);
             manager.Select(null, 5, null, null);

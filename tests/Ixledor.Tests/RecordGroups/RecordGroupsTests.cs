@@ -3,13 +3,12 @@ using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Validators;
-using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.RecordGroups
@@ -17,57 +16,43 @@ namespace Ixledor.Tests.RecordGroups
     [Collection("The program's static proxy and container")]
     public class RecordGroupsTests : IDisposable
     {
-        private readonly Ixledor.Common.Interfaces.BusinessObjects.ICommonUserObject _previousUser = StaticUserProxy.UserProxy.User;
+        // The program as the log-on leaves it, user 3 logged on: the groups' DAO reads the user.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase(3);
 
-        public RecordGroupsTests()
-        {
-            // The logged-on user, as the launcher sets it: the groups' DAO reads it.
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 3 };
-        }
+        public void Dispose() => _database.Dispose();
 
-        public void Dispose() => StaticUserProxy.UserProxy.User = _previousUser;
-
-        private readonly string _databaseName = "RecordGroups" + Guid.NewGuid().ToString("N");
-
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         private static InstanceUserProxy User => new InstanceUserProxy(StaticUserProxy.UserProxy.User);
 
         [Fact]
         public void TheSuperManagerMakesTheUsersFavouriteGroupsOneWithARecordRefusesASecondGroupOfTheSameNameAndFindsAGroupsRadar()
         {
-            using (var database = new LoggedOnDatabase(3))
-            {
-                var groups = new RecordGroupSuperManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.ContentList);
-                Assert.True(groups.CreateNewFavouritesRecordGroup(DramevioTableId.Company, "Hot leads"));
-                Assert.True(groups.CreateNewFavouritesRecordGroupForRecord(DramevioTableId.Applicant, 11, "Ann Lee"));
-                Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => groups.CreateNewFavouritesRecordGroup(DramevioTableId.Company, "HOT LEADS")).Message);
-                var annLee = groups.RecordGroupManager.Items.Single(g => g.Name == "Ann Lee");
-                var link = database.Database.Tables.Tables["RecordGroupLink"].Rows.Cast<DataRow>().Single();
-                Assert.Equal((annLee.Id, 11, 3), (Convert.ToInt32(link["RecordGroupId"]), Convert.ToInt32(link["RecordId"]), Convert.ToInt32(link["CreatedUserId"])));
-                // A radar on the group, as the main application saves it (the modes are named there, not in this code).
-                var radar = database.Table("RecordGroupRadar", ("RecordGroupId", typeof(int)), ("RadarMode", typeof(byte)), ("Definition", typeof(string)));
-                radar.Rows.Add(null, annLee.Id, 1, "<search name=\"Ann\"/>");
+            var groups = new RecordGroupSuperManager(User, Proxy, ManagerOptionMode.ContentList);
+            Assert.True(groups.CreateNewFavouritesRecordGroup(DramevioTableId.Company, "Hot leads"));
+            Assert.True(groups.CreateNewFavouritesRecordGroupForRecord(DramevioTableId.Applicant, 11, "Ann Lee"));
+            Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => groups.CreateNewFavouritesRecordGroup(DramevioTableId.Company, "HOT LEADS")).Message);
+            var annLee = groups.RecordGroupManager.Items.Single(g => g.Name == "Ann Lee");
+            var link = _database.Database.Tables.Tables["RecordGroupLink"].Rows.Cast<DataRow>().Single();
+            Assert.Equal((annLee.Id, 11, 3), (Convert.ToInt32(link["RecordGroupId"]), Convert.ToInt32(link["RecordId"]), Convert.ToInt32(link["CreatedUserId"])));
+            // A radar on the group, as the main application saves it (the modes are named there, not in this code).
+            var radar = _database.Table("RecordGroupRadar", ("RecordGroupId", typeof(int)), ("RadarMode", typeof(byte)), ("Definition", typeof(string)));
+            radar.Rows.Add(null, annLee.Id, 1, "<search name=\"Ann\"/>");
 
-                // Another session of the user loads its groups: its own, by table then name; none for another user.
-                var loaded = new RecordGroupSuperManager(User, DataProxy.StaticDataProxy, ManagerOptionMode.ContentList);
-                loaded.LoadAllForUserIfNotLoaded();
-                var mine = (RecordGroupManager)loaded.RecordGroupManager;
-                Assert.Equal(new[] { ("Ann Lee", DramevioTableId.Applicant), ("Hot leads", DramevioTableId.Company) }, mine.ItemByTableIdUserAndRecordType(3, null, RecordGroupRecordType.User).Select(g => (g.Name, g.TableId)));
-                Assert.Empty(mine.ItemByTableIdUserAndRecordType(4, null, null));
-                var found = ((RecordGroupRadarManager)loaded.RecordGroupRadarManager).SelectFirstByRecordGroupId(annLee.Id);
-                Assert.Equal((annLee.Id, "<search name=\"Ann\"/>"), (found.RecordGroupId, found.Definition));
-            }
+            // Another session of the user loads its groups: its own, by table then name; none for another user.
+            var loaded = new RecordGroupSuperManager(User, Proxy, ManagerOptionMode.ContentList);
+            loaded.LoadAllForUserIfNotLoaded();
+            var mine = (RecordGroupManager)loaded.RecordGroupManager;
+            Assert.Equal(new[] { ("Ann Lee", DramevioTableId.Applicant), ("Hot leads", DramevioTableId.Company) }, mine.ItemByTableIdUserAndRecordType(3, null, RecordGroupRecordType.User).Select(g => (g.Name, g.TableId)));
+            Assert.Empty(mine.ItemByTableIdUserAndRecordType(4, null, null));
+            var found = ((RecordGroupRadarManager)loaded.RecordGroupRadarManager).SelectFirstByRecordGroupId(annLee.Id);
+            Assert.Equal((annLee.Id, "<search name=\"Ann\"/>"), (found.RecordGroupId, found.Definition));
         }
 
         [Fact]
         public void AGroupNeedsANameOfUpToAHundredCharactersThatNoOtherGroupOfItsOwnerHasForTheTable()
         {
-            var groups = StandInDatabase.Named(_databaseName).Tables.Tables.Add("RecordGroup");
-            groups.Columns.Add("Id", typeof(int));
-            groups.Columns.Add("Name", typeof(string));
-            groups.Columns.Add("TableId", typeof(int));
-            groups.Columns.Add("OwnerUserId", typeof(int));
+            var groups = _database.Table("RecordGroup", ("Name", typeof(string)), ("TableId", typeof(int)), ("OwnerUserId", typeof(int)));
             groups.Rows.Add(1, "Hot leads", (int)DramevioTableId.Applicant, 3);
             var manager = new RecordGroupManager(User, Proxy, ManagerOptionMode.ContentList);
             manager.Select(DramevioTableId.Applicant);

@@ -1,7 +1,8 @@
 using System;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.DataProxies;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
@@ -11,30 +12,23 @@ using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Compliance;
 using Ixledor.Dramevio.Validators;
-using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.UserFields
 {
     [Collection("The program's static proxy and container")]
-    public class UserFieldsTests
+    public class UserFieldsTests : IDisposable
     {
-        private readonly string _databaseName = "UserFields" + Guid.NewGuid().ToString("N");
+        // The program as the log-on leaves it, user 7 logged on.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase();
 
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+        public void Dispose() => _database.Dispose();
 
-        private System.Data.DataTable Table(string name, params (string Name, Type Type)[] columns)
-        {
-            var table = StandInDatabase.Named(_databaseName).Tables.Tables.Add(name);
-            foreach (var column in columns)
-                table.Columns.Add(column.Name, column.Type);
-            return table;
-        }
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         [Fact]
         public void TheSuperManagerSavesFieldsWithTheirAreasAndListValuesAndGivesARecordTheValuesOfItsAreasFields()
         {
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
             var user = new InstanceUserProxy(new CommonUserObject { Id = 7 });
             var listValues = new UserFieldListValueManager(user, Proxy, ManagerOptionMode.ContentList);
             var fields = new UserFieldSuperManager(new UserFieldManager(user, Proxy, ManagerOptionMode.ContentList), new RecordTableAssociationManager(user, Proxy, ManagerOptionMode.ContentList), listValues);
@@ -50,7 +44,7 @@ namespace Ixledor.Tests.UserFields
             listValues.SaveAll(grade.Id);
             var shoeSize = Save(new UserField { Name = "Shoe size", DataType = DramevioDataType.WholeNumber }, DramevioTableId.Applicant, DramevioTableId.Contact);
             Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => Save(new UserField { Name = "Driver", DataType = DramevioDataType.YesNo, BooleanTrueText = "Yes", BooleanFalseText = "YES" }, DramevioTableId.Contact)).Message);
-            Table("UserFieldValueForRecord", ("Id", typeof(int)), ("UserFieldId", typeof(int)), ("TableId", typeof(int)), ("RecordId", typeof(int)), ("DataType", typeof(byte)), ("StringValue", typeof(string)))
+            _database.Table("UserFieldValueForRecord", ("UserFieldId", typeof(int)), ("TableId", typeof(int)), ("RecordId", typeof(int)), ("DataType", typeof(byte)), ("StringValue", typeof(string)))
                 .Rows.Add(1, grade.Id, (int)DramevioTableId.Applicant, 11, (byte)DramevioDataType.ShortText, "Gold");
 
             Assert.Equal(new[] { "Shoe size" }, fields.UserFieldsForArea(DramevioTableId.Contact, 7).Select(f => f.Name));
@@ -78,7 +72,7 @@ namespace Ixledor.Tests.UserFields
         [Fact]
         public void ANameAnotherUserFieldHasIsRefusedWhateverItsCase()
         {
-            Table("UserField", ("Id", typeof(int)), ("Name", typeof(string)), ("DataType", typeof(byte))).Rows.Add(7, "Shoe size", (byte)DramevioDataType.WholeNumber);
+            _database.Table("UserField", ("Name", typeof(string)), ("DataType", typeof(byte))).Rows.Add(7, "Shoe size", (byte)DramevioDataType.WholeNumber);
             var manager = new UserFieldManager(Proxy, ManagerOptionMode.ContentList);
             manager.Select();
             var validator = new UserFieldValidator(manager);
@@ -107,7 +101,7 @@ namespace Ixledor.Tests.UserFields
         [Fact]
         public void AListValueMustBeSetAndDifferFromTheOtherValuesOfItsField()
         {
-            var table = Table("UserFieldListValue", ("Id", typeof(int)), ("UserFieldId", typeof(int)), ("DataType", typeof(byte)), ("StringValue", typeof(string)));
+            var table = _database.Table("UserFieldListValue", ("UserFieldId", typeof(int)), ("DataType", typeof(byte)), ("StringValue", typeof(string)));
             table.Rows.Add(1, 4, (byte)DramevioDataType.ShortText, "Gold");
             table.Rows.Add(2, 5, (byte)DramevioDataType.ShortText, "Silver");
             var validator = new UserFieldListValueValidator(new UserFieldListValueManager(Proxy, ManagerOptionMode.ContentList));
