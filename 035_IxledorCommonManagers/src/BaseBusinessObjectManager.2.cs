@@ -2233,6 +2233,8 @@ namespace Ixledor.Common.Managers
               // A creation time already set on the item is kept; otherwise it gets the local
               // current time.
               workSpace.Item.CreatedDateTime = workSpace.Item.CreatedDateTime ?? DateTime.Now;
+              // AfterInsert overrides name the new record by LastCommittedId.
+              _lastCommittedId = dtoItem.Id;
               success = AfterInsert(dtoItem, workSpace.Item);
             }
             break;

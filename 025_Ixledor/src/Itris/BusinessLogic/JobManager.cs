@@ -1642,8 +1642,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The task event service is optional; if none is registered no event is raised but the
             // base handler still runs.
             var taskEventService = IoC.Resolve<ITaskEventService>();
-            // The new job's id is on the item; LastCommittedId is set only once this returns.
-            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Job, item.Id, TaskTriggerAreaAction.CreateFromJobUpdate,
+            taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Job, LastCommittedId, TaskTriggerAreaAction.CreateFromJobUpdate,
                                                         item.WorkType, item.CompanyId);
 
             return base.AfterInsert(dto, item);

@@ -1020,9 +1020,8 @@ namespace Ixledor.Dramevio.BusinessLogic
             var taskEventService = IoC.Resolve<ITaskEventService>();
             // The task event is raised before the base hook runs. When no ITaskEventService is
             // registered, no event is raised and the base result is still returned.
-            // The new placement's id is on the item; LastCommittedId is set only once this returns.
             taskEventService?.CreateTaskEventFromTrigger(DramevioTableId.Placement,
-                item.Id, TaskTriggerAreaAction.FirstCommit, item.WorkType, item.CompanyId);
+                LastCommittedId, TaskTriggerAreaAction.FirstCommit, item.WorkType, item.CompanyId);
             return base.AfterInsert(dto, item);
         }
 
