@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
 using Ixledor.Common.Lib.Enums.Deployment;
@@ -24,27 +24,23 @@ using Xunit;
 namespace Ixledor.Tests.ProductReleaseManagement
 {
     [Collection("The program's static proxy and container")]
-    public class ProductReleaseManagementTests
+    public class ProductReleaseManagementTests : IDisposable
     {
-        private readonly string _databaseName = "Releases" + Guid.NewGuid().ToString("N");
+        // The program as the log-on leaves it: the user, the database's proxy.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase();
 
-        private StandInDatabase Database => StandInDatabase.Named(_databaseName);
+        public void Dispose() => _database.Dispose();
 
-        private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
+        private StandInDatabase Database => _database.Database;
+
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
         /// <summary>
         /// The database's releases, as the stand-in's ProductRelease table.
         /// </summary>
         private void Releases(params (int Major, int Minor, int Release, int Build)[] versions)
         {
-            var table = Database.Tables.Tables.Add("ProductRelease");
-            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
-            table.Columns.Add("RecordStatus", typeof(byte));
-            table.Columns.Add("ReleaseDate", typeof(DateTime));
-            table.Columns.Add("MajorVersion", typeof(int));
-            table.Columns.Add("MinorVersion", typeof(int));
-            table.Columns.Add("ReleaseNumber", typeof(int));
-            table.Columns.Add("BuildNumber", typeof(int));
+            var table = _database.Table("ProductRelease", ("RecordStatus", typeof(byte)), ("ReleaseDate", typeof(DateTime)), ("MajorVersion", typeof(int)), ("MinorVersion", typeof(int)), ("ReleaseNumber", typeof(int)), ("BuildNumber", typeof(int)));
             foreach (var v in versions)
                 table.Rows.Add(null, (byte)1, DateTime.Today, v.Major, v.Minor, v.Release, v.Build);
         }
@@ -52,20 +48,13 @@ namespace Ixledor.Tests.ProductReleaseManagement
         [Fact]
         public void TheSelfHostedBootstrapperSavesTheFilesOfTheDatabasesReleaseIntoAFolder()
         {
-            var settings = Database.Tables.Tables.Add("Setting");
-            settings.Columns.Add("Id", typeof(int)).AutoIncrement = true;
-            settings.Columns.Add("SettingType", typeof(byte));
-            settings.Columns.Add("SettingId", typeof(int));
-            settings.Columns.Add("StringValue", typeof(string));
-            settings.Columns.Add("IntegerValue", typeof(int));
+            var settings = _database.Table("Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.SelfHosted);
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, "9.14.2.310");
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), _databaseName)).FullName;
-            var previous = (DataProxy.StaticDataProxy, ManagerMode.StaticManagerMode);
-            // As the launcher's start and log-on leave them: the managers' mode, the user and the database's proxy.
-            StaticUserProxy.UserProxy.User = new CommonUserObject { Id = 7 };
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), _database.Name)).FullName;
+            var previous = ManagerMode.StaticManagerMode;
+            // As the launcher's start leaves it: the managers' mode.
             ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Login);
-            DataProxy.StaticDataProxy = Proxy;
             try
             {
                 var globalSettings = new GlobalSettingManager(Proxy, ManagerOptionMode.WriteThrough);
@@ -93,7 +82,7 @@ namespace Ixledor.Tests.ProductReleaseManagement
             }
             finally
             {
-                (DataProxy.StaticDataProxy, ManagerMode.StaticManagerMode) = previous;
+                ManagerMode.StaticManagerMode = previous;
                 Directory.Delete(folder, true);
             }
         }
