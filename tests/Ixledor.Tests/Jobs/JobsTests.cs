@@ -6,9 +6,8 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
-using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
-using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
@@ -22,13 +21,12 @@ using Ixledor.Dramevio.Lib.Jobs;
 using Ixledor.Dramevio.Lib.People;
 using Ixledor.Dramevio.Lib.Placements;
 using Ixledor.Dramevio.Validators;
-using SqlServer.StandIn;
 using Xunit;
 
 namespace Ixledor.Tests.Jobs
 {
     [Collection("The program's static proxy and container")]
-    public class JobsTests
+    public class JobsTests : IDisposable
     {
         /// <summary>
         /// The properties a validator refuses on the record, in name order; empty when it passes.
@@ -41,20 +39,18 @@ namespace Ixledor.Tests.Jobs
             return refused;
         }
 
-        private readonly Credential _credential = new Credential { ServerName = "sql01", DatabaseName = "Jobs" + Guid.NewGuid().ToString("N"), UserName = "ann", Password = "s3cret" };
+        // The program as the log-on leaves it.
+        private readonly LoggedOnDatabase _database = new LoggedOnDatabase();
 
-        private DataTableCollection Tables => StandInDatabase.Named(_credential.DatabaseName).Tables.Tables;
+        public void Dispose() => _database.Dispose();
+
+        private DataTableCollection Tables => _database.Database.Tables.Tables;
 
         private InstanceUserProxy User => new InstanceUserProxy(new CommonUserObject { Id = 7 });
 
-        private DatabaseProxy Database => new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString()));
+        private static IDataProxy Proxy => DataProxy.StaticDataProxy;
 
-        private PersonSubmissionSuperManager Submissions()
-        {
-            // As the program's database connection leaves it for the managers a super manager creates.
-            if (ManagerMode.StaticManagerMode == null) ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Silent);
-            return new PersonSubmissionSuperManager(User, Database, ManagerOptionMode.WriteThrough);
-        }
+        private PersonSubmissionSuperManager Submissions() => new PersonSubmissionSuperManager(User, Proxy, ManagerOptionMode.WriteThrough);
 
         [Fact]
         public void NewSubmissionIsSavedWithItsFirstLevel()
@@ -84,7 +80,7 @@ namespace Ixledor.Tests.Jobs
         [Fact]
         public void PostingIsSavedWithItsTargetTable()
         {
-            var postings = new PersonSubmissionPostingHistoryManager(User, Database, ManagerOptionMode.WriteThrough);
+            var postings = new PersonSubmissionPostingHistoryManager(User, Proxy, ManagerOptionMode.WriteThrough);
             Assert.True(postings.CreatePostingHistory(40, 7, PersonSubmissionLevelMethod.Email, SubmissionPostingStatus.Pending, 6, DramevioTableId.CompanyContact, PersonSubmissionPostingType.New));
 
             var posting = Tables["PersonSubmissionPostingHistory"].Rows.Cast<DataRow>().Single();
@@ -94,49 +90,45 @@ namespace Ixledor.Tests.Jobs
         [Fact]
         public void JobsAreSavedAndReadBackWithTheInterviewsAndOffersMadeOnThem()
         {
-            // As the log-on leaves the program; then the task events, which the main application registers.
-            using (var database = new LoggedOnDatabase())
+            // The task events, which the main application registers.
+            var tasks = new TaskTriggers();
+            var jobs = new JobManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            Job NewJob(string title, WorkType workType, DateTime? endDate) => new Job { CompanyId = 3, CompanyContactId = 4, WorkType = workType, EndDate = endDate, StatusListItemId = 5, JobTitle = title, NumberRequired = 2, PaymentCurrencyId = 1, ChargeCurrencyId = 1 };
+            jobs.CreateWorkSpaceForInsert(NewJob("Welder", WorkType.Permanent, null));
+            jobs.CreateWorkSpaceForInsert(NewJob("Fitter", WorkType.Contract, DateTime.Today.AddMonths(6)));
+            Assert.True(jobs.CommitAll());
+            jobs.CreateWorkSpaceForInsert(NewJob("Rigger", WorkType.Contract, null));
+            Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => jobs.CommitAll()).Message);
+            Assert.Equal(new[] { "ip_JobInsert", "ip_JobInsert" }, _database.ProceduresCalled().Where(c => c.StartsWith("ip_Job")));
+
+            var saved = jobs.Select(3, null, false, null, null, false, null, null).Cast<Job>().OrderBy(j => j.JobTitle).ToList();
+            Assert.Equal(new[] { ("Fitter", false, 2, JobFilledStatus.Unfilled), ("Welder", true, 2, JobFilledStatus.Unfilled) }, saved.Select(j => (j.JobTitle, j.IsPermanent, j.PlacementsRemainingCount, j.FilledStatus)));
+            var welder = saved[1];
+            Assert.Equal(new[] { (saved[0].Id, WorkType.Contract), (welder.Id, WorkType.Permanent) }, tasks.Raised.Where(t => t.Action == TaskTriggerAreaAction.CreateFromJobUpdate).Select(t => (t.RecordId, t.WorkType)));
+
+            var interviews = new InterviewSuperManager();
+            var submissionId = 0;
+            foreach (var day in new[] { 3, 1 })
             {
-                var tasks = new TaskTriggers();
-                var proxy = DataProxy.StaticDataProxy;
-                var jobs = new JobManager(User, proxy, ManagerOptionMode.WriteThrough);
-                Job NewJob(string title, WorkType workType, DateTime? endDate) => new Job { CompanyId = 3, CompanyContactId = 4, WorkType = workType, EndDate = endDate, StatusListItemId = 5, JobTitle = title, NumberRequired = 2, PaymentCurrencyId = 1, ChargeCurrencyId = 1 };
-                jobs.CreateWorkSpaceForInsert(NewJob("Welder", WorkType.Permanent, null));
-                jobs.CreateWorkSpaceForInsert(NewJob("Fitter", WorkType.Contract, DateTime.Today.AddMonths(6)));
-                Assert.True(jobs.CommitAll());
-                jobs.CreateWorkSpaceForInsert(NewJob("Rigger", WorkType.Contract, null));
-                Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => jobs.CommitAll()).Message);
-                Assert.Equal(new[] { "ip_JobInsert", "ip_JobInsert" }, database.ProceduresCalled().Where(c => c.StartsWith("ip_Job")));
-
-                var saved = jobs.Select(3, null, false, null, null, false, null, null).Cast<Job>().OrderBy(j => j.JobTitle).ToList();
-                Assert.Equal(new[] { ("Fitter", false, 2, JobFilledStatus.Unfilled), ("Welder", true, 2, JobFilledStatus.Unfilled) }, saved.Select(j => (j.JobTitle, j.IsPermanent, j.PlacementsRemainingCount, j.FilledStatus)));
-                var welder = saved[1];
-                Assert.Equal(new[] { (saved[0].Id, WorkType.Contract), (welder.Id, WorkType.Permanent) }, tasks.Raised.Where(t => t.Action == TaskTriggerAreaAction.CreateFromJobUpdate).Select(t => (t.RecordId, t.WorkType)));
-
-                var interviews = new InterviewSuperManager();
-                var submissionId = 0;
-                foreach (var day in new[] { 3, 1 })
-                {
-                    // The first interview makes the person's submission to the job; the second is made on it.
-                    var interview = interviews.InterviewManager.CreateWorkSpaceForInsert(new Interview { PersonId = 8, JobId = welder.Id, CompanyId = 3, PersonSubmissionId = submissionId, StatusListItemId = 3, PersonSubmissionLevelId = 41, InterviewDateTime = DateTime.Today.AddDays(day) });
-                    Assert.True(interviews.Save(interview, new IRecordLink[0]));
-                    submissionId = interview.Item.PersonSubmissionId;
-                }
-                var submission = database.Database.Tables.Tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
-                Assert.Equal((submissionId, (byte)PersonSubmissionLevelRecordType.JobApplication), (Convert.ToInt32(submission["Id"]), Convert.ToByte(submission["OriginalRecordType"])));
-                var held = (InterviewManager)interviews.InterviewManager;
-                held.SynchroniseInterviewNumber(submissionId);
-                Assert.Equal(new[] { (1, 1), (3, 2) }, held.Items.Select(i => ((i.InterviewDateTime.Value - DateTime.Today).Days, i.InterviewNumber)).OrderBy(i => i.Item1));
-
-                var offers = new JobOfferManager(User, proxy, ManagerOptionMode.WriteThrough);
-                foreach (var day in new[] { 5, 2 })
-                    offers.CreateWorkSpaceForInsert(new JobOffer { PersonId = 8, JobId = welder.Id, CompanyContactId = 4, PaymentInterval = ChargePaymentInterval.Salary, PaymentCurrencyId = 1, StatusListItemId = 3, PersonSubmissionLevelId = 41, StartDateTime = DateTime.Today.AddDays(day) });
-                Assert.True(offers.CommitAll());
-                var made = new JobOfferManager(User, proxy, ManagerOptionMode.WriteThrough);
-                made.AddItems(made.Select(7, 8, welder.Id, null, null, 10));
-                made.SynchroniseJobOfferNumber(8, welder.Id);
-                Assert.Equal(new[] { (2, 1), (5, 2) }, made.Items.Select(o => ((o.OfferedDate.Value - DateTime.Today).Days, o.OfferNumber)).OrderBy(o => o.Item1));
+                // The first interview makes the person's submission to the job; the second is made on it.
+                var interview = interviews.InterviewManager.CreateWorkSpaceForInsert(new Interview { PersonId = 8, JobId = welder.Id, CompanyId = 3, PersonSubmissionId = submissionId, StatusListItemId = 3, PersonSubmissionLevelId = 41, InterviewDateTime = DateTime.Today.AddDays(day) });
+                Assert.True(interviews.Save(interview, new IRecordLink[0]));
+                submissionId = interview.Item.PersonSubmissionId;
             }
+            var submission = _database.Database.Tables.Tables["PersonSubmission"].Rows.Cast<DataRow>().Single();
+            Assert.Equal((submissionId, (byte)PersonSubmissionLevelRecordType.JobApplication), (Convert.ToInt32(submission["Id"]), Convert.ToByte(submission["OriginalRecordType"])));
+            var held = (InterviewManager)interviews.InterviewManager;
+            held.SynchroniseInterviewNumber(submissionId);
+            Assert.Equal(new[] { (1, 1), (3, 2) }, held.Items.Select(i => ((i.InterviewDateTime.Value - DateTime.Today).Days, i.InterviewNumber)).OrderBy(i => i.Item1));
+
+            var offers = new JobOfferManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            foreach (var day in new[] { 5, 2 })
+                offers.CreateWorkSpaceForInsert(new JobOffer { PersonId = 8, JobId = welder.Id, CompanyContactId = 4, PaymentInterval = ChargePaymentInterval.Salary, PaymentCurrencyId = 1, StatusListItemId = 3, PersonSubmissionLevelId = 41, StartDateTime = DateTime.Today.AddDays(day) });
+            Assert.True(offers.CommitAll());
+            var made = new JobOfferManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            made.AddItems(made.Select(7, 8, welder.Id, null, null, 10));
+            made.SynchroniseJobOfferNumber(8, welder.Id);
+            Assert.Equal(new[] { (2, 1), (5, 2) }, made.Items.Select(o => ((o.OfferedDate.Value - DateTime.Today).Days, o.OfferNumber)).OrderBy(o => o.Item1));
         }
 
         [Fact]
@@ -304,12 +296,12 @@ namespace Ixledor.Tests.Jobs
         [Fact]
         public void SubmissionLevelsOfARecordAreAskedForWithMarketedPeopleOnlyWhenTheCallerSaysSo()
         {
-            var levels = new PersonSubmissionLevelManager(User, Database, ManagerOptionMode.WriteThrough);
+            var levels = new PersonSubmissionLevelManager(User, Proxy, ManagerOptionMode.WriteThrough);
 
             levels.SelectByRecordTableId(7, DramevioTableId.Jobs, 2, null);
             levels.SelectByRecordTableId(7, DramevioTableId.Jobs, 2, null, includeMarketed: true);
 
-            var calls = StandInDatabase.Named(_credential.DatabaseName).Calls.Where(c => c.Text == "ip_PersonSubmissionLevelSelect").ToArray();
+            var calls = _database.Database.Calls.Where(c => c.Text == "ip_PersonSubmissionLevelSelect").ToArray();
             Assert.Equal(new object[] { false, true }, calls.Select(c => c.Parameters["IncludeMarketed"]).ToArray());
         }
 
