@@ -55,9 +55,13 @@ namespace Ixledor.Common.Lib.Infrastructure.Net
 
             protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
             {
-                foreach (var compressor in Compressors)
+                // A request that already names its encoding (AddGZipAcceptEncodingHeader) keeps it.
+                if (request.Headers.AcceptEncoding.Count == 0)
                 {
-                    request.Headers.AcceptEncoding.ParseAdd(compressor.EncodingType);
+                    foreach (var compressor in Compressors)
+                    {
+                        request.Headers.AcceptEncoding.ParseAdd(compressor.EncodingType);
+                    }
                 }
 
                 var response = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
