@@ -8,7 +8,8 @@ namespace Ixledor.Common.Wpf.Charts.BusinessObjects
     /// The series a chart shows and the scale it draws them on. CalculateMetrics fits the scale to
     /// the values: the grid starts at 0 (LowValue) and rises in NumberOfRows steps of 1, 2 or 5
     /// times a power of ten to HighValue. Negative values are drawn shifted up by NegativeFactor,
-    /// so the grid's labels are its values less NegativeFactor.
+    /// so the grid's labels are its values less NegativeFactor. The counts of charts and columns
+    /// follow Charts, as the bar chart reads them before it calculates the metrics.
     /// </summary>
     public class ChartData
     {
@@ -16,13 +17,13 @@ namespace Ixledor.Common.Wpf.Charts.BusinessObjects
 
         public List<ChartItem> Charts { get; } = new List<ChartItem>();
 
-        public int NumberOfCharts { get; private set; }
+        public int NumberOfCharts => Charts.Count;
 
-        public int NumberOfColumns { get; private set; }
+        public int NumberOfColumns => Charts.Select(chart => chart.Values.Count).DefaultIfEmpty().Max();
 
         public int NumberOfRows { get; private set; }
 
-        public double LowValue { get; private set; }
+        public double LowValue => 0;
 
         public double HighValue { get; private set; }
 
@@ -35,10 +36,7 @@ namespace Ixledor.Common.Wpf.Charts.BusinessObjects
             var max = Math.Max(0, values.DefaultIfEmpty().Max());
             var step = GetStep((max - min) / TargetNumberOfRows);
 
-            NumberOfCharts = Charts.Count;
-            NumberOfColumns = Charts.Select(chart => chart.Values.Count).DefaultIfEmpty().Max();
             NegativeFactor = Math.Ceiling(-min / step) * step;
-            LowValue = 0;
             NumberOfRows = Math.Max(1, (int) Math.Ceiling((max + NegativeFactor) / step));
             HighValue = NumberOfRows * step;
         }
