@@ -9,20 +9,20 @@ namespace CefSharp
     {
         private static readonly CookieManager GlobalCookieManager = new CookieManager();
 
-        public static bool IsInitialized { get; private set; }
+        private static bool _isInitialized;
 
         public static bool Initialize(CefSettings settings)
         {
-            if (IsInitialized)
+            if (_isInitialized)
                 throw new InvalidOperationException("Cef can only be initialized once per process.");
 
-            IsInitialized = true;
+            _isInitialized = true;
             return true;
         }
 
         public static void Shutdown()
         {
-            IsInitialized = false;
+            _isInitialized = false;
         }
 
         public static ICookieManager GetGlobalCookieManager()
