@@ -6,6 +6,7 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
+using Ixledor.Common.Lib.Infrastructure.Language;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Wpf.Interfaces.Arguments;
 using Ixledor.Common.Wpf.Interfaces.Services.Dialog;
@@ -56,6 +57,7 @@ namespace Ixledor.Tests.WpfLib
         [Fact]
         public void LoginConfigurationClosesOnlyWithAServerADatabaseAndForTheInternetAHostAndPort()
         {
+            IxledorLangLoader.LoadFromEmbedded();
             var dialogs = new MessageDialogs();
             IoC.InitializeWith(new DependencyResolverFactory("Ixledor.Common.Infrastructure.DependencyInjection.Unity.UnityDependencyResolver, Ixledor.Unity"));
             IoC.Register<IMessageDialogService>(dialogs);
@@ -65,7 +67,7 @@ namespace Ixledor.Tests.WpfLib
 
             configuration.CloseCommand.Execute(null);
             Assert.Equal(0, closed);
-            Assert.Equal("Language.Message.ConfigurationEmptyFields\n\nLanguage.SingleLine.Database_Name\nLanguage.SingleLine.Port", dialogs.Cautions.Single());
+            Assert.Equal("Please fill in these fields:\n\nDatabase name\nPort", dialogs.Cautions.Single());
 
             configuration.DatabaseName = "crm";
             configuration.UrlPort = "443";
