@@ -1,7 +1,9 @@
 using System.Windows;
+using Ixledor.Common.Lib.Infrastructure.Language;
 using Ixledor.Common.Managers;
 using Ixledor.Common.Wpf.Lib.Services.Dialog;
 using Ixledor.Dramevio.Launcher.ViewModels;
+using Ixledor.Dramevio.Lib.Language;
 
 namespace Ixledor.Dramevio.Launcher
 {
@@ -16,6 +18,8 @@ namespace Ixledor.Dramevio.Launcher
         private void OnStartup(object sender, StartupEventArgs e)
         {
             LoginManager.IsLoginFromLauncher = true;
+            IxledorLangLoader.LoadFromEmbedded();
+            DramevioLangLoader.LoadFromEmbedded();
 
             var mainApplicationViewModel = new MainApplicationViewModel();
             var loginWindow = LoginBaseDialogService.CreateLoginWindow(mainApplicationViewModel.DramevioLoginViewModel, ApplicationName);
