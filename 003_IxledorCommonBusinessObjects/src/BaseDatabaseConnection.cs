@@ -190,10 +190,11 @@ namespace Ixledor.Common.BusinessObjects
         private bool LoginUsingSqlServer(ICredential credentials, int connectTimeout = 15, bool prefixUserName = true, bool encodePassword = true)
         {
             var connectionString = GetConnectionString(credentials, connectTimeout, prefixUserName, encodePassword);
+            var connectionPoolProxy = new ConnectionPoolSqlClient(connectionString);
 
-            // The connection is opened only to test the credentials and is disposed straight away;
-            // later work goes through the pool.
-            using (var sqlConnection = new System.Data.SqlClient.SqlConnection(connectionString))
+            // One of the pool's connections is opened only to test the credentials and is disposed
+            // straight away; later work goes through the pool.
+            using (var sqlConnection = connectionPoolProxy.NextConnection)
             {
                 try
                 {
@@ -208,7 +209,6 @@ namespace Ixledor.Common.BusinessObjects
 
             // Registered only after a successful test, so a failed direct logon leaves the
             // previous pool and proxy unchanged.
-            var connectionPoolProxy = new ConnectionPoolSqlClient(connectionString);
             IoC.Register<IConnectionPool>(connectionPoolProxy);
             DataProxy.StaticDataProxy = new DatabaseProxy(connectionPoolProxy);
 

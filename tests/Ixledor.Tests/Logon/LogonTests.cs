@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
+using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.DataProxies.WebApi;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
@@ -36,14 +37,14 @@ namespace Ixledor.Tests.Logon
         /// <summary>
         /// A table of the stand-in database, its Id counting from 1 as an identity column does.
         /// </summary>
-        private static DataTable Table(StandInDatabase database, string name, params string[] columns)
+        private static DataTable Table(StandInDatabase database, string name, params (string Column, Type Type)[] columns)
         {
             var table = database.Tables.Tables.Add(name);
             var id = table.Columns.Add("Id", typeof(int));
             id.AutoIncrement = true;
             id.AutoIncrementSeed = 1;
             foreach (var column in columns)
-                table.Columns.Add(column);
+                table.Columns.Add(column.Column, column.Type);
             return table;
         }
 
@@ -64,22 +65,33 @@ namespace Ixledor.Tests.Logon
 
         private static Credential CloudCredential(int port, string databaseName = "Logon") => new Credential { ServerName = "sql01", DatabaseName = databaseName, UserName = "ann", Password = "s3cret", LoginUsingInternet = true, LoginUrl = "http://127.0.0.1", UrlPort = port.ToString() };
 
-        [Fact]
-        public void WebRouteLogOnReachesTheDatabaseAndIsRefusedAtTheLicenceCheck()
+        /// <summary>
+        /// A stand-in database with these users and no licence.
+        /// </summary>
+        private static string LicencelessDatabase(params string[] userNames)
         {
             var databaseName = "Logon" + Guid.NewGuid().ToString("N");
             var database = StandInDatabase.Named(databaseName);
             database.Results["ip_VerifyDatabaseConnection"] = Result(("Result", 1));
-            var settings = Table(database, "Setting", "SettingType", "SettingId", "StringValue", "IntegerValue");
+            var settings = Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorDatabaseGuid, DatabaseGuid.ToString());
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.FullyHosted);
-            Table(database, "User", "UserName", "RecordType").Rows.Add(null, "ann", (byte)UserRecordType.User);
+            var users = Table(database, "User", ("UserName", typeof(string)), ("RecordType", typeof(byte)));
+            foreach (var userName in userNames)
+                users.Rows.Add(null, userName, (byte)UserRecordType.User);
             var serverDateTime = Result(("Now", DateTime.Now));
             serverDateTime.TableName = "ServerDateTime";
             database.Tables.Tables.Add(serverDateTime);
             // The session the database opens for a count of no licences: it refuses the count.
             database.Results["ip_SessionItemInitiate"] = Result(("SessionGuid", Guid.NewGuid()), ("SessionState", (byte)SessionState.LicenseCountExceeded));
+            return databaseName;
+        }
+
+        [Fact]
+        public void WebRouteLogOnReachesTheDatabaseAndIsRefusedAtTheLicenceCheck()
+        {
+            var databaseName = LicencelessDatabase("ann");
             var previous = DataProxy.StaticDataProxy;
             try
             {
@@ -90,8 +102,33 @@ namespace Ixledor.Tests.Logon
                     Assert.Equal("You do not have any active licenses.", connection.ErrorMessage);
 
                     Assert.IsType<WebApiGenericProxy>(DataProxy.StaticDataProxy);
-                    Assert.Equal("ip_VerifyDatabaseConnection", database.Calls.First().Text);
+                    Assert.Equal("ip_VerifyDatabaseConnection", StandInDatabase.Named(databaseName).Calls.First().Text);
                 }
+            }
+            finally
+            {
+                DataProxy.StaticDataProxy = previous;
+            }
+        }
+
+        [Fact]
+        public void DirectLogOnsOfTwoUsersAreRefusedAtTheLicenceCheckAndAnUnknownUserIsNamed()
+        {
+            var databaseName = LicencelessDatabase("ann", "bob");
+            var previous = DataProxy.StaticDataProxy;
+            try
+            {
+                foreach (var userName in new[] { "ann", "bob" })
+                {
+                    var connection = LauncherConnection();
+                    Assert.Equal(SessionState.NoActiveLicenses, connection.LogOn(new Credential { ServerName = "sql01", DatabaseName = databaseName, UserName = userName, Password = "s3cret" }));
+                    Assert.Equal("You do not have any active licenses.", connection.ErrorMessage);
+                    Assert.IsType<DatabaseProxy>(DataProxy.StaticDataProxy);
+                }
+
+                var unknown = LauncherConnection();
+                Assert.Equal(SessionState.InvalidUser, unknown.LogOn(new Credential { ServerName = "sql01", DatabaseName = databaseName, UserName = "cy", Password = "s3cret" }));
+                Assert.Equal("The user with the user name cy either does not exist or is not longer registered!", unknown.ErrorMessage);
             }
             finally
             {
