@@ -55,8 +55,9 @@ namespace Ixledor.Common.Infrastructure.DependencyInjection.Unity
         public void Register<T>(T instance)
         {
             Check.Argument.IsNotNull(instance, "instance");
-            // Registering again for the same T replaces the earlier default instance.
-            _container.RegisterInstance(instance);
+            // Registering again for the same T replaces the earlier default instance, which is not
+            // disposed.
+            _container.RegisterInstance(instance, new CallerOwnedLifetimeManager());
         }
 
         /// <summary>
@@ -71,7 +72,7 @@ namespace Ixledor.Common.Infrastructure.DependencyInjection.Unity
             Check.Argument.IsNotNull(instance, "instance");
             // Name and instance are both required, so no unnamed registration can be made through
             // this overload.
-            _container.RegisterInstance(name, instance);
+            _container.RegisterInstance(name, instance, new CallerOwnedLifetimeManager());
         }
 
         /// <summary>
@@ -398,6 +399,18 @@ namespace Ixledor.Common.Infrastructure.DependencyInjection.Unity
             // The base class runs after the container has been released, so its own cleanup sees a
             // disposed container.
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Holds a registered instance as the container-controlled lifetime does, but never disposes
+        /// it, as the caller made it and may still use it: Unity 5 disposes the instance that a
+        /// registration replaces, and a replaced data proxy disposes the launcher's HTTP client.
+        /// </summary>
+        private sealed class CallerOwnedLifetimeManager : ContainerControlledLifetimeManager
+        {
+            protected override void Dispose(bool disposing)
+            {
+            }
         }
     }
 }

@@ -58,10 +58,15 @@ namespace Ixledor.Tests.Logon
         }
 
         /// <summary>
-        /// The connection as the launcher builds it for its log-on.
+        /// The launcher's one HTTP client, a singleton of its container, that each of its log-ons is given.
+        /// </summary>
+        private static readonly IxledorHttpClientWrapper HttpClient = new IxledorHttpClientWrapper(new ProxySetting());
+
+        /// <summary>
+        /// The connection as the launcher builds it for each log-on.
         /// </summary>
         private static DramevioDatabaseConnection LauncherConnection() =>
-            new DramevioDatabaseConnection(new IxledorHttpClientWrapper(new ProxySetting()), DramevioApplicationId.DramevioLauncher, DramevioApplicationGuid.DramevioLauncher, false);
+            new DramevioDatabaseConnection(HttpClient, DramevioApplicationId.DramevioLauncher, DramevioApplicationGuid.DramevioLauncher, false);
 
         private static Credential CloudCredential(int port, string databaseName = "Logon") => new Credential { ServerName = "sql01", DatabaseName = databaseName, UserName = "ann", Password = "s3cret", LoginUsingInternet = true, LoginUrl = "http://127.0.0.1", UrlPort = port.ToString() };
 
@@ -129,6 +134,30 @@ namespace Ixledor.Tests.Logon
                 var unknown = LauncherConnection();
                 Assert.Equal(SessionState.InvalidUser, unknown.LogOn(new Credential { ServerName = "sql01", DatabaseName = databaseName, UserName = "cy", Password = "s3cret" }));
                 Assert.Equal("The user with the user name cy either does not exist or is not longer registered!", unknown.ErrorMessage);
+            }
+            finally
+            {
+                DataProxy.StaticDataProxy = previous;
+            }
+        }
+
+        [Fact]
+        public void WebRouteLogOnAfterAMistypedOneInTheSameLauncherReachesTheLicenceCheck()
+        {
+            var databaseName = LicencelessDatabase("ann");
+            var previous = DataProxy.StaticDataProxy;
+            try
+            {
+                using (var api = new WebApiStandIn())
+                {
+                    var mistyped = CloudCredential(api.Port, databaseName);
+                    mistyped.UserName = "anne";
+                    Assert.Equal(SessionState.InvalidUser, LauncherConnection().LogOn(mistyped));
+
+                    var connection = LauncherConnection();
+                    Assert.Equal(SessionState.NoActiveLicenses, connection.LogOn(CloudCredential(api.Port, databaseName)));
+                    Assert.Equal("You do not have any active licenses.", connection.ErrorMessage);
+                }
             }
             finally
             {
