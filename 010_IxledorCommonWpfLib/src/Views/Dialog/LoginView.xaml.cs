@@ -35,13 +35,30 @@ namespace Ixledor.Common.Wpf.Lib.Views.Dialog
         #region Methods
 
         /// <summary>
-        /// A password box does not bind, so its text is handed to the login view model as typed.
+        /// A password box does not bind, so its text is handed to the login view model as typed; the
+        /// new password's two boxes below likewise.
         /// </summary>
         private void OnPasswordChanged(object sender, RoutedEventArgs e)
         {
             if (DataContext is LoginViewModel loginViewModel)
             {
                 loginViewModel.LoginCredentialsViewModel.Password = PasswordBox.Password;
+            }
+        }
+
+        private void OnNewPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            if (DataContext is LoginViewModel loginViewModel)
+            {
+                loginViewModel.LoginCredentialsViewModel.NewPassword = NewPasswordBox.Password;
+            }
+        }
+
+        private void OnRepeatNewPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            if (DataContext is LoginViewModel loginViewModel)
+            {
+                loginViewModel.LoginCredentialsViewModel.RepeatNewPassword = RepeatNewPasswordBox.Password;
             }
         }
 
