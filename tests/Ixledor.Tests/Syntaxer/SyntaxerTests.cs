@@ -12,16 +12,16 @@ namespace Ixledor.Tests.Syntaxer
         [Fact]
         public void CSharpSnippetParsesIntoTypedWordsAndHighlightsIntoRtf()
         {
-            var parser = new CSharpWordParserManager("public class A // note\r\n{ private int b; }");
+            var parser = new CSharpWordParserManager("public class A /* note */\r\n{ private int b; }\r\npublic int x");
 
             var words = parser.WordItems.Select(w => w.Word).ToList();
-            Assert.Equal(new[] { "public", "class", "A", "// note", "private", "int", "b" }, words);
+            Assert.Equal(new[] { "public", "class", "A", "/* note */", "private", "int", "b", "public", "int", "x" }, words);
             var comment = parser.WordItems.Single(w => w.IsComment);
             Assert.Equal(CSharpTypes.BlockComment, comment.WordType);
             Assert.Equal(CSharpTypes.Public, parser.WordItems[0].WordType);
             Assert.Equal(CSharpTypes.Private, parser.WordItems.Single(w => w.Word == "private").WordType);
 
-            var highlighter = new RichTextHighlighter();
+            var highlighter = new RichTextHighlighter { DefaultFont = "Consolas" };
             foreach (var item in parser.WordItems)
             {
                 var colour = item.IsComment ? "CommentText" : item.WordType.Equals(CSharpTypes.Public) || item.WordType.Equals(CSharpTypes.Private) ? "Token" : "Default";
@@ -29,10 +29,12 @@ namespace Ixledor.Tests.Syntaxer
             }
 
             var rtf = highlighter.RichText;
-            Assert.StartsWith(@"{\rtf1\ansi\deff0 {\colortbl;\red0\green0\blue0;", rtf);
+            Assert.StartsWith(@"{\rtf1\ansi\deff0 {\fonttbl {\f0 Consolas;}}{\colortbl;\red0\green0\blue0;", rtf);
             Assert.Contains(@"{\cf4public }", rtf);
-            Assert.Contains(@"{\cf7// note }", rtf);
+            Assert.Contains(@"{\cf7/* note */ }", rtf);
             Assert.Contains(@"{\cf1class }", rtf);
+            Assert.EndsWith(@"{\cf1x }}", rtf);
+            Assert.Equal(rtf, highlighter.RichText);
         }
     }
 }

@@ -99,6 +99,11 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                 // After a comment, _index is on its last character; this step moves past it.
                 _index++;
             }
+
+            if (startIndex < _length)
+            {
+                AddWord(startIndex, _length);
+            }
         }
 
 
@@ -134,9 +139,10 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                             // _index lands on the last character of the end marker, or on the
                             // last character of the text when there is no end.
                             int index = GetCommentEndIndex(marker);
-                            var item = new WordItem<TTypes>(_text.Substring(_index, index - _index), true) { Index = _index, WordType = marker.CommentType };
+                            int end = Math.Min(index + marker.End.Length, _length);
+                            var item = new WordItem<TTypes>(_text.Substring(_index, end - _index), true) { Index = _index, WordType = marker.CommentType };
                             AddWordItem(item);
-                            _index = Math.Min(index + marker.End.Length, _length) - 1;
+                            _index = end - 1;
                             return true;
                         }
                     }

@@ -24,7 +24,7 @@ namespace Ixledor.Internal.Demo.Wpf.Lib.Helpers
         public string RichText
         {
             get {
-                return string.Format("{0}{1}{2}", _rtfHeader, BodyText, "}");
+                return BodyText;
             }
         }
 
@@ -50,7 +50,7 @@ namespace Ixledor.Internal.Demo.Wpf.Lib.Helpers
 
             if (!string.IsNullOrEmpty(DefaultFont))
             {
-                sb.Append(string.Format(@"{{\fonttbl {{\f0 {0};}}", DefaultFont));
+                sb.Append(string.Format(@"{{\fonttbl {{\f0 {0};}}}}", DefaultFont));
             }
 
             // colour header
