@@ -408,12 +408,12 @@ namespace Ixledor.Common.Html.Lib
           {
             continue;
           }
-          sb.Append(resultLine.Trim());
           if (hasBreakLine)
           {
             sb.Append(" ");
             hasBreakLine = false;
           }
+          sb.Append(resultLine.Trim());
         }
       }
       return sb.ToString().HtmlDecode().Trim();

@@ -11,7 +11,7 @@ namespace Ixledor.Common.Html.Lib.BusinessLogic
         public string Parse(string cvText, string[] words)
         {
             var indexes = new List<KeyValuePair<int, int>>();
-            foreach (var word in words)
+            foreach (var word in words.Where(w => w.Length > 0))
             {
                 var startIndex = 0;
                 var idx = cvText.IndexOf(word, startIndex, System.StringComparison.CurrentCultureIgnoreCase);
@@ -24,7 +24,17 @@ namespace Ixledor.Common.Html.Lib.BusinessLogic
                 }
             }
 
-            indexes = indexes.OrderBy(i => i.Key).ToList();
+            indexes = indexes.OrderBy(i => i.Key).ThenByDescending(i => i.Value).ToList();
+            // A match that starts inside an earlier one is not marked again, so a longer match
+            // wins over a shorter one at the same place.
+            for (int i = 1; i < indexes.Count; i++)
+            {
+                if (indexes[i].Key < indexes[i - 1].Key + indexes[i - 1].Value)
+                {
+                    indexes.RemoveAt(i--);
+                }
+            }
+
             // Insertions run from the last index to the first so that earlier indexes do not
             // shift.
             for (int i = indexes.Count - 1; i >= 0; i--)

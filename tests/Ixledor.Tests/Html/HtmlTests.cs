@@ -12,9 +12,9 @@ namespace Ixledor.Tests.Html
         [Fact]
         public void HtmlTurnsIntoTextWithOneLinePerParagraph()
         {
-            var text = HtmlHelper.HtmlToText("<p>Dear Anna,</p><p>Fish &amp; chips</p>");
+            var text = HtmlHelper.HtmlToText("<p>Dear <b>Anna</b>,</p><p>Fish &amp; chips</p><ul><li>Leeds</li></ul>");
 
-            Assert.Equal("Dear Anna," + Environment.NewLine + "Fish & chips", text);
+            Assert.Equal("Dear Anna," + Environment.NewLine + "Fish & chips Leeds", text);
         }
 
         [Fact]
@@ -57,9 +57,9 @@ namespace Ixledor.Tests.Html
         {
             const string mark = "<span style=\" color: Red;\">";
 
-            var html = new CvHighlighter().Parse("SQL developer, knows c# and sql", new[] { "sql", "C#" });
+            var html = new CvHighlighter().Parse("SQL Server developer, knows c# and sql", new[] { "sql", "", "C#", "sql server" });
 
-            Assert.Equal($"{mark}SQL</span> developer, knows {mark}c#</span> and {mark}sql</span>", html);
+            Assert.Equal($"{mark}SQL Server</span> developer, knows {mark}c#</span> and {mark}sql</span>", html);
         }
     }
 }
