@@ -254,7 +254,7 @@ namespace Ixledor.Integrations.Microsoft.Word
 
 		public IList<MergeField> GetMailMergeFields(string wordTemplatePath)
 		{
-			using (var fileStream = new FileStream(wordTemplatePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			using (var fileStream = new FileStream(wordTemplatePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
 			{
 				return GetMailMergeFields(fileStream);
 			}
@@ -279,7 +279,7 @@ namespace Ixledor.Integrations.Microsoft.Word
 
 		public IList<string> RenameMailMergeFields(string wordTemplatePath, IReadOnlyDictionary<string, string> oldNewMergeFields, bool isNewToDisplay)
 		{
-			using (var fileStream = new FileStream(wordTemplatePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			using (var fileStream = new FileStream(wordTemplatePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
 			{
 				return RenameMailMergeFields(fileStream, oldNewMergeFields, isNewToDisplay);
 			}
@@ -412,7 +412,7 @@ namespace Ixledor.Integrations.Microsoft.Word
 
 		public void RunMailMergeFields(string wordTemplatePath, IEnumerable<MergeField> mergeFieldValues)
 		{
-			using (var fileStream = new FileStream(wordTemplatePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			using (var fileStream = new FileStream(wordTemplatePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
 			{
 				RunMailMergeFields(fileStream, mergeFieldValues);
 			}

@@ -46,12 +46,15 @@ namespace Ixledor.Tests.Word
         [Fact]
         public void MailMergeReplacesMergeFieldsWithTheRecordsValues()
         {
-            var template = CreateDocument(MergeField("Dear ", "FirstName"), Text("Regards"));
+            var template = Path.GetTempFileName();
+            File.WriteAllBytes(template, CreateDocument(MergeField("Dear ", "FirstName"), Text("Regards")).ToArray());
+            Assert.Equal(new[] { "FirstName" }, _wordManager.GetMailMergeFields(template).Select(i => i.Name));
 
             _wordManager.RunMailMergeFields(template, new[] { TextValue("FirstName", "Ann") });
 
-            Assert.Equal("Dear Ann\r\nRegards", WordManager.ExtractPlainText(template.ToArray()));
-            Assert.Empty(_wordManager.GetMailMergeFields(new MemoryStream(template.ToArray())));
+            Assert.Equal("Dear Ann\r\nRegards", WordManager.ExtractPlainText(template));
+            Assert.Empty(_wordManager.GetMailMergeFields(template));
+            File.Delete(template);
         }
 
         [Fact]
