@@ -569,9 +569,17 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessLogic
             {
                 if (folder.IsVisible)
                 {
-                    OutlookFolderNode check = new OutlookFolderNode();
+                    OutlookFolderNode check = new OutlookFolderNode()
+                    {
+                        Id = folder.EntryId,
+                        Name = folder.Name,
+                        ParentId = myFolder.Id,
+                        ParentFolder = myFolder
+                    };
 
                     myFolder.Add(check);
+
+                    FillFolderTree(check, folder.Folders);
                 }
 
                 folder.ReleaseComObject();
