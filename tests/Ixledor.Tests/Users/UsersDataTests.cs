@@ -1,12 +1,18 @@
 using System;
 using System.Linq;
 using Ixledor.Common.Interfaces.BusinessObjects;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
+using Ixledor.Dramevio.Lib.People;
 using Xunit;
 
 namespace Ixledor.Tests.Users
@@ -59,6 +65,42 @@ namespace Ixledor.Tests.Users
                 Assert.Equal(2, stored.Count);
                 Assert.Equal(PermissionSetLevel.Modify, stored.GetLevelForGroupId(4));
                 Assert.Equal(PermissionSetLevel.None, stored.GetLevelForGroupId(5));
+            }
+        }
+
+        [Fact]
+        public void TheSuperManagerSavesNewStaffUsersWithTheirPersonAndRefusesOneOnNoticeWithNoNoticePeriod()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                // What the log-on registers (the global settings), then what the main application registers.
+                IoC.Register<IGlobalSettingManager>(new GlobalSettingManager());
+                IoC.Register<IPersonManager>(new PersonManager((IUserProxy)null, null, ManagerOptionMode.NewRecord));
+                IoC.Register<IListItemManager>(new ListItemManager(null, (IUserProxy)null, null));
+                IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager((IDataProxy)null));
+                new TaskTriggers();
+                var users = new UserManager(new BinaryDataHelper(Guid.NewGuid().ToString()), (IUserProxy)null, null);
+                // A new user's screen has a super manager of its own.
+                bool Save(string name, AvailabilityType availability = default)
+                {
+                    var user = new UserSuperManager(null, users, null, null, null, new UserGroupManager((IUserProxy)null, null), null, new MandatoryFieldsUser(), 1, 1, null);
+                    user.CreateRecord(true);
+                    var item = user.CurrentWorkSpace.Item;
+                    (item.UserName, item.FirstName, item.LastName, item.AvailabilityType) = (name + "@example.com", name, "Smith", availability);
+                    return user.SaveRecord(null, null, null, null, null, false);
+                }
+
+                Assert.True(Save("ann"));
+                Assert.True(Save("bob"));
+                Assert.ThrowsAny<Exception>(() => Save("cat", AvailabilityType.CurrentlyOnNoticePeriod));
+
+                foreach (var name in new[] { "ann", "bob" })
+                {
+                    var user = users.SelectByUserName(name + "@example.com");
+                    var person = new PersonManager((IUserProxy)null, null).SelectFirst(user.PersonId);
+                    Assert.Equal((name, "Smith", RegistrationType.UserRegistration), (person.FirstName, person.LastName, person.RegistrationType));
+                }
+                Assert.Null(users.SelectByUserName("cat@example.com"));
             }
         }
     }

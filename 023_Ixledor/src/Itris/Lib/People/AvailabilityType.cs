@@ -27,11 +27,11 @@ namespace Ixledor.Dramevio.Lib.People
         /// Both.
         /// </summary>
         Both = 3,
-        NotSpecified = Unassigned,
-        AvailableImmediately = 4,
-        CurrentlyOnNoticePeriod = 5,
-        RegisteredAsAvailable = 6,
-        PreviousEmployee = 7,
+        AvailableImmediately = Unassigned,
+        CurrentlyOnNoticePeriod = Notice,
+        RegisteredAsAvailable = Date,
+        PreviousEmployee = Both,
+        NotSpecified = 4,
         AfterNotificationPeriod = 8
     }
 }
