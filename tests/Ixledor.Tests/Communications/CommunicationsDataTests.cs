@@ -17,7 +17,7 @@ namespace Ixledor.Tests.Communications
     public class CommunicationsDataTests
     {
         [Fact]
-        public void RecordKeepsOneDefaultOfEachTypeFromTheMethodsOfItsTable()
+        public void EachRecordKeepsOneDefaultOfEachTypeFromTheMethodsOfItsTableAndReadsThemBack()
         {
             using (var database = new LoggedOnDatabase())
             {
@@ -39,14 +39,21 @@ namespace Ixledor.Tests.Communications
                 var contacts = (CommunicationManager)communications.CommunicationManager;
                 Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 5, 2, CommunicationMethodRecordType.Telephone, CommunicationMethodSystemType.Undefined, "01234 567890"));
                 Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 5, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "info@acme.test"));
-                Assert.ThrowsAny<Exception>(() => contacts.CommitCommunication(DramevioTableId.Company, 6, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "not an address"));
                 // A new address replaces the company's default e-mail.
                 Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 5, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "sales@acme.test"));
-
                 Assert.Equal(("sales@acme.test", "01234 567890"), (contacts.DefaultEmail, contacts.DefaultTelephone));
+                Assert.True(contacts.CommitCommunication(DramevioTableId.Company, 6, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "info@globex.test"));
+                var sent = database.Database.Calls.Count;
+                Assert.ThrowsAny<Exception>(() => contacts.CommitCommunication(DramevioTableId.Company, 7, 1, CommunicationMethodRecordType.Email, CommunicationMethodSystemType.Undefined, "not an address"));
+                Assert.Equal(sent, database.Database.Calls.Count);
+
                 // Stored with the search content the database searches: reversed, for "ends with".
                 var stored = database.Database.Tables.Tables["Communication"].Rows.Cast<DataRow>().Select(c => ((string)c["Content"], (string)c["SearchContent"]));
-                Assert.Equal(new[] { ("01234 567890", "0987654321"), ("sales@acme.test", "tset.emca@selas") }, stored);
+                Assert.Equal(new[] { ("01234 567890", "0987654321"), ("sales@acme.test", "tset.emca@selas"), ("info@globex.test", "tset.xebolg@ofni") }, stored);
+                // Each record's communications are read back for it.
+                var readBack = new CommunicationManager((IUserProxy)null, null);
+                Assert.Equal(new[] { "01234 567890", "sales@acme.test" }, readBack.Select(DramevioTableId.Company, 5).Select(c => c.Content));
+                Assert.Equal(new[] { "info@globex.test" }, readBack.Select(DramevioTableId.Company, 6).Select(c => c.Content));
             }
         }
     }

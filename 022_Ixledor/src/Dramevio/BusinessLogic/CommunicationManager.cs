@@ -213,7 +213,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordId = recordId,
                     RecordType = recordType,
                     SystemType = systemType,
-                    IsDefaultBaseType = true
+                    IsDefaultBaseType = true,
+                    InsertSingleLink = new CommunicationLink { TableId = tableId, RecordId = recordId, IsDefaultBaseType = true, Extension = extension }
                 };
 
             }
@@ -416,6 +417,15 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The method type is passed to the DAO as an int, whereas Select passes the record
             // type as a byte.
             return RunToAdaptor(() => _dao.SelectFirstOrDefault((int)tableId, recordId, (int)methodType));
+        }
+
+        /// <summary>
+        /// The workspace's copy leaves out references, so the link a new communication is inserted
+        /// with is handed on to it.
+        /// </summary>
+        protected override void AfterCloneWorkspace(ICommunication workSpaceItem, ICommunication sourceItem)
+        {
+            workSpaceItem.InsertSingleLink = sourceItem.InsertSingleLink;
         }
 
         #region abstract implementation
