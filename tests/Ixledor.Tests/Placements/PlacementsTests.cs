@@ -57,6 +57,23 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void EachExtensionKeepsItsStartAndClosesThePreviousPeriodTheDayBefore()
+        {
+            ContractPeriodManager Periods() => new ContractPeriodManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            Assert.True(Periods().AddInitialPeriod(5, new DateTime(2024, 1, 1), new DateTime(2024, 6, 30), ContractPeriodContractOption.AddSingleInitialPeriod));
+
+            // The first extension loads the placement's periods itself; the second finds them loaded, as a screen holds them.
+            var contracts = new ContractPeriodSuperManager(Periods(), new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.WriteThrough));
+            Assert.True(contracts.AddExtension(5, ContractPeriodContractOption.WorkerContract, new DateTime(2024, 7, 1), new DateTime(2024, 9, 30), "First", 6, 8));
+            Assert.True(contracts.AddExtension(5, ContractPeriodContractOption.WorkerContract, new DateTime(2024, 10, 1), new DateTime(2024, 12, 31), "Second", 6, 8));
+
+            Assert.Equal(3, _database.ProceduresCalled().Count(p => p == "ip_ContractPeriodInsert"));
+            // The first period starts and the last ends with the placement (no dates of their own).
+            Assert.Equal(new[] { ((DateTime?)null, (DateTime?)new DateTime(2024, 6, 30)), (new DateTime(2024, 7, 1), new DateTime(2024, 9, 30)), (new DateTime(2024, 10, 1), null) },
+                _database.Database.Tables.Tables["ContractPeriod"].Rows.Cast<System.Data.DataRow>().Select(p => (p["StartDate"] as DateTime?, p["EndDate"] as DateTime?)));
+        }
+
+        [Fact]
         public void AContractIsSentBeforeItIsReceivedAndNeitherLiesInTheFuture()
         {
             var validator = new ContractPeriodActivityValidator(new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.ContentList));

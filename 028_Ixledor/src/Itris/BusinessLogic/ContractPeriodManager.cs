@@ -8,6 +8,7 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Extensions;
 using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Managers;
 using Ixledor.Dramevio.Adaptors;
@@ -114,6 +115,8 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public IContractPeriod AddExtension(int placementId, DateTime startDate, DateTime endDate, ContractPeriodContractOption contractOption, string notes)
         {
+            // The placement's periods are loaded when no screen has loaded them.
+            if (!IsLoaded) Select(placementId, false);
             // Read before the insert so the new period is not picked up as the latest one.
             var latestExtension = GetLatestExtension(placementId);
 
@@ -273,8 +276,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                 {
                     if (periods[i].StartDate != periods[i - 1].StartDate)
                     {
-                        // The value is only carried forward to a later row that is modified;
-                        // middle rows are never written, since isModified stays false for them.
+                        // Only the first row's start is written, so the value goes into no later
+                        // row; middle rows are never written, since isModified stays false for them.
                         // EndDate is assumed to be set here.
                         newstart = periods[i - 1].EndDate.Value.AddDays(1);
                     }
@@ -283,7 +286,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 if (isModified)
                 {
                     var workSpace = CreateWorkSpaceForModification(periods[i]);
-                    workSpace.Item.StartDate = newstart;
+                    if (i == 0) workSpace.Item.StartDate = newstart;
                     if (setEnd) workSpace.Item.EndDate = null;
                     // Commits every pending workspace, not only this one, and stops at the first
                     // failure.
@@ -374,6 +377,10 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             if (workspace.Mode == WorkspaceAction.Insert || workspace.Mode == WorkspaceAction.Modify)
             {
+                // The saved period's workspace goes, and the listed period takes its values, before
+                // the synchronising commits read the list and commit every workspace left.
+                RemoveWorkspaceById(workspace.Item.Id);
+                workspace.Source.Clone(workspace.Item);
                 SynchroniseDatesForPlacementId(workspace.Item.PlacementId);
             }
 
