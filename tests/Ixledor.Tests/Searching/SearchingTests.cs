@@ -165,6 +165,27 @@ namespace Ixledor.Tests.Searching
         }
 
         [Fact]
+        public void ApplicantSearchSendsTheKeywordSqlOfThePersonTableForApplicantsAndAJobSearchItsOwn()
+        {
+            SearchReturns("SearchApplicant", 45, 1);
+            SearchReturns("SearchJob", 47, 1);
+            IoC.Register<IDramevioCommonManager>(new DramevioCommonManager(Proxy));
+            var applicants = new ApplicantSearchParameters();
+            applicants.Skills.KeywordsWithList = new[] { new KeywordSearchItems { KeywordId = 12, Name = "C#" }, new KeywordSearchItems { KeywordId = 20, Name = "SQL" } };
+            var jobs = new JobSearchParameters();
+            jobs.Skills.KeywordsWithList = new[] { new KeywordSearchItems { KeywordId = 12, Name = "C#" } };
+
+            new SearchRunDao(Proxy).RunApplicantSearch(applicants);
+            new SearchRunDao(Proxy).RunJobSearch(jobs);
+
+            var applicantSql = ((string)Database.Calls.Single(c => c.Text == "ip_SearchApplicantSelect").Parameters["KeywordSearchSQLFirst"]).Split('|');
+            Assert.Equal(2, applicantSql.Length);
+            Assert.All(applicantSql, sql => Assert.Matches(@"^SELECT DISTINCT rec\.Id, 0 FROM Person rec .*JOIN KeywordRecordLink krl ON krl\.TableId = 1 .* WHERE rec\.RecordStatus <> 2 AND rec\.RegistrationType = 2$", sql));
+            Assert.Equal("SELECT DISTINCT rec.Id, 0 FROM Job rec JOIN KeywordRecordLink krl ON krl.TableId = 4 AND krl.RecordId = rec.Id AND krl.KeywordId IN (12) WHERE rec.RecordStatus <> 2",
+                Database.Calls.Single(c => c.Text == "ip_SearchJobSelect").Parameters["KeywordSearchSQLFirst"]);
+        }
+
+        [Fact]
         public void ApplicantSearchLeavesProtectedCharacteristicsOutWhileTheirSearchIsDisabled()
         {
             SearchReturns("SearchApplicant", 42, 3);

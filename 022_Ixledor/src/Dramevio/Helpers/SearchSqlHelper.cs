@@ -246,7 +246,7 @@ namespace Ixledor.Dramevio.Helpers
 
             string extraWhere = null;
 
-            if (tableId == DramevioTableId.Person)
+            if (tableId == DramevioTableId.Person || tableId == DramevioTableId.Applicant)
             {
                 extraWhere = " AND rec.RegistrationType = 2";
             }
@@ -339,7 +339,7 @@ namespace Ixledor.Dramevio.Helpers
         /// </summary>
         private static object GetExtraWhere(DramevioTableId tableId)
         {
-            if (tableId == DramevioTableId.Person)
+            if (tableId == DramevioTableId.Person || tableId == DramevioTableId.Applicant)
                 return "rid.RegistrationType = 2 AND";
 
             if (tableId == DramevioTableId.Placement)
@@ -352,6 +352,7 @@ namespace Ixledor.Dramevio.Helpers
         {
             switch (tableId)
             {
+                case DramevioTableId.Applicant:
                 case DramevioTableId.Person:
                     return "Person";
                 case DramevioTableId.Placement:

@@ -74,13 +74,14 @@ namespace Ixledor.Dramevio.Helpers
 
 
         /// <summary>
-        /// Only these five tables have names here. Any other value, such as Appointment or Comment,
-        /// throws ArgumentOutOfRangeException.
+        /// Only these five tables have names here; applicants (Applicant) are in the Person table. Any
+        /// other value, such as Appointment or Comment, throws ArgumentOutOfRangeException.
         /// </summary>
         public static string TableNameForTableId(DramevioTableId tableId)
         {
             switch (tableId)
             {
+                case DramevioTableId.Applicant:
                 case DramevioTableId.Person:
                     return "Person";
 
