@@ -5,7 +5,7 @@ namespace Ixledor.Common.Lib.Enums
 {
   /// <summary>
   /// Undefined at 0 means no text match has been chosen. Members are implicit, so a new one must be
-  /// added at the end.
+  /// added at the end, before the other names that close the list.
   /// </summary>
   [Serializable]
   public enum SearchTextOption
@@ -27,7 +27,6 @@ namespace Ixledor.Common.Lib.Enums
     ExactMatchPhone,
     ContainsOrSounds,
     ContainsAnd,
-    FromStart,
     EmailAddressContains,
     CompanyTelephoneNumber,
     Email,
@@ -37,13 +36,15 @@ namespace Ixledor.Common.Lib.Enums
     AnyMatchPhone,
     ExactMatchesAny,
     None,
-    Like,
-    StringBeginsWith,
     EmailBeginsWith,
     NumberBeginsWith,
     CompleteMatch,
     EndWildcard,
     FullWildcard,
-    Equals
+    Equals,
+    // Other names of the members above, as the search parameters name their options.
+    FromStart = StartsWith,
+    StringBeginsWith = StartsWith,
+    Like = Contains
   }
 }

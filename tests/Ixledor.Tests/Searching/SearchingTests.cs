@@ -223,6 +223,29 @@ namespace Ixledor.Tests.Searching
         }
 
         [Fact]
+        public void CompanyAndApplicantNamesAndAPersonsEmailAreSentWithTheirWildcards()
+        {
+            SearchReturns("SearchCompany", 48, 1);
+            SearchReturns("SearchApplicant", 49, 1);
+            SearchReturns("SearchPerson", 50, 1);
+            Database.Results["ip_SearchPerson"] = Database.Tables.Tables["SearchPerson"];
+            var company = new CompanySearchParameters();
+            company.CompanyName.EntryText = "Acme";
+            var applicant = new ApplicantSearchParameters();
+            applicant.Name.EntryText = "Smith";
+            var person = new PersonSearchParameters();
+            person.Email.EntryText = "ann@acme";
+
+            var searches = new SearchRunDao(Proxy);
+            searches.RunCompanySearch(company);
+            searches.RunApplicantSearch(applicant);
+            searches.RunPersonSearch(person);
+
+            object Sent(string procedure, string parameter) => Database.Calls.Single(c => c.Text == procedure).Parameters[parameter];
+            Assert.Equal(("Acme%", "Smith%", "%ann@acme%"), (Sent("ip_SearchCompanySelect", "CompanyName"), Sent("ip_SearchApplicantSelect", "Name"), Sent("ip_SearchPerson", "Email")));
+        }
+
+        [Fact]
         public void TextCriteriaBecomeThePatternsTheSearchMatches()
         {
             var text = new TextSearchOptionString { EntryText = " smi " };
