@@ -165,6 +165,27 @@ namespace Ixledor.Tests.Searching
         }
 
         [Fact]
+        public void ApplicantSearchSendsTheKeywordSqlOfThePersonTableForApplicantsAndAJobSearchItsOwn()
+        {
+            SearchReturns("SearchApplicant", 45, 1);
+            SearchReturns("SearchJob", 47, 1);
+            IoC.Register<IDramevioCommonManager>(new DramevioCommonManager(Proxy));
+            var applicants = new ApplicantSearchParameters();
+            applicants.Skills.KeywordsWithList = new[] { new KeywordSearchItems { KeywordId = 12, Name = "C#" }, new KeywordSearchItems { KeywordId = 20, Name = "SQL" } };
+            var jobs = new JobSearchParameters();
+            jobs.Skills.KeywordsWithList = new[] { new KeywordSearchItems { KeywordId = 12, Name = "C#" } };
+
+            new SearchRunDao(Proxy).RunApplicantSearch(applicants);
+            new SearchRunDao(Proxy).RunJobSearch(jobs);
+
+            var applicantSql = ((string)Database.Calls.Single(c => c.Text == "ip_SearchApplicantSelect").Parameters["KeywordSearchSQLFirst"]).Split('|');
+            Assert.Equal(2, applicantSql.Length);
+            Assert.All(applicantSql, sql => Assert.Matches(@"^SELECT DISTINCT rec\.Id, 0 FROM Person rec .*JOIN KeywordRecordLink krl ON krl\.TableId = 1 .* WHERE rec\.RecordStatus <> 2 AND rec\.RegistrationType = 2$", sql));
+            Assert.Equal("SELECT DISTINCT rec.Id, 0 FROM Job rec JOIN KeywordRecordLink krl ON krl.TableId = 4 AND krl.RecordId = rec.Id AND krl.KeywordId IN (12) WHERE rec.RecordStatus <> 2",
+                Database.Calls.Single(c => c.Text == "ip_SearchJobSelect").Parameters["KeywordSearchSQLFirst"]);
+        }
+
+        [Fact]
         public void ApplicantSearchLeavesProtectedCharacteristicsOutWhileTheirSearchIsDisabled()
         {
             SearchReturns("SearchApplicant", 42, 3);
@@ -199,6 +220,29 @@ namespace Ixledor.Tests.Searching
             Assert.Equal(new DateTime(2024, 3, 11), sent["CreatedTo"]);
             Assert.Equal(new DateTime(2024, 3, 10), sent["StartTo"]);
             Assert.Null(sent["EndTo"]);
+        }
+
+        [Fact]
+        public void CompanyAndApplicantNamesAndAPersonsEmailAreSentWithTheirWildcards()
+        {
+            SearchReturns("SearchCompany", 48, 1);
+            SearchReturns("SearchApplicant", 49, 1);
+            SearchReturns("SearchPerson", 50, 1);
+            Database.Results["ip_SearchPerson"] = Database.Tables.Tables["SearchPerson"];
+            var company = new CompanySearchParameters();
+            company.CompanyName.EntryText = "Acme";
+            var applicant = new ApplicantSearchParameters();
+            applicant.Name.EntryText = "Smith";
+            var person = new PersonSearchParameters();
+            person.Email.EntryText = "ann@acme";
+
+            var searches = new SearchRunDao(Proxy);
+            searches.RunCompanySearch(company);
+            searches.RunApplicantSearch(applicant);
+            searches.RunPersonSearch(person);
+
+            object Sent(string procedure, string parameter) => Database.Calls.Single(c => c.Text == procedure).Parameters[parameter];
+            Assert.Equal(("Acme%", "Smith%", "%ann@acme%"), (Sent("ip_SearchCompanySelect", "CompanyName"), Sent("ip_SearchApplicantSelect", "Name"), Sent("ip_SearchPerson", "Email")));
         }
 
         [Fact]
