@@ -66,6 +66,8 @@ namespace Ixledor.Tests.Placements
             var contracts = new ContractPeriodSuperManager(Periods(), new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.WriteThrough));
             Assert.True(contracts.AddExtension(5, ContractPeriodContractOption.WorkerContract, new DateTime(2024, 7, 1), new DateTime(2024, 9, 30), "First", 6, 8));
             Assert.True(contracts.AddExtension(5, ContractPeriodContractOption.WorkerContract, new DateTime(2024, 10, 1), new DateTime(2024, 12, 31), "Second", 6, 8));
+            // One with no contract option is refused, as the validator says, and changes nothing.
+            Assert.Contains("ContractOption", Assert.ThrowsAny<Exception>(() => contracts.AddExtension(5, ContractPeriodContractOption.None, new DateTime(2025, 1, 1), new DateTime(2025, 3, 31), "Third", 6, 8)).Message);
 
             Assert.Equal(3, _database.ProceduresCalled().Count(p => p == "ip_ContractPeriodInsert"));
             // The first period starts and the last ends with the placement (no dates of their own).
