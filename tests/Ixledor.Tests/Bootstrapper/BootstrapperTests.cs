@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
@@ -8,10 +9,12 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Manager;
+using Ixledor.Common.Lib.Infrastructure.Net;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.Bootstrapper.BusinessLogic;
 using Ixledor.Dramevio.Bootstrapper.Interfaces.BusinessLogic;
 using Ixledor.Dramevio.Lib.Settings;
+using LicensingApi.StandIn;
 using Newtonsoft.Json;
 using SqlServer.StandIn;
 using Xunit;
@@ -89,6 +92,62 @@ namespace Ixledor.Tests.Bootstrapper
             Assert.True(Bootstrapper(new Version(version.Major, version.Minor, version.Build, version.Revision + 1).ToString()).IsUpdateRequired());
             Assert.False(Bootstrapper(ApplicationVersion).IsUpdateRequired());
             Assert.False(Bootstrapper(new Version(version.Major - 1, 0, 0, 0).ToString()).IsUpdateRequired());
+        }
+
+        /// <summary>
+        /// The hosted route, in a domain of its own as the launcher's process, whose configuration
+        /// points the app setting IxledorApiUrl at the licensing API's stand-in.
+        /// </summary>
+        [Fact]
+        public void HostedUpdateEndsInTheLicensingApisRefusal()
+        {
+            using (var licensingApi = new LicensingApiStandIn())
+            {
+                var configurationFile = Path.GetTempFileName();
+                File.WriteAllText(configurationFile, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+                    .Replace("<appSettings>", $"<appSettings><add key=\"IxledorApiUrl\" value=\"{licensingApi.Url}\" />"));
+                var launcher = AppDomain.CreateDomain("Launcher", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = configurationFile });
+                try
+                {
+                    launcher.DoCallBack(UpdateHostedDramevio);
+
+                    Assert.True((bool)launcher.GetData("IsUpdateRequired"));
+                    Assert.Equal("Failed to authenticate with the Ixledor Api: Unknown customer identifier.", launcher.GetData("ErrorMessage"));
+                    Assert.False((bool)launcher.GetData("Downloaded"));
+                }
+                finally
+                {
+                    AppDomain.Unload(launcher);
+                    File.Delete(configurationFile);
+                }
+            }
+        }
+
+        /// <summary>
+        /// As the launcher after a log-on to an Ixledor-hosted database: the bootstrapper it selects,
+        /// the update check, and the download on a pool thread, whose exception the launcher shows.
+        /// </summary>
+        private static void UpdateHostedDramevio()
+        {
+            ManagerMode.StaticManagerMode = ManagerMode.CreateManagerMode(ManagerOptionMode.Login);
+            using (var database = new LoggedOnDatabase())
+            {
+                StaticUserProxy.UserProxy.LoginCredentials = new Credential { ServerName = "sql01", DatabaseName = database.Name, UserName = "ann", Password = "s3cret" };
+                var settings = database.Table("Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
+                settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
+                settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.IxledorHosted);
+                settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, ApplicationVersion);
+
+                var applicationData = new ApplicationDataManager(DatabaseGuid, 1, null);
+                File.Delete(applicationData.DramevioApplicationFilePath);
+                var globalSettings = new GlobalSettingManager(DataProxy.StaticDataProxy, ManagerOptionMode.WriteThrough);
+                var bootstrapper = DramevioBootstrapperSelector.GetBootstrapper(new IxledorHttpClientWrapper(new ProxySetting()), globalSettings, applicationData, null, false);
+
+                AppDomain.CurrentDomain.SetData("IsUpdateRequired", bootstrapper.IsUpdateRequired());
+                var exception = Record.Exception(() => Task.Run(() => bootstrapper.DownloadDramevio()).GetAwaiter().GetResult());
+                AppDomain.CurrentDomain.SetData("ErrorMessage", exception?.Message);
+                AppDomain.CurrentDomain.SetData("Downloaded", File.Exists(applicationData.DramevioApplicationFilePath));
+            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects;
 using Ixledor.Common.Api.Interfaces.IxledorApi.BusinessObjects;
 using Ixledor.Common.Lib.Exceptions;
 using Ixledor.Common.Lib.Infrastructure.Assembly;
+using Ixledor.Common.Lib.Infrastructure.Configuration;
 using Ixledor.Common.Lib.Infrastructure.Logging;
 using Ixledor.Common.Lib.Infrastructure.Net;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
@@ -38,6 +39,12 @@ namespace Ixledor.Dramevio.BusinessLogic.IxledorApi.v1
         }
 
         private const string BaseIxledorApiUrl = "https://licensing-api.example:43443/";
+
+        /// <summary>
+        /// The API's address: the app setting IxledorApiUrl where one is given, else
+        /// BaseIxledorApiUrl.
+        /// </summary>
+        private static readonly string IxledorApiUrl = new ConfigurationManagerWrapper().GetAppSetting("IxledorApiUrl", BaseIxledorApiUrl);
 
         #endregion
 
@@ -92,12 +99,12 @@ namespace Ixledor.Dramevio.BusinessLogic.IxledorApi.v1
             if (IsConnected) return;            
 
             //check for API availability
-            if (!SocketHelper.IsAvailable(new Uri(BaseIxledorApiUrl), 3))
+            if (!SocketHelper.IsAvailable(new Uri(IxledorApiUrl), 3))
             {
                 // Execution carries on to the status request even when the socket check fails. A
                 // successful status response can still set the status to Okay.
                 _currentApiStatus = ApiStatus.Unavailable;
-                GetLastConnectionErrorMessage = $"The Ixledor API ({BaseIxledorApiUrl}) is currently unavailable/unreachable.";
+                GetLastConnectionErrorMessage = $"The Ixledor API ({IxledorApiUrl}) is currently unavailable/unreachable.";
             }
 
             // Returns null on an HTTP failure, after setting _currentApiStatus and the error
@@ -416,12 +423,12 @@ namespace Ixledor.Dramevio.BusinessLogic.IxledorApi.v1
         }
 
         /// <summary>
-        /// For example, GetApiRoute("customer", "status/get") gives BaseIxledorApiUrl +
+        /// For example, GetApiRoute("customer", "status/get") gives IxledorApiUrl +
         /// "api/v1/customer/status/get".
         /// </summary>
         private static string GetApiRoute(string routePrefix, string routeName,
             IDictionary<string, object> routesParameters = null) =>
-            $"{BaseIxledorApiUrl}api/v1/{routePrefix}/{routeName.FormatWith(routesParameters)}";
+            $"{IxledorApiUrl}api/v1/{routePrefix}/{routeName.FormatWith(routesParameters)}";
 
         /// <summary>
         /// The not-connected exception is thrown outside the try block, so it is a plain Exception
