@@ -333,13 +333,26 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
 
         /// <summary>
         /// This is async void, so BootstrapDramevio returns true before the download finishes.
-        /// Exceptions raised after the first await are not returned to the caller. If
-        /// DownloadDramevio returns false, nothing is launched.
+        /// Exceptions raised after the first await are not returned to the caller: the one that
+        /// stops the download (such as the Ixledor API's refusal) is shown in an error dialog, as a
+        /// refused log-on is. If DownloadDramevio returns false or throws, nothing is launched.
         /// </summary>
         private async void UpdateAndLaunchDramevio()
         {
             Log.Info("Bootstrapping dramevio9");
-            if (await Task.Run(() => DramevioBootstrapper.DownloadDramevio()))
+            bool downloaded;
+            try
+            {
+                downloaded = await Task.Run(() => DramevioBootstrapper.DownloadDramevio());
+            }
+            catch (Exception ex)
+            {
+                Log.Exception(ex);
+                DispatcherHelper.CheckInvokeOnUi(() => IoC.Resolve<IMessageDialogService>().ShowErrorDialog(ex.Message));
+                return;
+            }
+
+            if (downloaded)
             {
                 Log.Info("Bootstrapping the dramevio9 Add-in for Microsoft Word");
                 BootstrapWordAddIn();
