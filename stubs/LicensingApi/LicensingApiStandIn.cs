@@ -4,55 +4,25 @@
 // download address.
 using System;
 using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
+using Loopback.StandIn;
 
 namespace LicensingApi.StandIn
 {
     public sealed class LicensingApiStandIn : IDisposable
     {
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly LoopbackListener _listener = new LoopbackListener(Refuse);
 
         /// <summary>
-        /// Starts serving on a free port of 127.0.0.1.
+        /// Serving on a free port of 127.0.0.1.
         /// </summary>
-        public LicensingApiStandIn()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            _listener.Prefixes.Add(Url);
-            _listener.Start();
-            Task.Run(Serve);
-        }
-
-        public int Port { get; }
+        public int Port => _listener.Port;
 
         /// <summary>
         /// The address for the app setting IxledorApiUrl.
         /// </summary>
         public string Url => $"http://127.0.0.1:{Port}/";
 
-        public void Dispose() => _listener.Close();
-
-        private void Serve()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (Exception) when (!_listener.IsListening)
-                {
-                    return;
-                }
-                Task.Run(() => Refuse(context));
-            }
-        }
+        public void Dispose() => _listener.Dispose();
 
         private static void Refuse(HttpListenerContext context)
         {

@@ -8,9 +8,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using Loopback.StandIn;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SqlServer.StandIn;
@@ -20,43 +20,14 @@ namespace WebApi.StandIn
     public sealed class WebApiStandIn : IDisposable
     {
         private const string RoutePrefix = "/api/data/proxy/generic/";
-        private readonly HttpListener _listener = new HttpListener();
+        private readonly LoopbackListener _listener = new LoopbackListener(Answer);
 
         /// <summary>
-        /// Starts serving on a free port of 127.0.0.1.
+        /// Serving on a free port of 127.0.0.1.
         /// </summary>
-        public WebApiStandIn()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+        public int Port => _listener.Port;
 
-            _listener.Prefixes.Add($"http://127.0.0.1:{Port}/");
-            _listener.Start();
-            Task.Run(Serve);
-        }
-
-        public int Port { get; }
-
-        public void Dispose() => _listener.Close();
-
-        private void Serve()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (Exception) when (!_listener.IsListening)
-                {
-                    return;
-                }
-                Task.Run(() => Answer(context));
-            }
-        }
+        public void Dispose() => _listener.Dispose();
 
         private static void Answer(HttpListenerContext context)
         {
