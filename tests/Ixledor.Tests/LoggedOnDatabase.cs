@@ -47,9 +47,14 @@ namespace Ixledor.Tests
         /// <summary>
         /// A table of the database, its Id counting from 1 as an identity column does.
         /// </summary>
-        public DataTable Table(string name, params (string Column, Type Type)[] columns)
+        public DataTable Table(string name, params (string Column, Type Type)[] columns) => Table(Database, name, columns);
+
+        /// <summary>
+        /// A table of a stand-in database, its Id counting from 1 as an identity column does.
+        /// </summary>
+        public static DataTable Table(StandInDatabase database, string name, params (string Column, Type Type)[] columns)
         {
-            var table = Database.Tables.Tables.Add(name);
+            var table = database.Tables.Tables.Add(name);
             var id = table.Columns.Add("Id", typeof(int));
             id.AutoIncrement = true;
             id.AutoIncrementSeed = 1;

@@ -34,20 +34,6 @@ namespace Ixledor.Tests.Logon
         /// </summary>
         private static readonly Guid DatabaseGuid = new Guid("5d1c3a0e-4b7f-4c1e-9a5b-0c2e8f6d4a17");
 
-        /// <summary>
-        /// A table of the stand-in database, its Id counting from 1 as an identity column does.
-        /// </summary>
-        private static DataTable Table(StandInDatabase database, string name, params (string Column, Type Type)[] columns)
-        {
-            var table = database.Tables.Tables.Add(name);
-            var id = table.Columns.Add("Id", typeof(int));
-            id.AutoIncrement = true;
-            id.AutoIncrementSeed = 1;
-            foreach (var column in columns)
-                table.Columns.Add(column.Column, column.Type);
-            return table;
-        }
-
         private static DataTable Result(params (string Column, object Value)[] row)
         {
             var table = new DataTable();
@@ -78,11 +64,11 @@ namespace Ixledor.Tests.Logon
             var databaseName = "Logon" + Guid.NewGuid().ToString("N");
             var database = StandInDatabase.Named(databaseName);
             database.Results["ip_VerifyDatabaseConnection"] = Result(("Result", 1));
-            var settings = Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
+            var settings = LoggedOnDatabase.Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorDatabaseGuid, DatabaseGuid.ToString());
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.FullyHosted);
-            var users = Table(database, "User", ("UserName", typeof(string)), ("RecordType", typeof(byte)));
+            var users = LoggedOnDatabase.Table(database, "User", ("UserName", typeof(string)), ("RecordType", typeof(byte)));
             foreach (var userName in userNames)
                 users.Rows.Add(null, userName, (byte)UserRecordType.User);
             var serverDateTime = Result(("Now", DateTime.Now));
