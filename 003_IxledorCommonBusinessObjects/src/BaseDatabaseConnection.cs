@@ -125,6 +125,12 @@ namespace Ixledor.Common.BusinessObjects
                         return SessionState.ErrorLoggingOn;
                     }
                 }
+                else
+                {
+                    this.ErrorMessage = "Password change failed.";
+                    this.MessageService?.Send(this, new ApplicationStartupMediatorMessage("Password change failed."));
+                    return SessionState.ErrorLoggingOn;
+                }
             }
 
             // A placeholder user with Id 0 is set before RegisterUser runs.
