@@ -15,6 +15,9 @@ namespace Ixledor.Common.BusinessObjects
 		public event EventHandler Changed;
 		public event PropertyChangedEventHandler PropertyChanged;
 
+		// Items hooked through OnCollectionChanged, per collection, so they can be unhooked on Reset.
+		private Dictionary<object, List<IBasePropertyChangedObject>> _hookedCollectionItems;
+
 		/// <summary>
 		/// Moves the child-change subscription from the old item to the new one, so only the
 		/// current child raises this object's Changed; a null newItem is replaced by a fresh TItem.
@@ -63,6 +66,7 @@ namespace Ixledor.Common.BusinessObjects
 					foreach (var newItem in e.NewItems.OfType<IBasePropertyChangedObject>())
 					{
 						newItem.Changed += OnPropertyValueChanged;
+						GetHookedItems(sender).Add(newItem);
 					}
 
 					break;
@@ -70,10 +74,17 @@ namespace Ixledor.Common.BusinessObjects
 					foreach (var newItem in e.OldItems.OfType<IBasePropertyChangedObject>())
 					{
 						newItem.Changed -= OnPropertyValueChanged;
+						GetHookedItems(sender).Remove(newItem);
 					}
 
 					break;
 				case NotifyCollectionChangedAction.Reset:
+					foreach (var oldItem in GetHookedItems(sender))
+					{
+						oldItem.Changed -= OnPropertyValueChanged;
+					}
+
+					_hookedCollectionItems.Remove(sender ?? this);
 					var list = sender as IEnumerable<IBasePropertyChangedObject>;
 					if (list != null)
 					{
@@ -93,6 +104,23 @@ namespace Ixledor.Common.BusinessObjects
 		private void OnPropertyValueChanged(object sender, EventArgs e)
 		{
 			OnChanged();
+		}
+
+		private List<IBasePropertyChangedObject> GetHookedItems(object collection)
+		{
+			if (_hookedCollectionItems == null)
+			{
+				_hookedCollectionItems = new Dictionary<object, List<IBasePropertyChangedObject>>();
+			}
+
+			List<IBasePropertyChangedObject> items;
+			if (!_hookedCollectionItems.TryGetValue(collection ?? this, out items))
+			{
+				items = new List<IBasePropertyChangedObject>();
+				_hookedCollectionItems[collection ?? this] = items;
+			}
+
+			return items;
 		}
 	}
 }
