@@ -234,7 +234,7 @@ namespace Ixledor.Common.BusinessObjects.Task
         public static DateTime Now
         {
             get => DateTime.Now + TimeSpanFromNow;
-            set => TimeSpanFromNow = DateTime.Now - value;
+            set => TimeSpanFromNow = value - DateTime.Now;
         }
 
         public static TimeSpan TimeSpanFromNow { get; set; }
