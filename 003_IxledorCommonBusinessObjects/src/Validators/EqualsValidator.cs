@@ -16,6 +16,8 @@ namespace Ixledor.Common.BusinessObjects.Validators
 
         private readonly bool _canBeNull;
 
+        private string _generatedMessage;
+
         public EqualsValidator(string propertyName, string message, ValidationAction validationAction, EqualValidationOption equalValidationOption, object compareValue, bool canBeNull = false, bool ignoreUntilCommit = false) : base(propertyName, message, validationAction, ignoreUntilCommit)
         {
             _compareValues = new[] { compareValue };
@@ -62,9 +64,10 @@ namespace Ixledor.Common.BusinessObjects.Validators
 
         protected override string GetFormattedMessage(string message)
         {
-            // Prints the sequence's ToString, not its items; the joined list is only used by
-            // messages built in CheckIsValid.
-            return $"'{(string.IsNullOrEmpty(message) ? PropertyName : message)}' must {((_equalValidationOption == EqualValidationOption.IsEqualTo) ? "be" : "not be")} equal the value {_compareValues?.ToString() ?? "null"}";
+            // Messages built in CheckIsValid are already complete; otherwise the compare values are listed.
+            if (message != null && message == _generatedMessage) return message;
+
+            return $"'{(string.IsNullOrEmpty(message) ? PropertyName : message)}' must {((_equalValidationOption == EqualValidationOption.IsEqualTo) ? "be" : "not be")} equal the value {(_compareValues == null ? "null" : string.Join(", ", _compareValues.Select(v => v?.ToString() ?? "null")))}";
         }
 
         private bool CheckIsValid(object value)
@@ -73,7 +76,7 @@ namespace Ixledor.Common.BusinessObjects.Validators
             {
                 // Overwrites the stored message, so RequiresCustomMessage is false from then on
                 // and the later list-based messages are never built.
-                Message = $"Value must not be null in {GetType()}";
+                Message = _generatedMessage = $"Value must not be null in {GetType()}";
 
                 return false;
             }
@@ -108,7 +111,7 @@ namespace Ixledor.Common.BusinessObjects.Validators
                     valid = valueInCompareList;
                     
                     // Only when no message was given, for example "Status must contain A, B".
-                    if (!valid && RequiresCustomMessage) Message = PropertyName + " must contain " + compareValuesAsString;
+                    if (!valid && RequiresCustomMessage) Message = _generatedMessage = PropertyName + " must contain " + compareValuesAsString;
                     
                     break;
                 }
@@ -116,7 +119,7 @@ namespace Ixledor.Common.BusinessObjects.Validators
                 {
                     valid = !valueInCompareList;
                     
-                    if (!valid && RequiresCustomMessage) Message = PropertyName + " must not contain " + compareValuesAsString;
+                    if (!valid && RequiresCustomMessage) Message = _generatedMessage = PropertyName + " must not contain " + compareValuesAsString;
                     
                     break;
                 }
