@@ -50,9 +50,10 @@ namespace Ixledor.Common.BusinessObjects.Validators
         {
             if (value == null) return false;
 
-            // Only int, decimal and byte are converted; any other non-null type fails the decimal
+            // Only the built-in numeric types are converted; any other non-null type fails the decimal
             // cast below and throws.
-            if (value is int || value is decimal || value is byte) value = Convert.ToDecimal(value);
+            if (value is int || value is decimal || value is byte || value is sbyte || value is short || value is ushort
+                || value is uint || value is long || value is ulong || value is double || value is float) value = Convert.ToDecimal(value);
 
             // Both bounds are inclusive: with limits 1 and 10, both 1 and 10 pass and 10.5 fails.
             bool valid = _noLowerLimit || ((decimal) value >= _lowerValue);
