@@ -14,13 +14,13 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
        };
 
        /// <summary>
-       /// Both markers are typed BlockComment. The "//" marker ends only at "\r\n", so a line
-       /// ending in a lone '\n' has no end match and the comment runs to the end of the text.
+       /// Both markers are typed BlockComment. The "//" marker ends at "\n", so lines ending
+       /// in either "\r\n" or a lone '\n' close the comment.
        /// </summary>
        public CSharpWordParserManager(string text):base(text, new []
        {
            new CommentMarker<CSharpTypes>(CSharpTypes.BlockComment,"/*","*/"), 
-           new CommentMarker<CSharpTypes>(CSharpTypes.BlockComment,"//","\r\n"), 
+           new CommentMarker<CSharpTypes>(CSharpTypes.BlockComment,"//","\n"), 
        }, WordTypes)
        {
            
