@@ -9,8 +9,8 @@ namespace Ixledor.Common.Components.Syntaxer.Helpers.RichText
         public static string CleanText(string text)
         {
             text = text.Replace("\\", @"\\");
-            text = text.Replace("\t", @"\tab");
-            text = text.Replace("\r\n", @"\line");
+            text = text.Replace("\t", @"\tab ");
+            text = text.Replace("\r\n", @"\line ");
             return text;
         }
     }
