@@ -81,7 +81,7 @@ namespace Ixledor.Common.Html.Lib.BusinessLogic
         }
 
         /// <summary>
-        /// Each character from U+2000 to U+206F becomes "&amp;#" plus its decimal code, with no
+        /// Each character from U+2000 to U+206F becomes "&amp;#" plus its decimal code and a
         /// closing semicolon; runs of other characters are copied as they are.
         /// </summary>
         public void CreateFromText(string text)
@@ -99,7 +99,7 @@ namespace Ixledor.Common.Html.Lib.BusinessLogic
                         html += text.Substring(start, end - start);
                     }
 
-                    html += "&#" + (int)text[i];
+                    html += "&#" + (int)text[i] + ";";
                     start = i + 1;
                     end = start;
                 }
