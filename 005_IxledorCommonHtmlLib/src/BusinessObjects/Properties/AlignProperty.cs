@@ -7,9 +7,9 @@ namespace Ixledor.Common.Html.Lib.BusinessObjects.Properties
     {
         public AlignProperty(HtmlAlign align)
         {
-            // An unmapped alignment gives an empty value, i.e. "align: ;".
+            // An unmapped alignment gives an empty value, i.e. "text-align: ;".
             Value = GetAlignmentText(align);
-            Name = "align";
+            Name = (align == HtmlAlign.Top || align == HtmlAlign.Bottom) ? "vertical-align" : "text-align";
         }
 
         private string GetAlignmentText(HtmlAlign align)
