@@ -1,3 +1,4 @@
+using System.Globalization;
 using Ixledor.Common.Html.Lib.BusinessObjects.Base;
 
 namespace Ixledor.Common.Html.Lib.BusinessObjects.Properties
@@ -6,8 +7,8 @@ namespace Ixledor.Common.Html.Lib.BusinessObjects.Properties
     {
         public FontSizeProperty(double value)
         {
-            // Rounded to two decimals with the current culture, e.g. 12.345 gives "12.35px".
-            Value = value.ToString("0.##");
+            // Rounded to two decimals with the invariant culture, e.g. 12.345 gives "12.35px".
+            Value = value.ToString("0.##", CultureInfo.InvariantCulture);
             Name = "font-size";
             UsePixelSuffix = true;
         }
