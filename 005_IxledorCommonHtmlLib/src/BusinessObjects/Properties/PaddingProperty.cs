@@ -1,3 +1,4 @@
+using System.Globalization;
 using Ixledor.Common.Html.Lib.BusinessObjects.Base;
 
 namespace Ixledor.Common.Html.Lib.BusinessObjects.Properties
@@ -32,12 +33,12 @@ namespace Ixledor.Common.Html.Lib.BusinessObjects.Properties
         }
 
         /// <summary>
-        /// Rounded to one decimal with the current culture, e.g. 2.25 gives "2.2" or "2.3"
+        /// Rounded to one decimal with the invariant culture, e.g. 2.25 gives "2.2" or "2.3"
         /// depending on midpoint rounding.
         /// </summary>
         protected override string GetValue()
         {
-            return _size.ToString("0.#");
+            return _size.ToString("0.#", CultureInfo.InvariantCulture);
         }
     }
 
