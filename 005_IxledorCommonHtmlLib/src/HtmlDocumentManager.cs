@@ -65,7 +65,7 @@ namespace Ixledor.Common.Html.Lib
       else
       {
         string tempValue = htmlNode.Attributes[attributeName].Value.Trim().TrimEnd(';');
-        if (tempValue.Replace(" ", "").ContainsNeutral(attributeValue.Replace(" ", "")))
+        if (!tempValue.Replace(" ", "").ContainsNeutral(attributeValue.Replace(" ", "")))
         {
           htmlNode.Attributes[attributeName].Value = $"{tempValue};{attributeValue};";
         }
@@ -228,7 +228,7 @@ namespace Ixledor.Common.Html.Lib
     {
       string inlineStyle = "";
 
-      string htmlStyleContent = manager.DocumentNode.SelectSingleNode("/html/head/style").InnerHtml;
+      string htmlStyleContent = manager.DocumentNode.SelectSingleNode("/html/head/style")?.InnerHtml ?? string.Empty;
 
       Regex mNrex = new Regex(RegexMsoNormalStylePattern, RegexOptions.IgnoreCase);
 
@@ -441,7 +441,11 @@ namespace Ixledor.Common.Html.Lib
       {
         foreach (HtmlNode htmlNode in nodes)
         {
-          string attributeValue = htmlNode.Attributes["style"].Value;
+          string attributeValue = htmlNode.Attributes["style"]?.Value;
+          if (attributeValue == null)
+          {
+            continue;
+          }
           AddAttribute(htmlNode.ParentNode.ParentNode, "style", attributeValue);
         }
       }
