@@ -93,7 +93,7 @@ namespace Ixledor.Common.Html.Lib
 
             try
             {
-                var builder = new StringBuilder(htmlContent.Length + htmlSignature.Length + 100);
+                var builder = new StringBuilder((htmlContent?.Length ?? 0) + htmlSignature.Length + 100);
                 builder.Append(string.IsNullOrWhiteSpace(htmlContent) ? EmptyParagraph : htmlContent);
                 // The empty paragraph and the "signature" div id are what RemoveEmailSignature
                 // searches for, so changing either here stops removal from working.
