@@ -30,10 +30,10 @@ namespace Ixledor.Common.Lib.Extensions
         {
             if (emailAddresses == null) return null;
 
-            // The seed is null, so when no address passes IsEmail the Aggregate result is null and
-            // TrimEnd throws; a null collection returns null instead. Each kept address gets a
+            // The seed is empty, so when no address passes IsEmail the result is an empty string;
+            // a null collection returns null instead. Each kept address gets a
             // trailing newline that the final TrimEnd strips.
-            return emailAddresses.Where(s => s.IsEmail()).Aggregate((string) null, (current, address) => current + (address + Environment.NewLine)).TrimEnd(Environment.NewLine.ToCharArray());
+            return emailAddresses.Where(s => s.IsEmail()).Aggregate(string.Empty, (current, address) => current + (address + Environment.NewLine)).TrimEnd(Environment.NewLine.ToCharArray());
         } 
 
         /// <summary>
@@ -76,13 +76,14 @@ namespace Ixledor.Common.Lib.Extensions
         public static IEnumerable<TSource> Distinct<TSource, TKey>(this IEnumerable<TSource> source, Func<TSource, TKey> getKey)
         {
             var dictionary = new HashSet<TKey>();
-            // The HashSet is filled while the query runs and is shared across enumerations, so a
-            // second enumeration of the result yields nothing. The first item for each key wins.
-            return from item in source
+            // The HashSet is created anew for each enumeration of the result, so every
+            // enumeration yields the same items. The first item for each key wins.
+            foreach (var distinct in from item in source
                    select new { item, key = getKey(item) }
                        into a
                        where dictionary.Add(a.key)
-                       select a.item;
+                       select a.item)
+                yield return distinct;
         }
 
         /// <summary>
@@ -136,11 +137,11 @@ namespace Ixledor.Common.Lib.Extensions
             {
                 foreach (var t in properties)
                 {
-                    // The value is read from the runtime type with DeclaredOnly, so a property
-                    // inherited from a base type is not found and GetValue throws. A null value
+                    // The value is read from the runtime type with DeclaredOnly, falling back to
+                    // the property of T when it is inherited from a base type. A null value
                     // converts to an empty string, and commas in a value become spaces so they
                     // cannot split a column.
-                    var columnDataString = Convert.ToString(data.GetType().GetProperty(t.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).GetValue(data, null)).Replace(',', ' ') + ",";
+                    var columnDataString = Convert.ToString((data.GetType().GetProperty(t.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) ?? t).GetValue(data, null)).Replace(',', ' ') + ",";
                     returnDataStringBuilder.Append(columnDataString);
                 }
                 returnDataStringBuilder.Append(headerDelimiter);
