@@ -56,9 +56,11 @@ namespace Ixledor.Common.Lib.Extensions
                 var info = (list[i]).GetType().GetProperty(propertyName);
                 if (info == null) continue;
 
-                // A null property value throws here. Both sides are lowered with the current
+                // Items with a null property value are skipped. Both sides are lowered with the current
                 // culture, but IndexOf compares with invariant culture rules.
-                var compareValue = info.GetValue(list[i], null).ToString().ToLower();
+                var propertyValue = info.GetValue(list[i], null);
+                if (propertyValue == null) continue;
+                var compareValue = propertyValue.ToString().ToLower();
                 var matchCount = 0;
 
                 foreach (var v in values)
@@ -169,7 +171,7 @@ namespace Ixledor.Common.Lib.Extensions
                                     // that item fails the forward check.
                                     if (info == null) continue;
 
-                                    var compareValue = info.GetValue(listObject, null).ToString().ToLower();
+                                    var compareValue = Convert.ToString(info.GetValue(listObject, null)).ToLower();
                                     var matchCount = 0;
                                     forwardValues = subValues[j];
 
