@@ -17,9 +17,14 @@ namespace Ixledor.Common.Lib.Extensions
             // beginning whatever the current position.
             target.Position = 0L;
             var buffer = new byte[target.Length];
-            // A single Read call may return fewer bytes than asked, leaving the rest of the buffer
-            // zero.
-            target.Read(buffer, 0, buffer.Length);
+            // A single Read call may return fewer bytes than asked, so reading repeats until the
+            // buffer is full or the stream ends.
+            var total = 0;
+            int read;
+            while (total < buffer.Length && (read = target.Read(buffer, total, buffer.Length - total)) > 0)
+            {
+                total += read;
+            }
             return buffer;
         }
 
@@ -30,10 +35,15 @@ namespace Ixledor.Common.Lib.Extensions
         public static byte[] ToBytes(this Stream target, int offset, int count)
         {
             target.Position = 0L;
-            var buffer = new byte[count];
+            var buffer = new byte[offset + count];
             // Offset is a position in the buffer, not in the stream; reading always begins at
             // stream position 0.
-            target.Read(buffer, offset, count);
+            var total = 0;
+            int read;
+            while (total < count && (read = target.Read(buffer, offset + total, count - total)) > 0)
+            {
+                total += read;
+            }
             return buffer;
         }
 
