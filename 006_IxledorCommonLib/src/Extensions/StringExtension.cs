@@ -355,25 +355,20 @@ namespace Ixledor.Common.Lib.Extensions
         public static string AdjustLines(this string s, string separator = " ", int lineLength = 100, string startLineString = "")
         {
             var ret = string.Empty;
-            var cpos = lineLength - 1;
             int indx;
 
             do
             {
-                indx = s.IndexOf(separator.ToLower(), StringComparison.Ordinal);
+                // Breaks at the last separator within lineLength while the rest is longer than a line.
+                indx = s.Length > lineLength ? s.LastIndexOf(separator.ToLower(), lineLength, StringComparison.Ordinal) : -1;
                 if (indx >= 0)
                 {
-                    ret += s.Substring(0, indx - 1) + "\n" + startLineString;
-                    cpos += lineLength;
+                    ret += s.Substring(0, indx) + "\n" + startLineString;
+                    s = s.Substring(indx + separator.Length);
                 }
             } while (indx >= 0);
 
-            if (cpos < s.Length)
-            {
-                ret += s.Substring(cpos, s.Length - cpos);
-            }
-
-            return ret;
+            return ret + s;
         }
 
         /// <summary>
@@ -510,7 +505,9 @@ namespace Ixledor.Common.Lib.Extensions
         {
             if (IsWebUrl(target))
             {
-                return target.Replace("//", "/");
+                var schemeEnd = target.IndexOf("://", StringComparison.Ordinal);
+                var pathStart = schemeEnd < 0 ? 0 : schemeEnd + 3;
+                return target.Substring(0, pathStart) + target.Substring(pathStart).Replace("//", "/");
             }
             return target;
         }
