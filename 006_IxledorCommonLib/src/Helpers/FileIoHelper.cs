@@ -119,9 +119,9 @@ namespace Ixledor.Common.Lib.Helpers
             if (pathRoot == null || path == null || path.ToLower().IndexOf(pathRoot.ToLower(), StringComparison.Ordinal) != 0)
                 return path;
             int pos;
-            for (pos = pathRoot.Length - 1; path[pos] == '\\'; pos++) ;
-            int length = pathRoot.Length - pos;
-            return path.Substring(pos, length-1);
+            for (pos = pathRoot.Length; removeLeadingBackslash && pos < path.Length && path[pos] == '\\'; pos++) ;
+            int length = path.Length - pos;
+            return path.Substring(pos, length);
         }
 
         public static bool CanFileBeRead(string filePath)
