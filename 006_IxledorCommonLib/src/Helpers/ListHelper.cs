@@ -152,7 +152,7 @@ namespace Ixledor.Common.Lib.Helpers
             list.RemoveAt(fromIndex);
 
             // insert item into new order
-            list.Insert(toIndex + (fromIndex < toIndex ? -1 : 0), itemToMove);
+            list.Insert(toIndex, itemToMove);
 
             return true;
         }
