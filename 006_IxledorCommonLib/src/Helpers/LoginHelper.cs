@@ -17,7 +17,7 @@ namespace Ixledor.Common.Lib.Helpers
 
         public static string RemovePrefixDatabaseName(string dataBaseName, string userName)
         {
-            if (!userName.StartsWith(dataBaseName))
+            if (!userName.StartsWith(dataBaseName + "_"))
             {
                 return userName;
             }
