@@ -14,7 +14,7 @@ namespace Ixledor.Common.Lib.Helpers
 
         public static object GetValueOrNull(object value, Type type)
         {
-            if (value == null)
+            if (value == null || value == DBNull.Value)
             {
                 if (type == typeof(string) || !type.IsValueType)
                     return null;
