@@ -151,8 +151,8 @@ namespace Ixledor.Common.Lib.Helpers
                 return obj;
             }
 
-            // The type is read once from the root, so every segment is looked up on the root type
-            // rather than on each nested object's type.
+            // The type is read from each object in turn, so every segment is looked up on the
+            // type of the object that owns it.
             Type type = obj.GetType();
             for (int n = 0; n < propertyNames.Length; n++)
             {
@@ -161,6 +161,7 @@ namespace Ixledor.Common.Lib.Helpers
                     return obj;
                 }
 
+                type = obj.GetType();
                 obj = type.GetProperty(propertyNames[n]).GetValue(obj, null);
             }
 
