@@ -69,7 +69,7 @@ namespace Ixledor.Common.Lib.Helpers
                     }
                 }
 
-                if (inputString[index] == CarriageReturn || inputString[index] == NewLineFeed)
+                if (index < inputString.Length && (inputString[index] == CarriageReturn || inputString[index] == NewLineFeed))
                 {
                     currentLineNumber++;
                     // Skipping all the line breaks at the start of the next line
@@ -139,6 +139,10 @@ namespace Ixledor.Common.Lib.Helpers
                     if (!lastCharWasWhiteSpace)
                     {
                         trimmedString += inputString.Substring(firstNonWhiteSpaceCharPos, n - firstNonWhiteSpaceCharPos + ((n == numberOfChars - 1) ? 1 : 0));
+                    }
+                    else if (inputString[n] > ' ')
+                    {
+                        trimmedString += inputString[n];
                     }
 
                     lastCharWasWhiteSpace = true;
