@@ -71,9 +71,9 @@ namespace Ixledor.Common.Lib.Infrastructure.Assembly
 
 			var components = input.Split(SeparatorsArray);
 
-			// Exactly four dot-separated parts are required, so "1.2.3" and "1.2.3.4.5" both fail
-			// here, before any number is parsed.
-			Check.Argument.IsNotOutOfRange(components.Length, 4, 4, nameof(input));
+			// Four dot-separated parts are required (three are enough when allowMissingBuildNumber is set), so
+			// "1.2.3.4.5" always fails here, before any number is parsed.
+			Check.Argument.IsNotOutOfRange(components.Length, allowMissingBuildNumber ? 3 : 4, 4, nameof(input));
 			
 			int major;
 			IxledorVersion.TryParseComponent(components[0], "major", out major);
@@ -82,8 +82,9 @@ namespace Ixledor.Common.Lib.Infrastructure.Assembly
 			int fix;
 			IxledorVersion.TryParseComponent(components[2], "fix", out fix);
 
-			int build;
-			IxledorVersion.TryParseComponent(components[3], "build", out build);
+			int build = 0;
+			if (components.Length > 3)
+				IxledorVersion.TryParseComponent(components[3], "build", out build);
 			
 			return
 				new IxledorVersion(major, minor, fix, allowMissingBuildNumber ? (build > 0 ? build : 0) : build);
