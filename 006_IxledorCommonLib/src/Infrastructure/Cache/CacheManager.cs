@@ -94,7 +94,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Cache
                 return cachedItem;
             }
 
-            var listFromDatabase = (ICollection<T>) await getMethod();
+            var listFromDatabase = (await getMethod())?.ToList();
 
             if (listFromDatabase.IsNullOrEmpty())
             {
