@@ -45,7 +45,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Compression
             var compressed = CreateCompressionStream(destination);
 
             return Copy(source, compressed)
-                .ContinueWith(task => { compressed.Dispose(); });
+                .ContinueWith(task => { compressed.Dispose(); return task; }).Unwrap();
         }
 
         public virtual Task Decompress(Stream source, Stream destination)
@@ -65,7 +65,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Compression
             var decompressed = CreateDecompressionStream(source);
 
             return Copy(decompressed, destination)
-                .ContinueWith(task => { decompressed.Dispose(); });
+                .ContinueWith(task => { decompressed.Dispose(); return task; }).Unwrap();
         }
 
         public abstract string EncodingType { get; }
