@@ -20,7 +20,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Configuration
             {
                 var result = CastAppSetting<T>(key);
 
-                return result == null ? defaultValue : result;
+                return ConfigurationManager.AppSettings[key] == null ? defaultValue : result;
             }
             catch (InvalidCastException)
             {
@@ -223,6 +223,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Configuration
             }
             catch
             {
+                changesCommited = false;
             }
             return changesCommited;
         }
