@@ -97,9 +97,17 @@ namespace Ixledor.Common.Lib.Infrastructure.File
             byte[] results = null;
             if (s.CanRead)
             {
-                int count = Convert.ToInt32(s.Length);
+                int count = Convert.ToInt32(s.Length - s.Position);
                 results = new byte[count];
-                s.Read(results, 0, count);
+                int offset = 0, read;
+                while (offset < count && (read = s.Read(results, offset, count - offset)) > 0)
+                {
+                    offset += read;
+                }
+                if (offset < count)
+                {
+                    Array.Resize(ref results, offset);
+                }
             }
             s.Close();
             return results;
@@ -304,7 +312,13 @@ namespace Ixledor.Common.Lib.Infrastructure.File
                 return true;
             }
 
-            DriveInfo info = new DriveInfo(Path.GetPathRoot(path));
+            var root = Path.GetPathRoot(path);
+            if (string.IsNullOrEmpty(root))
+            {
+                return false;
+            }
+
+            DriveInfo info = new DriveInfo(root);
             return info.DriveType == DriveType.Network;
         }
 
