@@ -219,11 +219,13 @@ namespace Ixledor.Common.Lib.Infrastructure
 				if (!_resolver.IsRegistered<T>(name))
 					OnRequestRegistration(args);
 
-				// Item is never set here, so initialisation handlers receive null, and they run
-				// before the instance exists.
+				var toReturn = _resolver.Resolve<T>(name);
+
+				// Initialisation handlers run after resolution and receive the instance in Item.
+				args.Item = toReturn;
 				OnRequestInitialisation(args);
 
-				return _resolver.Resolve<T>(name);
+				return toReturn;
 			}
 		}
 
@@ -239,9 +241,10 @@ namespace Ixledor.Common.Lib.Infrastructure
 		{
 			lock (LockObject)
 			{
-				// Disposes but keeps the reference, so IsInitialised still reports true
+				// Disposes and drops the reference, so IsInitialised reports false
 				// afterwards.
 				_resolver?.Dispose();
+				_resolver = null;
 			}
 		}
 
