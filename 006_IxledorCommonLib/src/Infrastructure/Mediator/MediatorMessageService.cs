@@ -68,22 +68,25 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
         }
         public bool Send<T>(object sender, T message) where T : BaseMediatorMessage
         {
-            // Send and SendAll read the dictionary outside the lock, so a concurrent Register can
+            // Send and SendAll copy the handler list under the lock, so a concurrent Register cannot
             // change a list while it is being read.
             CleanUp<T>();
 
             Type messageType = typeof(T);
 
-            if (_mediatorHandlerDictionary.ContainsKey(messageType))
+            // Copies the list so handlers that register or unregister during dispatch do not
+            // break the loop.
+            List<MediatorDelegateWeakReference> delegateReferenceList = null;
+            lock (AddRemoveLockObject)
             {
-                List<MediatorDelegateWeakReference> delReferences = _mediatorHandlerDictionary[messageType];
-                // Copies the list so handlers that register or unregister during dispatch do not
-                // break the loop.
-                List<MediatorDelegateWeakReference> delegateReferenceList = new List<MediatorDelegateWeakReference>();
-                foreach (MediatorDelegateWeakReference delReference in delReferences)
+                if (_mediatorHandlerDictionary.ContainsKey(messageType))
                 {
-                    delegateReferenceList.Add(delReference);
+                    delegateReferenceList = new List<MediatorDelegateWeakReference>(_mediatorHandlerDictionary[messageType]);
                 }
+            }
+
+            if (delegateReferenceList != null)
+            {
                 for (int index = 0; index < delegateReferenceList.Count; index++)
                 {
                     if (!delegateReferenceList[index].IsAlive)
@@ -109,11 +112,20 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
 
             Type messageType = typeof(T);
 
-            if (_mediatorHandlerDictionary.ContainsKey(messageType))
+            List<MediatorDelegateWeakReference> delegateReferences = null;
+            lock (AddRemoveLockObject)
             {
-                // Iterates the live list, so a handler that registers or unregisters for this type
-                // during dispatch makes the enumerator throw.
-                foreach (MediatorDelegateWeakReference delegateReference in _mediatorHandlerDictionary[messageType])
+                if (_mediatorHandlerDictionary.ContainsKey(messageType))
+                {
+                    delegateReferences = new List<MediatorDelegateWeakReference>(_mediatorHandlerDictionary[messageType]);
+                }
+            }
+
+            if (delegateReferences != null)
+            {
+                // Iterates a copy of the list, so a handler that registers or unregisters for this type
+                // during dispatch does not break the loop.
+                foreach (MediatorDelegateWeakReference delegateReference in delegateReferences)
                 {
                     if (!delegateReference.IsAlive)
                     {
