@@ -46,7 +46,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Net
 
         /// <summary>
         /// Reading the body uses up a streamed content, so it is buffered into bytes and swapped
-        /// for a new ByteArrayContent. The original content headers such as Content-Type are not
+        /// for a new ByteArrayContent. The original content headers such as Content-Type are
         /// carried across to the new content.
         /// </summary>
         private static async Task<HttpContent> LogHttpContent(HttpContent httpContent)
@@ -55,7 +55,10 @@ namespace Ixledor.Common.Lib.Infrastructure.Net
                 return null;
 
             var bytes = await httpContent.ReadAsByteArrayAsync();
-            httpContent = new ByteArrayContent(bytes);
+            var buffered = new ByteArrayContent(bytes);
+            foreach (var header in httpContent.Headers)
+                buffered.Headers.TryAddWithoutValidation(header.Key, header.Value);
+            httpContent = buffered;
 
             var content = await httpContent.ReadAsStringAsync();
 
