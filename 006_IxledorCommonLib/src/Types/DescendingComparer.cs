@@ -9,7 +9,7 @@ namespace Ixledor.Common.Lib.Types
             // A null x sorts first. Otherwise the arguments are swapped to reverse the default
             // order.
             if (x == null)
-                return -1;
+                return y == null ? 0 : -1;
             else if (y == null)
                 return 1;
 
