@@ -69,7 +69,7 @@ namespace Ixledor.Common.Lib.Types
         {
             // The last clause catches a range that encloses this one entirely, where neither
             // endpoint falls inside. For example, this is 10:00–12:00 and range is 09:00–13:00.
-            return IsOverlapOpen(range.Start) || IsOverlapOpen(range.End) || (range.StartDefault < StartDefault && range.EndDefault > EndDefault);
+            return IsOverlapOpen(range.Start) || IsOverlapOpen(range.End) || (range.StartDefault <= StartDefault && range.EndDefault >= EndDefault);
         }
         /// <summary>
         /// Controleer of deze tijdsperiode overlapt met een andere.
