@@ -79,9 +79,11 @@ namespace Ixledor.Common.Lib.Types
         /// <returns></returns>
         public bool IsOverlapOpen(RangeTimes range)
         {
-            // Only the other range's endpoints are tested. There is no enclosing clause as in
-            // RangeDates.
-            return IsOverlapOpen(range.Start) || IsOverlapOpen(range.End);
+            // The endpoints of each range are tested against the other, so an enclosing range is
+            // also found; an equal range overlaps too.
+            return IsOverlapOpen(range.Start) || IsOverlapOpen(range.End)
+                || range.IsOverlapOpen(Start) || range.IsOverlapOpen(End)
+                || (Start == range.Start && End == range.End);
         }
         /// <summary>
         /// Controleer of deze tijdsperiode overlapt met een andere.
@@ -90,7 +92,8 @@ namespace Ixledor.Common.Lib.Types
         /// <returns></returns>
         public bool IsOverlapClosed(RangeTimes range)
         {
-            return IsOverlapClosed(range.Start) || IsOverlapClosed(range.End);
+            return IsOverlapClosed(range.Start) || IsOverlapClosed(range.End)
+                || range.IsOverlapClosed(Start) || range.IsOverlapClosed(End);
         }
         /// <summary>
         /// Controleer of de range overlapt.
