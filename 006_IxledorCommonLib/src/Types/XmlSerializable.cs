@@ -36,7 +36,7 @@ namespace Ixledor.Common.Lib.Types
 
         public bool WriteXml(string fileName = null)
         {
-            return XmlSerializableHelper<TClass>.WriteXml((TClass)this, fileName);
+            return XmlSerializableHelper<TClass>.WriteXml((TClass)this, fileName ?? FileName);
         }
 
         public bool WriteXmlIntoStream(Stream stream)
