@@ -38,7 +38,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 
 		private static void OnChartDataChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			((ChartControl) d).Data = (ChartData) e.NewValue;
+			((ChartControl) d).Draw();
 		}
 
 		public ChartData Data
@@ -47,8 +47,8 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 			set
 			{
 				SetValue(DataProperty, value);
-				// Each setter redraws immediately. The static change callbacks call back into
-				// these setters, so one change can draw more than once.
+				// Each setter redraws immediately. The static change callbacks also redraw,
+				// so one change can draw more than once.
 				Draw();
 			}
 		}
@@ -62,7 +62,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 			if (c == null)
 				return;
 
-			c.ChartType = (ChartStyle) e.NewValue;
+			c.Draw();
 		}
 
 		public ChartStyle ChartType
@@ -79,7 +79,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 
 		private static void OnDisplayValuesChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			((ChartControl) d).DisplayValues = (bool) e.NewValue;
+			((ChartControl) d).Draw();
 		}
 
 		private bool DisplayValues
@@ -96,7 +96,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 
 		private static void OnHeaderChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			((ChartControl) d).Header = (string) e.NewValue;
+			((ChartControl) d).TxtHeader.Text = (string) e.NewValue;
 		}
 
 		public string Header
@@ -115,7 +115,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 
 		private static void OnBaseLineChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			((ChartControl) d).BaseLineValue = (double?)e.NewValue;
+			((ChartControl) d).Draw();
 		}
 
 		public double? BaseLineValue
@@ -169,9 +169,8 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 			// from Data.
 			Data.CalculateMetrics();
 
-			// With a single column the divisor is zero, so gap becomes infinity (or NaN when
-			// WorkingWidth is 0). Only i = 0 is then usable for any point.
-			var gap = WorkingWidth/(Data.NumberOfColumns - 1);
+			// With a single column there is no spacing between points, so gap is 0.
+			var gap = Data.NumberOfColumns > 1 ? WorkingWidth/(Data.NumberOfColumns - 1) : 0;
 
 			DrawGrid();
 
