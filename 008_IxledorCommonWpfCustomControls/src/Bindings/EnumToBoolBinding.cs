@@ -32,8 +32,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Bindings
 
         public override object ProvideValue(IServiceProvider provider)
         {
-            // Returns this binding object itself, not a resolved value.
-            return this;
+            // Returns the value resolved by the decorated binding.
+            return base.ProvideValue(provider);
         }
     }
 }
