@@ -17,9 +17,9 @@ namespace Ixledor.Common.Wpf.CustomControls.BusinessObjects
         /// <param name="source"></param>
         public WeakEventListener(EventSource source)
         {
-            // The event is looked up by the name "Event" on EventSource at run time, through the
-            // generic weak manager.
-            WeakEventManager<EventSource, System.EventArgs>.AddHandler(source, "Event", OnEvent);
+            // The event is looked up by the name "EventCommandExecuted" on EventSource at run time,
+            // through the generic weak manager.
+            WeakEventManager<EventSource, EventCommandEventArgs>.AddHandler(source, "EventCommandExecuted", OnEvent);
         }
 
         #endregion Constructors
