@@ -42,20 +42,15 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 
         private static void OnDateTimeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((DateTimePickerControl) d).DateTime = (DateTime?) e.NewValue;
+            ((DateTimePickerControl) d).SetFromDateTime();
         }
 
         public static readonly DependencyProperty IsValidProperty = DependencyProperty.Register("IsValid", typeof(bool),
-            typeof(DateTimePickerControl), new FrameworkPropertyMetadata(OnIsValidChanged));
+            typeof(DateTimePickerControl), new FrameworkPropertyMetadata());
         public bool IsValid
         {
             get { return (bool)GetValue(IsValidProperty); }
             private set { SetValue(IsValidProperty, value); }
-        }
-
-        private static void OnIsValidChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((DateTimePickerControl) d).IsValid = (bool) e.NewValue;
         }
 
         /// <summary>
@@ -78,20 +73,33 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 
         private void OnTimeChanged(object sender, SelectionChangedEventArgs e)
         {
-            SetFromDateTime();
+            SetFromControls();
         }
 
         private void OnSelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
-            SetFromDateTime();
+            SetFromControls();
+        }
+
+        private void SetFromControls()
+        {
+            // The date picker's change while SetFromDateTime writes the controls would put the
+            // old time back into DateTime.
+            if (_isSettingControls)
+                return;
+
+            if (Date != null && Time != null)
+                SetCurrentValue(DateTimeProperty, Date.Value.Date + Time.Value);
         }
 
         /// <summary>
-        /// Only the time text is written from a non-null DateTime; the picker's date is set only
-        /// when DateTime is null.
+        /// Writes the picker's date and the time text from DateTime; both are cleared when
+        /// DateTime is null.
         /// </summary>
         private void SetFromDateTime()
         {
+            _isSettingControls = true;
+
             if (DateTime == null)
             {
                 TheDatePicker.SelectedDate = null;
@@ -100,10 +108,15 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
             else
             {
                 DateTime dt = DateTime.Value;
+                TheDatePicker.SelectedDate = dt.Date;
                 // Hours and minutes are zero-padded to two digits, e.g. 9:05 shows as "09:05";
                 // seconds are dropped.
                 TheTimeCombo.Text = $"{dt.Hour:00}:{dt.Minute:00}";
             }
+
+            _isSettingControls = false;
         }
+
+        private bool _isSettingControls;
     }
 }
