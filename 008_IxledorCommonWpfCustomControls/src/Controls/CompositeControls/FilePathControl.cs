@@ -24,7 +24,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 
 		private static void OnFilePathChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
-			((FilePathControl) d).FilePath = (string) e.NewValue;
+			var control = (FilePathControl) d;
+			var value = (string) e.NewValue;
+			if (!string.Equals(control._textBox.Text, value))
+				control._textBox.Text = value;
 
 		}
 
@@ -61,6 +64,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 			_textBox.GotFocus += TextBoxOnGotFocus;
 			_textBox.MouseDoubleClick += TextBoxOnMouseDoubleClick;
 			_textBox.SelectionChanged += TextBoxOnSelectionChanged;
+			_textBox.TextChanged += TextBoxOnTextChanged;
 			AddChild(_textBox);
 		}
 
@@ -98,6 +102,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 		private void TextBoxOnLostFocus(object sender, RoutedEventArgs e)
 		{
 			SetFolderSelectableState(true);
+		}
+
+		private void TextBoxOnTextChanged(object sender, TextChangedEventArgs e)
+		{
+			SetCurrentValue(FilePathProperty, _textBox.Text);
 		}
 		
 		private void TextBoxOnSelectionChanged(object sender, RoutedEventArgs routedEventArgs)
@@ -154,7 +163,15 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 				if (!Directory.Exists(directory))
 					return;
 
-				string[] directories = Directory.GetDirectories(directory);
+				string[] directories;
+				try
+				{
+					directories = Directory.GetDirectories(directory);
+				}
+				catch (UnauthorizedAccessException)
+				{
+					return;
+				}
 				if (directories != null && directories.Length>0)
 				{
 					foreach (string s in directories)
