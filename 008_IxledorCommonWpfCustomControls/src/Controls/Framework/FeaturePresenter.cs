@@ -16,9 +16,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.Framework
             ViewModel = viewModel;
 
             FeatureName = viewModel.ToString();
-            // The leading dot is kept, so "A.B.HomeViewModel" gives ".HomeViewModel". A ToString
-            // result without a dot makes Substring(-1) throw.
-            FeatureName = FeatureName.Substring(FeatureName.LastIndexOf('.'));
+            // The leading dot is dropped, so "A.B.HomeViewModel" gives "HomeViewModel". A ToString
+            // result without a dot is kept whole.
+            FeatureName = FeatureName.Substring(FeatureName.LastIndexOf('.') + 1);
         }
 
         public IBaseViewModel ViewModel { get; }
