@@ -247,7 +247,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         }
 
         /// <summary>
-        /// Reads the browser directly, so it needs a browser to exist, from Loaded until Dispose.
+        /// Reads the browser directly, so it needs a browser to exist, from Loaded until Unloaded.
         /// </summary>
         public bool CanGoBack
         {
@@ -653,7 +653,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             if (control.ChromiumWebBrowser == null || control.ChromiumWebBrowser.IsBrowserInitialized == false)
             {
                 if (control._updatingSourceAttempts > MaxUpdatingSourceAttempts)
+                {
+                    control._updatingSourceAttempts = 0;
                     return;
+                }
 
                 control._updatingSourceAttempts++;
 
@@ -671,8 +674,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             control._isUpdatingSource = true;
 
             // Order matters. UrlSource becomes about:blank under the guard, so the browser does
-            // not navigate; then the HTML loads against the dummy URL. The counter resets only
-            // after a successful load.
+            // not navigate; then the HTML loads against the dummy URL. The counter resets after a
+            // load, as it does when a change is dropped.
             control.ResetInternalSources();
             control.UrlSource = AboutBlank;
             control.InternalHtmlSource = control.HtmlSource;
@@ -772,6 +775,23 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 control._textBoxUrlSource.Text = control.UrlSource;
 
             control._isUpdatingSource = false;
+        }
+
+        // Called by the browser once it is initialised, so HTML set before then, or dropped after
+        // the retries, is shown, and a browser rebuilt on Loaded or a data context change shows
+        // the current HtmlSource or UrlSource again.
+        internal void ReapplySource()
+        {
+            if (ChromiumWebBrowser == null || ChromiumWebBrowser.IsBrowserInitialized == false)
+                return;
+
+            if (HtmlSource != null)
+            {
+                _updatingSourceAttempts = 0;
+                OnHtmlSourceChanged(this, new DependencyPropertyChangedEventArgs(HtmlSourceProperty, null, HtmlSource));
+            }
+            else if (UrlSource != null)
+                OnUrlSourceChanged(this, new DependencyPropertyChangedEventArgs(UrlSourceProperty, null, UrlSource));
         }
 
         private void ResetInternalSources()
@@ -929,7 +949,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         {
             OverlayBrowser.Child = null;
 
-            Dispose();
+            DisposeChromiumWebBrowser();
         }
 
         protected virtual void SetBrowserFocus()

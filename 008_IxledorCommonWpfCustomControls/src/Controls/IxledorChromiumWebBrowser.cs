@@ -129,6 +129,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 			// Runs on both initialization and teardown, so Browser is refreshed to the current
 			// field value, including null after disposal.
 			Browser = (IBrowser) _browserFieldInfo?.GetValue(this);
+
+			if (newValue)
+				Dispatcher.BeginInvoke(new Action(IxledorWebBrowser.ReapplySource));
 		}
 
 		/// <summary>
