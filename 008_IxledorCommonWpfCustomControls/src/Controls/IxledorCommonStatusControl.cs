@@ -172,7 +172,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 "TrueVisual",
                 typeof(FrameworkElement),
                 typeof(IxledorCommonStatusControl),
-                new PropertyMetadata(null));
+                new PropertyMetadata(null, OnTrueVisualChanged));
 
         public FrameworkElement TrueVisual
         {
@@ -226,7 +226,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 "FalseVisualBrush",
                 typeof(Brush),
                 typeof(IxledorCommonStatusControl),
-                new FrameworkPropertyMetadata(null, OnFalseVisualBrushChanged));
+                new FrameworkPropertyMetadata());
 
         public Brush FalseVisualBrush
         {
@@ -239,7 +239,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 "TrueVisualBrush",
                 typeof(Brush),
                 typeof(IxledorCommonStatusControl),
-                new FrameworkPropertyMetadata(null, OnTrueVisualBrushChanged));
+                new FrameworkPropertyMetadata());
 
         public Brush TrueVisualBrush
         {
@@ -287,15 +287,16 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         /// </summary>
         private void ApplyVisualColours()
         {
-            // The hard casts require _falseVisual and _trueVisual to be these control types.
+            // The hard cast requires _falseVisual to be this control type; a _trueVisual of another
+            // type is skipped.
             if (FalseVisualBrush != null && ((FalseVisualControl)_falseVisual).BackgroundBrush != FalseVisualBrush)
             {
                 ((FalseVisualControl)_falseVisual).BackgroundBrush = FalseVisualBrush;
             }
 
-            if (TrueVisualBrush != null && ((TrueVisualControl)_trueVisual).BackgroundBrush != TrueVisualBrush)
+            if (TrueVisualBrush != null && _trueVisual is TrueVisualControl trueControl && trueControl.BackgroundBrush != TrueVisualBrush)
             {
-                ((TrueVisualControl)_trueVisual).BackgroundBrush = TrueVisualBrush;
+                trueControl.BackgroundBrush = TrueVisualBrush;
             }
         }
 
@@ -329,27 +330,28 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             (d as IxledorCommonStatusControl).IsFavorite = (bool?)e.NewValue;
         }
 
-        /// <summary>
-        /// The setter only re-stores the same value; the new brush is applied the next time
-        /// SetVisual runs, on Loaded or a Value or IsFavorite change.
-        /// </summary>
-        private static void OnFalseVisualBrushChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static void OnTrueVisualChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            (d as IxledorCommonStatusControl).FalseVisualBrush = (Brush)e.NewValue;
-        }
-
-        private static void OnTrueVisualBrushChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            (d as IxledorCommonStatusControl).TrueVisualBrush = (Brush)e.NewValue;
+            // The field is set directly: the CLR setter's SetValue would replace a binding.
+            (d as IxledorCommonStatusControl)._trueVisual = (FrameworkElement)e.NewValue;
         }
 
         /// <summary>
-        /// Routes binding and XAML changes through the CLR setter so the true and false visuals get
-        /// the new size.
+        /// Gives the true and false visuals the new size, as the CLR setter does, without its
+        /// SetValue, which would replace a binding.
         /// </summary>
         private static void OnIconSizeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            (d as IxledorCommonStatusControl).IconSize = (IxledorIconSize)e.NewValue;
+            var control = d as IxledorCommonStatusControl;
+            if (control._trueVisual as TrueVisualControl is { } trueControl)
+            {
+                trueControl.IconSize = (IxledorIconSize)e.NewValue;
+            }
+
+            if (control._falseVisual as FalseVisualControl is { } falseControl)
+            {
+                falseControl.IconSize = (IxledorIconSize)e.NewValue;
+            }
         }
     }
 }
