@@ -35,6 +35,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         private readonly Grid _gridFrom;
         private readonly Grid _gridTo;
 
+        /// <summary>
+        /// Set while a change callback runs the DateFrom or DateTo setter, so the setter stores with
+        /// SetCurrentValue: SetValue would replace a one-way binding with a local value.
+        /// </summary>
+        private bool _isInChangeCallback;
+
         public IxledorDateRangeSelectionControl()
         {
             _mainStackPanel = new StackPanel();
@@ -169,8 +175,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         #region Dependency Properties
 
         /// <summary>
-        /// These callbacks call back into the CLR setters. Bindings and styles skip the setters, so
-        /// this is how the clamping and check box logic also runs for them.
+        /// Bindings and styles skip the CLR setters, so the callbacks run the clamping and check box
+        /// logic for them without SetValue, which would replace a one-way binding.
         /// </summary>
         public static readonly DependencyProperty IsDateToRequiredProperty = DependencyProperty.Register("IsDateToRequired", typeof (bool), typeof (IxledorDateRangeSelectionControl), new FrameworkPropertyMetadata(OnIsDateToRequiredChanged));
 
@@ -186,12 +192,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         public static readonly DependencyProperty KeepFromLessThanToProperty = DependencyProperty.Register("KeepFromLessThanTo", typeof(bool), typeof(IxledorDateRangeSelectionControl), new PropertyMetadata(true, OnKeepFromLessThanToChanged));
 
-        public static readonly DependencyProperty EndDateToLastMinuteProperty = DependencyProperty.Register("EndDateToLastMinute", typeof(bool), typeof(IxledorDateRangeSelectionControl), new PropertyMetadata(true, OnEndDateToLastMinuteChanged));
+        public static readonly DependencyProperty EndDateToLastMinuteProperty = DependencyProperty.Register("EndDateToLastMinute", typeof(bool), typeof(IxledorDateRangeSelectionControl), new PropertyMetadata(true));
 
         /// <summary>
         /// The value is stored, but nothing in this control reads it to change the layout.
         /// </summary>
-        public static readonly DependencyProperty OrientationProperty = DependencyProperty.Register("Orientation", typeof(Orientation), typeof(IxledorDateRangeSelectionControl), new FrameworkPropertyMetadata(OnOrientationChaged));
+        public static readonly DependencyProperty OrientationProperty = DependencyProperty.Register("Orientation", typeof(Orientation), typeof(IxledorDateRangeSelectionControl), new FrameworkPropertyMetadata());
         #endregion
 
         #region Public interface 
@@ -200,13 +206,13 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         {
             get { return (bool)GetValue(IsDateToRequiredProperty); }
             // The setter disables the matching check box so a required end cannot be cleared. It
-            // also fills an empty date with today, so the required end always has a value.
+            // also fills an empty required date with today, so the required end always has a value.
             set
             {
                 SetValue(IsDateToRequiredProperty, value);
                 _checkBoxTo.IsEnabled = !value;
 
-                if (DateTo == null)
+                if (value && DateTo == null)
                     DateTo = DateTime.Today;
             }
         }
@@ -219,7 +225,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 SetValue(IsDateFromRequiredProperty, value);
                 _checkBoxFrom.IsEnabled = !value;
 
-                if (DateFrom == null)
+                if (value && DateFrom == null)
                     DateFrom = DateTime.Today;
             }
         }
@@ -269,7 +275,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 else if (MinDate != null && value < MinDate)
                     value = MinDate;
 
-                SetValue(DateFromProperty, value);
+                if (_isInChangeCallback)
+                    SetCurrentValue(DateFromProperty, value);
+                else
+                    SetValue(DateFromProperty, value);
 
                 // The picker handler is detached while the picker is updated. Otherwise the
                 // picker's change event would call this setter again, in a loop.
@@ -280,9 +289,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                     _datePickerFrom.SelectedDateChanged += OnSelectedDateFromChanged;
                 }
 
-                // Any assignment, including null, marks the check box as checked. The checked
+                // Any non-null assignment marks the check box as checked. The checked
                 // handler then asks for a date only when DateFrom is still null.
-                if (_checkBoxFrom.IsChecked == false)
+                if (value != null && _checkBoxFrom.IsChecked == false)
                     _checkBoxFrom.IsChecked = true;
             }
         }
@@ -311,7 +320,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 else if (MinDate != null && value < MinDate)
                     value = MinDate;
 
-                SetValue(DateToProperty, value);
+                if (_isInChangeCallback)
+                    SetCurrentValue(DateToProperty, value);
+                else
+                    SetValue(DateToProperty, value);
 
                 if (_datePickerTo.SelectedDate != value)
                 {
@@ -320,7 +332,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                     _datePickerTo.SelectedDateChanged += OnSelectedDateToChanged;
                 }
 
-                if (_checkBoxTo.IsChecked == false)
+                if (value != null && _checkBoxTo.IsChecked == false)
                     _checkBoxTo.IsChecked = true;
             }
         }
@@ -334,7 +346,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
                 // DateTo holds 23:59, so it only differs from DateFrom on the date. Moving From
                 // back to To's day sets From to 23:59 of that day.
-                if (DateFrom != null && DateTo != null && DateFrom > DateTo)
+                if (value && DateFrom != null && DateTo != null && DateFrom > DateTo)
                     DateFrom = DateTo;
             }
         }
@@ -421,39 +433,45 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             _contextMenu.IsOpen = true;
         }
 
-        private static void OnOrientationChaged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((IxledorDateRangeSelectionControl)d).Orientation = (Orientation)e.NewValue;
-        }
-
         private static void OnIsDateToRequiredChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorDateRangeSelectionControl) d).IsDateToRequired = (bool)e.NewValue;
+            var control = (IxledorDateRangeSelectionControl) d;
+            control._checkBoxTo.IsEnabled = !(bool)e.NewValue;
+
+            if ((bool)e.NewValue && control.DateTo == null)
+                control.DateTo = DateTime.Today;
         }
 
         private static void OnIsDateFromRequiredChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorDateRangeSelectionControl) d).IsDateFromRequired = (bool)e.NewValue;
+            var control = (IxledorDateRangeSelectionControl) d;
+            control._checkBoxFrom.IsEnabled = !(bool)e.NewValue;
+
+            if ((bool)e.NewValue && control.DateFrom == null)
+                control.DateFrom = DateTime.Today;
         }
 
         private static void OnDateFromChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorDateRangeSelectionControl) d).DateFrom = (DateTime?)e.NewValue;
+            var control = (IxledorDateRangeSelectionControl) d;
+            control._isInChangeCallback = true;
+            control.DateFrom = (DateTime?)e.NewValue;
+            control._isInChangeCallback = false;
         }
 
         private static void OnDateToChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorDateRangeSelectionControl) d).DateTo = (DateTime?)e.NewValue;
+            var control = (IxledorDateRangeSelectionControl) d;
+            control._isInChangeCallback = true;
+            control.DateTo = (DateTime?)e.NewValue;
+            control._isInChangeCallback = false;
         }
 
         private static void OnKeepFromLessThanToChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorDateRangeSelectionControl)d).KeepFromLessThanTo = (bool)e.NewValue;
-        }
-
-        private static void OnEndDateToLastMinuteChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((IxledorDateRangeSelectionControl)d).EndDateToLastMinute = (bool)e.NewValue;
+            var control = (IxledorDateRangeSelectionControl)d;
+            if ((bool)e.NewValue && control.DateFrom != null && control.DateTo != null && control.DateFrom > control.DateTo)
+                control.DateFrom = control.DateTo;
         }
 
         /// <summary>
