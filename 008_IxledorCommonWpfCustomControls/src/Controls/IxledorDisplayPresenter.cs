@@ -23,9 +23,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             // With no name the existing binding is left as it is.
             if (string.IsNullOrWhiteSpace(presenter.PropertySource))
                 return;
-            var binding = new Binding(presenter.PropertySource)
+            // Bound through the parent's current DataContext: a ContentPresenter sets its own
+            // DataContext to its Content, so a plain path would be read from the shown value.
+            var binding = new Binding("DataContext." + presenter.PropertySource)
             {
-                Source = presenter.DataContext,
+                RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor, typeof(FrameworkElement), 1),
             };
             presenter.SetBinding(ContentProperty, binding);
         }
