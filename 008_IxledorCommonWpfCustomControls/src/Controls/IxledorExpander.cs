@@ -200,8 +200,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         /// <summary>
         /// Size changes caused by our own animation are ignored. Other resizes are handled at
-        /// Background priority so layout finishes first. A panel that is open with ShowHeader false
-        /// is then closed, and the header refreshed.
+        /// Background priority so layout finishes first, then the header is refreshed. The panel
+        /// keeps its open or closed state.
         /// </summary>
         private void OnExpandSiteSizeChanged(object sender, SizeChangedEventArgs e)
         {
@@ -214,10 +214,6 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 new Action(
                     () =>
                         {
-                            if (IsExpanded && !ShowHeader)
-                            {
-                                SetCurrentValue(IsExpandedProperty, false);
-                            }
                             RefreshHeader();
                         }));
         }
