@@ -40,7 +40,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             "IsValidFileName",
             typeof(bool),
             typeof(IxledorFilePathSelectionControl),
-            new FrameworkPropertyMetadata(OnIsValidFileNameChanged));
+            new FrameworkPropertyMetadata());
 
         public static readonly DependencyProperty SelectionTypeProperty = DependencyProperty.Register(
             "SelectionType",
@@ -165,12 +165,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         public PathType SelectionType
         {
             get => (PathType)GetValue(SelectionTypeProperty);
-            // Only the label text is cleared here. UpdateLabel writes "File" or "Directory" back,
-            // and it runs in Build and when ShowLabel is set.
+            // The label is refreshed here by UpdateLabel, which writes "File" or "Directory" back;
+            // it also runs in Build and when ShowLabel is set.
             set
             {
                 SetValue(SelectionTypeProperty, value);
-                _labelText.Text = "";
+                UpdateLabel();
             }
         }
 
@@ -196,23 +196,24 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         /// <summary>
         /// Bindings and XAML set dependency properties through SetValue and skip the CLR setters.
-        /// Each callback below sends the new value back through its CLR setter so the side effects
-        /// there, such as syncing the text box, label and clear button, still run. The repeated
-        /// SetValue has an equal value, so no second change is raised.
+        /// Each callback below runs the side effects of its CLR setter, such as syncing the text
+        /// box, label and clear button. Some send the new value back through the setter; the
+        /// repeated SetValue has an equal value, so no second change is raised. The rest avoid
+        /// SetValue so that a one-way binding on the property is kept.
         /// </summary>
         private static void OnInitialDirectoryChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorFilePathSelectionControl)d).InitialDirectory = (string)e.NewValue;
+            d.SetCurrentValue(InitialDirectoryProperty, e.NewValue);
         }
 
         private static void OnDefaultExtensionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorFilePathSelectionControl)d).DefaultExtension = (string)e.NewValue;
+            d.SetCurrentValue(DefaultExtensionProperty, e.NewValue);
         }
 
         private static void OnFilterChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorFilePathSelectionControl)d).Filter = (string)e.NewValue;
+            d.SetCurrentValue(FilterProperty, e.NewValue);
         }
 
         private static void OnFileNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -220,24 +221,19 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             ((IxledorFilePathSelectionControl)d).FileName = (string)e.NewValue;
         }
 
-        private static void OnIsValidFileNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((IxledorFilePathSelectionControl)d).IsValidFileName = (bool)e.NewValue;
-        }
-
         private static void SelectionTypeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((IxledorFilePathSelectionControl)d).SelectionType = (PathType)e.NewValue;
+            ((IxledorFilePathSelectionControl)d).UpdateLabel();
         }
 
         private static void OnShowLabelChanged(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
-            ((IxledorFilePathSelectionControl)depObj).ShowLabel = (bool)args.NewValue;
+            ((IxledorFilePathSelectionControl)depObj).UpdateLabel();
         }
 
         private static void OnShowClearChanged(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
-            ((IxledorFilePathSelectionControl)depObj).ShowClear = (bool)args.NewValue;
+            ((IxledorFilePathSelectionControl)depObj).UpdateClearButton();
         }
 
 
@@ -246,15 +242,15 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             switch (SelectionType)
             {
                 case PathType.File:
-                    IsValidFileName = string.IsNullOrEmpty(_filePathText.Text) || !System.IO.File.Exists(_filePathText.Text);
+                    IsValidFileName = !string.IsNullOrEmpty(_filePathText.Text) && System.IO.File.Exists(_filePathText.Text);
                     break;
                 case PathType.Directory:
-                    IsValidFileName = string.IsNullOrEmpty(_filePathText.Text) || !System.IO.Directory.Exists(_filePathText.Text);
+                    IsValidFileName = !string.IsNullOrEmpty(_filePathText.Text) && System.IO.Directory.Exists(_filePathText.Text);
                     break;
             }
 
             FileName = _filePathText.Text;
-            _filePathText.Foreground = IsValidFileName ? _invalidFilNameForeColour : _validFilNameForeColour;
+            _filePathText.Foreground = IsValidFileName ? _validFilNameForeColour : _invalidFilNameForeColour;
         }
 
         /// <summary>
@@ -298,8 +294,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         }
 
         /// <summary>
-        /// The current FileName seeds the dialog. On OK the result goes through the FileName
-        /// setter, which also updates the text box. On cancel nothing changes.
+        /// The current FileName seeds the dialog. On OK the result is written to the text box, and
+        /// its TextChanged handler validates it and carries it into FileName. On cancel nothing changes.
         /// </summary>
         private void SelectFile()
         {
@@ -311,7 +307,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
             if (ofd.ShowDialog() == true)
             {
-                FileName = ofd.FileName;
+                _filePathText.Text = ofd.FileName;
 
             }
         }
@@ -460,7 +456,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         /// </summary>
         private void FilePathTextOnTextChanged(object sender, TextChangedEventArgs textChangedEventArgs)
         {
-            FileName = _filePathText.Text;
+            TxtFileNameOnTextChanged(sender, textChangedEventArgs);
         }
 
         /// <summary>
