@@ -188,9 +188,13 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 				if (_text == value)
 					return;
 				_text = value;
-				// A null value is stored without rebuilding RegexItem or raising PropertyChanged.
+				// A null value clears RegexItem and raises PropertyChanged.
 				if (_text == null)
+				{
+					_regexItem = null;
+					OnPropertyChanged();
 					return;
+				}
 
 				// Trimming happens after the equality check, so "cat " differs from a stored "cat"
 				// and still rebuilds the pattern.
