@@ -92,20 +92,22 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
           }
           accumulatedV += curLineSize.V;
           curLineSize = uvSize;
-          // A child longer than the whole line gets a line of its own. ++i moves past it and
-          // firstInLine lands after it.
+          // A child longer than the whole line gets a line of its own and firstInLine lands
+          // after it.
           if (uvSize.U > panelSize.U)
           {
             if (useItemX || this.StretchMode == StretchMode.None)
             {
-              ArrangeLine(accumulatedV, uvSize.V, i, ++i, useItemX, itemU);
+              ArrangeLine(accumulatedV, uvSize.V, i, i + 1, useItemX, itemU);
             }
             else
             {
-              ArrangeLineProportionally(accumulatedV, uvSize.V, i, ++i, panelSize.U);
+              ArrangeLineProportionally(accumulatedV, uvSize.V, i, i + 1, panelSize.U);
             }
             accumulatedV += uvSize.V;
             curLineSize = new UVSize(Orientation);
+            firstInLine = i + 1;
+            continue;
           }
           firstInLine = i;
         }
@@ -123,11 +125,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         }
         else
         {
-          // With more than one line, the last line is sized as if it held extraSpace children, so
-          // its items match the previous line's proportions instead of filling the line.
+          // With more than one line, the last line is sized as if it held at least extraSpace
+          // children, so its items match the previous line's proportions instead of filling the line.
           if (firstInLine > 0 && this.StretchMode == StretchMode.ExceptLastLine)
           {
-            ArrangeLineProportionally(accumulatedV, curLineSize.V, firstInLine, firstInLine + extraSpace, panelSize.U);
+            ArrangeLineProportionally(accumulatedV, curLineSize.V, firstInLine, firstInLine + Math.Max(extraSpace, children.Count - firstInLine), panelSize.U);
           }
           else
           {
