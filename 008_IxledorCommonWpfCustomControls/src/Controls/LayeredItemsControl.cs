@@ -24,9 +24,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         public IEnumerable ItemsSource
         {
             get => (IEnumerable)GetValue(ItemsSourceProperty);
-            // The property-changed callback also routes here. Values set by XAML or bindings
-            // bypass this wrapper, but they still subscribe and re-layout. Setting the same value
-            // again does not re-raise the callback.
+            // Values set by XAML or bindings bypass this wrapper; the property-changed callback
+            // subscribes and re-lays out for them without SetValue, which would replace a binding.
             set
             {
                 if (ItemsSource != null)
@@ -123,42 +122,47 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
                 new FrameworkPropertyMetadata(int.MaxValue, OnMaximumItemsChanged));
 
         /// <summary>
-        /// Forwards to the CLR setter so property-system changes also run subscription and layout.
+        /// Runs the CLR setter's subscription and layout for property-system changes.
         /// </summary>
         private static void OnItemsSourceChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
-            ((LayeredItemsControl)d).ItemsSource = (IEnumerable)e.NewValue;
+            var control = (LayeredItemsControl)d;
+            if (e.OldValue is INotifyCollectionChanged oldCollection)
+                oldCollection.CollectionChanged -= control.OnCollectionChanged;
+            if (e.NewValue is INotifyCollectionChanged newCollection)
+                newCollection.CollectionChanged += control.OnCollectionChanged;
+            control.LayoutItems();
         }
 
         private static void OnItemTemplateChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
-            ((LayeredItemsControl)d).ItemTemplate = (DataTemplate)e.NewValue;
+            ((LayeredItemsControl)d).LayoutItems();
         }
 
         private static void OnLastItemTemplateChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
-            ((LayeredItemsControl)d).LastItemTemplate = (DataTemplate)e.NewValue;
+            ((LayeredItemsControl)d).LayoutItems();
         }
 
         private static void OnOffsetChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
-            ((LayeredItemsControl)d).Offset = (double)e.NewValue;
+            ((LayeredItemsControl)d).LayoutItems();
         }
 
         private static void OnOrientationChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
-            ((LayeredItemsControl)d).Orientation = (Orientation)e.NewValue;
+            ((LayeredItemsControl)d).LayoutItems();
         }
 
         private static void OnMaximumItemsChanged(DependencyObject d,
             DependencyPropertyChangedEventArgs e)
         {
-            ((LayeredItemsControl)d).MaximumItems = (int)e.NewValue;
+            ((LayeredItemsControl)d).LayoutItems();
         }
 
         private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
