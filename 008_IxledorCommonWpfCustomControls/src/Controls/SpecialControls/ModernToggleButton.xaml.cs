@@ -30,8 +30,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
                 _disabledBackground = new SolidColorBrush((Color)FindResource("OffColour"));
             }
 
+            _slideButtonBackground = BdrSlideButton.Background;
             IsEnabledChanged += OnIsEnabledChanged;
         }
+
+        private readonly Brush _slideButtonBackground;
 
         public bool IsChecked
         {
@@ -46,11 +49,17 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
         private static void OnIsCheckedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (ModernToggleButton)d;
-            control.IsChecked = (bool)e.NewValue;
+            control.SetCheckedState();
         }
 
         private void OnIsEnabledChanged(object sender, DependencyPropertyChangedEventArgs dependencyPropertyChangedEventArgs)
         {
+            if ((bool)dependencyPropertyChangedEventArgs.NewValue)
+            {
+                BdrSlideButton.Background = _slideButtonBackground;
+                SetCheckedStateBackgroundBrush();
+                return;
+            }
             BdrSlideButton.Background = _disabledBackground;
             BdrToggleControl.Background = _disabledBackground;
         }
