@@ -41,7 +41,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
         /// </summary>
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(byte), typeof(RatingControl),
             new FrameworkPropertyMetadata((byte)0, OnValueChanged) { BindsTwoWayByDefault = true, DefaultUpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
-        public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(RatingControl), new FrameworkPropertyMetadata(OnIsReadonlyChanged));
+        public static readonly DependencyProperty IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(bool), typeof(RatingControl), new FrameworkPropertyMetadata());
 
         #endregion
 
@@ -122,22 +122,20 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
         }
 
         /// <summary>
-        /// Bindings and styles set the property without going through the CLR setter, so this sends
-        /// them through it to repaint the blocks. The inner SetValue sees no change and does not
-        /// call back again.
+        /// Bindings and styles set the property without going through the CLR setter, so this
+        /// repaints the blocks itself; the setter's SetValue would replace a one-way binding.
         /// </summary>
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((RatingControl)d).Value = (byte)e.NewValue;
-        }
-
-        private static void OnIsReadonlyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((RatingControl)d).IsReadOnly = (bool)e.NewValue;
+            ((RatingControl)d).SetVisualValue();
         }
 
         private void OnPreviewKeyDownEvent(object sender, KeyEventArgs e)
         {
+            if (IsReadOnly)
+            {
+                return;
+            }
             switch (e.Key)
             {
                 case Key.Right:
