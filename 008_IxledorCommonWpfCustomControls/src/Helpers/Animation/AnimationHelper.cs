@@ -227,8 +227,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
         }
 
         /// <summary>
-        /// The direction only sets the transform's starting offset of 100 px. The storyboard
-        /// animates X from 100 to 0 and opacity from 0 to 1, both over 0.3 s.
+        /// The direction sets the transform's starting offset of 100 px. The storyboard
+        /// animates that offset (X or Y) to 0 and opacity from 0 to 1, both over 0.3 s.
         /// </summary>
         public static void FaseIn(FrameworkElement control, AnimationDirection direction = AnimationDirection.Right)
         {
@@ -253,13 +253,13 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
 
             Storyboard s = new Storyboard();
 
-            DoubleAnimation animationReverse = new DoubleAnimation(100, 0, TimeSpan.FromSeconds(0.3)) { EasingFunction = new QuarticEase(), AccelerationRatio = 0.8, DecelerationRatio = 0.2 };
+            DoubleAnimation animationReverse = new DoubleAnimation(y != 0 ? y : x, 0, TimeSpan.FromSeconds(0.3)) { EasingFunction = new QuarticEase(), AccelerationRatio = 0.8, DecelerationRatio = 0.2 };
             DoubleAnimation animationFaseIn = new DoubleAnimation(0, 1, TimeSpan.FromSeconds(0.3));
             var transformTransform = new TranslateTransform(x, y);
             control.RenderTransform = transformTransform;
             Storyboard.SetTarget(animationReverse, control);
             // This path depends on the TranslateTransform set just above.
-            Storyboard.SetTargetProperty(animationReverse, new PropertyPath("(FrameworkElement.RenderTransform).(TranslateTransform.X)"));
+            Storyboard.SetTargetProperty(animationReverse, new PropertyPath(y != 0 ? "(FrameworkElement.RenderTransform).(TranslateTransform.Y)" : "(FrameworkElement.RenderTransform).(TranslateTransform.X)"));
             Storyboard.SetTarget(animationFaseIn, control);
             Storyboard.SetTargetProperty(animationFaseIn, new PropertyPath(UIElement.OpacityProperty));
 
