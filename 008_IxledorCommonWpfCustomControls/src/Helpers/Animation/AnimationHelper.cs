@@ -69,9 +69,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
         }
 
         /// <summary>
-        /// Slides in from the right by the control's width. With targetParent, the offset and width
-        /// come from the parent and its own parent, while the transform still moves the original
-        /// control.
+        /// Slides in from the right by the control's width, ending at its layout position. With
+        /// targetParent, the width comes from the parent, while the transform still moves the
+        /// original control.
         /// </summary>
         public static void SlideInFromRight(FrameworkElement control, double durationSeconds , bool show , bool targetParent )
         {
@@ -89,14 +89,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
             if (targetParent)
             {
                 control = (FrameworkElement)parent;
-                parent = VisualTreeHelper.GetParent(control) as UIElement;
             }
 
-            // This is the top-left corner in parent coordinates and requires a visual parent.
-            // Example: X 20 and width 300 give a slide from 320 to 20.
-            var point = control.TransformToAncestor(parent as Visual).Transform(new Point(0, 0));
-
-            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth + point.X, point.X,
+            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth, 0,
                                                         new Duration(TimeSpan.FromSeconds(durationSeconds)));
             anim12.EasingFunction = new PowerEase()
             {

@@ -8,8 +8,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
     public static class SlideAnimationHelper
     {
         /// <summary>
-        /// Slides in from the right by the control's own width, relative to its visual parent,
-        /// which must exist. This replaces the control's RenderTransform.
+        /// Slides in from the right by the control's own width, ending at its layout position.
+        /// This replaces the control's RenderTransform.
         /// </summary>
         public static void SlideInFromRight(FrameworkElement control, double durationSeconds, bool show)
         {
@@ -21,10 +21,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
                 control.Visibility = Visibility.Visible;
             }
 
-            UIElement parent = VisualTreeHelper.GetParent(control) as UIElement;
-            var point = control.TransformToAncestor(parent as Visual).Transform(new Point(0, 0));
-
-            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth + point.X, point.X,
+            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth, 0,
                                                          new Duration(
                                                              TimeSpan.FromSeconds(durationSeconds)));
 
@@ -49,10 +46,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
             TranslateTransform trans = new TranslateTransform();
             control.RenderTransform = trans;
 
-            UIElement parent = VisualTreeHelper.GetParent(control) as UIElement;
-            var point = control.TransformToAncestor(parent as Visual).Transform(new Point(0, 0));
-
-            DoubleAnimation anim12 = new DoubleAnimation(control.ActualHeight + point.Y, point.Y,
+            DoubleAnimation anim12 = new DoubleAnimation(control.ActualHeight, 0,
                                                          new Duration(
                                                              TimeSpan.FromSeconds(durationSeconds)));
             AnimationClock clock = anim12.CreateClock();
