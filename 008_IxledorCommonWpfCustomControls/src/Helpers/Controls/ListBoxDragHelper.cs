@@ -317,9 +317,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
             }
 
             var itemControl = ListBoxHelper.GetListBoxItemUnderMouse(_listBox);
+            // No container lies under the pointer past the ends of a list scrolled to that end.
+            if (itemControl == null) return;
 
-            // Assumes a container lies under the pointer whenever itemData came from a hit test.
-            var translatedPoint = itemControl!.TranslatePoint(new Point(), _theCanvas);
+            var translatedPoint = itemControl.TranslatePoint(new Point(), _theCanvas);
 
             _dropIndicator.Width      = _listBox.ActualWidth;
             _dropIndicator.Height     = itemControl.ActualHeight;
@@ -350,7 +351,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
            {
                if (!(Mouse.LeftButton == MouseButtonState.Pressed))
                {
-                   _scrollTimer!.Stop();
+                   _scrollTimer?.Stop();
                }
                else
                {
@@ -364,7 +365,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
                    }
                    else
                    {
-                       _scrollTimer!.Stop();
+                       _scrollTimer?.Stop();
                    }
                }
            }));
@@ -466,6 +467,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         /// </summary>
         private void MoveItem()
         {
+            if (_sourceItems == null) return;
             var itemUnderMouseData      = ListBoxHelper.GetDataContextOfItemAtMousePoint(_listBox);
             var itemUnderMouseIndex     = _listBox.Items.IndexOf(itemUnderMouseData);
             var isItemUnderMouseLast    = itemUnderMouseIndex == _listBox.Items.Count - 1;
