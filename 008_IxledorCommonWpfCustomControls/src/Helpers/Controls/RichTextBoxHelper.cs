@@ -26,9 +26,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         /// <param name="richText">The rich text.</param>
         public static bool LoadDocument(RichTextBox richTextBox, string richText)
         {
-            // The string's UTF-16 bytes are passed to the RTF loader. Loading replaces the current
+            // The string's UTF-8 bytes are passed to the RTF loader. Loading replaces the current
             // selection, not the whole document.
-            var dt = new MemoryStream(Encoding.Unicode.GetBytes(richText));
+            var dt = new MemoryStream(Encoding.UTF8.GetBytes(richText));
             richTextBox.Selection.Load(dt, DataFormats.Rtf);
             return true;
         }
@@ -79,7 +79,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         public static void SetCursorPosition(RichTextBox richTextBox, Point position)
         {
             var start = richTextBox.CaretPosition.DocumentStart;
-            // Moves down from the current caret, not from the document start. The Y value is
+            richTextBox.CaretPosition = start;
+            // Moves down from the document start. The Y value is
             // truncated, and a value of 0 or less does nothing.
             for (var i = 0; i < (int) position.Y; i++)
             {
