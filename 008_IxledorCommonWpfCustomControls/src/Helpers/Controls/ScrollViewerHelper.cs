@@ -123,15 +123,14 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         public static double MaxRightScrollableOffset(ScrollViewer scrollViewer)
         {
             
-            // ScrollableWidth is compared with ViewportWidth here, and a positive result needs the
-            // current offset to exceed ScrollableWidth minus ViewportWidth. For example, 300, 100
-            // and 250 give 50.
-            if (scrollViewer.ScrollableWidth <= scrollViewer.ViewportWidth) return 0;
+            // ScrollableWidth already excludes the viewport, so the remaining right distance is
+            // ScrollableWidth minus the current offset. For example, 300 and 250 give 50.
+            if (scrollViewer.ScrollableWidth <= 0) return 0;
 
-            var maxOffset = scrollViewer.ScrollableWidth - scrollViewer.ViewportWidth;
-            if (maxOffset >= scrollViewer.HorizontalOffset) return 0;
+            var maxOffset = scrollViewer.ScrollableWidth - scrollViewer.HorizontalOffset;
+            if (maxOffset <= 0) return 0;
 
-            return maxOffset - scrollViewer.HorizontalOffset;
+            return maxOffset;
         }
 
         /// <summary>
