@@ -27,15 +27,17 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         public static void InsertTextAtCaret(TextBox textBox, string text)
         {
 
-            // With a selection the text replaces it. Otherwise Text is reassigned, which leaves
-            // the caret where the TextBox places it after a full text change.
+            // With a selection the text replaces it. Otherwise Text is reassigned and the caret
+            // is placed after the inserted text.
             if (textBox.SelectionLength > 0) 
             {
                 textBox.SelectedText = text;
                 return;
             }
 
-            textBox.Text = textBox.Text.Insert(textBox.CaretIndex, text);
+            var caretIndex = textBox.CaretIndex;
+            textBox.Text = textBox.Text.Insert(caretIndex, text);
+            textBox.CaretIndex = caretIndex + text.Length;
         }
 
         /// <summary>
