@@ -111,8 +111,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers
                 //As MSDN explains; the height, and therefore scanlines are stored upside down!
                 //more accurately: bmpdata is handed as a vector from the right top of the image to the left bottom and then next line and so on
                 //So we use bV5Width and bV5Height as normal, but our stride (row length) is negative
-                result = new Bitmap(hdr.bV5Width, hdr.bV5Height, -(int)stride,
-                    PixelFormat.Format32bppArgb, ptr);
+                using (var source = new Bitmap(hdr.bV5Width, hdr.bV5Height, -(int)stride,
+                    PixelFormat.Format32bppArgb, ptr))
+                {
+                    // Copy the pixels so the returned bitmap owns its memory once the array is unpinned
+                    result = new Bitmap(source);
+                }
             }
             finally
             {
