@@ -17,6 +17,7 @@ namespace IWshRuntimeLibrary
         string FullName { [System.Runtime.InteropServices.DispId(0), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
             get; }
+        void _VtblGap1_9();
         /// <summary>
         /// Both read and write marshal the string as a BSTR.
         /// </summary>
