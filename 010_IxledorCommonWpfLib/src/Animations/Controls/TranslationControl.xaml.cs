@@ -147,7 +147,7 @@ namespace Ixledor.Common.Wpf.Lib.Animations.Controls
         {
             var control = d as TranslationControl;
             if (control == null) return;
-            control.ShowExpanded = (Boolean)e.NewValue;
+            control.SetCurrentValue(ShowExpandedProperty, (Boolean)e.NewValue);
 
             control.DoTranslation();
         }
