@@ -16,7 +16,7 @@ namespace Ixledor.Common.Wpf.Lib.Controls
 
         private static void OnCommandChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((BespokeMenuButton)d).Command = (ICommand)e.NewValue;
+            d.SetCurrentValue(CommandProperty, e.NewValue);
         }
 
         public ICommand Command
@@ -34,12 +34,15 @@ namespace Ixledor.Common.Wpf.Lib.Controls
                 typeof(BespokeMenuButton), new FrameworkPropertyMetadata(OnIsActiveChanged));
 
         /// <summary>
-        /// Bindings and XAML skip the CLR setter, so this routes changes through IsActive to
-        /// restyle the caption; setting the same value again raises no further change.
+        /// Bindings and XAML skip the CLR setter, so this restyles the caption directly;
+        /// setting the same value again raises no further change.
         /// </summary>
         private static void OnIsActiveChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((BespokeMenuButton)d).IsActive = (bool)e.NewValue;
+            var button = (BespokeMenuButton)d;
+            button.LblCaption.Style = (Style)button.FindResource((bool)e.NewValue
+                ? "LabelPrimaryMenuSelectedStyle"
+                : "LabelPrimaryMenuStyle");
         }
 
         public bool IsActive

@@ -37,22 +37,22 @@ namespace Ixledor.Common.Wpf.Lib.ValidationRules
         }
 
         /// <summary>
-        /// Writes back the value just stored; WPF raises no change for an equal value, so this does
-        /// not recurse.
+        /// Writes back the value just stored as a current value, so a binding on the property stays;
+        /// WPF raises no change for an equal value, so this does not recurse.
         /// </summary>
         private static void OnIsRequiredChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((BaseIxledorValidationRuleWrapper)d).IsRequired = (bool)e.NewValue;
+            d.SetCurrentValue(IsRequiredProperty, e.NewValue);
         }
 
         private static void OnErrorMessageChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((BaseIxledorValidationRuleWrapper)d).ErrorMessage = (string)e.NewValue;
+            d.SetCurrentValue(ErrorMessageProperty, e.NewValue);
         }
 
         private static void OnIsSelectedItemValidChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((BaseIxledorValidationRuleWrapper)d).IsSelectedItemValid = (bool)e.NewValue;
+            d.SetCurrentValue(IsSelectedItemValidProperty, e.NewValue);
         }
     }
 }
