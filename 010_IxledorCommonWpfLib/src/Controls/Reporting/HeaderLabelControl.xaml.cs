@@ -9,8 +9,8 @@ namespace Ixledor.Common.Wpf.Lib.Controls.Reporting
     public partial class HeaderLabelControl : UserControl
     {
         /// <summary>
-        /// Bindings and XAML set Text without going through the CLR setter, so OnTextChanged routes
-        /// each new value through the setter to reach TblText.
+        /// Bindings and XAML set Text without going through the CLR setter, so OnTextChanged passes
+        /// each new value straight to TblText.
         /// </summary>
         public HeaderLabelControl()
         {
@@ -33,12 +33,11 @@ namespace Ixledor.Common.Wpf.Lib.Controls.Reporting
         }
 
         /// <summary>
-        /// Setting an equal value again raises no second change, so this call back into the setter
-        /// does not recurse.
+        /// Writes the new value to TblText directly, so any binding on Text stays in place.
         /// </summary>
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((HeaderLabelControl)d).Text = (string)e.NewValue;
+            ((HeaderLabelControl)d).TblText.Text = (string)e.NewValue;
         }
 
 
