@@ -21,8 +21,8 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 		}
 
 		/// <summary>
-		/// Created lazily: SelectedItem depends on _treeViewModel, so this property must be read
-		/// before SelectedItem is set.
+		/// Created lazily: SelectedItem depends on the tree view model and reads it through this
+		/// property.
 		/// </summary>
 		public TTreeViewModel TreeViewModel
 		{
@@ -67,7 +67,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 				// several parents.
 				if (_selectedNode == null || !Equals(_selectedNode.Content, value))
 				{
-					foreach (TreeNodeViewModel<TInterface> treeNodeViewModel in _treeViewModel.NodesContainingSpecificContent(value))
+					foreach (TreeNodeViewModel<TInterface> treeNodeViewModel in TreeViewModel.NodesContainingSpecificContent(value))
 					{
 						treeNodeViewModel.IsSelected = true;
 					}
