@@ -12,6 +12,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base {
     using Ixledor.Common.Interfaces.Managers;
     using Ixledor.Common.Lib.Enums;
     using Ixledor.Common.Lib.Enums.Mediator;
+    using Ixledor.Common.Lib.Infrastructure.Logging;
     using Ixledor.Common.Wpf.Interfaces.ViewModels;
     using Ixledor.Common.Wpf.Interfaces.ViewModels.Base;
     using Ixledor.Common.Wpf.Lib.Commands;
@@ -1259,9 +1260,10 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base {
                         return;
                     }
 
-                    // The archive result is not checked, so the list and event updates follow even
-                    // if the manager did not archive the record.
-                    Manager.MarkItemForArchive(item);
+                    // The list and event updates follow only if the manager archived the record.
+                    if (!Manager.MarkItemForArchive(item)) {
+                        return;
+                    }
 
                     if (RemoveFromListOnArchive) {
                         ListViewModel.RemoveItem(ListViewModel.SelectedItem);
@@ -1386,7 +1388,13 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base {
             Task.Run(
                 () => {
                     IsLoadingAsync = true;
-                    action.Invoke();
+                    try {
+                        action.Invoke();
+                    } catch (Exception ex) {
+                        Log.Exception(ex);
+                        DispatcherHelper.CheckBeginInvokeOnUI(() => MessageBoxService.ShowErrorDialog(ex.Message));
+                    }
+
                     IsLoadingAsync = false;
                     ListViewModel.ReloadFromManager(true);
                     AfterLoad();
