@@ -416,9 +416,9 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
                     // after the loop.
                     this._filterPageEndRow = this._filterPageEndRow + 1;
                     newRows--;
-                    // The check comes after the decrement, so the loop stops on the end-row limit
-                    // below rather than on this count alone.
-                    if (newRows < 0)
+                    // The check comes after the decrement, so the loop stops once the requested
+                    // count has been added.
+                    if (newRows <= 0)
                     {
                         break;
                     }
