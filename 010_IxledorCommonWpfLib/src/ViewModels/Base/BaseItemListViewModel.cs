@@ -549,7 +549,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
                         {
                             if (this._items.All(obj => obj != item) && !this.IsExcluded(item.Id))
                             {
-                                if (index >= 0)
+                                if (index >= 0 && index <= this._items.Count)
                                 {
                                     this._items.Insert(index, item);
                                 }
