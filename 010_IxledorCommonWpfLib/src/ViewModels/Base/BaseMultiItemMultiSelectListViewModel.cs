@@ -148,6 +148,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
             }
 
             Items = items;
+            SelectedCount = items.Count(i => i.IsSelected);
             AfterItemsUpdated();
         }
 
@@ -270,7 +271,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
         /// <summary>
         /// Determines if the filter text box should be displayed.
         /// </summary>
-        public bool IsFilterDisplayed => IsFiltered || FilterThreshold != 0 && !(RecordCount < FilterThreshold);
+        public bool IsFilterDisplayed => IsFiltered || FilterThreshold == 0 || !(RecordCount < FilterThreshold);
 
         /// <summary>
         /// True if the list is filtered by a filter that is not visible in the basic presentation list.
@@ -301,6 +302,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
             {
                 _items = value;
                 OnPropertyChanged("Items");
+                OnPropertyChanged("IsFilterDisplayed");
             }
         }
 
