@@ -56,7 +56,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
         {
             var currentIndex = GetIndexOfViewModel(CurrentViewModel);
 
-            var newIndex = currentIndex == 0 ? _viewModels.Count - 1 : currentIndex;
+            var newIndex = currentIndex == 0 ? _viewModels.Count - 1 : currentIndex - 1;
 
             CurrentViewModel = _viewModels[newIndex].Value;
         }
@@ -173,18 +173,22 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
                     // Currently Displayed
                     if (Equals(CurrentViewModel, pair.Value))
                     {
-                        // When the closed view is current, the first entry is chosen if the closed
-                        // view is the first, otherwise the last. The view to reopen is found
+                        // When the closed view is current, the second entry is chosen if the closed
+                        // view is the first, otherwise the entry before it. The view to reopen is found
                         // before the removal shifts the indexes.
                         var j = i;
                         if (j == 0) { j = 1; }
-                        else { j = _viewModels.Count - 1; }
+                        else { j = i - 1; }
 
                         var view = _viewModels[j].Key;
                                                                 
                         _viewModels.RemoveAt(i);
 
                         OpenViewByType(view);
+                    }
+                    else
+                    {
+                        _viewModels.RemoveAt(i);
                     }
                 }
             }
