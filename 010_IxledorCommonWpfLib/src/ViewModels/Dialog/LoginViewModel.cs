@@ -137,9 +137,9 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Dialog {
                     return;
                 }
               
-                // The match ignores case, so a new password that differs from its repeat only in
-                // letter case is accepted.
-                if (string.Compare(LoginCredentialsViewModel.NewPassword, LoginCredentialsViewModel.RepeatNewPassword, StringComparison.InvariantCultureIgnoreCase) != 0) {
+                // The match is case-sensitive, so a new password must equal its repeat exactly,
+                // letter case included.
+                if (string.Compare(LoginCredentialsViewModel.NewPassword, LoginCredentialsViewModel.RepeatNewPassword, StringComparison.Ordinal) != 0) {
                     MessageBoxService.ShowCautionDialog(LangManager.FindLanguage("Language.Message.Your_Passwords_Must_Match"));
                     return;
                 }
