@@ -167,7 +167,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Menu
                         {
                             OnMenuExecute(subMenuItem, false);
                         }
-                        else
+                        else if (subMenuItem != CurrentMenuItem)
                         {
                             subMenuItem.IsSelected = false;
                         }
