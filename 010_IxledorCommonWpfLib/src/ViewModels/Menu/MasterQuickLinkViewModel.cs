@@ -42,8 +42,8 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Menu
             get
             {
                 // Reports false while the list is empty, even when enabled is set. Among the
-                // members here, only the QuickLinkMenuItems setter notifies bindings of an
-                // IsEnabled change.
+                // members here, the QuickLinkMenuItems setter, Add and Remove notify bindings
+                // of an IsEnabled change.
                 return _isEnabled && _quickLinkMenuItems.Count > 0;
             }
             set
@@ -98,11 +98,14 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Menu
         public void Add(MenuViewModel menuItem)
         {
             _quickLinkMenuItems.Add(menuItem);
+            OnPropertyChanged(nameof(IsEnabled));
         }
 
         public bool Remove(MenuViewModel menuItem)
         {
-            return _quickLinkMenuItems.Remove(menuItem);
+            bool removed = _quickLinkMenuItems.Remove(menuItem);
+            OnPropertyChanged(nameof(IsEnabled));
+            return removed;
         }
     }
 }
