@@ -118,12 +118,6 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels
                     _pagingEndRecord = (_hasPageTotalBeenSet && endRecordPosition > PagingTotalRecord)
                         ? PagingTotalRecord
                         : endRecordPosition;
-                    // This sum of start and end is not the page length; with a total of 45, page 2
-                    // (26 to 45) passes and keeps 45.
-                    if (_pagingStartRecord + _pagingEndRecord > PagingTotalRecord)
-                    {
-                        _pagingEndRecord = PagingTotalRecord;
-                    }
                 }
 
                 // Listeners get PageSelected before the property notices, so they read the new
@@ -268,8 +262,9 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels
 
         protected virtual void CheckLoadedPageTotal()
         {
-            // Only steps back when the last remembered page is past the first.
-            if (PagingTotalRecord == 0 && _currentPage > 1)
+            // Only steps back while the page remembered at a deletion is still selected and now
+            // lies past the last page.
+            if (_currentPage > MaxPages && _currentPage == SelectedPage)
             {
                 SelectedPage = _currentPage - 1;
             }
