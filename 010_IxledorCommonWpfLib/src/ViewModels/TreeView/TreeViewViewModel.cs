@@ -522,6 +522,7 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		}
 		else
 		{
+			_inFilterMode = true;
 			StartTextFilterTimer();
 		}
 	}
