@@ -238,9 +238,8 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys
 			/// </summary>
 			public static Color Black
 			{
-				// A code of zero skips the opacity promotion, so this yields a colour with alpha
-				// 0.
-				get { return GetColourFromUInt32(0x000000); }
+				// The top byte is given explicitly as 0xFF, so this yields opaque black.
+				get { return GetColourFromUInt32(unchecked((int)0xFF000000)); }
 			}
 
 			/// <summary>
