@@ -74,8 +74,8 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys
 		/// </summary>
 		public static Color Black
 		{
-			// Zero is the one code not promoted to opaque, so this returns alpha 0.
-			get { return GetColourFromUInt32(0x000000); }
+			// Zero is the one code not promoted to opaque, so this returns the opaque black directly.
+			get { return Colors.Black; }
 		}
 
 		/// <summary>
