@@ -231,8 +231,8 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys
 			/// </summary>
 			public static Color Black
 			{
-				// A code of zero bypasses the opaque promotion, so the result has alpha 0.
-				get { return GetColourFromUInt32(0x000000); }
+				// A code of zero bypasses the opaque promotion, so the opaque named colour is used.
+				get { return Colors.Black; }
 			}
 
 			/// <summary>
