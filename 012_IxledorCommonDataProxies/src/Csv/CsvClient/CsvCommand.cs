@@ -170,8 +170,8 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 
 		/// <summary>
 		/// Null and SQL null values become empty fields. A DateTime uses a fixed format so it
-		/// parses again the same way. Only strings are quoted, with inner quotes doubled, for
-		/// example a"b becomes "a""b".
+		/// parses again the same way. Only strings and values whose text holds a comma are quoted,
+		/// with inner quotes doubled, for example a"b becomes "a""b".
 		/// </summary>
 		private string PrepareValue(object value)
 		{
@@ -191,7 +191,7 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 			else
 				returnValue.Append(stringValue);
 
-			var haveQuotes = value is string;
+			var haveQuotes = value is string || stringValue.Contains(',');
 			if(haveQuotes)
 				return returnValue.ToString().DoubleQuoted();
 
