@@ -143,8 +143,8 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 			{
 				if (_stream is MemoryStream)
 				{
-					StreamReader = new StreamReader(_stream);
-				  StreamWriter = new StreamWriter(_stream);
+					StreamReader = new StreamReader(_stream, Encoding);
+				  StreamWriter = new StreamWriter(_stream, Encoding);
 					_state = ConnectionState.Open;
 				}
 				else if (File.Exists(ConnectionString))
@@ -152,8 +152,8 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 					// FileShare.Read lets other readers open the file while this connection holds
 					// it for writing.
 					_stream = File.Open(ConnectionString, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-					StreamReader = new StreamReader(_stream);
-				  StreamWriter = new StreamWriter(_stream);
+					StreamReader = new StreamReader(_stream, Encoding);
+				  StreamWriter = new StreamWriter(_stream, Encoding);
 					_state = ConnectionState.Open;
 				}
 				else
@@ -166,6 +166,7 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 			catch (Exception e)
 			{
 				Log.Exception(e);
+				_stream?.Dispose();
 				_stream = null;
 				StreamReader = null;
 				StreamWriter = null;
@@ -204,6 +205,8 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 			{
 				if (!(_stream is MemoryStream))
 					_stream = File.Open(ConnectionString, FileMode.Create);
+				else
+					_stream.SetLength(0);
 
 			  StreamReader = new StreamReader(_stream, Encoding);
 				StreamWriter = new StreamWriter(_stream, Encoding);
