@@ -12,7 +12,7 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 {
 	/// <summary>
 	/// A forward-only reader over the CSV file. Fields and the column map are built lazily on the
-	/// first Read or FieldCount.
+	/// first Read, FieldCount or GetOrdinal.
 	/// </summary>
 	public class CsvDataReader : DbDataReader
 	{
@@ -44,6 +44,7 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 		  _row = null;
 		  _fields = null;
 		  _fieldsDictionary.Clear();
+		  _parser?.Close();
 		  _parser = null;
 		}
 
@@ -154,8 +155,7 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 		private bool ContainsNeutralAliasField(string csvField, string sqlField)
 		{
 			sqlField = sqlField.Trim();
-			var aliasField = GetAliasField(sqlField);
-			sqlField = sqlField.Substring(0, sqlField.Length - (aliasField.Length + 2));
+			sqlField = sqlField.Substring(0, Math.Max(0, sqlField.LastIndexOf(' ')));
 			return sqlField.ContainsNeutral("[" + csvField + "]");
 		}
 
@@ -281,6 +281,8 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 		public override int GetOrdinal(string name)
 		{
 			CheckState();
+			if (_parser == null)
+				InitReading();
 			if (_fieldsDictionary.TryGetValue(name, out var result))
 				return result;
 			return -1;
