@@ -62,8 +62,8 @@ namespace Ixledor.Common.DataProxies.Csv
 					case ',':
 						if (!notSingledField)
 						{
-							// A delimiter at index 0 ends parsing and returns no fields.
-							if (i > 0)
+							// A line break at index 0 ends parsing and returns no fields.
+							if (i > 0 || c == ',')
 							{
 								var field = line.Substring(previousIndex, i - previousIndex);
 
@@ -87,11 +87,13 @@ namespace Ixledor.Common.DataProxies.Csv
 						break;
 				}
 
-				// The last field is added without stripping its quotes, unlike the fields that end
+				// The last field is added with its outer quotes stripped, like the fields that end
 				// in a delimiter.
 				if (i == line.Length - 1)
         {
           var field = line.Substring(previousIndex, (i - previousIndex + 1));
+          if (field.Length > 1 && field[0] == '\"' && field[field.Length - 1] == '\"')
+            field = field.Substring(1, field.Length - 2);
           fields.Add(field);
           break;
         }
