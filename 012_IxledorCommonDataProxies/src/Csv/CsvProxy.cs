@@ -84,8 +84,8 @@ namespace Ixledor.Common.DataProxies.Csv
               { 
                 using (var dataReader = theCommand.ExecuteReader())
                 {
-                  // The caller's alternative field mapping is not passed on; null is used here.
-                  var toReturn = FillList<TInterface, TClass>(dataReader, null);
+                  // The caller's alternative field mapping is passed on.
+                  var toReturn = FillList<TInterface, TClass>(dataReader, alternativeFieldMapping);
                   theCommand.Connection.Close();
                   return toReturn;
                 }
