@@ -149,16 +149,16 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
       {
         if (this._stream is MemoryStream)
         {
-          this.StreamReader = new StreamReader(this._stream);
-          this.StreamWriter = new StreamWriter(this._stream);
+          this.StreamReader = new StreamReader(this._stream, this.Encoding);
+          this.StreamWriter = new StreamWriter(this._stream, this.Encoding);
           this._state = ConnectionState.Open;
         }
         else if (File.Exists(this.ConnectionString))
         {
           // FileShare.Read lets other readers open the file but no other writers while it is open.
           this._stream = File.Open(this.ConnectionString, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-          this.StreamReader = new StreamReader(this._stream);
-          this.StreamWriter = new StreamWriter(this._stream);
+          this.StreamReader = new StreamReader(this._stream, this.Encoding);
+          this.StreamWriter = new StreamWriter(this._stream, this.Encoding);
           this._state = ConnectionState.Open;
         }
         else
@@ -174,6 +174,10 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
         // A MemoryStream is never dropped on failure, because it cannot be reopened from a path.
         if (!(this._stream is MemoryStream))
         {
+          if (this._stream != null)
+          {
+            this._stream.Dispose();
+          }
           this._stream = null;
         }
         this.StreamReader = null;
@@ -208,9 +212,12 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
       {
         if (!(this._stream is MemoryStream))
         {
-          // FileMode.Create truncates an existing file. A MemoryStream is reused with its current
-          // content, not cleared.
+          // FileMode.Create truncates an existing file. A MemoryStream is reused and emptied.
           this._stream = File.Open(this.ConnectionString, FileMode.Create);
+        }
+        else
+        {
+          this._stream.SetLength(0);
         }
         this.StreamReader = new StreamReader(this._stream, this.Encoding);
         this.StreamWriter = new StreamWriter(this._stream, this.Encoding);
