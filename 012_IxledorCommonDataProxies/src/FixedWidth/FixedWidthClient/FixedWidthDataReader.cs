@@ -198,6 +198,7 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
       this._command = null;
       this._position = -1;
       this._row = null;
+      this._parser?.Close();
       this._parser = null;
       this._fields = null;
     }
@@ -296,10 +297,10 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
 
     private bool ContainsNeutralAliasField(string fixedWidthField, string sqlField)
     {
-      string aliasField = this.GetAliasField(sqlField);
-      // The code assumes the alias is written as the last bracketed word. Example: "[Nr] AS [Id]"
-      // leaves "[Nr] AS". An alias without brackets removes two characters too many.
-      sqlField = sqlField.Substring(0, sqlField.Length - (aliasField.Length + 2));  // remove " [field alias]"
+      // The alias is the last word, with or without brackets. Example: "[Nr] AS [Id]" leaves
+      // "[Nr] AS".
+      sqlField = sqlField.Trim();
+      sqlField = sqlField.Substring(0, Math.Max(0, sqlField.LastIndexOf(' ')));  // remove " [field alias]"
 
       // neutralexpression characters e.g. "%[Nr]" could also be a valid name or alias
       return sqlField.ContainsNeutral($"[{fixedWidthField}]");
@@ -708,6 +709,11 @@ namespace Ixledor.Common.DataProxies.FixedWidth.FixedWidthClient
     public override int GetOrdinal(string name)
     {
       this.CheckState();
+
+      if (this._parser is null)
+      {
+        this.InitReading();
+      }
 
       int ordinal;
       if (this._fieldsDictionary.TryGetValue(name, out ordinal))
