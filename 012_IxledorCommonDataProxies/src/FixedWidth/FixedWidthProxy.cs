@@ -104,7 +104,7 @@ namespace Ixledor.Common.DataProxies.FixedWidth
             IList<TInterface> data;
             using (IDataReader dataReader = command.ExecuteReader())
             {
-              data = this.FillList<TInterface, TClass>(dataReader);
+              data = this.FillList<TInterface, TClass>(dataReader, alternativeFieldMapping);
 
               // This Close is a no-op on this connection type, because the parameterless Close
               // ignores the request.
