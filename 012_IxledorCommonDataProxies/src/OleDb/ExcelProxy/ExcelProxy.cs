@@ -102,16 +102,18 @@ namespace Ixledor.Common.DataProxies.OleDb.ExcelProxy
                 {
                     try
                     {
-                        return FillList<TInterface, TClass>(dataReader, false);
+                        return FillList<TInterface, TClass>(dataReader, false, alternativeFieldMapping);
                     }
                     catch (System.InvalidOperationException)
                     {
-                        return FillList<TInterface, TClass>(dataReader, true);
+                        dataReader.Close();
+                        using (IDataReader retryReader = command.ExecuteReader())
+                            return FillList<TInterface, TClass>(retryReader, true, alternativeFieldMapping);
                     }
                 }
             });
         }
-        private IList<TInterface> FillList<TInterface, TClass>(IDataReader dataReader, bool failureTolerance) where TInterface : class where TClass : class, TInterface, new()
+        private IList<TInterface> FillList<TInterface, TClass>(IDataReader dataReader, bool failureTolerance, IDictionary<string, string> alternativeFieldMapping) where TInterface : class where TClass : class, TInterface, new()
         {
             IList<TInterface> items = new List<TInterface>();
             var mapper = new ClassPropertyFieldMapping();
@@ -121,8 +123,8 @@ namespace Ixledor.Common.DataProxies.OleDb.ExcelProxy
 
             // If no reader column matches a property, the mapping falls back to the property order
             // alone.
-            if (mapper.BuildFieldMapping(properties, dataReader, type.Name, ignoreOtherFields, null) == 0)
-                mapper.BuildFieldMapping(properties, null);
+            if (mapper.BuildFieldMapping(properties, dataReader, type.Name, ignoreOtherFields, alternativeFieldMapping) == 0)
+                mapper.BuildFieldMapping(properties, alternativeFieldMapping);
 
             while (dataReader.Read())
             {
