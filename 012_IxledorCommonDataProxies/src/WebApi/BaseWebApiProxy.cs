@@ -158,10 +158,10 @@ namespace Ixledor.Common.DataProxies.WebApi
             }
 
             // Only 400 and 500 carry an error body worth reading. Any other non-success status
-            // returns here without throwing.
+            // raises a proxy exception without reading the body.
             if (response.StatusCode != HttpStatusCode.BadRequest && response.StatusCode != HttpStatusCode.InternalServerError)
             {
-                return;
+                throw new WebProxyException((int)response.StatusCode >= 500 ? WebProxyExceptionStatus.HttpServerError : WebProxyExceptionStatus.HttpClientError, $"request failed (HTTP {(int)response.StatusCode} {response.ReasonPhrase})", null);
             }
 
             WebApiHttpErrorResponse apiError;
