@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
 using Ixledor.Common.Lib.Attributes;
@@ -268,7 +269,7 @@ namespace Ixledor.Common.DataProxies
                 {
                     if (xmlData.IndexOf(str, StringComparison.CurrentCultureIgnoreCase) >= 0)
                     {
-                        xmlData = xmlData.Replace(str, "");
+                        xmlData = Regex.Replace(xmlData, Regex.Escape(str), "", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
                     }
                 }
             }
