@@ -113,7 +113,7 @@ namespace Ixledor.Common.Deployment.Helpers
                     {
                         // Entry names are the path relative to sourceDir; each file must lie under
                         // sourceDir or the substring is wrong or throws.
-                        string entryName = $"{prependText}{file.FullName.Substring(source.FullName.Length + 1)}";
+                        string entryName = $"{prependText}{file.FullName.Substring(source.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length + 1)}";
                         archive.CreateEntryFromFile(file.FullName, entryName);
                     }
                 }
