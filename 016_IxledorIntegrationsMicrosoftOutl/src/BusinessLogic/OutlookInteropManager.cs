@@ -297,8 +297,9 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessLogic
             }
 
             // Reuses the credential and mode from the previous initialisation, so the same profile
-            // checks apply after the restart.
-            return Initialise(OutlookAddinCredential, AllowCurrentOrDefaultProfile);
+            // checks apply after the restart. Without a stored credential the current or default
+            // profile is used.
+            return Initialise(OutlookAddinCredential, AllowCurrentOrDefaultProfile || OutlookAddinCredential == null);
         }
 
         public void QuitOutlook()
