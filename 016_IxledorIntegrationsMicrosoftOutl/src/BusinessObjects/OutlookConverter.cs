@@ -161,7 +161,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 
 			// Recipients are appended, not replaced, so calling this twice on the same item adds
 			// them twice. Entries with an empty address are skipped.
-			foreach (IOutlookRecipient recipient in target.Recipients)
+			foreach (IOutlookRecipient recipient in target.Recipients ?? Enumerable.Empty<IOutlookRecipient>())
 			{
 				if (!string.IsNullOrEmpty(recipient.EmailAddress))
 				{
@@ -205,8 +205,8 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
 			// is shown.
 			dynamic docEditing = oMessage.GetInspector.WordEditor;
 			var selection = docEditing.Windows(1).Selection();
-			selection.Collapse(selection.WdCollapseDirection.wdCollapseStart);
-			selection.MoveEnd(selection.WdUnits.wdStory, 1);
+			selection.Collapse(1); // wdCollapseStart
+			selection.MoveEnd(6, 1); // wdStory
 			selection.Copy();
 			oMessage.Display(false);
 
