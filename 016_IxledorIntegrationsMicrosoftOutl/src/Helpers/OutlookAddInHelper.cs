@@ -393,10 +393,20 @@ namespace Ixledor.Integrations.Microsoft.Outlook.Helpers
                 {
                     p.Start();
 
-                    // Waits at most 10 seconds. The output is read whether or not the process has
-                    // exited by then.
-                    p.WaitForExit(10000);
-                    return JsonConvertHelper.Deserialise<MapiProfiles>(p.StandardOutput.BaseStream, true);
+                    // Reads the output while the process runs and waits at most 10 seconds for it.
+                    // A process that has not finished its output by then is killed.
+                    using (var output = new MemoryStream())
+                    {
+                        var copy = p.StandardOutput.BaseStream.CopyToAsync(output);
+                        if (!copy.Wait(10000))
+                        {
+                            p.Kill();
+                            throw new System.TimeoutException("The MAPI reader did not finish within 10 seconds");
+                        }
+
+                        output.Position = 0;
+                        return JsonConvertHelper.Deserialise<MapiProfiles>(output, true);
+                    }
                 }
             }
             catch (System.Exception e)
