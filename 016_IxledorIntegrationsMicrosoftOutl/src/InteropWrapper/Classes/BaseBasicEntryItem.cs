@@ -190,8 +190,8 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
                 else
                 {
                     // The inspector is obtained before Display and activated after it, and the
-                    // using releases it when this method returns.
-                    using var inspector = GetInspector;
+                    // cached wrapper is released in Dispose.
+                    var inspector = GetInspector;
                     ComObject.Display(false);
                     inspector.Activate();
                 }
