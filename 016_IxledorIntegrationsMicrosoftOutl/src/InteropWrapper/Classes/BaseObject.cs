@@ -190,9 +190,10 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
         private void Clear(Type type)
         {
             // Only mutable reference-type instance fields are nulled; readonly fields such as the
-            // wrapped object, application and session stay, and value-type fields keep their
-            // values, so cached wrappers are dropped and rebuilt on next access.
-            var fields = type.GetFields(System.Reflection.BindingFlags.SetField | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.FlattenHierarchy).Where(i => !i.IsInitOnly && !i.FieldType.IsValueType).ToList();
+            // wrapped object, application and session stay, value-type fields keep their
+            // values, and event subscribers and the handler map stay, so cached wrappers are
+            // dropped and rebuilt on next access.
+            var fields = type.GetFields(System.Reflection.BindingFlags.SetField | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.FlattenHierarchy).Where(i => !i.IsInitOnly && !i.FieldType.IsValueType && !typeof(Delegate).IsAssignableFrom(i.FieldType) && i.FieldType != typeof(IDictionary<Delegate, ComWrapEvent>)).ToList();
             foreach (var field in fields)
             {
                 field.SetValue(this, null);
@@ -241,7 +242,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes
         /// </summary>
         protected void RemoveHandler(Guid eventInterfaceGuid, Delegate wrapHandler, Delegate comHandler, int dispId)
         {
-            if (wrapHandler != null && _comWrapEvents.ContainsKey(comHandler))
+            if (wrapHandler == null && _comWrapEvents != null && _comWrapEvents.ContainsKey(comHandler))
             {
                 RemoveHandler(_comWrapEvents[comHandler]);
             }
