@@ -36,7 +36,12 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
             }
             remove
             {
+                var hadDocumentChangedHandlers = InternalDocumentChanged != null;
                 InternalDocumentChanged -= value;
+                if (hadDocumentChangedHandlers && InternalDocumentChanged == null)
+                {
+                    ComEventsHelper.Remove(this.ComObject, EventInterfaceGuid, 3, _internalDocumentChangedEventHandler);
+                }
             }
         }
 
@@ -53,7 +58,12 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
             }
             remove
             {
+                var hadExitedHandlers = InternalExited != null;
                 InternalExited -= value;
+                if (hadExitedHandlers && InternalExited == null)
+                {
+                    ComEventsHelper.Remove(this.ComObject, EventInterfaceGuid, 2, _internalExitedEventHandler);
+                }
             }
         }
 
