@@ -25,6 +25,8 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
         /// </summary>
         private readonly InternalClosedEventHandler _internalClosedEventHandler;
 
+        private bool _closedSinkAttached;
+
         /// <summary>
         /// Raised when the document is closed.
         /// </summary>
@@ -41,12 +43,13 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
             add
             {
                 //initially add our wrapped caller to the InternalClosed event
-                if (InternalClosed == null)
+                if (!_closedSinkAttached)
                 {
                     // The COM sink is attached only when the first handler subscribes, so it is
                     // combined once per wrapper; dispid 6 on the document events interface is the
                     // close notification.
                     ComEventsHelper.Combine(ComObject, EventInterfaceGuid, 6, _internalClosedEventHandler);
+                    _closedSinkAttached = true;
                 }
                 InternalClosed += value;
             }
