@@ -70,7 +70,7 @@ namespace Ixledor.Dramevio.Adaptors
                 FileTextModifiedDateTime = item.FileTextModifiedDateTime,
                 FileTextModifiedUserId = item.FileTextModifiedUserId,
                 // IDramevioCommonBusinessObject
-                CreatedUserId = item.CreatedUserId.Value,
+                CreatedUserId = item.CreatedUserId,
                 CreatedDateTime = item.CreatedDateTime,
                 ModifiedUserId = item.ModifiedUserId,
                 ModifiedDateTime = item.ModifiedDateTime
