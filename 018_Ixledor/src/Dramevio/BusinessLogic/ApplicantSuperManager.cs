@@ -557,7 +557,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 AssignedRecordOwners,
                 PlacementManager?.AllDirtyItems,
                 MarketingPreferenceManager?.AllDirtyItems,
-                JobIdList);
+                JobIds ?? JobIdList);
 
             // The item takes the committed id before it is stored as the last committed item.
             // ClearAllItems then resets the working state, so anything that needs the unsaved data
@@ -762,15 +762,15 @@ namespace Ixledor.Dramevio.BusinessLogic
                         //update the currency used in the financial data
                         if (lastCommittedPlacement.UnlinkedPayment > 0)
                         {
-                            UpdatePlacementDefaultCurrency(lastCommittedPlacement);
                             if (lastCommittedPlacement.ChargeCurrencyId > 0 &&
                                 lastCommittedPlacement.PaymentCurrencyId > 0)
                             {
-                                // If both currencies are now set, the stored currency is not
+                                // If both currencies are already set, the stored currency is not
                                 // updated and the loop moves on to the next placement.
                                 continue;
                             }
 
+                            UpdatePlacementDefaultCurrency(lastCommittedPlacement);
                             if (!PlacementManager.UpdateCurrency(lastCommittedPlacement.Id, StaticUserProxy.UserProxy.User.Id, lastCommittedPlacement.PaymentCurrencyId, lastCommittedPlacement.ChargeCurrencyId))
                             {
                                 return false;
