@@ -52,8 +52,8 @@ namespace Ixledor.Dramevio.BusinessObjects
 		}
 
 		/// <summary>
-		/// True when at least one inactive date is set and every date that is set is on or before
-		/// today; an unset date counts as the earliest date.
+		/// True when at least one inactive date is set and today falls within the range; an unset
+		/// start counts as the earliest date and an unset end as the latest.
 		/// </summary>
 		public bool IsCurrentlyInactive
 		{
@@ -62,7 +62,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 				return (
 							(InactiveStartDate != null || InactiveEndDate != null)
 							&& (InactiveStartDate ?? DateTime.MinValue) <= DateTime.Today
-							&& (InactiveEndDate ?? DateTime.MinValue) <= DateTime.Today
+							&& (InactiveEndDate ?? DateTime.MaxValue) >= DateTime.Today
 						);
 			}
 		}
