@@ -40,8 +40,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
 
 			// The API path leaves out the UserId parameter entirely. This means the single-record
 			// lookup never touches StaticUserProxy, so no signed-in user is needed. Every other
-			// select here reads StaticUserProxy.UserProxy.User.Id and would fail with a null
-			// reference if no user were set.
+			// select here reads StaticUserProxy.UserProxy.User.Id (Select only when its userId is
+			// null) and would fail with a null reference if no user were set.
 			if (!isApi)
 			{
 				// The user id comes from the static proxy at call time, not from the userId given
@@ -99,7 +99,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 				new DataParameter("PersonSubmissionsOnly", personSubmissionsOnly, ParameterDirection.Input),
 				new DataParameter("PersonSubmissionCompanyId", personSubmissionCompanyId, ParameterDirection.Input),
 				new DataParameter("PersonSubmissionCompanyContactId", personSubmissionCompanyContactId, ParameterDirection.Input),
-				new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id, ParameterDirection.Input),
+				new DataParameter("UserId", userId ?? StaticUserProxy.UserProxy.User.Id, ParameterDirection.Input),
 				new DataParameter("Ids", appIds, ParameterDirection.Input),
 				new DataParameter("AuditSinceDateTime", auditSinceDateTime, ParameterDirection.Input)
 			};
