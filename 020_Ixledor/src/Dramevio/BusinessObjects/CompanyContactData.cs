@@ -49,12 +49,16 @@ namespace Ixledor.Dramevio.BusinessObjects {
                 if(index >= 0) {
                     text = text.Remove(0, index + 1);
                 } else {
+                    index = text.IndexOf("://", StringComparison.Ordinal);
+                    if(index >= 0) {
+                        text = text.Remove(0, index + 3);
+                    }
                     index = text.IndexOf("www.", StringComparison.CurrentCultureIgnoreCase);
                     if(index >= 0) {
                         text = text.Remove(0, index + 4);
                     }
                     while(text.LastIndexOf('/') > 0) {
-                        text = text.Remove(text.LastIndexOf('/'), 1);
+                        text = text.Remove(text.LastIndexOf('/'));
                     }
                 }
 
