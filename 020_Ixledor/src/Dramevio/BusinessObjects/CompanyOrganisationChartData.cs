@@ -231,9 +231,9 @@ namespace Ixledor.Dramevio.BusinessObjects
 
             int? nextWorkingForId = contact.WorkingForCompanyContactId;
             int contactRowIndex = 0;
-            // Walks up the chain and counts each manager found; the walk stops at a manager id not
-            // among the contacts, and a loop in the chain never ends. E.g. C reports to B, who
-            // reports to A at the top: C gives 2.
+            // Walks up the chain and counts each manager found above the direct one; the walk stops
+            // at a manager id not among the contacts, and a loop in the chain never ends. E.g. C
+            // reports to B, who reports to A at the top: C gives 1.
             while (nextWorkingForId.HasValue)
             {
                 int currentWorkingForId = nextWorkingForId.Value;
@@ -249,7 +249,7 @@ namespace Ixledor.Dramevio.BusinessObjects
                 }
             }
 
-            return contactRowIndex;
+            return contactRowIndex > 0 ? contactRowIndex - 1 : 0;
         }
 
         #endregion

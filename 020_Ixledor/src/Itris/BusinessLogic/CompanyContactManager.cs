@@ -893,7 +893,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 }
             }
 
-            return rowIndex;
+            return rowIndex > 0 ? rowIndex - 1 : 0;
         }
 
         /// <summary>
