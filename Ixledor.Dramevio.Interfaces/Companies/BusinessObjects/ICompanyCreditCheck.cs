@@ -11,6 +11,7 @@ namespace Ixledor.Dramevio.Interfaces.Companies.BusinessObjects
         decimal? CreditLimit { get; set; }
         IntervalType? CreditLimitInterval { get; set; }
         int? CreditLimitCurrencyId { get; set; }
+        byte CreditLimitOption { get; set; }
         int CompanyId { get; set; }
         decimal? OutstandingBalance { get; set; }
         DateTime? LastOutstandingBalanceDateTime { get; set; }

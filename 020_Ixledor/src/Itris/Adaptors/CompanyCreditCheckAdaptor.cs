@@ -77,7 +77,7 @@ namespace Ixledor.Dramevio.Adaptors
         public override ICompanyCreditCheck CreateBusinessObjectFromDto(ICompanyCreditCheckDto item)
         {
             // Only the stored credit check fields are set here, and CreditLimitOption is taken
-            // from the DTO even though the reverse mapping never writes it back. Derived fields
+            // from the DTO, which the reverse mapping also writes. Derived fields
             // such as CompanyName or LiveJobCount stay at their defaults.
             var result = new CompanyCreditCheck
             {
@@ -111,7 +111,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </returns>
         public override ICompanyCreditCheckDto CreateDataTransferObject(ICompanyCreditCheck item)
         {
-            // CreditLimitOption is not copied, so a value set on the business object is not
+            // CreditLimitOption is copied, so a value set on the business object is
             // carried into this DTO. The interval is cast to a nullable byte, so a null interval
             // stays null and any interval value outside the byte range cannot be stored.
             var result = new CompanyCreditCheckDto
@@ -122,6 +122,7 @@ namespace Ixledor.Dramevio.Adaptors
                 CreditLimit = item.CreditLimit,
                 CreditLimitInterval = (byte?)item.CreditLimitInterval,
                 CreditLimitCurrencyId = item.CreditLimitCurrencyId,
+                CreditLimitOption = item.CreditLimitOption,
                 OutstandingBalance = item.OutstandingBalance,
                 LastOutstandingBalanceDateTime = item.LastOutstandingBalanceDateTime,
                 CreditScore = item.CreditScore,
