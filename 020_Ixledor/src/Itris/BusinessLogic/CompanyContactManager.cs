@@ -532,13 +532,13 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             foreach (var contact in Items)
             {
-                // The original contact loses its own manager, and everyone who reported to it now
-                // reports to the replacement.
+                // The original contact loses its own manager, and everyone else who reported to it
+                // now reports to the replacement.
                 if (contact.Id == originalContactId)
                 {
                     contact.WorkingForCompanyContactId = null;
                 }
-                else if (contact.WorkingForCompanyContactId == originalContactId)
+                else if (contact.WorkingForCompanyContactId == originalContactId && contact.Id != replacementContactId)
                 {
                     contact.WorkingForCompanyContactId = replacementContactId;
                 }
