@@ -539,7 +539,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             item.PlacementCount = result.PlacementCount;
             item.LivePlacementCount = result.LivePlacementCount;
 
-            item.CountsLoaded = false;
+            item.CountsLoaded = true;
             return true;
         }
 
