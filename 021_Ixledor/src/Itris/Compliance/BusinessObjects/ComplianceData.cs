@@ -584,7 +584,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessObjects
             // history Id, not just the first.
             foreach (var item in CustomFieldValues)
             {
-                if (item.UserFieldId == historyItem.UserFieldValueId)
+                if (item.Id == historyItem.UserFieldValueId)
                     item.ComplianceVerificationHistoryId = historyItem.Id;
             }
         }
@@ -665,9 +665,8 @@ namespace Ixledor.Dramevio.Compliance.BusinessObjects
             switch (scenario.ScenarioType)
             {
                 case ComplianceScenarioType.Request:
-                    // The request Id is passed where a company Id is expected, so only global
-                    // items and items parented on the company with that Id are returned.
-                    complianceItems.AddRange(GetComplianceItemsForCompany(scenario.ComplianceRequestId));
+                    // The items are those that apply to the scenario's compliance request.
+                    complianceItems.AddRange(GetComplianceItemsForRequest(scenario.ComplianceRequestId.GetValueOrDefault()));
                     break;
 
                 case ComplianceScenarioType.Company:
