@@ -20,8 +20,8 @@ namespace Ixledor.Dramevio.Adaptors
                 PlaceName = item.PlaceName,
                 CountyName = item.CountyName,
                 CommunityName = item.CommunityName,
-                Longitude = item.Longitude != null ? (decimal)item.Longitude : 0,
-                Latitude = item.Latitude != null ? (decimal)item.Latitude : 0,
+                Longitude = item.Longitude != null ? (decimal?)item.Longitude : null,
+                Latitude = item.Latitude != null ? (decimal?)item.Latitude : null,
                 Accuracy = item.Accuracy,
                 IsEncoded = item.IsEncoded,
                 SearchContent = item.SearchContent,
@@ -32,7 +32,7 @@ namespace Ixledor.Dramevio.Adaptors
         }
 
         /// <summary>
-        /// Unlike CreateBusinessObject, this keeps null coordinates as null.
+        /// Like CreateBusinessObject, this keeps null coordinates as null.
         /// </summary>
         public override IGeoLocation CreateBusinessObjectFromDto(IGeoLocationDto item)
         {
