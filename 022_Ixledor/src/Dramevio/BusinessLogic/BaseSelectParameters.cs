@@ -425,8 +425,8 @@ namespace Ixledor.Dramevio.BusinessLogic
 
 			MergeDefaultsIntoCapturedJson();
 			SendFilterChange();
-			// After a save, RestoreCapturedParameters returns to the saved state, without dates.
-			_capturedJson = json;
+			// After a save, RestoreCapturedParameters returns to the saved state, keeping captured dates.
+			_capturedJson = _capturedJson ?? json;
 
 			// LoadedJson and the capture are already updated even when this returns false.
 			return visualSettings.SaveSettings(Guid, VisualControlType.Grid, json, Ixledor.Common.BusinessObjects.StaticUserProxy.UserProxy.User.Id);
