@@ -78,16 +78,15 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The insert workspace is created before the duplicate check, so a rejected duplicate
             // still leaves it created but never committed.
             var communicationLinkWorkspace = CreateWorkSpaceForInsert(link);
-            if (!IsLoaded)
+            if (!IsLoaded || Items.Any(l => l.TableId != link.TableId || l.RecordId != link.RecordId))
             {
-                // Items are loaded for the new link's table and record only when nothing is loaded
-                // yet. If Items already hold another record's links, the duplicate check runs
-                // against those instead.
+                // Items are loaded for the new link's table and record when nothing is loaded
+                // yet, or when Items hold another record's links.
                 Select(null, null, link.TableId, link.RecordId);
             }
-            // Duplicates are judged by CommunicationId alone, and only against the links held in
-            // Items, so the same contact method cannot be linked twice to the loaded record.
-            if (Items.Any(l => l.CommunicationId == link.CommunicationId))
+            // Duplicates are judged by CommunicationId among the links of the same table and
+            // record, so the same contact method cannot be linked twice to that record.
+            if (Items.Any(l => l.TableId == link.TableId && l.RecordId == link.RecordId && l.CommunicationId == link.CommunicationId))
             {
                 return false;
             }
