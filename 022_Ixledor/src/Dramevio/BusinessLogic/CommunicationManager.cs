@@ -375,15 +375,15 @@ namespace Ixledor.Dramevio.BusinessLogic
         }
 
         /// <summary>
-        /// Sets the flag before clearing the others. The Id check keeps this item flagged, but a
-        /// new item sharing Id with another, such as 0, would be cleared again.
+        /// Sets the flag before clearing the others. Saved items are matched by Id and new items
+        /// by reference, so this item stays flagged and other new items are cleared.
         /// </summary>
         public void MarkAsDefault(ICommunication communication)
         {
             communication.IsDefaultBaseType = true;
             foreach (ICommunication item in Items)
             {
-                if (item.Id != communication.Id && communication.RecordType == item.RecordType)
+                if ((item.IsNew ? !ReferenceEquals(item, communication) : item.Id != communication.Id) && communication.RecordType == item.RecordType)
                 {
                     item.IsDefaultBaseType = false;
                 }
@@ -402,7 +402,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             }
             foreach (ICommunication item in Items)
             {
-                if (item.Id != communication.Id && communication.RecordType == item.RecordType)
+                if ((item.IsNew ? !ReferenceEquals(item, communication) : item.Id != communication.Id) && communication.RecordType == item.RecordType)
                 {
                     item.IsDefaultSms = false;
                 }
