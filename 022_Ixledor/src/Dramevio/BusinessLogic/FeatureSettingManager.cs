@@ -43,8 +43,9 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="userId"></param>
         public FeatureSettingManager(int userId) : this(new FeatureSettingDao(), new FeatureSettingAdaptor(), ManagerOptionMode.AllowEditing)
         {
-            // Only the field is set here; the public UserId property stays null.
+            // Both the field and the public UserId property are set here.
             _userId = userId;
+            UserId = userId;
         }
         
 		/// <summary>
@@ -342,8 +343,10 @@ namespace Ixledor.Dramevio.BusinessLogic
         public IFeatureSetting FeatureByControlId(Guid guid, int? userId = null)
         {
             // First throws InvalidOperationException when no loaded item has this ControlId,
-            // unlike the indexer, which returns null.
-            return Items.First(x => x.ControlId == guid);
+            // unlike the indexer, which returns null. Given a user, that user's row wins over the
+            // global row, and other users' rows are skipped.
+            return Items.Where(x => x.ControlId == guid && (!userId.HasValue || !x.UserId.HasValue || x.UserId == userId))
+                        .OrderBy(x => userId.HasValue && !x.UserId.HasValue).First();
         }
 
         /// <summary>
