@@ -199,8 +199,12 @@ namespace Ixledor.Dramevio.BusinessLogic
         public bool LoadAndAssignDefinition(ISearch search)
         {
             // The definition is reloaded from the data layer. If no search has this Id, newSearch
-            // is null and the next line throws.
+            // is null and false is returned.
             var newSearch = SelectFirst(search.Id, true);
+            if (newSearch == null)
+            {
+                return false;
+            }
             // update the definition
             search.Definition = newSearch.Definition;
             return true;
