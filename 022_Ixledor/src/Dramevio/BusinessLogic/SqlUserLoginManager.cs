@@ -95,12 +95,14 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The previous proxy is restored after the call, so later calls on this manager run
             // under the default account again.
             IDataProxy defaultDataProxy = ElevatedAccountHelper.SwitchToElevatedAccount(_dao);
-
-            bool passwordChanged = _dao.ChangePassword(userName, newPassword);
-
-            _dao.DataProxy = defaultDataProxy;
-
-            return passwordChanged;
+            try
+            {
+                return _dao.ChangePassword(userName, newPassword);
+            }
+            finally
+            {
+                _dao.DataProxy = defaultDataProxy;
+            }
         }
 
         public bool ChangePasswordAsUser(string userName, string newPassword, string oldPassword)
@@ -112,12 +114,14 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // Uses the same switch-and-restore order as ChangePasswordAsElevatedUser.
             IDataProxy defaultDataProxy = ElevatedAccountHelper.SwitchToElevatedAccount(_dao);
-
-            bool userNameChanged = _dao.ChangeUserName(userId, oldUserName, newUserName);
-
-            _dao.DataProxy = defaultDataProxy;
-
-            return userNameChanged;
+            try
+            {
+                return _dao.ChangeUserName(userId, oldUserName, newUserName);
+            }
+            finally
+            {
+                _dao.DataProxy = defaultDataProxy;
+            }
         }
     }
 }

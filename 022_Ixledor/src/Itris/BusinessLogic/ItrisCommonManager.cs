@@ -1049,12 +1049,16 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public bool RecoveryModelRestore()
         {
-            // The previous proxy is restored after the call. If RecoveryModelRestore throws, the
-            // restore line is not reached and the DAO keeps the elevated proxy.
+            // The previous proxy is restored after the call, also when it throws.
             var previousProxy = ElevatedAccountHelper.SwitchToElevatedAccount(_dao);
-            var resultCode = _dao.RecoveryModelRestore();
-            _dao.DataProxy = previousProxy;
-            return resultCode;
+            try
+            {
+                return _dao.RecoveryModelRestore();
+            }
+            finally
+            {
+                _dao.DataProxy = previousProxy;
+            }
         }
 
         public bool TempUserDataDelete()
