@@ -184,7 +184,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             IsFullSelect = false;
 
-            return Items?.Where(obj => obj.DivisionUserGroupId == departmentId).ToList();
+            return Items?.Where(obj => obj.DepartmentUserGroupId == departmentId).ToList();
         }
 
         public ICollection<IUser> GetUsersByDivision(int divisionId)
