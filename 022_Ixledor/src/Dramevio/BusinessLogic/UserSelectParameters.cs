@@ -29,9 +29,12 @@ namespace Ixledor.Dramevio.BusinessLogic
         }
 
         #region Public Properties
+        [DataMember]
         public bool IsIncludingArchived { get; set; }
 
+        [DataMember]
         public IList<int> UserGroupIds { get; set; }
+        [DataMember]
         public IList<int> TeamIds { get; set; }
         #endregion // Public Properties
     }
