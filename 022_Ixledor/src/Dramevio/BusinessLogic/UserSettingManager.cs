@@ -518,13 +518,15 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             if (_userComplianceOverride == null) // New Setting DB Setting Record or DeSerialization Problem?
             {
-                _userComplianceOverride = new UserComplianceOverride();
+                var defaultOverride = new UserComplianceOverride();
+                _userComplianceOverride = defaultOverride;
                 // A new default override has no Password, so this call takes the delete path
-                // rather than saving json. It also sets the field to null, so the Changed hooks
-                // below run against a null field and throw. Keep this in mind before changing the
-                // delete check.
+                // rather than saving json. It also sets the field to null, so the default is put
+                // back afterwards before the Changed hooks below are attached. Keep this in mind
+                // before changing the delete check.
                 UserComplianceOverrideOnChanged(null, null);
                 CommitAll();
+                _userComplianceOverride = defaultOverride;
             }
 
             _userComplianceOverride.Changed -= UserComplianceOverrideOnChanged;
