@@ -54,10 +54,10 @@ namespace Ixledor.Dramevio.BusinessObjects.Email
         #region Properties
         
         /// <summary>
-        /// Get-only, so serializers cannot replace the list and callers fill it in place.
+        /// Privately settable, so callers fill the list in place while serializers can restore it.
         /// </summary>
         [DataMemberAttribute(Name = "Attachments")]
-        public List<EmailAttachment> Attachments { get; }
+        public List<EmailAttachment> Attachments { get; private set; }
 
         [DataMemberAttribute(Name = "EntryId")]
         public string EntryId { get; set; }
