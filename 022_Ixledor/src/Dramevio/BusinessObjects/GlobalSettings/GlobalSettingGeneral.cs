@@ -44,7 +44,7 @@ namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
         private bool _emailTermsOnNewApplicantConfirmation;
         private bool _emailCompanyTermsOnPlacementConfirmation;
         private int _maximumProfileImageSizeBytes;
-        private readonly ObservableCollection<string> _profileImageExtensions;
+        private ObservableCollection<string> _profileImageExtensions;
         private int _maximumOpenRecordCount;
         private bool _isBookingRateNameEditable;
         private bool _isWorkShiftNameEditable;
@@ -107,7 +107,8 @@ namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
             _usesBrands = true;
             _usesRetained = true;
 
-            // The collection is readonly and created once. The property setter refills this same
+            // The collection is created once, here or in OnDeserializingProfileImageExtensions when
+            // the serializer skips this constructor. The property setter refills this same
             // instance instead of replacing it, so this CollectionChanged subscription stays
             // attached for the object's whole life.
             _profileImageExtensions = new ObservableCollection<string>();
@@ -115,6 +116,13 @@ namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
 
             // Null here means no elapsed-day limit is configured, which differs from 0 days.
             _cvMarketingElapsedDays = null;
+        }
+
+        [OnDeserializing]
+        private void OnDeserializingProfileImageExtensions(StreamingContext context)
+        {
+            _profileImageExtensions = new ObservableCollection<string>();
+            _profileImageExtensions.CollectionChanged += OnCollectionChanged;
         }
 
         [DataMember(Name = "ApplyAccessGroupToApplicant")]
