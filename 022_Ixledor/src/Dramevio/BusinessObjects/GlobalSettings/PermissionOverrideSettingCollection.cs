@@ -19,15 +19,22 @@ namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
         #region Initialization
         public PermissionOverrideSettingCollection()
         {
-            // Created once and readonly. Setters replace its contents rather than the instance, so
+            // Created once per instance. Setters replace its contents rather than the instance, so
             // the CollectionChanged subscription stays attached.
+            _userOverridePermissions = new ObservableCollection<IUserOverridePermission>();
+            _userOverridePermissions.CollectionChanged += OnCollectionChanged;
+        }
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
             _userOverridePermissions = new ObservableCollection<IUserOverridePermission>();
             _userOverridePermissions.CollectionChanged += OnCollectionChanged;
         }
         #endregion
 
         #region Properties
-        private readonly ObservableCollection<IUserOverridePermission> _userOverridePermissions;
+        private ObservableCollection<IUserOverridePermission> _userOverridePermissions;
         [DataMemberAttribute(Name = "UserOverridePermission")]
         public UserOverridePermission[] UserOverridePermission
         {
