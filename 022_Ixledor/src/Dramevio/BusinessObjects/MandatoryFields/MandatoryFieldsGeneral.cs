@@ -827,7 +827,7 @@ namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 
         public bool IsReferencePlacementLinkValid(int? placementId)
         {
-            if (!IsReferenceLinkedEmploymentRequired) return false;
+            if (!IsReferenceLinkedEmploymentRequired) return true;
             if (placementId > 0) return true;
             return false;
         }
@@ -860,7 +860,7 @@ namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
             // governs the end date below.
             var validationStatus = MandatoryFieldsHelper.GetStartEndDateValidationStatus(startDate, endDate, IsReferenceDatesRequired, startDate);
 
-            if (isNewRecord && validationStatus == StartEndDateValidationType.Mandatory)
+            if (!isNewRecord && validationStatus == StartEndDateValidationType.Mandatory)
                 validationStatus = StartEndDateValidationType.Valid;
 
             return validationStatus;
