@@ -52,12 +52,12 @@ namespace Ixledor.Dramevio.BusinessObjects.MediatorServiceMessages
         public int ActionCount { get; set; }
 
         /// <summary>
-        /// With this constructor Groups stays null, so IncludesFavoriteGroup throws
-        /// NullReferenceException. TableId keeps its default value.
+        /// With this constructor Groups starts as an empty list. TableId keeps its default value.
         /// </summary>
         public RecordGroupMediatorMessage(RecordGroupMessageAction action)
         {
             Action = action;
+            Groups = new List<IRecordGroup>();
         }
         #region Convenience Methods
 
