@@ -31,6 +31,7 @@ namespace Ixledor.Dramevio.Interfaces.Settings.UserPreferences
         bool IncludeExpenses { get; set; }
         TimesheetPeriodFilterOption PeriodOption { get; set; }
         TimesheetAndExpenseStatus ApprovedStatus { get; set; }
+        TimesheetExpenseRangeType RangeType { get; set; }
         List<int> FilledByUserIdList { get; set; }
         List<int> EmploymentTypeListItemIdList { get; set; }
         List<int> PlacementFilledByUserGroupIdList { get; set; }

@@ -139,6 +139,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 			this.IncludeExpenses = parameters.IncludeExpenses;
 			this.PeriodOption = parameters.PeriodOption;
 			this.ApprovedStatus = parameters.ApprovedStatus;
+			this.RangeType = parameters.RangeType;
 			// ToList makes independent copies, so later edits to the source's lists do not change
 			// this instance and the reverse.
 			this.FilledByUserIdList = parameters.FilledByUserIdList.ToList();
