@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
     {
         #region Member variables
 
-        private readonly ObservableCollection<IUserSearchTemplatePreferences> _templatePreferences;
+        private ObservableCollection<IUserSearchTemplatePreferences> _templatePreferences;
         private CvTextHighlightColour _cvSearchTextHighlightColour;
         private bool _navigateAfterSearch;
         private int _searchPageSize;
@@ -44,6 +44,13 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
 
             // This subscription is what reports additions and removals made through the
             // interface's live list.
+            _templatePreferences.CollectionChanged += OnCollectionChanged;
+        }
+
+        [OnDeserializing]
+        private void InitialiseTemplatePreferences(StreamingContext context)
+        {
+            _templatePreferences = new ObservableCollection<IUserSearchTemplatePreferences>();
             _templatePreferences.CollectionChanged += OnCollectionChanged;
         }
 
