@@ -295,14 +295,19 @@ namespace Ixledor.Dramevio.Helpers
         {
             separator = "";
             var found = new List<EmailNameFormat>();
+            var separators = new Dictionary<EmailNameFormat, string>();
 
             foreach (var item in communications)
             {
-                // The separator is overwritten on every item, so the value returned is the one
-                // from the last item, not from the winning format.
-                var properFormat = GetNameEmailFormatFromCommunication(item, out separator);
+                // The separator of the first item found for each format is kept, so the value
+                // returned belongs to the winning format.
+                var properFormat = GetNameEmailFormatFromCommunication(item, out var itemSeparator);
                 if (properFormat != EmailNameFormat.None)
+                {
                     found.Add(properFormat);
+                    if (!separators.ContainsKey(properFormat))
+                        separators[properFormat] = itemSeparator;
+                }
             }
 
             // With no recognisable addresses, first name then last name is the default.
@@ -310,10 +315,12 @@ namespace Ixledor.Dramevio.Helpers
                 return EmailNameFormat.FirstNameLastName;
 
             // Among formats with the same count, the one met first in the input wins.
-            return (from str in found
+            var best = (from str in found
                     group str by str into grp
                     orderby grp.Count() descending
                     select grp.Key).First();
+            separator = separators[best];
+            return best;
         }
 
         public static string GetDomainNameFromContent(string communicationContent)
@@ -458,13 +465,11 @@ namespace Ixledor.Dramevio.Helpers
                     return $"{firstName}@{domainName}";
                 case EmailNameFormat.LastName:
                     return $"{lastName}@{domainName}";
-                // The separator is dropped for this format and for FirstInitialLastName, just as
-                // the matching code finds no separator in them. An empty first or last name throws
-                // on the [0] index.
+                // An empty first or last name throws on the [0] index.
                 case EmailNameFormat.FirstNameLastInitial:
-                    return $"{firstName}{lastName[0]}@{domainName}";
+                    return $"{firstName}{separator}{lastName[0]}@{domainName}";
                 case EmailNameFormat.FirstInitialLastName:
-                    return $"{firstName[0]}{lastName}@{domainName}";
+                    return $"{firstName[0]}{separator}{lastName}@{domainName}";
                 case EmailNameFormat.LastNameFirstInitial:
                     return $"{lastName}{separator}{firstName[0]}@{domainName}";
                 case EmailNameFormat.LastInitialFirstName:
@@ -479,8 +484,8 @@ namespace Ixledor.Dramevio.Helpers
         public static ICommunication GetFirstMatchingItem(IEnumerable<ICommunication> sourceItems, string content)
         {
             if (string.IsNullOrEmpty(content)) return null;
-            // URL trimming applies only when "www" appears after the first character.
-            content = content.IndexOf("www", System.StringComparison.CurrentCultureIgnoreCase) > 0 ? UrlHelper.TrimUrlToBase(content) : content;
+            // URL trimming applies only when "www" appears in the content.
+            content = content.IndexOf("www", System.StringComparison.CurrentCultureIgnoreCase) >= 0 ? UrlHelper.TrimUrlToBase(content) : content;
             content = content.ToLower();
 
             foreach (var item in sourceItems)
