@@ -248,9 +248,9 @@ namespace Ixledor.Dramevio.Helpers
                 if (lastPeriod >= 0)
                 {
                     int lastIndex = lastPeriod + 1;
-                    // int.Parse runs on the decimal digits themselves, so it depends on the
+                    // decimal.Parse runs on the decimal digits themselves, so it depends on the
                     // formatted string using "." as the decimal point.
-                    var valueWithoutDecimals = int.Parse(valueString.Substring(lastIndex, valueString.Length - lastIndex));
+                    var valueWithoutDecimals = decimal.Parse(valueString.Substring(lastIndex, valueString.Length - lastIndex), CultureInfo.InvariantCulture);
                     if (valueWithoutDecimals == 0)
                         valueString = valueString.Substring(0, lastPeriod);
                 }
