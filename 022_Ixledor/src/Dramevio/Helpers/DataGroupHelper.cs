@@ -81,9 +81,10 @@ namespace Ixledor.Dramevio.Helpers
         /// </summary>
         public static void ResetDataLoad()
         {
-            // The next check reloads the data. HasNoDataGroups is not reset here and keeps its
-            // previous value until that reload.
+            // The next check reloads the data. HasNoDataGroups is reset here and set again by
+            // that reload.
             IsDataLoaded = false;
+            HasNoDataGroups = false;
             _dataGroupData = null;
         }
 
@@ -98,6 +99,7 @@ namespace Ixledor.Dramevio.Helpers
         private static void LoadDataGroups()
         {
             _dataGroupData = new DataGroupUserData();
+            AddUserLinks();
             // When no links exist at all, every record is allowed without further loading.
             HasNoDataGroups = !_dataGroupData.HasDataGroupLinks;
             IsDataLoaded = true;
