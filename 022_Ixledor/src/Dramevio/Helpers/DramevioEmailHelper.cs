@@ -204,7 +204,7 @@ namespace Ixledor.Dramevio.Helpers
         }
 
         private static readonly Regex NameAndEmailRegex =
-            new Regex(@"^\s*(?<name>([^;<>]+\s+)+)<(?<email>[^>]+)>\s*$", RegexOptions.Compiled);
+            new Regex(@"^\s*(?<name>[^;<>]+\s)<(?<email>[^>]+)>\s*$", RegexOptions.Compiled);
 
         /// <summary>
         ///     Converts list of email recipients to string
