@@ -465,8 +465,8 @@ namespace Ixledor.Dramevio.Helpers
                 // Yields null when the user's configuration does not contain the anchor tile.
                 var priorFeatureInConfigured = configuredFeatures.FirstOrDefault(obj => obj.FeatureId == priorFeatureId);
 
-                // index of the prior feature ID in the configured list. May be -1 which means prior not found
-                return configuredFeatures.IndexOf(priorFeatureInConfigured);
+                // index just after the prior feature ID in the configured list; 0 when the prior is not found
+                return configuredFeatures.IndexOf(priorFeatureInConfigured) + 1;
             }
         }
 
