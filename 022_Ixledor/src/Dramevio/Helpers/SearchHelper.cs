@@ -386,13 +386,13 @@ namespace Ixledor.Dramevio.Helpers
 		/// <returns></returns>
 		public static string ConvertToSqlContainQueryForDocument(string text, DramevioTableId tableId, bool? isFirst = default(bool?))
 		{
-			if (string.IsNullOrEmpty(text) || tableId == DramevioTableId.Undefined)
+			if (string.IsNullOrWhiteSpace(text) || tableId == DramevioTableId.Undefined)
 			{
 				return null;
 			}
 
-			// Buzzwords are converted without an added new line. If ConvertBuzzWordToCode gets
-			// whitespace it returns null, and the next call would then fail on null text.
+			// Buzzwords are converted without an added new line. Whitespace-only text is rejected
+			// above, because ConvertBuzzWordToCode returns null for it.
 			text = ConvertBuzzWordToCode(text, false);
 			string textForAnd = ConvertToTsqlContainQueryFromBasicMode(text, false);
 			if (!ValidateTsqlContainSyntax(textForAnd))
@@ -549,7 +549,7 @@ namespace Ixledor.Dramevio.Helpers
 		/// <returns></returns>
 		public static string ConvertToSqlContainQueryForComment(string text, bool convertBuzzwords = false)
 		{
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrWhiteSpace(text))
 			{
 				return null;
 			}
