@@ -27,7 +27,7 @@ namespace Ixledor.Dramevio.Helpers
                 ServerDateTime = GetCurrentTime();
 
                 // Store the result.
-                RetrievalStatus = ServerDateTime == null ? TimeRetrievalStatus.Failed : TimeRetrievalStatus.Successful;
+                RetrievalStatus = ServerDateTime == null ? TimeRetrievalStatus.Failed : TimeRetrievalStatus.Success;
             }
             catch
             {
@@ -203,9 +203,8 @@ namespace Ixledor.Dramevio.Helpers
             // If more than 30 minutes either way then store this for later
             if (Math.Abs(tz) > 30)
             {
-                // The value written here may be fractional. GetPcDateTime would delete such a
-                // file, and GetSavedMinutesTimeOffset would read it as 0.
-                var fileData = new List<string> { tz.ToString(CultureInfo.InvariantCulture) };
+                // The value written here is a whole number of minutes.
+                var fileData = new List<string> { ((int)tz).ToString(CultureInfo.InvariantCulture) };
                 try
                 {
                     File.WriteAllLines(TzFileName, fileData);
