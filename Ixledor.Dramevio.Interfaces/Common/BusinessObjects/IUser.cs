@@ -17,6 +17,8 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         string LoginStatusDetails { get; set; }
         DateTime? LastLoggedOnDateTime { get; set; }
         bool HasControlledLogin { get; set; }
+        string OverridePassword { get; set; }
+        bool IsOverrideEnabled { get; set; }
         int? BrandUserGroupId { get; set; }
         int? DivisionUserGroupId { get; set; }
         int? DepartmentUserGroupId { get; set; }

@@ -198,6 +198,8 @@ namespace Ixledor.Dramevio.Adaptors
         LoginStatusDetails = item.LoginStatusDetails,
         LastLoggedOnDateTime = item.LastLoggedOnDateTime,        
         HasControlledLogin = item.HasControlledLogin,
+        OverridePassword = item.OverridePassword,
+        IsOverrideEnabled = item.IsOverrideEnabled,
         BrandUserGroupId = item.BrandUserGroupId,
         DivisionUserGroupId = item.DivisionUserGroupId,
         DepartmentUserGroupId = item.DepartmentUserGroupId,
