@@ -469,7 +469,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 {
                     CommunicationUrlWorkspace.Item.Content = value;
                 }
-                else if (CommunicationUrlWorkspace != null)
+                else if (HasWebAddressWorkSpace)
                 {
                     RemoveCommunicationWorkspace(CommunicationUrlWorkspace);
                 }
@@ -1085,7 +1085,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 // Each address is committed before its links, so links can be pointed from the
                 // temporary address id to the new one. The loop relies on Commit removing the
-                // workspace; a failed commit is not handled here.
+                // workspace; a failed commit ends the save with false.
                 while (_addressSuperManager.AddressManager.WorkSpaceCount > 0)
                 {
                     var addressWorkspace = _addressSuperManager.AddressManager.WorkSpaces[0];
@@ -1108,6 +1108,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                                 addressLinkWorkspace.Item.AddressId = newAddressId;
                             }
                         }
+                    }
+                    else
+                    {
+                        return false;
                     }
                 }
 
@@ -1136,6 +1140,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                     {
                         RecordCacheService?.CacheObject?.UpdateAddressLinkAsCompleted(tempAddressLinkId, addressLinkWorkspace.Item.Id);
                         UpdateCache();
+                    }
+                    else
+                    {
+                        return false;
                     }
                 }
 
@@ -1200,6 +1208,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                                 break;
                             }
                         }
+                    }
+                    else
+                    {
+                        return false;
                     }
                 }
             }
@@ -1274,6 +1286,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                         RecordCacheService?.CacheObject?.UpdateCustomFieldValueAsCompleted(originalId, workspace.Item.Id);
                         UpdateCache();
                     }
+                    else
+                    {
+                        return false;
+                    }
 
                     // commit any related documents created
                     var commitRecordId = UserFieldValueManager.LastCommittedId;
@@ -1342,6 +1358,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                             RecordCacheService?.CacheObject?.UpdateRecordGroupLinkAsCompleted(wkspaceId, workspace.Item.Id);
                             UpdateCache();
                         }
+                        else
+                        {
+                            return false;
+                        }
                     }
 
                 }
@@ -1384,6 +1404,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                         {
                             RecordCacheService?.CacheObject?.UpdateRecordOwnerAsCompleted(wkspaceId, workspace.Item.Id);
                             UpdateCache();
+                        }
+                        else
+                        {
+                            return false;
                         }
                     }
                 }
@@ -1428,6 +1452,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                             // method.
                             RecordCacheService?.CacheObject?.UpdateKeywordLinkAsCompleted(wkspaceId, workspace.Item.Id);
                             UpdateCache();
+                        }
+                        else
+                        {
+                            return false;
                         }
                     }
 
@@ -1487,6 +1515,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                         {
                             RecordCacheService?.CacheObject?.UpdateKeywordLinkAsCompleted(wkspaceId, workspace.Item.Id);
                             UpdateCache();
+                        }
+                        else
+                        {
+                            return false;
                         }
                     }
 

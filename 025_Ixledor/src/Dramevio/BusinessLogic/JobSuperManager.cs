@@ -685,6 +685,10 @@ namespace Ixledor.Dramevio.BusinessLogic
 
                         UpdateCache();
                     }
+                    else
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception ex)

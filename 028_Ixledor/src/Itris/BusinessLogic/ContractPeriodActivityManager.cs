@@ -305,8 +305,9 @@ namespace Ixledor.Dramevio.BusinessLogic
 			{
 				// Only the first workspace is committed each time, which relies on every Commit
 				// removing its workspace from WorkSpaces. This commits every open workspace, not
-				// just the deletes queued above, and commit results are not checked.
-				this.WorkSpaces[0].Commit(true);
+				// just the deletes queued above; a failed commit ends with false.
+				if (!this.WorkSpaces[0].Commit(true))
+					return false;
 			}
 
 			return true;
