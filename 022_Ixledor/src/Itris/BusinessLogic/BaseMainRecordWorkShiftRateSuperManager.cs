@@ -670,7 +670,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             ChargePaymentInterval selectedPaymentInterval;
 
             // Temporary uses per hour for both charge and payment, and Daily uses the per interval
-            // for both. Every other work type gets a percentage charge with a MarkupMargin
+            // for both. Every other work type gets a MarkupMargin charge with a percentage
             // payment.
             switch (CurrentWorkSpace.Item.WorkType)
             {
@@ -692,8 +692,8 @@ namespace Ixledor.Dramevio.BusinessLogic
 
                 default:
                     {
-                        selectedChargeInterval = ChargePaymentInterval.ChargePaymentPercentage;
-                        selectedPaymentInterval = ChargePaymentInterval.MarkupMargin;
+                        selectedChargeInterval = ChargePaymentInterval.MarkupMargin;
+                        selectedPaymentInterval = ChargePaymentInterval.ChargePaymentPercentage;
 
                         break;
                     }
@@ -752,8 +752,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                 var hasTemporaryStandardRate = StandardPayment.ChargeInterval == ChargePaymentInterval.NetMargin;
 
                 // Each commit or cancel is expected to remove the workspace from the manager's
-                // list, which is why this loop always reads index 0. If a commit returns false and
-                // leaves the workspace in place, the loop picks the same workspace again.
+                // list, which is why this loop always reads index 0. If a commit returns false, the
+                // method stops and reports failure.
                 while (WorkShiftRateSuperManager.BookingRateManager.WorkSpaceCount > 0)
                 {
                     var bookingRateWorkSpace = WorkShiftRateSuperManager.BookingRateManager.WorkSpaces[0];
@@ -779,6 +779,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                         cacheObject?.UpdateBookingRateAsCompleted(itemId, bookingRateWorkSpace.Item.Id);
                         UpdateCache();
                     }
+                    else
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception ex)
@@ -803,7 +807,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             try
             {
                 // This loop reads index 0 for the same reason as the booking rate loop, and it has
-                // the same dependence on a failed commit.
+                // the same stop on a failed commit.
                 while (WorkShiftRateSuperManager.WorkShiftManager.WorkSpaceCount > 0)
                 {
                     var workShiftWorkSpace = WorkShiftRateSuperManager.WorkShiftManager.WorkSpaces[0];
@@ -813,6 +817,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                     {
                         cacheObject?.UpdateWorkShiftAsCompleted(itemId, workShiftWorkSpace.Item.Id);
                         UpdateCache();
+                    }
+                    else
+                    {
+                        return false;
                     }
                 }
             }
@@ -900,9 +908,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                 }
             }
 
-            // The rebate stage manager is used here without a null check, unlike elsewhere in this
-            // class.
-            if (RebateStageManager.WorkSpaceCount > 0)
+            // The rebate stage manager may be null, in which case no rebate stages are cached.
+            if (RebateStageManager?.WorkSpaceCount > 0)
             {
                 foreach (var rebateStage in RebateStageManager.WorkSpaces)
                 {
