@@ -108,6 +108,15 @@ namespace Ixledor.Tests.BusinessObjects
         }
 
         [Fact]
+        public void ARangeRuleChecksALongOrADoubleValueInsteadOfThrowing()
+        {
+            var range = new RangeValidator(nameof(IThing.Amount), null, ValidationAction.All, 1, 10);
+
+            Assert.True(range.Validate(10L));
+            Assert.False(range.Validate(10.5d));
+        }
+
+        [Fact]
         public void ShortValidatorFormsRefuseTheUnsetValueOnEverySaveAndWaitForTheCommitWhenAsked()
         {
             var validator = new ThingValidator();
