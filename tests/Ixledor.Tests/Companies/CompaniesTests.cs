@@ -89,6 +89,18 @@ namespace Ixledor.Tests.Companies
         }
 
         [Fact]
+        public void ACreditCheckIsSavedWithItsCreditLimitOptionAndReadBackWithIt()
+        {
+            var checks = new CompanyCreditCheckManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            var check = checks.CreateWorkSpaceForInsert().Item;
+            (check.CompanyId, check.CreditScoreSourceListItemId, check.CheckedDate, check.CreditLimitOption) = (2, 1, DateTime.Today, 2);
+
+            Assert.True(checks.CommitAll());
+            Assert.Equal(2, Convert.ToInt32(_database.Database.Tables.Tables["CompanyCreditCheck"].Rows[0]["CreditLimitOption"]));
+            Assert.Equal(2, new CompanyCreditCheckManager(User, Proxy, ManagerOptionMode.WriteThrough).Select(2).Single().CreditLimitOption);
+        }
+
+        [Fact]
         public void ADepartmentNameIsUniqueInItsCompanyWhateverItsCase()
         {
             var manager = new CompanyDepartmentManager(User, null, ManagerOptionMode.ContentList);
