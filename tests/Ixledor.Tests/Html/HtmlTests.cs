@@ -25,6 +25,12 @@ namespace Ixledor.Tests.Html
         }
 
         [Fact]
+        public void ASignatureGoesIntoAnEmailWithNoBodyYet()
+        {
+            Assert.Contains("<div id=\"signature\"><p>Ann Lee</p></div>", HtmlHelper.InsertEmailSignature(null, "<p>Ann Lee</p>"));
+        }
+
+        [Fact]
         public void ImageIsEmbeddedAsBase64AndTurnsIntoCidImageAndBack()
         {
             var dataImage = "data:image/png;base64," + Convert.ToBase64String(Png);
