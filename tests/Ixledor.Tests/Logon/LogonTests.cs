@@ -7,6 +7,7 @@ using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.DataProxies.WebApi;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
+using Ixledor.Common.Lib.Helpers;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
 using Ixledor.Common.Lib.Infrastructure.Net;
@@ -160,6 +161,14 @@ namespace Ixledor.Tests.Logon
 
             Assert.Equal(SessionState.ErrorLoggingOn, connection.LogOn(CloudCredential(api.Port)));
             Assert.Equal($"Unable to reach http://127.0.0.1:{api.Port}. Please check the values entered.", connection.ErrorMessage);
+        }
+
+        [Fact]
+        public void AUserNamedLikeOrAfterItsDatabaseKeepsItsWholeNameInALogonError()
+        {
+            Assert.Equal("Login failed for user 'Acme'.", LoginHelper.RemovePrefixDatabaseName("Acme", "Acme", "Login failed for user 'Acme'."));
+            Assert.Equal("AcmeAdmin", LoginHelper.RemovePrefixDatabaseName("Acme", "AcmeAdmin"));
+            Assert.Equal("Login failed for user 'Bob'.", LoginHelper.RemovePrefixDatabaseName("Acme", "Bob", "Login failed for user 'Acme_Bob'."));
         }
     }
 }
