@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Common.Lib.Enums.Mediator;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
 using Ixledor.Common.Lib.Infrastructure.Language;
@@ -111,6 +112,19 @@ namespace Ixledor.Tests.WpfLib
             entry.TextValue = "seven";
             Assert.False(entry.IsEntryValid);
             Assert.Equal(7m, entry.Value);
+        }
+
+        [Fact]
+        public void APageShowsOnlyItsOwnRecordsAndDeletingTheLastRecordStepsBackAPage()
+        {
+            var paging = new RecordPagingViewModel(20) { PagingTotalRecord = 41 };
+            paging.SelectedPage = 2;
+            Assert.Equal(new[] { 21, 40 }, new[] { paging.PagingStartRecord, paging.PagingEndRecord });
+
+            paging.SelectedPage = 3;
+            paging.PagerActionCommand.Execute(RecordActionMessageType.Deleted);
+            paging.ReduceRecordCount(1);
+            Assert.Equal(2, paging.SelectedPage);
         }
 
         private class MessageDialogs : IMessageDialogService
