@@ -84,6 +84,18 @@ namespace Ixledor.Tests.Deployment
         }
 
         [Fact]
+        public void ZipArchiveOfAFolderNamedWithATrailingSeparatorKeepsItsEntryNames()
+        {
+            Write(@"app/lib/Ixledor.dll", "binary");
+            var zipPath = Path.Combine(_folder, "app.zip");
+
+            ZipCompressionHelper.CreateZipArchive(Path.Combine(_folder, "app") + Path.DirectorySeparatorChar, zipPath);
+            ZipCompressionHelper.Extract(zipPath, Path.Combine(_folder, "out"));
+
+            Assert.Equal("binary", File.ReadAllText(Path.Combine(_folder, "out", "lib", "Ixledor.dll")));
+        }
+
+        [Fact]
         public void ZipExtractionRefusesEntriesOutsideItsFolderAndExistingFiles()
         {
             var zipPath = Path.Combine(_folder, "evil.zip");
