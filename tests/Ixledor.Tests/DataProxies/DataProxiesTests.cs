@@ -99,6 +99,16 @@ namespace Ixledor.Tests.DataProxies
         }
 
         [Fact]
+        public void CsvProxyReadsTheColumnsUnderTheirAliasesInTheSelectList()
+        {
+            var file = WriteFile("people.csv", "FullName,No,Years\nAnn,1,31\n");
+
+            var rows = new CsvProxy(new CsvConnection(file)).Execute<IContactRow, ContactRow>("SELECT [No] Nr, [FullName] Name, [Years] Age FROM [people.csv]");
+
+            Assert.Equal(new[] { "1 Ann 31" }, Describe(rows));
+        }
+
+        [Fact]
         public void DataAccessObjectWithoutAProxyOfItsOwnReadsThroughTheProgramsProxy()
         {
             var previous = DataProxy.StaticDataProxy;
