@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Csv;
 using Ixledor.Common.DataProxies.Csv.CsvClient;
@@ -106,6 +107,17 @@ namespace Ixledor.Tests.DataProxies
             var rows = new CsvProxy(new CsvConnection(file)).Execute<IContactRow, ContactRow>("SELECT [No] Nr, [FullName] Name, [Years] Age FROM [people.csv]");
 
             Assert.Equal(new[] { "1 Ann 31" }, Describe(rows));
+        }
+
+        [Fact]
+        public void CsvPrepareOnAMemoryStreamLeavesOnlyTheNewHeader()
+        {
+            var stream = new MemoryStream(Encoding.ASCII.GetBytes("Nr,Name,Age\n1,Ann,31\n"));
+            var proxy = new CsvProxy(new CsvConnection(stream));
+
+            Assert.True(proxy.ExecuteNonQuery("PrepareWithHeader", new List<IDataParameter> { new DataParameter("Nr", null), new DataParameter("Name", null) }));
+
+            Assert.Equal("Nr,Name" + Environment.NewLine, Encoding.ASCII.GetString(stream.ToArray()));
         }
 
         [Fact]
