@@ -53,5 +53,14 @@ namespace Ixledor.Tests.Search
                 Assert.Equal(("tset.emca@nna", null), (sent[2]["EmailAddress"], sent[2]["Name"]));
             }
         }
+
+        [Fact]
+        public void ReloadingTheDefinitionOfASearchNoLongerStoredGivesFalse()
+        {
+            using (new LoggedOnDatabase())
+            {
+                Assert.False(new SearchManager((IUserProxy)null, null).LoadAndAssignDefinition(new Ixledor.Dramevio.BusinessObjects.Search { Id = 99 }));
+            }
+        }
     }
 }
