@@ -48,5 +48,14 @@ namespace Ixledor.Tests.Settings
                 Assert.ThrowsAny<Exception>(() => userSettings.CommitAll());
             }
         }
+
+        [Fact]
+        public void AUserWithNoStoredComplianceOverrideGetsAnEmptyOne()
+        {
+            using (new LoggedOnDatabase())
+            {
+                Assert.Null(new UserSettingManager(7, (IUserProxy)null, null).UserComplianceOverride.Password);
+            }
+        }
     }
 }
