@@ -6,6 +6,7 @@ using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Communications;
@@ -54,6 +55,19 @@ namespace Ixledor.Tests.Communications
                 var readBack = new CommunicationManager((IUserProxy)null, null);
                 Assert.Equal(new[] { "01234 567890", "sales@acme.test" }, readBack.Select(DramevioTableId.Company, 5).Select(c => c.Content));
                 Assert.Equal(new[] { "info@globex.test" }, readBack.Select(DramevioTableId.Company, 6).Select(c => c.Content));
+            }
+        }
+
+        [Fact]
+        public void AContactMethodLinkedToOneRecordCanBeLinkedOnceToAnother()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                database.Table("CommunicationLink", ("CommunicationId", typeof(int)), ("TableId", typeof(int)), ("RecordId", typeof(int)));
+                var links = new CommunicationLinkManager((IUserProxy)null, null);
+                Assert.True(links.AddRecordLink(new CommunicationLink { TableId = DramevioTableId.Company, RecordId = 5, CommunicationId = 1 }));
+                Assert.True(links.AddRecordLink(new CommunicationLink { TableId = DramevioTableId.Company, RecordId = 6, CommunicationId = 1 }));
+                Assert.False(links.AddRecordLink(new CommunicationLink { TableId = DramevioTableId.Company, RecordId = 6, CommunicationId = 1 }));
             }
         }
     }
