@@ -69,6 +69,22 @@ namespace Ixledor.Tests.Users
         }
 
         [Fact]
+        public void AUsersOverridePasswordAndItsSwitchAreStoredWithTheUser()
+        {
+            using (new LoggedOnDatabase())
+            {
+                var users = new UserManager(new BinaryDataHelper(Guid.NewGuid().ToString()), (IUserProxy)null, null);
+                users.Select();
+                var user = users.CreateWorkSpaceForInsert().Item;
+                (user.UserName, user.FirstName, user.LastName, user.PersonId, user.OverridePassword, user.IsOverrideEnabled) = ("ann", "ann", "Smith", 3, "pass", true);
+                Assert.True(users.CommitAll());
+
+                var stored = new UserManager(new BinaryDataHelper(Guid.NewGuid().ToString()), (IUserProxy)null, null).SelectByUserName("ann");
+                Assert.Equal(("pass", true), (stored.OverridePassword, stored.IsOverrideEnabled));
+            }
+        }
+
+        [Fact]
         public void TheSuperManagerSavesNewStaffUsersWithTheirPersonAndRefusesOneOnNoticeWithNoNoticePeriod()
         {
             using (var database = new LoggedOnDatabase())
