@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Settings;
 using Xunit;
@@ -65,6 +67,15 @@ namespace Ixledor.Tests.Email
                 Assert.Null(cache.GetExtendedDataForAddress("eve@other.test"));
                 Assert.True(cache.GetByEmailAddress("nobody@else.test").IsUnknown);
             }
+        }
+
+        [Fact]
+        public void RecipientsSeparatedByCommasAreRefusedWithoutHanging()
+        {
+            var recipients = string.Join(", ", Enumerable.Range(1, 30).Select(i => "user" + i + "@acme.test"));
+            var parse = Task.Run(() => DramevioEmailHelper.ParseNameAndEmail(recipients));
+            Assert.True(parse.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Empty(parse.Result);
         }
     }
 }
