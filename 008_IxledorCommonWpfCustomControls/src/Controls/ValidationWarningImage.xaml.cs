@@ -22,20 +22,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         /// </summary>
         public static readonly DependencyProperty ErrorMessageProperty =
             DependencyProperty.Register("ErrorMessage", typeof (string), typeof (ValidationWarningImage),
-                new FrameworkPropertyMetadata(OnErrorMessageChanged)
+                new FrameworkPropertyMetadata()
                 {
                     DefaultUpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
                     BindsTwoWayByDefault = true
                 });
-
-        /// <summary>
-        /// Re-assigns the value through the wrapper. The value is unchanged, so the callback does
-        /// not fire again.
-        /// </summary>
-        private static void OnErrorMessageChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((ValidationWarningImage) d).ErrorMessage = (string) e.NewValue;
-        }
 
         public bool ShowFullValidation
         {
@@ -48,11 +39,6 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         /// </summary>
         public static readonly DependencyProperty ShowFullValidationProperty =
             DependencyProperty.Register("ShowFullValidation", typeof (bool), typeof (ValidationWarningImage),
-                new FrameworkPropertyMetadata(OnShowFullValidationChanged));
-
-        private static void OnShowFullValidationChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ((ValidationWarningImage)d).ShowFullValidation = (bool) e.NewValue;
-        }
+                new FrameworkPropertyMetadata());
     }
 }
