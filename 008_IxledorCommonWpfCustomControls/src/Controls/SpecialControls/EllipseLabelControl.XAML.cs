@@ -61,13 +61,15 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (EllipseLabelControl) d;
-            control.Text = (string) e.NewValue;
+            control._textBlock.Text = (string) e.NewValue;
+            control.SetEllipseVisibility();
         }
 
         private static void OnTextBlockStyleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (EllipseLabelControl) d;
-            control.TextBlockStyle = (Style) e.NewValue;
+            control._ellipseTextBlock.Style = (Style) e.NewValue;
+            control._textBlock.Style = (Style) e.NewValue;
         }
 
         private void OnSizeChanged(object sender, SizeChangedEventArgs sizeChangedEventArgs)
