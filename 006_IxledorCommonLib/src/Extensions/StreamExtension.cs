@@ -17,14 +17,7 @@ namespace Ixledor.Common.Lib.Extensions
             // beginning whatever the current position.
             target.Position = 0L;
             var buffer = new byte[target.Length];
-            // A single Read call may return fewer bytes than asked, so reading repeats until the
-            // buffer is full or the stream ends.
-            var total = 0;
-            int read;
-            while (total < buffer.Length && (read = target.Read(buffer, total, buffer.Length - total)) > 0)
-            {
-                total += read;
-            }
+            target.ReadFully(buffer, 0, buffer.Length);
             return buffer;
         }
 
@@ -38,13 +31,24 @@ namespace Ixledor.Common.Lib.Extensions
             var buffer = new byte[offset + count];
             // Offset is a position in the buffer, not in the stream; reading always begins at
             // stream position 0.
+            target.ReadFully(buffer, offset, count);
+            return buffer;
+        }
+
+        /// <summary>
+        /// Reads count bytes into the buffer from offset on, or fewer when the stream ends first:
+        /// a single Read call may return fewer bytes than asked, so reading repeats. Returns how
+        /// many bytes were read.
+        /// </summary>
+        internal static int ReadFully(this Stream target, byte[] buffer, int offset, int count)
+        {
             var total = 0;
             int read;
             while (total < count && (read = target.Read(buffer, offset + total, count - total)) > 0)
             {
                 total += read;
             }
-            return buffer;
+            return total;
         }
 
         /// <summary>

@@ -99,14 +99,10 @@ namespace Ixledor.Common.Lib.Infrastructure.File
             {
                 int count = Convert.ToInt32(s.Length - s.Position);
                 results = new byte[count];
-                int offset = 0, read;
-                while (offset < count && (read = s.Read(results, offset, count - offset)) > 0)
+                int bytesRead = s.ReadFully(results, 0, count);
+                if (bytesRead < count)
                 {
-                    offset += read;
-                }
-                if (offset < count)
-                {
-                    Array.Resize(ref results, offset);
+                    Array.Resize(ref results, bytesRead);
                 }
             }
             s.Close();
