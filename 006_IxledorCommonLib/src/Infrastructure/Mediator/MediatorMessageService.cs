@@ -76,14 +76,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
 
             // Copies the list so handlers that register or unregister during dispatch do not
             // break the loop.
-            List<MediatorDelegateWeakReference> delegateReferenceList = null;
-            lock (AddRemoveLockObject)
-            {
-                if (_mediatorHandlerDictionary.ContainsKey(messageType))
-                {
-                    delegateReferenceList = new List<MediatorDelegateWeakReference>(_mediatorHandlerDictionary[messageType]);
-                }
-            }
+            List<MediatorDelegateWeakReference> delegateReferenceList = CopyHandlers(messageType);
 
             if (delegateReferenceList != null)
             {
@@ -112,14 +105,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
 
             Type messageType = typeof(T);
 
-            List<MediatorDelegateWeakReference> delegateReferences = null;
-            lock (AddRemoveLockObject)
-            {
-                if (_mediatorHandlerDictionary.ContainsKey(messageType))
-                {
-                    delegateReferences = new List<MediatorDelegateWeakReference>(_mediatorHandlerDictionary[messageType]);
-                }
-            }
+            List<MediatorDelegateWeakReference> delegateReferences = CopyHandlers(messageType);
 
             if (delegateReferences != null)
             {
@@ -144,6 +130,20 @@ namespace Ixledor.Common.Lib.Infrastructure.Mediator
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// A copy, taken under the lock, of the handlers registered for the message type; null
+        /// when the type has no list.
+        /// </summary>
+        private List<MediatorDelegateWeakReference> CopyHandlers(Type messageType)
+        {
+            lock (AddRemoveLockObject)
+            {
+                return _mediatorHandlerDictionary.ContainsKey(messageType)
+                    ? new List<MediatorDelegateWeakReference>(_mediatorHandlerDictionary[messageType])
+                    : null;
+            }
         }
 
         public async Task<bool> SendAsync<T>(object sender, T message) where T : BaseMediatorMessage
