@@ -12,19 +12,19 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
            "InitialDirectory",
            typeof(string),
            typeof(IxledorFilePathSelectionControl),
-           new FrameworkPropertyMetadata(OnInitialDirectoryChanged));
+           new FrameworkPropertyMetadata());
 
         public static readonly DependencyProperty DefaultExtensionProperty = DependencyProperty.Register(
            "DefaultExtension",
            typeof(string),
            typeof(IxledorFilePathSelectionControl),
-           new FrameworkPropertyMetadata(OnDefaultExtensionChanged));
+           new FrameworkPropertyMetadata());
 
         public static readonly DependencyProperty FilterProperty = DependencyProperty.Register(
            "Filter",
            typeof(string),
            typeof(IxledorFilePathSelectionControl),
-           new FrameworkPropertyMetadata(OnFilterChanged));
+           new FrameworkPropertyMetadata());
 
         /// <summary>
         /// Binds two-way by default, so a bound source receives the path typed into the box or
@@ -197,25 +197,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         /// <summary>
         /// Bindings and XAML set dependency properties through SetValue and skip the CLR setters.
         /// Each callback below runs the side effects of its CLR setter, such as syncing the text
-        /// box, label and clear button. Some send the new value back through the setter; the
-        /// repeated SetValue has an equal value, so no second change is raised. The rest avoid
-        /// SetValue so that a one-way binding on the property is kept.
+        /// box, label and clear button. OnFileNameChanged sends the new value back through the
+        /// setter; the repeated SetValue has an equal value, so no second change is raised. The
+        /// rest avoid SetValue so that a one-way binding on the property is kept. Properties whose
+        /// setter only stores the value need no callback.
         /// </summary>
-        private static void OnInitialDirectoryChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(InitialDirectoryProperty, e.NewValue);
-        }
-
-        private static void OnDefaultExtensionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(DefaultExtensionProperty, e.NewValue);
-        }
-
-        private static void OnFilterChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(FilterProperty, e.NewValue);
-        }
-
         private static void OnFileNameChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((IxledorFilePathSelectionControl)d).FileName = (string)e.NewValue;

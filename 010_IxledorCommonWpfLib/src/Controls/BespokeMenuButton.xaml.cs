@@ -12,12 +12,7 @@ namespace Ixledor.Common.Wpf.Lib.Controls
 
         public static readonly DependencyProperty CommandProperty =
             DependencyProperty.Register(nameof(Command), typeof(ICommand),
-                typeof(BespokeMenuButton), new FrameworkPropertyMetadata(OnCommandChanged));
-
-        private static void OnCommandChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(CommandProperty, e.NewValue);
-        }
+                typeof(BespokeMenuButton), new FrameworkPropertyMetadata());
 
         public ICommand Command
         {

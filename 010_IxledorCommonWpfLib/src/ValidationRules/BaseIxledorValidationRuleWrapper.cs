@@ -12,11 +12,11 @@ namespace Ixledor.Common.Wpf.Lib.ValidationRules
         /// No default value is given, so IsRequired and IsSelectedItemValid start false and
         /// ErrorMessage starts null until set or bound.
         /// </summary>
-        public static readonly DependencyProperty IsRequiredProperty = DependencyProperty.Register(nameof(IsRequired), typeof(bool), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata(OnIsRequiredChanged));
+        public static readonly DependencyProperty IsRequiredProperty = DependencyProperty.Register(nameof(IsRequired), typeof(bool), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata());
 
-        public static readonly DependencyProperty IsSelectedItemValidProperty = DependencyProperty.Register(nameof(IsSelectedItemValid), typeof(bool), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata(OnIsSelectedItemValidChanged));
+        public static readonly DependencyProperty IsSelectedItemValidProperty = DependencyProperty.Register(nameof(IsSelectedItemValid), typeof(bool), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata());
 
-        public static readonly DependencyProperty ErrorMessageProperty = DependencyProperty.Register(nameof(ErrorMessage), typeof(string), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata(OnErrorMessageChanged));
+        public static readonly DependencyProperty ErrorMessageProperty = DependencyProperty.Register(nameof(ErrorMessage), typeof(string), typeof(BaseIxledorValidationRuleWrapper), new FrameworkPropertyMetadata());
 
         public bool IsRequired
         {
@@ -34,25 +34,6 @@ namespace Ixledor.Common.Wpf.Lib.ValidationRules
         {
             get => (string)GetValue(ErrorMessageProperty);
             set => SetValue(ErrorMessageProperty, value);
-        }
-
-        /// <summary>
-        /// Writes back the value just stored as a current value, so a binding on the property stays;
-        /// WPF raises no change for an equal value, so this does not recurse.
-        /// </summary>
-        private static void OnIsRequiredChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(IsRequiredProperty, e.NewValue);
-        }
-
-        private static void OnErrorMessageChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(ErrorMessageProperty, e.NewValue);
-        }
-
-        private static void OnIsSelectedItemValidChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            d.SetCurrentValue(IsSelectedItemValidProperty, e.NewValue);
         }
     }
 }

@@ -147,7 +147,6 @@ namespace Ixledor.Common.Wpf.Lib.Animations.Controls
         {
             var control = d as TranslationControl;
             if (control == null) return;
-            control.SetCurrentValue(ShowExpandedProperty, (Boolean)e.NewValue);
 
             control.DoTranslation();
         }
