@@ -63,6 +63,18 @@ namespace Ixledor.Tests
             return table;
         }
 
+        /// <summary>
+        /// One row that a command returns, each column typed as its value.
+        /// </summary>
+        public static DataTable Result(params (string Column, object Value)[] row)
+        {
+            var table = new DataTable();
+            foreach (var cell in row)
+                table.Columns.Add(cell.Column, cell.Value.GetType());
+            table.Rows.Add(row.Select(c => c.Value).ToArray());
+            return table;
+        }
+
         public void Dispose() => (DataProxy.StaticDataProxy, StaticUserProxy.UserProxy.User) = (_previous, _previousUser);
     }
 }

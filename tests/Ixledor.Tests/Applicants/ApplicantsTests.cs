@@ -52,11 +52,7 @@ namespace Ixledor.Tests.Applicants
         [Fact]
         public void TheCvPathDetailOfAnApplicantCarriesTheOriginalPathTheDatabaseReturns()
         {
-            var row = new DataTable();
-            row.Columns.Add("Id", typeof(int));
-            row.Columns.Add("OriginalPath", typeof(string));
-            row.Rows.Add(1, @"\\files\cvs\ann-lee.docx");
-            _database.Database.Results["ip_GetApplicantCVPathDetails"] = row;
+            _database.Database.Results["ip_GetApplicantCVPathDetails"] = LoggedOnDatabase.Result(("Id", 1), ("OriginalPath", @"\\files\cvs\ann-lee.docx"));
 
             var detail = new ApplicantCvPathDetailManager(User, Proxy, ManagerOptionMode.ContentList).Select(12);
 

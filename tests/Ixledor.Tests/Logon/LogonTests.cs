@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
@@ -35,15 +34,6 @@ namespace Ixledor.Tests.Logon
         /// </summary>
         private static readonly Guid DatabaseGuid = new Guid("5d1c3a0e-4b7f-4c1e-9a5b-0c2e8f6d4a17");
 
-        private static DataTable Result(params (string Column, object Value)[] row)
-        {
-            var table = new DataTable();
-            foreach (var cell in row)
-                table.Columns.Add(cell.Column, cell.Value.GetType());
-            table.Rows.Add(row.Select(c => c.Value).ToArray());
-            return table;
-        }
-
         /// <summary>
         /// The launcher's one HTTP client, a singleton of its container, that each of its log-ons is given.
         /// </summary>
@@ -64,7 +54,7 @@ namespace Ixledor.Tests.Logon
         {
             var databaseName = "Logon" + Guid.NewGuid().ToString("N");
             var database = StandInDatabase.Named(databaseName);
-            database.Results["ip_VerifyDatabaseConnection"] = Result(("Result", 1));
+            database.Results["ip_VerifyDatabaseConnection"] = LoggedOnDatabase.Result(("Result", 1));
             var settings = LoggedOnDatabase.Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
             settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorDatabaseGuid, DatabaseGuid.ToString());
@@ -72,11 +62,11 @@ namespace Ixledor.Tests.Logon
             var users = LoggedOnDatabase.Table(database, "User", ("UserName", typeof(string)), ("RecordType", typeof(byte)));
             foreach (var userName in userNames)
                 users.Rows.Add(null, userName, (byte)UserRecordType.User);
-            var serverDateTime = Result(("Now", DateTime.Now));
+            var serverDateTime = LoggedOnDatabase.Result(("Now", DateTime.Now));
             serverDateTime.TableName = "ServerDateTime";
             database.Tables.Tables.Add(serverDateTime);
             // The session the database opens for a count of no licences: it refuses the count.
-            database.Results["ip_SessionItemInitiate"] = Result(("SessionGuid", Guid.NewGuid()), ("SessionState", (byte)SessionState.LicenseCountExceeded));
+            database.Results["ip_SessionItemInitiate"] = LoggedOnDatabase.Result(("SessionGuid", Guid.NewGuid()), ("SessionState", (byte)SessionState.LicenseCountExceeded));
             return databaseName;
         }
 

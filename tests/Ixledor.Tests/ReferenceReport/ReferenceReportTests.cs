@@ -59,14 +59,7 @@ namespace Ixledor.Tests.ReferenceReport
         [Fact]
         public void ReportSendsItsFiltersAndListsTheReferencesFound()
         {
-            var rows = new DataTable();
-            rows.Columns.Add("Id", typeof(int));
-            rows.Columns.Add("PersonId", typeof(int));
-            rows.Columns.Add("FirstName", typeof(string));
-            rows.Columns.Add("ReferenceCompanyName", typeof(string));
-            rows.Columns.Add("ReceivedDate", typeof(DateTime));
-            rows.Rows.Add(3, 81, "Ann", "Acme Ltd", new DateTime(2024, 5, 2));
-            Database.Results["rp_ReferencesSelect"] = rows;
+            Database.Results["rp_ReferencesSelect"] = LoggedOnDatabase.Result(("Id", 3), ("PersonId", 81), ("FirstName", "Ann"), ("ReferenceCompanyName", "Acme Ltd"), ("ReceivedDate", new DateTime(2024, 5, 2)));
             var parameters = new ReferenceReportParameters { SelectedReferenceStatusOption = ReferenceReportStatusOption.Received, ReceivedFromDate = new DateTime(2024, 5, 1) };
             parameters.CreatedUserIds.Add(4);
             parameters.CreatedUserIds.Add(9);
@@ -125,10 +118,7 @@ namespace Ixledor.Tests.ReferenceReport
         [Fact]
         public void ApplicantIdsOfTheReportComeFromTheListTheDatabaseGives()
         {
-            var ids = new DataTable();
-            ids.Columns.Add("Result", typeof(string));
-            ids.Rows.Add("<i Id=\"81\"/><i Id=\"95\"/>");
-            Database.Results["rp_ReferencesApplicantIdsSelect"] = ids;
+            Database.Results["rp_ReferencesApplicantIdsSelect"] = LoggedOnDatabase.Result(("Result", "<i Id=\"81\"/><i Id=\"95\"/>"));
 
             Assert.Equal(new[] { 81, 95 }, Manager().SelectApplicantIds(new ReferenceReportParameters()));
             Database.Results.Remove("rp_ReferencesApplicantIdsSelect");

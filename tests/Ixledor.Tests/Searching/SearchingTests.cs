@@ -83,15 +83,8 @@ namespace Ixledor.Tests.Searching
         [Fact]
         public void CompanySearchResultsListTheCompaniesFoundWithTheirCommunications()
         {
-            var rows = new DataTable();
-            rows.Columns.Add("Id", typeof(int));
-            rows.Columns.Add("RecordId", typeof(int));
-            rows.Columns.Add("Name", typeof(string));
-            rows.Columns.Add("SearchStatus", typeof(byte));
-            rows.Columns.Add("Rank", typeof(int));
-            rows.Columns.Add("CommunicationData", typeof(string));
-            rows.Rows.Add(901, 55, "Acme Ltd", (byte)2, 80, "<c CommunicationMethodId=\"2\" Content=\"info@acme.test\"/><c CommunicationMethodId=\"1\" Content=\"01234 567890\"/>");
-            Database.Results["ip_SearchResultCompany"] = rows;
+            Database.Results["ip_SearchResultCompany"] = LoggedOnDatabase.Result(("Id", 901), ("RecordId", 55), ("Name", "Acme Ltd"), ("SearchStatus", (byte)2), ("Rank", 80),
+                ("CommunicationData", "<c CommunicationMethodId=\"2\" Content=\"info@acme.test\"/><c CommunicationMethodId=\"1\" Content=\"01234 567890\"/>"));
             IoC.Register<ICommunication, Communication>(LifetimeType.Transient);
 
             var found = new SearchResultCompanyDao(Proxy).Select(41, 1, 50, false, 0, 3, 0, 0, 0, null).Select(new SearchResultCompanyAdaptor().CreateBusinessObject).ToList();

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
@@ -15,15 +14,6 @@ namespace Ixledor.Tests.Sessions
     [Collection("The program's static proxy and container")]
     public class SessionsDataTests
     {
-        private static DataTable Session(Guid sessionGuid, SessionState state)
-        {
-            var row = new DataTable();
-            row.Columns.Add("SessionGuid", typeof(Guid));
-            row.Columns.Add("SessionState", typeof(byte));
-            row.Rows.Add(sessionGuid, (byte)state);
-            return row;
-        }
-
         [Fact]
         public void SessionOpensForALicenceTheDatabaseGrantsAndListsEachUsersImage()
         {
@@ -38,7 +28,7 @@ namespace Ixledor.Tests.Sessions
                 IoC.Register<IUserManager>(userManager);
 
                 var granted = Guid.NewGuid();
-                database.Database.Results["ip_SessionItemInitiate"] = Session(granted, SessionState.ValidSession);
+                database.Database.Results["ip_SessionItemInitiate"] = LoggedOnDatabase.Result(("SessionGuid", granted), ("SessionState", (byte)SessionState.ValidSession));
                 var session = new SessionItemManager("ann", DramevioApplicationId.DramevioLauncher, 5, false, Guid.Empty, "PC1", false);
                 session.DisableTimer();
                 Assert.Equal((SessionState.ValidSession, granted), (session.State, session.SessionGuid));
@@ -46,7 +36,7 @@ namespace Ixledor.Tests.Sessions
                 Assert.Equal(("ann", 5, (byte)DramevioApplicationId.DramevioLauncher, null), (sent["UserName"], sent["LicenseCount"], sent["ApplicationId"], sent["ExistingSessionGuid"]));
 
                 // The database refuses a session past the licence count.
-                database.Database.Results["ip_SessionItemInitiate"] = Session(Guid.NewGuid(), SessionState.LicenseCountExceeded);
+                database.Database.Results["ip_SessionItemInitiate"] = LoggedOnDatabase.Result(("SessionGuid", Guid.NewGuid()), ("SessionState", (byte)SessionState.LicenseCountExceeded));
                 Assert.Equal(SessionState.LicenseCountExceeded, new SessionItemManager("bob", DramevioApplicationId.DramevioLauncher, 5, false, null, "PC2", false).State);
 
                 var sessions = database.Table("SessionItem", ("UserId", typeof(int)), ("SessionGuid", typeof(Guid)));
