@@ -58,15 +58,10 @@ namespace Ixledor.Tests.Bootstrapper
         /// </summary>
         private IDramevioBootstrapper Bootstrapper(string databaseVersion)
         {
-            var tables = StandInDatabase.Named(_credential.DatabaseName).Tables.Tables;
-            if (tables.Contains("Setting"))
-                tables.Remove("Setting");
-            var table = tables.Add("Setting");
-            table.Columns.Add("Id", typeof(int)).AutoIncrement = true;
-            table.Columns.Add("SettingType", typeof(byte));
-            table.Columns.Add("SettingId", typeof(int));
-            table.Columns.Add("StringValue", typeof(string));
-            table.Columns.Add("IntegerValue", typeof(int));
+            var database = StandInDatabase.Named(_credential.DatabaseName);
+            if (database.Tables.Tables.Contains("Setting"))
+                database.Tables.Tables.Remove("Setting");
+            var table = LoggedOnDatabase.Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
             table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
             table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.SelfHosted);
             table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, databaseVersion);

@@ -18,13 +18,7 @@ namespace Ixledor.Tests.Keywords
 
         private DatabaseProxy Proxy => new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={_databaseName};User ID=ann;Password=s3cret"));
 
-        private System.Data.DataTable Table(string name)
-        {
-            var table = StandInDatabase.Named(_databaseName).Tables.Tables.Add(name);
-            table.Columns.Add("Id", typeof(int));
-            table.Columns.Add("Name", typeof(string));
-            return table;
-        }
+        private System.Data.DataTable Table(string name) => LoggedOnDatabase.Table(StandInDatabase.Named(_databaseName), name, ("Name", typeof(string)));
 
         [Fact]
         public void TheSuperManagerAddsKeywordsAndListsTheCategoriesOfTheirAreaWithTheirParents()

@@ -19,20 +19,12 @@ namespace Ixledor.Tests.LanguageTranslations
         public void SavingATranslationInsertsChangedTextsAndDeletesThoseClearedOrLeftAsTheSource()
         {
             var databaseName = "Translations" + Guid.NewGuid().ToString("N");
-            var database = StandInDatabase.Named(databaseName).Tables;
-            var strings = database.Tables.Add("LanguageString");
-            strings.Columns.Add("Id", typeof(int));
-            foreach (var column in new[] { "LanguageKey", "Text", "TranslatedText" })
-                strings.Columns.Add(column, typeof(string));
-            strings.Columns.Add("LanguageTranslatedTextId", typeof(int));
+            var database = StandInDatabase.Named(databaseName);
+            var strings = LoggedOnDatabase.Table(database, "LanguageString", ("LanguageKey", typeof(string)), ("Text", typeof(string)), ("TranslatedText", typeof(string)), ("LanguageTranslatedTextId", typeof(int)));
             strings.Rows.Add(1, "Language.Button.Save", "Save", null, null);
             strings.Rows.Add(2, "Language.Button.Cancel", "Cancel", "Abbrechen", 20);
             strings.Rows.Add(3, "Language.Label.Street", "Street", "Straße", 21);
-            var texts = database.Tables.Add("LanguageTranslatedText");
-            texts.Columns.Add("Id", typeof(int)).AutoIncrement = true;
-            texts.Columns.Add("LanguageTranslationId", typeof(int));
-            texts.Columns.Add("LanguageStringId", typeof(int));
-            texts.Columns.Add("Text", typeof(string));
+            var texts = LoggedOnDatabase.Table(database, "LanguageTranslatedText", ("LanguageTranslationId", typeof(int)), ("LanguageStringId", typeof(int)), ("Text", typeof(string)));
             texts.Rows.Add(20, 5, 2, "Abbrechen");
             texts.Rows.Add(21, 5, 3, "Straße");
             var languages = new LanguageSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 4 }), new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret")), ManagerOptionMode.ContentList);
@@ -87,10 +79,7 @@ namespace Ixledor.Tests.LanguageTranslations
         public void ATranslationNeedsANameAndTagAndANameNoOtherTranslationHas()
         {
             var databaseName = "Languages" + Guid.NewGuid().ToString("N");
-            var table = StandInDatabase.Named(databaseName).Tables.Tables.Add("LanguageTranslation");
-            table.Columns.Add("Id", typeof(int));
-            table.Columns.Add("Name", typeof(string));
-            table.Columns.Add("LocalTag", typeof(string));
+            var table = LoggedOnDatabase.Table(StandInDatabase.Named(databaseName), "LanguageTranslation", ("Name", typeof(string)), ("LocalTag", typeof(string)));
             table.Rows.Add(1, "German", "de-DE");
             var manager = new LanguageTranslationManager(new DatabaseProxy(new ConnectionPoolSqlClient($"Data Source=sql01;Initial Catalog={databaseName};User ID=ann;Password=s3cret")), ManagerOptionMode.ContentList);
             var validator = new LanguageTranslationValidator(manager);
