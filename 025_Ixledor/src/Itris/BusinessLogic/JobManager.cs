@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Transactions;
-using static Ixledor.Common.BusinessObjects.StaticUserProxy;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.Helpers;
