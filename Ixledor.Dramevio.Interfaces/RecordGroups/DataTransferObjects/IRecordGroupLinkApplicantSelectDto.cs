@@ -12,28 +12,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         int RecordId { get; set; }
         byte Flag { get; set; }
         DateTime? NextContactDate { get; set; }
-        /// <inheritdoc />
-        string DefaultUrl { get; set; }
-        /// <inheritdoc />
-        string StatusName { get; set; }
-        /// <inheritdoc />
-        int? StatusColour { get; set; }
-        /// <inheritdoc />
-        string TypeName { get; set; }
-        /// <inheritdoc />
-        string DefaultTelephone { get; set; }
-        /// <inheritdoc />
-        string DefaultEmail { get; set; }
-        /// <inheritdoc />
-        int? PrimaryAddressId { get; set; }
-        /// <inheritdoc />
-        string PrimaryAddress { get; set; }
-        /// <inheritdoc />
-        string PrimaryPostCode { get; set; }
-        /// <inheritdoc />
-        int? PrimaryGeoLocationId { get; set; }
-        /// <inheritdoc />
-        string PrimaryLocation { get; set; }
         string PlacementPaymentCurrencyCode { get; set; }
         decimal? PermanentSalaryRequired { get; set; }
         decimal? ContractRateRequired { get; set; }

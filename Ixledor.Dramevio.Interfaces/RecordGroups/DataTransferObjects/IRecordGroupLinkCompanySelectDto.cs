@@ -10,18 +10,7 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         int TableId { get; set; }
         int RecordId { get; set; }
         byte Flag { get; set; }
-        string TypeName { get; set; }
-        string StatusName { get; set; }
-        int? StatusColour { get; set; }
         string CategoryName { get; set; }
-        int? PrimaryAddressId { get; set; }
-        string PrimaryAddress { get; set; }
-        string PrimaryPostCode { get; set; }
-        string PrimaryLocation { get; set; }
-        int? PrimaryGeoLocationId { get; set; }
-        string DefaultTelephone { get; set; }
-        string DefaultEmail { get; set; }
-        string DefaultUrl { get; set; }
         int AppliedCount { get; set; }
         int ShortlistCount { get; set; }
         int CvSubmissionCount { get; set; }

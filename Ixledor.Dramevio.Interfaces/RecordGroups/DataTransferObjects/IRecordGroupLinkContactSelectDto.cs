@@ -12,29 +12,12 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         int RecordId { get; set; }
         byte Flag { get; set; }
         /// <inheritdoc />
-        int? PrimaryAddressId { get; set; }
-        /// <inheritdoc />
-        string PrimaryAddress { get; set; }
-        /// <inheritdoc />
-        string PrimaryPostCode { get; set; }
-        /// <inheritdoc />
-        string PrimaryLocation { get; set; }
-        /// <inheritdoc />
-        string DefaultTelephone { get; set; }
-        /// <inheritdoc />
-        string DefaultEmail { get; set; }
-        /// <inheritdoc />
         string TypeName { get; set; }
-        /// <inheritdoc />
-        string StatusName { get; set; }
-        /// <inheritdoc />
-        int? StatusColour { get; set; }
         DateTime? NextContactDate { get; set; }
         /// <inheritdoc />
         int? CategoryListItemId { get; set; }
         /// <inheritdoc />
         string CategoryName { get; set; }
-        string LinkedInUrl { get; set; }
         DateTime? AssignedOn { get; set; }
         string AssignedUserFirstName { get; set; }
         string AssignedUserLastName { get; set; }

@@ -11,8 +11,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         int RecordId { get; set; }
         byte Flag { get; set; }
         int? CategoryListItemId { get; set; }
-        string StatusName { get; set; }
-        int? StatusColour { get; set; }
         string PaymentCurrencyCode { get; set; }
         string ChargeCurrencyCode { get; set; }
         string EstimatedValueCurrency { get; set; }
@@ -25,26 +23,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         DateTime? AssignedOn { get; set; }
         string AssignedUserFirstName { get; set; }
         string AssignedUserLastName { get; set; }
-        /// <summary>
-        /// The primary address fields are copies taken for display; changing them here does not
-        /// change the address record that PrimaryAddressId points to.
-        /// </summary>
-        int? PrimaryAddressId { get; set; }
-        string PrimaryLocation { get; set; }
-        string PrimaryAddress { get; set; }
-        string PrimaryPostCode { get; set; }
-        int? PrimaryGeoLocationId { get; set; }
-        string PrimaryAddressName { get; set; }
-        /// <summary>
-        /// Nullable, unlike WorkType and JobType, because a job may have no primary address.
-        /// </summary>
-        byte? PrimaryAddressType { get; set; }
-        byte BaseType { get; set; }
-        /// <summary>
-        /// Nullable byte, so jobs with no arrangement recorded stay null rather than taking code
-        /// zero.
-        /// </summary>
-        byte? WorkLocationArrangement { get; set; }
         int RowNumber { get; set; }
         int RecordCount { get; set; }
         DateTime? LastAccessDateTime { get; set; }

@@ -10,7 +10,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         int TableId { get; set; }
         int RecordId { get; set; }
         byte Flag { get; set; }
-        byte Status { get; set; }
         int? CategoryListItemId { get; set; }
         string PaymentCurrencyCode { get; set; }
         string ChargeCurrencyCode { get; set; }
@@ -20,20 +19,12 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataTransferObjects
         /// The estimated value currency is carried as name, code and id together.
         /// </summary>
         int? EstimatedValueCurrencyId { get; set; }
-        /// <summary>
-        /// The access user group named here is separate from the department and division groups
-        /// above.
-        /// </summary>
-        int? AccessUserGroupId { get; set; }
-        string DefaultTelephone { get; set; }
-        string DefaultEmail { get; set; }
         string CategoryName { get; set; }
         int? CategoryColour { get; set; }
         byte BusinessType { get; set; }
         DateTime? AssignedOn { get; set; }
         string AssignedUserFirstName { get; set; }
         string AssignedUserLastName { get; set; }
-        byte BaseType { get; set; }
         int RowNumber { get; set; }
         int RecordCount { get; set; }
         DateTime? LastAccessDateTime { get; set; }
