@@ -67,11 +67,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessObjects
         /// </summary>
         List<ICompanyContact> Contacts { get; set; }
         List<IMarketingPreference> MarketingPreferences { get; set; }
-        /// <summary>
-        /// Setting the list, even to null, marks communications as loaded, so a null list after a
-        /// load means "none" rather than "not fetched".
-        /// </summary>
-        List<ICommunication> Communications { get; set; }
         bool IsCommunicationsLoaded { get; set; }
         List<IAddressLink> Addresses { get; set; }
         int? AccessUserGroupId { get; set; }
