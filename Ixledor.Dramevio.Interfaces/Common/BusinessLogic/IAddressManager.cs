@@ -13,7 +13,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// </summary>
         int LastCommittedId { get; }
         IAddress SelectFirst(int id);
-        IWorkspace<IAddress> CreateWorkSpace(IAddress sourceItem = null);
         IList<IWorkspace<IAddress>> WorkSpaces { get; }
         IWorkspace<IAddress> SingleWorkspace { get; }
         ICollection<IAddress> AllDirtyItems { get; }

@@ -29,7 +29,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         ICommunication SelectFirstOrDefault(DramevioTableId tableId, int recordId, CommunicationMethodRecordType methodType);
         ICollection<ICommunication> Select(DramevioTableId tableId, int recordId);
         ICollection<ICommunication> Select(DramevioTableId? tableId = null, int? recordId = null, CommunicationMethodRecordType? recordType = null, CommunicationMethodSystemType? systemType = null);
-            IWorkspace<ICommunication> CreateWorkSpace(ICommunication sourceItem = null);
         ICollection<ICommunication> AllDirtyItems { get; }
 }
 }

@@ -55,7 +55,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.BusinessLogic
         /// <returns></returns>
         ICollection<IPerson> SelectPossibleContactDuplicate(string firstName, string lastName, string telephone, string webAddress, string emailAddress);
         void ClearWorkspaces();
-        IWorkspace<IPerson> CreateWorkSpace(IPerson sourceItem = null);
         void SetLastCommittedItem(IPerson item);
 }
 }

@@ -17,7 +17,6 @@ namespace Ixledor.Dramevio.Interfaces.Documents.BusinessLogic
         /// <param name="removeWorkSpace"></param>
         /// <returns></returns>
         bool CommitAll(bool removeWorkSpace = true);
-        IWorkspace<IDocumentRecordLink> CreateWorkSpace(IDocumentRecordLink sourceItem = null);
         /// <summary>
         /// Finds a specific workspace based on the id of the working item
         /// </summary>

@@ -17,6 +17,5 @@ namespace Ixledor.Dramevio.Interfaces.EmailServer.BusinessLogic
         /// decides, and with none it returns null.
         /// </summary>
         IEmailServerCredential SelectDefault();
-        IWorkspace<IEmailServerCredential> CreateWorkSpace(IEmailServerCredential sourceItem = null);
 }
 }

@@ -7,6 +7,5 @@ namespace Ixledor.Dramevio.Interfaces.EmailServer.BusinessLogic
     public interface IEmailServerManager : IBaseBusinessObjectManager<IEmailServer>
     {
             IEmailServer SelectDefault();
-        IWorkspace<IEmailServer> CreateWorkSpace(IEmailServer sourceItem = null);
 }
 }

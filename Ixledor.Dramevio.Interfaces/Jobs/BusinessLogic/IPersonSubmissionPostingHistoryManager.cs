@@ -8,7 +8,6 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic
 {
     public interface IPersonSubmissionPostingHistoryManager : IBaseBusinessObjectManager<IPersonSubmissionPostingHistory>
     {
-            IWorkspace<IPersonSubmissionPostingHistory> CreateWorkSpace(IPersonSubmissionPostingHistory sourceItem = null);
         /// <summary>
         /// sets posting statuses
         /// </summary>

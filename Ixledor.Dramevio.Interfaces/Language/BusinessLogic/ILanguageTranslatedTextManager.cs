@@ -7,7 +7,6 @@ namespace Ixledor.Dramevio.Interfaces.Language.BusinessLogic
 {
     public interface ILanguageTranslatedTextManager : IBaseBusinessObjectManager<ILanguageTranslatedText>
     {
-            IWorkspace<ILanguageTranslatedText> CreateWorkSpace(ILanguageTranslatedText sourceItem = null);
 
         /// <summary>
         /// Returns every translated text stored for one translation, mapped through the select

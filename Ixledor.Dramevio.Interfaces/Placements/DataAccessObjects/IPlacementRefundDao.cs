@@ -6,11 +6,6 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataAccessObjects
 {
     public interface IPlacementRefundDao : IBaseDataAccessObject<IPlacementRefundDto>
     {
-            /// <summary>
-        /// Deletes the specified PlacementRefund.
-        /// </summary>
-        /// <param name="dto">To delete.</param>
-        bool Delete(IPlacementRefundDto dto);
 
         /// <summary>
         /// Lists the refunds recorded against one placement. The two trailing nulls are passed

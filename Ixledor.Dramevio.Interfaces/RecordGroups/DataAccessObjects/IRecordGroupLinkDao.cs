@@ -35,16 +35,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects
         /// </returns>
         ICollection<IRecordGroupLinkSelectDto> Select(int? id = null, int? recordGroupId = null, bool nonStandard = false, int? ownerUserId = null, int? tableId = null, int? recordId = null, bool isApi = false);
         /// <summary>
-        /// Deletes an recordGroupLink, it will also delete any NonStandard recordGroups if they no longer have links.
-        /// </summary>
-        /// <param name="dto">
-        /// The dto of the recordGroupLink to delete.
-        /// </param>
-        /// <returns>
-        /// Boolean indicating success or not.
-        /// </returns>
-        bool Delete(IRecordGroupLinkDto dto);
-        /// <summary>
         /// Inserts multiple records group links from a delimited list.
         /// </summary>
         /// <param name="recordGroupId">

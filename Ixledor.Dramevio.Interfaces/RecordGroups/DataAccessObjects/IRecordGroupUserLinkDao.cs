@@ -15,12 +15,6 @@ namespace Ixledor.Dramevio.Interfaces.RecordGroups.DataAccessObjects
         /// <returns></returns>
         ICollection<IRecordGroupUserLinkSelectDto> Select(int? id = null, int? recordGroupId = null);
         /// <summary>
-        /// Inserts the specified dto.
-        /// </summary>
-        /// <param name="dto">The dto.</param>
-        /// <returns></returns>
-        bool Insert(IRecordGroupUserLinkDto dto);
-        /// <summary>
         /// Updates the hidden state.
         /// </summary>
         /// <param name="recordGroupId">The record group identifier.</param>

@@ -12,7 +12,6 @@ namespace Ixledor.Dramevio.Interfaces.ShiftsAndRates.BusinessLogic
         int Count { get; }
         bool IsAllWorkSpacesValid { get; }
         IList<IWorkspace<IBookingRate>> WorkSpaces { get; }
-        IWorkspace<IBookingRate> CreateWorkSpace(IBookingRate sourceItem = null);
         IBookingRate FirstOrDefault(Func<IBookingRate, bool> predicate);
         void MoveUncommittedItemsToWorkspaces();
         void ApplyAssignedRecordId(string idPropertyName, int id, bool whereNullOrZero = true);

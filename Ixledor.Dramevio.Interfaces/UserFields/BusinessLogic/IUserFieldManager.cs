@@ -11,7 +11,6 @@ namespace Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic
     {
             bool IsDuplicateName(IUserField item, IUserFieldManager duplicationManager = null);
         bool CheckForDuplicateMergeFieldName(IUserField item);
-        IWorkspace<IUserField> CreateWorkSpace(IUserField sourceItem = null);
         event EventHandler<DataActionEventArgs<IUserField>> AfterDataAction;
         /// <summary>
         /// Commits, or saves, all the items in the list.
