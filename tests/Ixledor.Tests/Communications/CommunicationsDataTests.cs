@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Ixledor.Common.Interfaces.BusinessObjects;
@@ -8,6 +9,7 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Communications;
 using Xunit;
@@ -68,6 +70,23 @@ namespace Ixledor.Tests.Communications
                 Assert.True(links.AddRecordLink(new CommunicationLink { TableId = DramevioTableId.Company, RecordId = 5, CommunicationId = 1 }));
                 Assert.True(links.AddRecordLink(new CommunicationLink { TableId = DramevioTableId.Company, RecordId = 6, CommunicationId = 1 }));
                 Assert.False(links.AddRecordLink(new CommunicationLink { TableId = DramevioTableId.Company, RecordId = 6, CommunicationId = 1 }));
+            }
+        }
+
+        [Fact]
+        public void AddingACommunicationStoresALinkToEachOfItsRecords()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                var stored = database.Table("CommunicationLink", ("CommunicationId", typeof(int)), ("TableId", typeof(int)), ("RecordId", typeof(int)), ("IsDefaultBaseType", typeof(bool)));
+                IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager((IDataProxy)null));
+                var communications = new CommunicationSuperManager((IUserProxy)null, null);
+                var communication = new Communication { CommunicationMethodId = 1, RecordType = CommunicationMethodRecordType.Email, Content = "info@acme.test" };
+                Assert.True(communications.AddCommunication(communication, new List<ITableRecordId> { new TableRecordId(DramevioTableId.Company, 5) { IsPrimary = true }, new TableRecordId(DramevioTableId.CompanyContact, 8) }));
+
+                var id = (int)database.Database.Tables.Tables["Communication"].Rows[0]["Id"];
+                Assert.Equal(new[] { (id, (int)DramevioTableId.Company, 5, true), (id, (int)DramevioTableId.CompanyContact, 8, false) },
+                    stored.Rows.Cast<DataRow>().Select(l => ((int)l["CommunicationId"], (int)l["TableId"], (int)l["RecordId"], (bool)l["IsDefaultBaseType"])));
             }
         }
     }

@@ -143,14 +143,19 @@ namespace Ixledor.Dramevio.BusinessLogic
                 {
                     var communicationLinkWorkspace = CommunicationLinkManager.CreateWorkSpaceForInsert();
 
-                    // Each link workspace only has its Item filled in here and is not committed
-                    // inside this loop.
-                    communicationLinkWorkspace.Item.CommunicationId = communication.Id;
+                    // Each link workspace has its Item filled in here and is committed before the
+                    // next link.
+                    communicationLinkWorkspace.Item.CommunicationId = communicationWorkSpace.Item.Id;
                     communicationLinkWorkspace.Item.TableId = recordLink.TableId;
                     communicationLinkWorkspace.Item.RecordId = recordLink.RecordId;
                     // The primary flag on the record link becomes the link's default base type
                     // flag.
                     communicationLinkWorkspace.Item.IsDefaultBaseType = recordLink.IsPrimary;
+
+                    if (communicationLinkWorkspace.Commit(true) == false)
+                    {
+                        return false;
+                    }
                 }
 
                 return true;
