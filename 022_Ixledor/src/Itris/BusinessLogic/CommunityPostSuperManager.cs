@@ -194,8 +194,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                 maximumPosts);
 
             var lastLoaded = this.UserSettingManager.LastCommunityPostLoadedDateTime ?? DateTime.MinValue;
-            // Max throws InvalidOperationException when the query returns no posts, so an empty
-            // feed fails here before the last-load time is updated.
+            // CreatedDateTime is nullable, so Max gives null when the query returns no posts: an
+            // empty feed has no new post and the last-load time is still updated.
             var lastCreatedPost = result.CommunityPosts.Max(i => i.CreatedDateTime);
 
             // A post counts as new only if its creation time is strictly later than the stored
