@@ -4,5 +4,6 @@ namespace Ixledor.Dramevio.Interfaces.Common.DataTransferObjects
     {
             string DataGroupData { get; set; }
         string DataGroupLinkData { get; set; }
+        string DataGroupUserLinkData { get; set; }
 }
 }

@@ -123,7 +123,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			{
 				DataGroups = XmlDataHelper.MapXmlData<IDataGroup>(dataGroupUserData.DataGroupData),
 				DataGroupLinks = XmlDataHelper.MapXmlData<IDataGroupLink>(dataGroupUserData.DataGroupLinkData),
-				DataGroupUserLinks = XmlDataHelper.MapXmlData<IDataGroupUserLink>(dataGroupUserData.DataGroupLinkData),
+				DataGroupUserLinks = XmlDataHelper.MapXmlData<IDataGroupUserLink>(dataGroupUserData.DataGroupUserLinkData),
 			};
 
 			return dataGroupUserDataPopulated;
