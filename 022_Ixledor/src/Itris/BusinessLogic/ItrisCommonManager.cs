@@ -775,8 +775,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                 "<admin-login-application-id>",
                 15)));
 
-            // On a failed open the method returns straight away, and DataProxy stays pointed at
-            // the elevated connection rather than being restored.
+            // On a failed open the method returns straight away, after DataProxy is rebuilt from
+            // the current credential.
             try
             {
                 DataProxy.Connection.Open();
@@ -784,6 +784,9 @@ namespace Ixledor.Dramevio.BusinessLogic
             catch (Exception exception)
             {
                 errorMessage = exception.Message;
+                DataProxy = new DatabaseProxy(new ConnectionPoolSqlClient(currentCredential.GetConnectionString(true, true,
+                    "<admin-login-application-id>",
+                    15)));
                 return false;
             }
 
