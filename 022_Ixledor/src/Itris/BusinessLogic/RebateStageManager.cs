@@ -52,7 +52,7 @@ namespace Ixledor.Dramevio.BusinessLogic {
         }
 
         /// <summary>
-        /// Returns a total of the rebate values of the workspaces and items for the specified record that are not found by id
+        /// Returns a total of the rebate values of the items and of the workspaces not found by id for the specified record
         /// </summary>
         public decimal TotalPercentage(DramevioTableId tableId, int recordId) {
 
@@ -70,8 +70,8 @@ namespace Ixledor.Dramevio.BusinessLogic {
 
             //Tally the items
             foreach (var item in Items) {
-                // The same test is applied to the loaded items as to the workspaces.
-                if (item.TableId == tableId && item.RecordId == recordId && ItemById(item.Id) == null) {
+                // The loaded items are matched on table and record only.
+                if (item.TableId == tableId && item.RecordId == recordId) {
                     total += item.RebateValue;
                 }
             }
