@@ -23,10 +23,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// </summary>
         public TextTriggerSuperManager() : this(userProxy:null, dataProxy:null, managerOptionMode:null)
         {
-            // Set after the chained constructor, so only the parameterless constructor creates
-            // these; the other constructor leaves both null.
-            TextTriggerManager = new TextTriggerManager();
-            TextTriggerActionLogManager = new TextTriggerActionLogManager();
+            // The chained constructor creates both managers.
         }
         /// <summary>
         /// TextTriggerSuperManager Ctor
@@ -36,7 +33,10 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="managerOptionMode"></param>
         public TextTriggerSuperManager(IUserProxy userProxy, IDataProxy dataProxy, ManagerOptionMode? managerOptionMode = null)
             : base(userProxy, dataProxy, managerOptionMode )
-        { }
+        {
+            TextTriggerManager = new TextTriggerManager(userProxy, dataProxy, managerOptionMode);
+            TextTriggerActionLogManager = new TextTriggerActionLogManager(userProxy, dataProxy, managerOptionMode);
+        }
 
         public ITextTriggerManager TextTriggerManager { get; }
         public ITextTriggerActionLogManager TextTriggerActionLogManager { get; }
@@ -92,14 +92,17 @@ namespace Ixledor.Dramevio.BusinessLogic
         public ICollection<ITextTrigger> MatchingTextTriggers { get; set; }
 
         /// <summary>
-        /// Searches all loaded triggers, not only the matched ones, so it can return a blocking
-        /// trigger that did not match the last text.
+        /// Searches only the triggers matched by the last HasTriggerMatches call.
         /// </summary>
         public ITextTrigger FirstBlockingTrigger
         {
             get
             {
-                foreach (var t in ((IBaseBusinessObjectManager<ITextTrigger>)TextTriggerManager).Items)
+                if (MatchingTextTriggers == null)
+                {
+                    return null;
+                }
+                foreach (var t in MatchingTextTriggers)
                 {
                     if (!t.CanEnterText)
                     {
