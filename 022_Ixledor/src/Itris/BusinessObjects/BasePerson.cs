@@ -88,13 +88,18 @@ namespace Ixledor.Dramevio.BusinessObjects
         public string FirstAndLastName => (FirstName + " " + LastName).Trim();
 
         /// <summary>
-        /// An empty or all-space FirstName throws on Substring; null gives ". LastName".
+        /// An empty, all-space or null FirstName gives ". LastName".
         /// </summary>
-        public string InitialLastName => (FirstName?.Trim().Substring(0, 1) + ". " + LastName).Trim();
+        public string InitialLastName => (Initial(FirstName) + ". " + LastName).Trim();
 
         /// <summary>
         /// Same rule as above for both names; with both null the result is ".".
         /// </summary>
-        public string Initials => (FirstName?.Trim().Substring(0, 1) + "." + LastName?.Trim().Substring(0, 1)).Trim();
+        public string Initials => (Initial(FirstName) + "." + Initial(LastName)).Trim();
+
+        private static string Initial(string name)
+        {
+            return string.IsNullOrWhiteSpace(name) ? null : name.Trim().Substring(0, 1);
+        }
     }
 }
