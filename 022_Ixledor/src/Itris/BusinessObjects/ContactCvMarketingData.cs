@@ -41,7 +41,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// <summary>
         /// HasIssues.
         /// </summary>
-        public bool HasIssues => HasValidEmailAddress;
+        public bool HasIssues => !HasValidEmailAddress;
 
         /// <summary>
         /// CompanyWarningQuickNote
