@@ -49,13 +49,13 @@ namespace Ixledor.Dramevio.BusinessObjects
         public bool IsNextScheduledContactMe =>
             NextContactAnyUserId == Ixledor.Common.BusinessObjects.StaticUserProxy.UserProxy.User.Id
             && NextContactCurrentUserDateTime != null
-            && (NextContactAnyDateTime == null || NextContactCurrentUserDateTime > NextContactAnyDateTime);
+            && (NextContactAnyDateTime == null || NextContactCurrentUserDateTime <= NextContactAnyDateTime);
 
         /// <summary>
         /// IsLastContactedMe
         /// </summary>
         public bool IsLastContactedMe => LastContactedCurrentDateTime != null
-                && (LastContactedAnyDateTime == null || LastContactedCurrentDateTime > LastContactedAnyDateTime);
+                && (LastContactedAnyDateTime == null || LastContactedCurrentDateTime >= LastContactedAnyDateTime);
 
         /// <summary>
         /// HasNextScheduledContact
