@@ -28,7 +28,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// <summary>
         /// Whether has data group links.
         /// </summary>
-        public bool HasDataGroupLinks => DataGroupUserLinks?.Count > 0;
+        public bool HasDataGroupLinks => DataGroupLinks?.Count > 0;
 
         /// <summary>
         /// Returns datagroup with specified Id.
