@@ -36,6 +36,12 @@ namespace Ixledor.Dramevio.BusinessObjects
                     return 0;
                 }
 
+                //no original estimate to take a percentage of
+                if (OriginalEstimatedValue == 0)
+                {
+                    return EstimatedValue;
+                }
+
                 // calculate percentage of original estimate figure refunded
                 // - if the original figure is larger than the refund then calculate the refund as a percentage of the original estimate
                 if (OriginalEstimatedValue > RefundValue.GetValueOrDefault())
