@@ -25,19 +25,26 @@ namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
         int? _defaultCvSentStatusId;
         int? _defaultShortlistingStatusId;
         int? _defaultAppliedStatusId;
-        readonly ObservableCollection<int> _administratorUserListId;
+        ObservableCollection<int> _administratorUserListId;
     
         /// <summary>
         /// Initializes a new instance of the <see cref="GlobalSettingIdAssignment"/> class.
         /// </summary>
         public GlobalSettingIdAssignment()
         {
-            // The collection is readonly and created once, so the setters below refill it rather
+            // The collection is created once per instance, so the setters below refill it rather
             // than replace it, and handlers subscribed to it stay attached.
             _administratorUserListId = new ObservableCollection<int>();
             // Membership edits raise notification through OnCollectionChanged rather than
             // OnChanged, so Clear followed by AddRange can raise several change events for one
             // assignment.
+            _administratorUserListId.CollectionChanged += OnCollectionChanged;
+        }
+
+        [OnDeserializing]
+        private void InitializeAdministratorUserListOnDeserializing(StreamingContext context)
+        {
+            _administratorUserListId = new ObservableCollection<int>();
             _administratorUserListId.CollectionChanged += OnCollectionChanged;
         }
 
