@@ -119,5 +119,23 @@ namespace Ixledor.Tests.Users
                 Assert.Null(users.SelectByUserName("cat@example.com"));
             }
         }
+
+        [Fact]
+        public void AUsersLoginRulesBlockOnlyTheMachineOrAddressTheyName()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                var rules = database.Table("LoginControl", ("UserId", typeof(int)), ("LoginAction", typeof(byte)), ("IsAllday", typeof(bool)), ("MachineName", typeof(string)), ("IpAddress", typeof(string)),
+                    ("LoginMonday", typeof(bool)), ("LoginTuesday", typeof(bool)), ("LoginWednesday", typeof(bool)), ("LoginThursday", typeof(bool)), ("LoginFriday", typeof(bool)), ("LoginSaturday", typeof(bool)), ("LoginSunday", typeof(bool)));
+                rules.Rows.Add(null, 7, (byte)LoginControlActionType.Blocked, true, "RECEPTION", null, true, true, true, true, true, true, true);
+                rules.Rows.Add(null, 7, (byte)LoginControlActionType.Blocked, true, null, "10.0.0.9", true, true, true, true, true, true, true);
+                var logins = new LoginControlManager((IUserProxy)null, null);
+                logins.Select(7);
+
+                Assert.Equal(LoginControlActionType.Blocked, logins.GetCurrentLoginStatus(DateTime.Now, "reception", "10.0.0.5"));
+                Assert.Equal(LoginControlActionType.Blocked, logins.GetCurrentLoginStatus(DateTime.Now, "OFFICE", "10.0.0.9"));
+                Assert.Equal(LoginControlActionType.NoControl, logins.GetCurrentLoginStatus(DateTime.Now, "OFFICE", "10.0.0.5"));
+            }
+        }
     }
 }

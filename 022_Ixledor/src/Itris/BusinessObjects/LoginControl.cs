@@ -81,14 +81,14 @@ namespace Ixledor.Dramevio.BusinessObjects
 
         /// <summary>
         /// TimeOption chooses the clock. User uses this process's local DateTime.Now, and any other
-        /// option uses the serverTime passed in. The rule's LoginAction is returned only when none
-        /// of the four checks applies; otherwise the result is None.
+        /// option uses the serverTime passed in. The rule's LoginAction is returned only when the
+        /// machine name, IP address, date and time all match; otherwise the result is None.
         /// </summary>
         public LoginControlActionType LoginState(DateTime serverTime, string machineName, string ipAddress)
         {
             var fieldModifiedDateTime = this.TimeOption == LoginControlTimeOptionType.User ? DateTime.Now : serverTime;
             var occursAtTime = this.OccursAtTime(fieldModifiedDateTime);
-            return !this.MatchesMachineName(machineName) || this.MatchesIpAddress(ipAddress) || !this.OccursOnDate(fieldModifiedDateTime) || occursAtTime
+            return !this.MatchesMachineName(machineName) || !this.MatchesIpAddress(ipAddress) || !this.OccursOnDate(fieldModifiedDateTime) || !occursAtTime
                 ? LoginControlActionType.None
                 : this.LoginAction;
         }
@@ -138,6 +138,9 @@ namespace Ixledor.Dramevio.BusinessObjects
             {
                 if (this.OccursOnDate(startDateTime))
                     return date + this.StartTime.GetValueOrDefault();
+
+                startDateTime = startDateTime.AddDays(1);
+                date = date.AddDays(1);
             }
 
             return DateTime.MaxValue;
@@ -149,8 +152,8 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         private bool OccursAtTime(DateTime dateTime)
         {
-            if (!this.IsAllday)
-                return false;
+            if (this.IsAllday)
+                return true;
 
             if (this.StartTime.HasValue && dateTime.TimeOfDay < this.StartTime.GetValueOrDefault())
                 return false;
@@ -170,7 +173,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 
         private bool MatchesIpAddress(string ipAddress)
         {
-            return string.IsNullOrEmpty(ipAddress) || this.MachineName.Equals(ipAddress, StringComparison.CurrentCultureIgnoreCase);
+            return string.IsNullOrEmpty(ipAddress) || string.IsNullOrEmpty(this.IpAddress) || this.IpAddress.Equals(ipAddress, StringComparison.CurrentCultureIgnoreCase);
         }
     }
 }
