@@ -63,7 +63,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 
         /// <summary>
         /// True only when InactiveStartDate is set and is not in the future, and InactiveEndDate is
-        /// null or before today. With no start date the result is always false.
+        /// null or not before today. With no start date the result is always false.
         /// </summary>
         public bool IsExcludedFromRecruitment
         {
@@ -79,7 +79,7 @@ namespace Ixledor.Dramevio.BusinessObjects
                     {
                         inactiveStartDate = this.InactiveEndDate;
 
-                        return inactiveStartDate.HasValue ? inactiveStartDate.GetValueOrDefault() < DateTime.Today : true;
+                        return inactiveStartDate.HasValue ? inactiveStartDate.GetValueOrDefault() >= DateTime.Today : true;
                     }
                 }
 
