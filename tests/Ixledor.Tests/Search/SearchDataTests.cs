@@ -55,6 +55,16 @@ namespace Ixledor.Tests.Search
         }
 
         [Fact]
+        public void PagingThroughAResultGivesPagesOfPageSizeRowsThatDoNotOverlap()
+        {
+            var result = new Ixledor.Dramevio.BusinessObjects.SearchResult(1, 100);
+            Assert.True(result.NextPage());
+            Assert.Equal((31, 60), (result.FirstRowNumber, result.LastRowNumber));
+            Assert.True(result.PreviousPage());
+            Assert.Equal((1, 30), (result.FirstRowNumber, result.LastRowNumber));
+        }
+
+        [Fact]
         public void ReloadingTheDefinitionOfASearchNoLongerStoredGivesFalse()
         {
             using (new LoggedOnDatabase())

@@ -72,8 +72,8 @@ namespace Ixledor.Dramevio.BusinessObjects
       if (this.LastRowNumber == this.Count)
         return false;
       this.FirstRowNumber += this.PageSize;
-      // Assigned before the clamp below; for 100 rows the move from 1 to 30 gives 31 to 61.
-      this.LastRowNumber = this.FirstRowNumber + this.PageSize;
+      // Assigned before the clamp below; for 100 rows the move from 1 to 30 gives 31 to 60.
+      this.LastRowNumber = this.FirstRowNumber + this.PageSize - 1;
       // Clamped so the last row never goes past Count.
       if (this.LastRowNumber > this.Count)
         this.LastRowNumber = this.Count;
@@ -85,9 +85,9 @@ namespace Ixledor.Dramevio.BusinessObjects
     {
       if (this.FirstRowNumber == 1)
         return false;
-      // For 100 rows, moving back from 31 gives 1 to 31 before any clamp.
+      // For 100 rows, moving back from 31 gives 1 to 30 before any clamp.
       this.FirstRowNumber -= this.PageSize;
-      this.LastRowNumber = this.FirstRowNumber + this.PageSize;
+      this.LastRowNumber = this.FirstRowNumber + this.PageSize - 1;
       if (this.LastRowNumber > this.Count)
         this.LastRowNumber = this.Count;
       this.OnPageChanged(this);
