@@ -232,11 +232,15 @@ namespace Ixledor.Dramevio.BusinessObjects
 				throw (new Exception("SmsMessageRecordLink needs the default country code"));
 			}
 
-			// Numbers of 1 to 6 characters are not parsed and keep any earlier parse result; empty
+			// Numbers of 1 to 6 characters are not parsed and clear any earlier parse result; empty
 			// or null numbers are still passed to the parser.
 			if (string.IsNullOrEmpty(RecipientNumber) || RecipientNumber.Length > 6)
 			{
 				_ixledorPhoneNumber = CommunicationHelper.ParseTelephoneNumber(RecipientNumber, _defaultCountryCode, false);
+			}
+			else
+			{
+				_ixledorPhoneNumber = null;
 			}
 			// True when there is no parse result or the country code did not come from the number
 			// itself.
