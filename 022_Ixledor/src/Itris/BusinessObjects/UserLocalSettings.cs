@@ -537,8 +537,8 @@ namespace Ixledor.Dramevio.BusinessObjects
                 this._profilePaths = new Dictionary<int, string>();
             }
 
-            // A user stored with a null path is treated like a missing user, which makes the Add
-            // below throw because the key still exists.
+            // A user stored with a null path is treated like a missing user, and the assignment
+            // below overwrites its existing entry.
             var oldFilePath = this._profilePaths.ContainsKey(userId) ? this._profilePaths[userId] : null;
             if (oldFilePath != null)
             {
@@ -546,8 +546,7 @@ namespace Ixledor.Dramevio.BusinessObjects
                 // "c:\a.png" report no change.
                 if (!string.Equals(oldFilePath, filePath, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    // The old entry is removed first so that Add does not throw on a duplicate
-                    // key.
+                    // The old entry is removed first; the assignment below stores the new path.
                     this._profilePaths.Remove(userId);
                 }
                 else
@@ -556,7 +555,7 @@ namespace Ixledor.Dramevio.BusinessObjects
                 }
             }
 
-            this._profilePaths.Add(userId, filePath); 
+            this._profilePaths[userId] = filePath;
             // Changes made through this method raise OnChanged, unlike edits made directly on
             // ProfilePaths.
             OnChanged();
