@@ -91,7 +91,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
             {
                 new DataParameter("RecordIdList", recordIdList, ParameterDirection.Input),
                 new DataParameter("TableId", tableId, ParameterDirection.Input),
-                new DataParameter("Comment", comment, ParameterDirection.Input)
+                new DataParameter("Comment", comment, ParameterDirection.Input),
+                new DataParameter("ModifiedUserId", modifiedUserId, ParameterDirection.Input)
             };
 
             return ExecuteNonQuery("ip_BulkArchiveRecords", parameters, CommandType.StoredProcedure);
@@ -103,7 +104,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
             {
                 new DataParameter("RecordIdList", recordIdList, ParameterDirection.Input),
                 new DataParameter("TableId", tableId, ParameterDirection.Input),
-                new DataParameter("Comment", comment, ParameterDirection.Input)
+                new DataParameter("Comment", comment, ParameterDirection.Input),
+                new DataParameter("ModifiedUserId", modifiedUserId, ParameterDirection.Input)
             };
 
             return ExecuteNonQuery("ip_BulkMarkForDeleteRecords", parameters, CommandType.StoredProcedure);
