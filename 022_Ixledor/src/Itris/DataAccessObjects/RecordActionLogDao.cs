@@ -107,9 +107,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
 						new DataParameter("DeletedMachineName", dto.DeletedMachineName)
 					};
 
-				// This calls the insert procedure, not an update one, with a parameter set that
+				// This calls the update procedure with a parameter set that
 				// includes Id and ModifiedUserId.
-				return ExecuteNonQuery("ip_RecordActionLogInsert", parameters);
+				return ExecuteNonQuery("ip_RecordActionLogUpdate", parameters);
 			}
 		#endregion Update
 	}
