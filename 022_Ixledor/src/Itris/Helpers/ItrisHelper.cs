@@ -52,11 +52,11 @@ namespace Ixledor.Dramevio.Helpers
                     // If the cut fraction is all zeros, the decimals are dropped. With 2 places,
                     // 5.004 cuts to "00" and prints "5". 12.3456 cuts to "34", uses "#0.00" and
                     // prints "12.35", because the final format rounds.
-                    string formatString = decimal.Parse(decimalPlacesString) > 0
+                    string formatString = decimalPlacesString.Length > 0 && decimal.Parse(decimalPlacesString) > 0
                         ? "#0." + new string('0', decimalPlaces.Value)
                         : "#0";
 
-                    valueString = double.Parse(valueString).ToString(formatString);
+                    valueString = double.Parse(valueString, CultureInfo.InvariantCulture).ToString(formatString);
                 }
             }
 
