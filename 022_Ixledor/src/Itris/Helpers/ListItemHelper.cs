@@ -363,12 +363,11 @@ namespace Ixledor.Dramevio.Helpers
         /// <returns></returns>
         public static int GetMaxDisplayOrder(IList<IListItem> items, DramevioListItemRecordType recordType)
         {
-            // An empty list gives 0, but a non-empty list with no item of the given record type
-            // makes Max throw on the empty sequence.
+            // An empty list gives 0, and so does a non-empty list with no item of the given record type.
             if (items.Count == 0)
                 return 0;
 
-            return items.Where(obj => obj.RecordType == recordType).ToList().Max(obj => obj.DisplayOrder);
+            return items.Where(obj => obj.RecordType == recordType).Select(obj => obj.DisplayOrder).DefaultIfEmpty(0).Max();
         }
 
     }
