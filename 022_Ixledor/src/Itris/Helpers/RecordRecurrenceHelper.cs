@@ -100,8 +100,8 @@ namespace Ixledor.Dramevio.Helpers
 					}
 				}
 
-				// Days before fromDate are still added here; only toDate bounds this list.
-				if (currentDate >= actualStartDate)
+				// Days before fromDate are skipped, so the list stays within fromDate..toDate.
+				if (currentDate >= actualStartDate && currentDate >= fromDate)
 				{
 					switch (currentDate.DayOfWeek)
 					{
@@ -162,12 +162,14 @@ namespace Ixledor.Dramevio.Helpers
 
 			if (recordRecurrence.MonthlyOption == Lib.Common.RecordRecurrenceMonthlyOption.SpecificDate)
 			{
-				// When the start day is past DayNumber it moves to next month at StartOfMonth plus
-				// DayNumber, e.g. start on the 20th with DayNumber 15.
+				// When the start day is past DayNumber it moves to next month, e.g. start on the 20th
+				// with DayNumber 15; the day is then set to DayNumber, or the month's last day.
 				if (currentDate.Day > recordRecurrence.DayNumber)
 				{
-					currentDate = currentDate.AddMonths(1).StartOfMonth().AddDays(recordRecurrence.DayNumber);
+					currentDate = currentDate.AddMonths(1);
 				}
+
+				currentDate = currentDate.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)) - currentDate.Day);
 			}
 			else
 			{
@@ -177,7 +179,7 @@ namespace Ixledor.Dramevio.Helpers
 				// next month is used.
 				startOfMonth = GetRelativeDateInMonth(recordRecurrence, startOfMonth);
 
-				if (startOfMonth > currentDate)
+				if (startOfMonth >= currentDate.Date)
 				{
 					currentDate = startOfMonth;
 				}
@@ -198,9 +200,10 @@ namespace Ixledor.Dramevio.Helpers
 				switch (recordRecurrence.MonthlyOption)
 				{
 					case Lib.Common.RecordRecurrenceMonthlyOption.SpecificDate:
-						// AddMonths clamps to the month's last day, so a day 31 becomes 30 or 28
-						// and stays there in later months.
+						// AddMonths clamps to the month's last day, so the day is set back to
+						// DayNumber wherever the month allows it.
 						currentDate = currentDate.AddMonths(recordRecurrence.Interval);
+						currentDate = currentDate.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)) - currentDate.Day);
 						break;
 					case Lib.Common.RecordRecurrenceMonthlyOption.RelativeDate:
 						currentDate = currentDate.AddMonths(recordRecurrence.Interval).StartOfMonth().AddDays(recordRecurrence.DayNumber);
@@ -236,13 +239,13 @@ namespace Ixledor.Dramevio.Helpers
 				monthChanged = true;
 			}
 
-			// The day-of-month is kept from the start date when only the month was moved.
-			if (monthChanged)
+			// A specific date is always set to DayNumber; a relative date is found when the month was moved.
+			if (monthChanged || recordRecurrence.AnnualOption == Lib.Common.RecordRecurrenceAnnualOption.SpecificDate)
 			{
 				switch (recordRecurrence.AnnualOption)
 				{
 					case Lib.Common.RecordRecurrenceAnnualOption.SpecificDate:
-						currentDate = new DateTime(currentDate.Year, currentDate.Month, currentDate.Day);
+						currentDate = currentDate.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)) - currentDate.Day);
 						break;
 					case Lib.Common.RecordRecurrenceAnnualOption.RelativeDate:
 						currentDate = GetRelativeDateInMonth(recordRecurrence, currentDate);
@@ -252,7 +255,7 @@ namespace Ixledor.Dramevio.Helpers
 
 			// The first date is added only when it matches the yearly pattern; later years are
 			// added on range alone.
-			if (currentDate >= fromDate && currentDate <= toDate && DateIsOnYearlyInterval(recordRecurrence, currentDate))
+			if (currentDate >= actualStartDate && currentDate >= fromDate && currentDate <= toDate && DateIsOnYearlyInterval(recordRecurrence, currentDate))
 			{
 				occurrences.Add(currentDate);
 			}
