@@ -8,6 +8,7 @@ using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
@@ -65,6 +66,28 @@ namespace Ixledor.Tests.Users
                 Assert.Equal(2, stored.Count);
                 Assert.Equal(PermissionSetLevel.Modify, stored.GetLevelForGroupId(4));
                 Assert.Equal(PermissionSetLevel.None, stored.GetLevelForGroupId(5));
+            }
+        }
+
+        [Fact]
+        public void EachUserIsGivenTheAccessGroupsOfTheirOwnLinks()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                // Sales (1) and Finance (2); user 1 is in Sales and user 2 in Finance, each link
+                // with its group's type as the select procedure gives it.
+                var groups = database.Table("UserGroup", ("Name", typeof(string)), ("RecordType", typeof(byte)));
+                groups.Rows.Add(null, "Sales", (byte)UserGroupRecordType.AccessGroup);
+                groups.Rows.Add(null, "Finance", (byte)UserGroupRecordType.AccessGroup);
+                var links = database.Table("UserGroupUserLink", ("UserId", typeof(int)), ("UserGroupId", typeof(int)), ("UserGroupRecordType", typeof(byte)));
+                links.Rows.Add(null, 1, 1, (byte)UserGroupRecordType.AccessGroup);
+                links.Rows.Add(null, 2, 2, (byte)UserGroupRecordType.AccessGroup);
+                var manager = new UserGroupManager((IUserProxy)null, null);
+                manager.Select(UserGroupRecordType.AccessGroup);
+                IoC.Register<IUserGroupManager>(manager);
+
+                Assert.Equal("Sales", UserGroupHelper.GetAccessGroupsAssociatedToUserById(1).Single().Name);
+                Assert.Equal("Finance", UserGroupHelper.GetAccessGroupsAssociatedToUserById(2).Single().Name);
             }
         }
 

@@ -179,7 +179,7 @@ namespace Ixledor.Dramevio.Helpers
             return false;
         }
 
-        private static readonly Dictionary<UserGroupRecordType, List<IUserGroup>> SupportedUsersAssignedGroupIds = new Dictionary<UserGroupRecordType, List<IUserGroup>>();
+        private static readonly Dictionary<Tuple<int, UserGroupRecordType>, List<IUserGroup>> SupportedUsersAssignedGroupIds = new Dictionary<Tuple<int, UserGroupRecordType>, List<IUserGroup>>();
 
 
         /// <summary>
@@ -212,12 +212,12 @@ namespace Ixledor.Dramevio.Helpers
         private static Dictionary<int, List<int>> TeamUserDictionary { get; set; }
 
         /// <summary>
-        /// Results are cached per record type only, not per user, so the first user asked about for
-        /// a type fixes the answer for every later user id until the process restarts.
+        /// Results are cached per user id and record type until the process restarts.
         /// </summary>
         private static IList<IUserGroup> GetGroupsAssociatedToUserById(int userId, UserGroupRecordType recordType)
         {
-            if (SupportedUsersAssignedGroupIds.TryGetValue(recordType, out var assignedGroupIds))
+            var cacheKey = Tuple.Create(userId, recordType);
+            if (SupportedUsersAssignedGroupIds.TryGetValue(cacheKey, out var assignedGroupIds))
             {
                 return assignedGroupIds;
             }
@@ -245,7 +245,7 @@ namespace Ixledor.Dramevio.Helpers
 
             // Dictionary.Add throws if the key already exists; this is reached only after
             // TryGetValue missed, and nothing here guards concurrent callers.
-            SupportedUsersAssignedGroupIds.Add(recordType, userGroups);
+            SupportedUsersAssignedGroupIds.Add(cacheKey, userGroups);
             return userGroups;
         }
 
