@@ -113,8 +113,8 @@ namespace Ixledor.Dramevio.Services
         Log.Warning("Calling LoadImageIntoCache from DramevioImageCacheService.GetRecordImageAsBytes()");
         LoadImageIntoCache(recordImage);
 
-        // The cache is checked again because LoadImageIntoCache saves under the document file's
-        // LastAuditDateTime, not ImageDateTime. If they differ, this check can still fail and null
+        // The cache is checked again because LoadImageIntoCache saves under the later of the document
+        // file's LastAuditDateTime and ImageDateTime. If nothing was saved, this check fails and null
         // is returned.
         if (ImageFileManager.IsCachedImageExistsAndValid(imageTableId, imageRecordId, lastAuditDateTime))
         {
@@ -158,8 +158,11 @@ namespace Ixledor.Dramevio.Services
         if (documentFile != null)
         {
           var imageBytes = documentFile.FileContent;
-          // The stored file's audit time replaces the image's own date as the cache timestamp.
-          lastAuditDateTime = documentFile.LastAuditDateTime;
+          // The stored file's audit time replaces the image's own date as the cache timestamp when it is later.
+          if (documentFile.LastAuditDateTime > lastAuditDateTime)
+          {
+            lastAuditDateTime = documentFile.LastAuditDateTime;
+          }
           ImageFileManager.SaveImageToCache(imageBytes, imageTableId, imageRecordId, lastAuditDateTime);
         }
       }
