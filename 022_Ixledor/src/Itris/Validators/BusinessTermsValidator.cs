@@ -26,15 +26,15 @@ namespace Ixledor.Dramevio.Validators
             {
                 if (!item.StatusListItemId.HasValue)
                 {
-                    // Each missing field is reported with the DuplicateOnCommit type, not
-                    // Required, so callers see that type for these errors.
-                    AddCustomExceptionMessage("StatusListItemId", ValidationType.DuplicateOnCommit);
+                    // Each missing field is reported with the Required type, so callers see
+                    // that type for these errors.
+                    AddCustomExceptionMessage("StatusListItemId", ValidationType.Required);
                     isValid = false;
                 }
 
                 if (!item.NegotiatingUserId.HasValue)
                 {
-                    AddCustomExceptionMessage("NegotiatingUserId", ValidationType.DuplicateOnCommit);
+                    AddCustomExceptionMessage("NegotiatingUserId", ValidationType.Required);
                     isValid = false;
                 }
 
@@ -44,7 +44,7 @@ namespace Ixledor.Dramevio.Validators
                 {
                     if (!item.AgreedDateTime.HasValue)
                     {
-                        AddCustomExceptionMessage("AgreedDateTime", ValidationType.DuplicateOnCommit);
+                        AddCustomExceptionMessage("AgreedDateTime", ValidationType.Required);
                         isValid = false;
                     }
                 }
@@ -52,7 +52,7 @@ namespace Ixledor.Dramevio.Validators
                 {
                     if (!item.ProposedDate.HasValue)
                     {
-                        AddCustomExceptionMessage("ProposedDate", ValidationType.DuplicateOnCommit);
+                        AddCustomExceptionMessage("ProposedDate", ValidationType.Required);
                         isValid = false;
                     }
                 }
