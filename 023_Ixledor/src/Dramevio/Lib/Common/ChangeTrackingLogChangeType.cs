@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		Size,
 		Department,
 		WorkingFor,
-		IntroducedBy,
+		IntroducedBy = 18,
 		Owner = 15,
 		Resourcer,
 		SubmittedBy,
