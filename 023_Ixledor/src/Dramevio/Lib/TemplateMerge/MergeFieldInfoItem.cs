@@ -104,6 +104,7 @@ namespace Ixledor.Dramevio.Lib.TemplateMerge
                 PropertyInfo = this.PropertyInfo,
                 PropertyName = this.PropertyName,
                 TableId = this.TableId,
+                UserFieldId = this.UserFieldId,
             };
 		}
 
