@@ -56,6 +56,6 @@ namespace Ixledor.Dramevio.Lib.Settings
         /// <summary>
         /// The field entered can only equal one of the options in the ListValues xml property.
         /// </summary>
-        ListValue = 6,
+        ListValue = 8,
     }
 }
