@@ -70,6 +70,18 @@ namespace Ixledor.Tests.Documents
         }
 
         [Fact]
+        public void DocumentsSelectedByACategoryAreOnlyThatCategorys()
+        {
+            var document = Table("Document", ("Id", typeof(int)), ("Name", typeof(string)), ("CategoryListItemId", typeof(int)));
+            document.Rows.Add(5, "CV", 4);
+            document.Rows.Add(6, "Passport", 7);
+
+            var selected = new DocumentManager(_binaryDataHelper, new InstanceUserProxy(new CommonUserObject { Id = 3 }), Proxy, ManagerOptionMode.Select).Select(categoryListItemId: 7);
+
+            Assert.Equal(new[] { "Passport" }, selected.Select(d => d.Name));
+        }
+
+        [Fact]
         public void ADocumentNeedsANameAShortDescriptionAndACategory()
         {
             var validator = new DocumentValidator(Documents().DocumentManager);

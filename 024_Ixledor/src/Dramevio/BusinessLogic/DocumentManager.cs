@@ -175,7 +175,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 					currentUserId,
 					null,
 					recordTypes == null ? null : ListHelper.ConvertIntListToCommaString(recordTypes.Cast<int>()),
-					null,
+					categoryListItemId,
 					categoryListItemIds == null ? null : ListHelper.ConvertIntListToCommaString(categoryListItemIds),
 					templateType == null ? null : (byte?)templateType,
 					groupDocumentId,
