@@ -169,7 +169,7 @@ public static class DocumentInputHelper
             }
             // When the file is not found on disk (checked with a 100 argument) but content is in
             // memory, text is extracted from the bytes; otherwise it is read from the local path.
-            if (!Ixledor.Common.Lib.Helpers.FileIoHelper.Exists(document.FileName, 100) && document.FileContent != null)
+            if (!Ixledor.Common.Lib.Helpers.FileIoHelper.Exists(document.LocalFilePath, 100) && document.FileContent != null)
             {
                 documentText = IoC.Resolve<ICommonDocumentService>().ExtractPlainText(document.FileName, document.FileContent, (documentType == DocumentType.Rtf || documentType == DocumentType.ProgressNote));
             }
