@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
+using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
@@ -75,6 +79,27 @@ namespace Ixledor.Tests.Jobs
             Assert.Equal((9, 6), (Convert.ToInt32(marketed["PersonId"]), Convert.ToInt32(marketed["CompanyContactId"])));
             Assert.Equal(marketed["Id"].ToString(), Tables["PersonSubmissionLevel"].Rows.Cast<DataRow>().Single()["PersonSubmissionId"].ToString());
             Assert.Equal((posting["Id"].ToString(), marketed["Id"].ToString()), (postingId.ToString(), posting["PersonSubmissionId"].ToString()));
+        }
+
+        [Fact]
+        public void CvMarketingSavesEachCachedDocumentWithItsLink()
+        {
+            IoC.Register<IBinaryDataHelper>(new BinaryDataHelper("s3cret"));
+            var cache = new CvMarketingCacheLog(false);
+            foreach (var (id, personId) in new[] { (-1, 8), (-2, 9) })
+            {
+                var path = Path.GetTempFileName();
+                File.WriteAllText(path, "CV of " + personId);
+                cache.AddDocument(new Document { Id = id, Name = "CV", FileName = "cv.txt", CategoryListItemId = 4 });
+                cache.AddDocumentFile(new DocumentFile { Id = id, DocumentId = id, DownloadedFilePath = path });
+                cache.AddDocumentLink(new DocumentRecordLink { Id = id, DocumentId = id, TableId = DramevioTableId.Person, RecordId = personId });
+            }
+
+            // Run apart, so a save that hangs fails the test rather than the run.
+            var saving = Task.Run(() => new CvMarketingCacheLogSaveManager(cache, Path.GetTempFileName(), false).CreateAllItems(false));
+
+            Assert.True(saving.Wait(10000) && saving.Result);
+            Assert.Equal(new[] { 8, 9 }, Tables["DocumentRecordLink"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RecordId"])));
         }
 
         [Fact]

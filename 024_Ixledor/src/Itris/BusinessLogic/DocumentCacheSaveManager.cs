@@ -106,7 +106,10 @@ namespace Ixledor.Dramevio.BusinessLogic
 					return false;
 				}
 
-				this.SaveRecordLinksForDocument(documentId);
+				if (!this.SaveRecordLinksForDocument(documentId))
+				{
+					return false;
+				}
 			}
 			
 			if (this.CacheObject.Documents?.Count > 0)
@@ -152,7 +155,11 @@ namespace Ixledor.Dramevio.BusinessLogic
 					// Read before UpdateDocumentFileId, which clears LastCommittedDocumentId on
 					// success.
 					var id = CacheObject.LastCommittedDocumentId;
-					this.UpdateDocumentFileId(CacheObject.LastCommittedDocumentId, CacheObject.LastCommittedDocumentFileId);
+					if (!this.UpdateDocumentFileId(CacheObject.LastCommittedDocumentId, CacheObject.LastCommittedDocumentFileId))
+					{
+						return false;
+					}
+
 					if (!this.SaveRecordLinksForDocument(id))
 					{
 						return false;
@@ -250,6 +257,10 @@ namespace Ixledor.Dramevio.BusinessLogic
 					this.CacheObject.AddCommittedDocument(document);
 					this.UpdateCache();
 				}
+				else
+				{
+					return false;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -317,11 +328,12 @@ namespace Ixledor.Dramevio.BusinessLogic
 			// removed from the cache.
 			var x = this.CacheObject.DocumentLinks.Count;
 
-			// Always reads the head of the list, so each commit has to remove that link from
+			// Links of other documents are stepped over; each commit has to remove its link from
 			// DocumentLinks for the loop to move on.
-			while (this.CacheObject.DocumentLinks.Count > 0)
+			var i = 0;
+			while (i < this.CacheObject.DocumentLinks.Count)
 			{
-				var links = this.CacheObject.DocumentLinks[0];
+				var links = this.CacheObject.DocumentLinks[i];
 
 				if (links.DocumentId == documentId)
 				{
@@ -352,6 +364,10 @@ namespace Ixledor.Dramevio.BusinessLogic
 						this.AddError(ex.Message);
 						return false;
 					}
+				}
+				else
+				{
+					i++;
 				}
 			}
 
