@@ -70,6 +70,24 @@ namespace Ixledor.Tests.Documents
         }
 
         [Fact]
+        public void DocumentsOfARecordRemovedForTheBatchAreDeletedWhenTheBatchCommits()
+        {
+            var document = Table("Document", ("Id", typeof(int)), ("Name", typeof(string)), ("FileName", typeof(string)), ("DocumentFileId", typeof(int)), ("CategoryListItemId", typeof(int)));
+            document.Rows.Add(5, "CV", "cv.txt", 9, 4);
+            Table("DocumentFile", ("Id", typeof(int)), ("DocumentId", typeof(int)), ("FileContent", typeof(byte[]))).Rows.Add(9, 5, _binaryDataHelper.Pack(Encoding.UTF8.GetBytes("cv"), true, true));
+            var links = Table("DocumentRecordLink", ("Id", typeof(int)), ("DocumentId", typeof(int)), ("TableId", typeof(int)), ("RecordId", typeof(int)), ("IsPrimary", typeof(bool)));
+            links.Rows.Add(2, 5, (int)DramevioTableId.Applicant, 12, true);
+            var documents = Documents();
+            documents.DocumentRecordLinkManager.Select(DramevioTableId.Applicant, 12);
+
+            documents.RemoveAll(DramevioTableId.Applicant, 12, false);
+
+            Assert.True(documents.CommitAllItems());
+            Assert.Empty(document.Rows);
+            Assert.Empty(links.Rows);
+        }
+
+        [Fact]
         public void DocumentsSelectedByACategoryAreOnlyThatCategorys()
         {
             var document = Table("Document", ("Id", typeof(int)), ("Name", typeof(string)), ("CategoryListItemId", typeof(int)));

@@ -694,7 +694,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // Deletions go first, documents and then links, so that the insert loop below sees
             // only items that are still live.
-            foreach (var workSpace in listOfWorkSpaces.Where(obj => obj.Mode >= WorkspaceAction.MarkForDeletion))
+            foreach (var workSpace in listOfWorkSpaces.Where(obj => obj.Mode >= WorkspaceAction.Delete))
             {
                 workSpace.Commit(true);
             }
@@ -706,7 +706,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // Each pending document is saved only if it has a matching file workspace; otherwise
             // it is skipped. Ids are zeroed so the save goes through as a fresh insert.
-            foreach (var doc in listOfWorkSpaces.Where(obj => obj.Mode != WorkspaceAction.MarkForDeletion))
+            foreach (var doc in listOfWorkSpaces.Where(obj => obj.Mode != WorkspaceAction.MarkForDeletion && obj.Mode != WorkspaceAction.Delete))
             {
                 var fileWorkspace = listOfFileWorkSpaces.FirstOrDefault(x => x.Item.DocumentId == doc.Item.Id);
 
