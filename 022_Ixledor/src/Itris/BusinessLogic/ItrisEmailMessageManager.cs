@@ -131,7 +131,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             folderPath = Path.Combine(folderPath, token);
             Directory.CreateDirectory(folderPath);
 
-            var savePath = Path.Combine(folderPath, fileAttachment.DisplayFileName);
+            var savePath = Path.Combine(folderPath, Path.GetFileName(fileAttachment.DisplayFileName));
             File.Copy(fileAttachment.FilePath, savePath);
             // Stores the path relative to the group folder (the extra character skips the
             // separator), so it stays valid after the group folder is moved to the outbox.

@@ -219,7 +219,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 			// rename temp file if necessary: copy temp file to a new unique file name
 			if (! HasBeenOpened && NewFileName != null && !string.Equals(Path.GetFileName(FilePath), NewFileName, StringComparison.CurrentCultureIgnoreCase)) {
 				// unique temporary file name
-				var filePath = Path.Combine(Path.GetDirectoryName(FilePath), NewFileName);
+				var filePath = Path.Combine(Path.GetDirectoryName(FilePath), Path.GetFileName(NewFileName));
 				// A file already present under the new name is reused as is, without copying over
 				// it.
 				if (! File.Exists(filePath)) {
