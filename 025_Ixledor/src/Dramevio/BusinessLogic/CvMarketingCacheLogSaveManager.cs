@@ -208,10 +208,13 @@ namespace Ixledor.Dramevio.BusinessLogic
             
             // GetNextContactId returns the first link not marked as submitted, and a successful
             // build removes that link from the cache. A contact whose build fails keeps its link
-            // and is returned again on the next pass.
+            // for a later run, and the method stops there.
             for (var contactId = GetNextContactId(); contactId != null; contactId = GetNextContactId())
             {
-                BuildSubmissionLinksForContactId(contactId.Value, asExternal);
+                if (!BuildSubmissionLinksForContactId(contactId.Value, asExternal))
+                {
+                    return false;
+                }
             }
 
             foreach (Document document in CvMarketingCacheLog.SavedDocuments)
