@@ -596,7 +596,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 		public bool ShouldSerializeJobStatusListItemIdList()
 		{
 			if (JobStatusListItemOption.HasValue && JobStatusListItemOption.Value != SearchValueType.SpecifiedValues)
-				return JobStatusListItemIdList.Any();
+				return JobStatusListItemIdList?.Any() == true;
 
 			return
 				false;
@@ -605,7 +605,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 		public bool ShouldSerializeJobStatusListItemOption()
 		{
 			if (JobStatusListItemOption.HasValue && JobStatusListItemOption.Value != SearchValueType.SpecifiedValues)
-				return JobStatusListItemIdList.Any();
+				return JobStatusListItemIdList?.Any() == true;
 
 			return
 				false;
