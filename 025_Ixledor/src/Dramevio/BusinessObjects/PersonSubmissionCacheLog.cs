@@ -157,13 +157,13 @@ namespace Ixledor.Dramevio.BusinessObjects
         }
 
         /// <summary>
-        /// Reading through the interface always returns a new empty list, never the cached items;
-        /// only the setter passes data through. Each item must be a concrete Reminder, or the cast
+        /// Reading through the interface returns a new list holding the cached items (empty when
+        /// none are cached). Each item must be a concrete Reminder, or the cast
         /// throws InvalidCastException. A null value clears the list.
         /// </summary>
-        List<IReminder> IPersonSubmissionCacheLog.Reminders { get => new List<IReminder>(); set { if (value == null) { Reminders = null; return; } Reminders = new List<Reminder>(); foreach (IReminder iReminder in value) { Reminders.Add((Reminder)iReminder); }} }
+        List<IReminder> IPersonSubmissionCacheLog.Reminders { get => Reminders == null ? new List<IReminder>() : new List<IReminder>(Reminders); set { if (value == null) { Reminders = null; return; } Reminders = new List<Reminder>(); foreach (IReminder iReminder in value) { Reminders.Add((Reminder)iReminder); }} }
         /// <summary>
-        /// Same as Reminders: the getter returns an empty list, the setter requires concrete
+        /// Unlike Reminders, the getter returns an empty list; the setter requires concrete
         /// RecordLink items, and a null value clears Recipients.
         /// </summary>
         List<IRecordLink> IPersonSubmissionCacheLog.Recipients { get => new List<IRecordLink>(); set { if (value == null) { Recipients = null; return; } Recipients = new List<RecordLink>(); foreach (IRecordLink iRecordLink in value) { Recipients.Add((RecordLink)iRecordLink); }} }
