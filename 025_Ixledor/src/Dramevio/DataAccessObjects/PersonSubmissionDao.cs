@@ -54,6 +54,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
                 new DataParameter("CompanyContactId", companyContactId),
                 new DataParameter("CompanyId", companyId),
                 new DataParameter("CompliantLevel", compliantLevel),
+                new DataParameter("MarketingEventId", marketingEventId),
+                new DataParameter("LeadId", leadId),
                 new DataParameter("AuditSinceDateTime", auditSinceDateTime)
             };
 
