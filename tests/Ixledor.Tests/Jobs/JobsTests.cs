@@ -201,6 +201,14 @@ namespace Ixledor.Tests.Jobs
         }
 
         [Fact]
+        public void SubmissionRespondedToEarlierTodayPassesValidation()
+        {
+            var validator = new PersonSubmissionValidator(new PersonSubmissionManager(new PersonSubmissionDao(), new PersonSubmissionAdaptor(), ManagerOptionMode.Default));
+
+            Assert.Empty(Refused(validator, new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission, OriginalRecordType = PersonSubmissionLevelRecordType.Submission, RespondedDateTime = DateTime.Today.AddHours(9) }));
+        }
+
+        [Fact]
         public void InterviewOfferAndPrePlacementValidatorsRefuseWhatTheirRulesRefuseAndPassAGoodRecord()
         {
             var interviewValidator = new InterviewValidator(null);

@@ -68,7 +68,7 @@ namespace Ixledor.Dramevio.Validators
             {
                 // A response date later than today fails the group but adds no message for the
                 // field.
-                if (item.RespondedDateTime.Value > DateTime.Today)
+                if (item.RespondedDateTime.Value.Date > DateTime.Today)
                 {
                     retVal = false;
                 }
