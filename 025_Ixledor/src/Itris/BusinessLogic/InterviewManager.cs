@@ -141,10 +141,8 @@ using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 
         public ICollection<int> SelectIdsForJob(int jobId, DateTime? startDate, DateTime? endDate, DramevioTableId tableId, string filterText = null, bool includeHistoric = true)
         {
-            // The date range is passed as null here even though startDate and endDate are
-            // accepted, so job id lists are never limited by date. This differs from the other
-            // SelectIdsFor methods.
-            return this.SelectIds(StaticUserProxy.UserProxy.User.Id, null, jobId, null, null, null, null, tableId, filterText, includeHistoric);
+            // The date range is passed through, as in the other SelectIdsFor methods.
+            return this.SelectIds(StaticUserProxy.UserProxy.User.Id, null, jobId, null, null, startDate, endDate, tableId, filterText, includeHistoric);
         }
 
         /// <summary>
