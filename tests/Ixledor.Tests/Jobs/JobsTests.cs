@@ -157,6 +157,21 @@ namespace Ixledor.Tests.Jobs
         }
 
         [Fact]
+        public void AnInterviewForAPersonAlreadyOnTheJobIsMadeOnTheirSubmission()
+        {
+            // The person's submission to the job, as the select returns it with its job's work type.
+            var submission = _database.Table("PersonSubmission", ("PersonId", typeof(int)), ("JobId", typeof(int)), ("OriginalRecordType", typeof(byte)), ("WorkType", typeof(byte)))
+                .Rows.Add(null, 8, 2, (byte)PersonSubmissionLevelRecordType.Submission, (byte)WorkType.Permanent);
+            var interviews = new InterviewSuperManager();
+            var interview = interviews.InterviewManager.CreateWorkSpaceForInsert(new Interview { PersonId = 8, JobId = 2, StatusListItemId = 3, PersonSubmissionLevelId = 41, InterviewDateTime = DateTime.Today.AddDays(1) });
+
+            Assert.True(interviews.Save(interview, new IRecordLink[0]));
+
+            Assert.Equal(1, Tables["PersonSubmission"].Rows.Count);
+            Assert.Equal(submission["Id"].ToString(), Tables["Interview"].Rows.Cast<DataRow>().Single()["PersonSubmissionId"].ToString());
+        }
+
+        [Fact]
         public void JobValidatorRefusesWhatItsRulesRefuseAndPassesAGoodJob()
         {
             var validator = new JobValidator(null);

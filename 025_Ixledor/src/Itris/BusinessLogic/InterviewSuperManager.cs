@@ -137,21 +137,28 @@ namespace Ixledor.Dramevio.BusinessLogic
                             Notes = interviewWorkspace.Item.Notes
                         };
                     }
-                    // This is set on a reused submission as well as a new one, so an existing
-                    // record can have its record type changed here. A null JobId marks a
+                    // This is set on a reused submission as well as a new one, but only a new
+                    // submission is saved here. A null JobId marks a
                     // job-seeker application rather than a job application.
                     personSubmission.RecordType = (personSubmission.JobId != null)
                                                       ? PersonSubmissionLevelRecordType.JobApplication
                                                       : PersonSubmissionLevelRecordType.JobSeekerApplication;
                     // A new submission starts at that type, which is stored as its original record type.
                     if (personSubmission.IsNew) personSubmission.OriginalRecordType = personSubmission.RecordType;
-                    // Even a reused submission goes through an insert workspace. The interview
-                    // then takes the id that workspace reports after commit.
-                    var personSubmissionWorkspace = PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
-                    if (personSubmissionWorkspace.Commit() == false) return false;
-                        
-                    // Set the id
-                    interviewWorkspace.Item.PersonSubmissionId = personSubmissionWorkspace.Item.Id;
+                    // A reused submission keeps its own id. A new one goes through an insert
+                    // workspace, and the interview then takes the id reported after commit.
+                    if (personSubmissions.Count > 0)
+                    {
+                        interviewWorkspace.Item.PersonSubmissionId = personSubmission.Id;
+                    }
+                    else
+                    {
+                        var personSubmissionWorkspace = PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
+                        if (personSubmissionWorkspace.Commit() == false) return false;
+
+                        // Set the id
+                        interviewWorkspace.Item.PersonSubmissionId = personSubmissionWorkspace.Item.Id;
+                    }
                 }
                 
                 // Save the interview
