@@ -235,10 +235,13 @@ namespace Ixledor.Dramevio.BusinessObjects
                     }
                 }
 
-                // This throws if every rate was non-standard, because the live list is then empty.
+                // Nothing is left to update if every rate was non-standard, because the live list is then empty.
                 // Clearing the dates leaves the single remaining rate open-ended.
-                this.BookingRates[0].StartDate = null;
-                this.BookingRates[0].EndDate = null;
+                if (this.BookingRates.Count > 0)
+                {
+                    this.BookingRates[0].StartDate = null;
+                    this.BookingRates[0].EndDate = null;
+                }
             }
         }
 
