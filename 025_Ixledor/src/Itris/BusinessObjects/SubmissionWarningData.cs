@@ -711,7 +711,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// <summary>
         /// The override level as specified in the permission override log form, if given
         /// </summary>
-        public PersonSubmissionLevelRecordType OverrideComplianceLevel => PermissionOverrideLog?.OverrideSubmissionLevel != null && PermissionOverrideLog.IsAgreed ? (PersonSubmissionLevelRecordType)PermissionOverrideLog.OverrideSubmissionLevel : PermissionOverrideLog?.OverrideSubmissionLevel ?? 0;
+        public PersonSubmissionLevelRecordType OverrideComplianceLevel => PermissionOverrideLog?.OverrideSubmissionLevel != null && PermissionOverrideLog.IsAgreed ? (PersonSubmissionLevelRecordType)PermissionOverrideLog.OverrideSubmissionLevel : default(PersonSubmissionLevelRecordType);
 
         public int InterviewsScheduledCount => Interviews?.Count ?? 0;
 
