@@ -94,6 +94,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
             // example, rows 21 to 40 give the second page of 20.
             parameters.Add(new DataParameter(name: "StartRowNumber", value: startRowNumber, direction: ParameterDirection.Input));
             parameters.Add(new DataParameter(name: "EndRowNumber", value: endRowNumber, direction: ParameterDirection.Input));
+            parameters.Add(new DataParameter(name: "FilterText", value: filterText, direction: ParameterDirection.Input));
             // IncludeHistoric defaults to true here, so callers that don't set it get historic
             // interviews as well.
             parameters.Add(new DataParameter(name: "IncludeHistoric", value: includeHistoric, direction: ParameterDirection.Input));
