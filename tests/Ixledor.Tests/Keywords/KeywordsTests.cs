@@ -80,5 +80,18 @@ namespace Ixledor.Tests.Keywords
             Assert.True(validator.Validate(new KeywordAlias { Name = "js", KeywordId = 9 }, WorkspaceAction.New, true));
             Assert.True(validator.Validate(new KeywordAlias { Id = 1, Name = "JS", KeywordId = 8 }, WorkspaceAction.Edit, true));
         }
+
+        [Fact]
+        public void AnAliasNameGivenWithOuterSpacesKeepsTheAliasTheKeywordHas()
+        {
+            var aliases = Table("KeywordAlias");
+            aliases.Columns.Add("KeywordId", typeof(int));
+            aliases.Rows.Add(1, "JS", 8);
+            var manager = new KeywordAliasManager(new InstanceUserProxy(new CommonUserObject { Id = 4 }), Proxy, ManagerOptionMode.ContentList);
+            manager.Select();
+
+            Assert.True(manager.UpdateAliasNamesForKeyword(8, new[] { " JS " }));
+            Assert.Equal(new object[] { "JS" }, aliases.Rows.Cast<System.Data.DataRow>().Select(r => r["Name"]));
+        }
     }
 }

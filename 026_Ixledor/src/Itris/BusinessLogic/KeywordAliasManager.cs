@@ -137,9 +137,9 @@ namespace Ixledor.Dramevio.BusinessLogic
                     var found = false;
                     foreach (var name in names2)
                     {
-                        // This compares the untrimmed supplied name, so an existing alias matched
-                        // only after trimming, such as " red ", is queued for deletion.
-                        if (aliasModel.KeywordId == keywordId && string.Equals(name, aliasModel.Name, StringComparison.CurrentCultureIgnoreCase))
+                        // This compares the trimmed supplied name, so " red " keeps an existing
+                        // alias "red".
+                        if (aliasModel.KeywordId == keywordId && string.Equals(name?.Trim(), aliasModel.Name, StringComparison.CurrentCultureIgnoreCase))
                         {
                             found = true;
                             break;
