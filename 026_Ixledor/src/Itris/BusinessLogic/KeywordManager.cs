@@ -38,6 +38,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         // Cache last duplicate check to avoid redundant DB queries.
         private string _lastDupName;
+        private int _lastDupId;
         private bool _lastDupResult;
 
         #endregion
@@ -173,14 +174,15 @@ namespace Ixledor.Dramevio.BusinessLogic
             // result and one database lookup.
             string trimmedName = item.Name.Trim();
 
-            // Return cached result for consecutive checks on the same name.
-            if (_lastDupName == trimmedName)
+            // Return cached result for consecutive checks on the same name and Id.
+            if (_lastDupName == trimmedName && _lastDupId == item.Id)
                 return _lastDupResult;
 
-            // The name is stored before the query runs, so the next call with the same trimmed
-            // name returns the stored result without going to the database. OnCreateWorkspace
-            // clears this name so that the next check queries again.
+            // The name and Id are stored before the query runs, so the next call with the same
+            // trimmed name and Id returns the stored result without going to the database.
+            // OnCreateWorkspace clears this name so that the next check queries again.
             _lastDupName = trimmedName;
+            _lastDupId = item.Id;
 
             ICollection<IKeyword> objs = RunToListAdaptor(() => _dao.Select(name: trimmedName), true);
 
