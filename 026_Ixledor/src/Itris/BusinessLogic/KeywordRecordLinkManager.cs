@@ -225,21 +225,20 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 if (Items[i].KeywordId == keywordId)
                 {
-                    if (!Items[i].IsNew) return;
-                    // Links are removed from the end so the indexes still to visit stay valid. The
-                    // first matching link that is not new stops the whole method, so no workspaces
-                    // are cleared after it.
+                    if (!Items[i].IsNew) continue;
+                    // Links are removed from the end so the indexes still to visit stay valid. A
+                    // matching link that is not new is skipped and kept.
                     Items.RemoveAt(i);
                 }
             }
 
-            // The same reverse walk is used for the workspaces. It also stops at the first
+            // The same reverse walk is used for the workspaces. It also skips any
             // matching workspace whose item is not new.
             for (int i = WorkSpaces.Count - 1; i >= 0; i--)
             {
                 if (WorkSpaces[i].Item.KeywordId == keywordId)
                 {
-                    if (!WorkSpaces[i].Item.IsNew) return;
+                    if (!WorkSpaces[i].Item.IsNew) continue;
                     WorkSpaces.RemoveAt(i);
                 }
             }
