@@ -93,5 +93,19 @@ namespace Ixledor.Tests.Keywords
             Assert.True(manager.UpdateAliasNamesForKeyword(8, new[] { " JS " }));
             Assert.Equal(new object[] { "JS" }, aliases.Rows.Cast<System.Data.DataRow>().Select(r => r["Name"]));
         }
+
+        [Fact]
+        public void SettingTheChildrenOfAKeywordKeepsTheChildItStillHasAndAddsTheNewOne()
+        {
+            var relationships = Table("KeywordRelationship");
+            relationships.Columns.Add("ParentKeywordId", typeof(int));
+            relationships.Columns.Add("ChildKeywordId", typeof(int));
+            relationships.Rows.Add(1, null, 5, 7);
+            var manager = new KeywordRelationshipManager(new InstanceUserProxy(new CommonUserObject { Id = 4 }), Proxy, ManagerOptionMode.ContentList);
+            manager.Select();
+
+            Assert.True(manager.SetChildKeywords(new[] { manager.Items.Single(), new KeywordRelationship { ChildKeywordId = 9 } }, 5));
+            Assert.Equal(new[] { 7, 9 }, manager.GetRelationshipsForKeywordById(5).Select(r => r.ChildKeywordId).OrderBy(id => id));
+        }
     }
 }

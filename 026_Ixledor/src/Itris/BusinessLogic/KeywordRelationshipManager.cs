@@ -85,7 +85,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // remove all existing relationships signature workspaces
             var wsToDelete = Items.Where(relationship => relationship.ParentKeywordId == parentKeywordId)
-                                .Where(child => childKeywords.All(updateChild => child.ChildKeywordId != updateChild.Id))
+                                .Where(child => childKeywords.All(updateChild => child.ChildKeywordId != updateChild.ChildKeywordId))
                                 .ToArray();
 
             foreach (var ws in wsToDelete)
