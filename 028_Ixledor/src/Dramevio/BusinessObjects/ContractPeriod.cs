@@ -318,7 +318,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// <summary>
         /// The result depends on the current date, so it changes from day to day.
         /// </summary>
-        public DateTime DateInPeriod { get { return DateTime.Today.Add(ActualEndDate - ActualStartDate).AddDays(1); } }
+        public DateTime DateInPeriod { get { DateTime today = DateTime.Today; return today < ActualStartDate ? ActualStartDate : (today > ActualEndDate ? ActualEndDate : today); } }
 
         /// <summary>
         /// With no StartDate of its own, a period counts as the first one. Otherwise it counts as
