@@ -37,9 +37,8 @@ namespace Ixledor.Dramevio.Helpers
                     var endDate = DateTimeHelper.LowestDateTime(workShift.EndDate, parentEndDate, dateTo) ?? DateTime.Now;
 
                     // The end is exclusive, so a shift day equal to the end date is not included.
-                    // Each step keeps the time of day of the start date, so iDay only starts at
-                    // midnight if the start date does.
-                    for (var iDay = startDate; iDay < endDate; iDay = iDay.AddDays(1))
+                    // iDay starts at midnight of the start date, so each step is a whole day.
+                    for (var iDay = startDate.Date; iDay < endDate; iDay = iDay.AddDays(1))
                     {
                         if (workShift.OccursOnDate(iDay) == true)
                         {
