@@ -317,8 +317,8 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             foreach (var item in Items.OrderBy(o => o.StartDate ?? o.EndDate))
             {
-                // Compares item Id with placementId as passed in.
-                if (item.Id == placementId)
+                // Compares item PlacementId with placementId as passed in.
+                if (item.PlacementId == placementId)
                 {
                     if (item.StartDate == null && item.EndDate == null)
                         continue;
