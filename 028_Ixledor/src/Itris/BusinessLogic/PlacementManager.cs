@@ -345,7 +345,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public string PlacementIdListText(ICollection<IPlacement> placements)
         {
-            return placements.Aggregate("", (current, item) => current + item.Id.ToString());
+            return placements.Aggregate("", (current, item) => current + (String.IsNullOrEmpty(current) ? "" : ",") + item.Id.ToString());
         }
 
         public ICollection<IPlacement> SelectByJobId(int jobId)
@@ -383,8 +383,8 @@ namespace Ixledor.Dramevio.BusinessLogic
         public void LoadAndAssignJobDescription(IPlacement placement, Boolean reload = false)
         {
             // The description is loaded from the data layer once per placement object. After that
-            // the loaded flag stops any further read.
-            if (placement.IsJobDescriptionLoaded) 
+            // the loaded flag stops any further read unless a reload is requested.
+            if (placement.IsJobDescriptionLoaded && !reload) 
             { 
                 return; 
             }
