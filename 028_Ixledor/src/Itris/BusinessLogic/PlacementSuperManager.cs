@@ -355,6 +355,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             var splitFees = AssignedSplitFees?.ToList();
             splitFees?.ForEach(i=> i.PersonId = CurrentWorkSpace.Item.PersonId);
 
+            var sourceCommitted = false;
             if (RecordSourceId > 0 && RecordSourceId != OriginalRecordSourceId)
             {
                 CurrentWorkSpace.Item.RecordSource = new RecordSourceItem() { Id = RecordSourceId };
@@ -379,6 +380,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     // The source lists are cleared so the workspace just committed is not
                     // committed again later in the save.
                     this.RecordSourceManager.ClearAllLists();
+                    sourceCommitted = true;
                 }
             }
 
@@ -387,11 +389,11 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             int? accountingEntityId = null;
 
-            // This block runs after the two branches above and overwrites any RecordSource they
-            // set whenever any of the three source values is positive. The final source therefore
-            // comes from these plain property values and not from the id the committed source
-            // workspace produced.
-            if (RecordSourceId > 0 || RecordSourceTableId > 0 || RecordSourceRecordId > 0)
+            // This block runs after the two branches above and, unless a new source workspace was
+            // just committed, overwrites any RecordSource they set whenever any of the three source
+            // values is positive. In that case the final source comes from these plain property
+            // values.
+            if (!sourceCommitted && (RecordSourceId > 0 || RecordSourceTableId > 0 || RecordSourceRecordId > 0))
             {
                 CurrentWorkSpace.Item.RecordSource = new RecordSourceItem()
                 {
