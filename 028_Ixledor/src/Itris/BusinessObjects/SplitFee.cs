@@ -358,7 +358,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 		{
 			get
 			{
-				return this.FilledByUserId == this.RecipientRecordId;
+				return this.FilledByUserPersonId == this.RecipientRecordId;
 			}
 		}
 
