@@ -488,7 +488,7 @@ namespace Ixledor.Dramevio.Helpers
                         placement.IsFixedTermContract,
                         complianceData.GetComplianceItemsForJob(placement.JobId.GetValueOrDefault()),
                         placement.StartDate ?? DateTime.Today,
-                        placement.EndDate ?? DateTime.Today,
+                        newEndDate,
                         complianceData.GetCustomFieldValuesForPerson(placement.PersonId),
                         complianceData.GetAttachmentsForPerson(placement.PersonId),
                         complianceData.GetReferencesForPerson(placement.PersonId));
