@@ -89,6 +89,15 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void AContractSentAndReceivedEarlierTodayIsNotInTheFuture()
+        {
+            var validator = new ContractPeriodActivityValidator(new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.ContentList));
+            var now = DateTime.Now;
+
+            Assert.True(validator.Validate(new ContractPeriodActivity { ContractPeriodId = 20, RecipientRecordId = 8, SentDateTime = now, ReceivedDateTime = now }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
         public void AStandardPlacementNeedsItsWorkTypeTitleDatesAndAtCommitItsJobAndCurrencies()
         {
             var validator = new PlacementValidator(new PlacementManager(User, Proxy, ManagerOptionMode.ContentList));

@@ -40,14 +40,13 @@ namespace Ixledor.Dramevio.Validators
                 AddCustomExceptionMessage("SentDateTime", ValidationType.Interval);
                 result = false;
             }
-            // DateTime.Today is midnight, so any sent time later than the start of today fails, as
-            // well as any future date.
-            if (!((item.SentDateTime ?? DateTime.MinValue) <= DateTime.Today))
+            // Sent and received times must not lie in the future.
+            if (!((item.SentDateTime ?? DateTime.MinValue) <= DateTime.Now))
             {
                 AddCustomExceptionMessage("SentDateTime", ValidationType.Interval);
                 result = false;
             }
-            if (!((item.ReceivedDateTime ?? DateTime.MinValue) <= DateTime.Today))
+            if (!((item.ReceivedDateTime ?? DateTime.MinValue) <= DateTime.Now))
             {
                 AddCustomExceptionMessage("ReceivedDateTime", ValidationType.Interval);
                 result = false;
