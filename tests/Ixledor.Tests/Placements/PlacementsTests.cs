@@ -131,6 +131,20 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void AStandardPlacementWithNoCompanyContactIsRefused()
+        {
+            var validator = new PlacementValidator(new PlacementManager(User, Proxy, ManagerOptionMode.ContentList));
+            var placement = new Placement
+            {
+                RecordType = PlacementSource.Standard, WorkType = WorkType.Temporary, Status = PlacementStatus.Active, JobTitle = "Welder",
+                PersonId = 8, JobId = 4, CompanyId = 2, FilledByUserId = 3, PaymentCurrencyId = 1, ChargeCurrencyId = 1,
+                EmploymentType = BusinessType.Paye, WorkCapacity = WorkCapacity.FullTime, StartDate = new DateTime(2024, 1, 1), EndDate = new DateTime(2024, 6, 30)
+            };
+
+            Assert.False(validator.Validate(placement, WorkspaceAction.New, true, true));
+        }
+
+        [Fact]
         public void TimeOffMayNotOverlapOtherTimeOffOfThePlacement()
         {
             _database.Table("PlacementTimeOff", ("PlacementId", typeof(int)), ("StartDate", typeof(DateTime)), ("NumberOfDays", typeof(int)))

@@ -87,7 +87,7 @@ namespace Ixledor.Dramevio.Validators
                     result = false;
                 }
 
-                if (item.CompanyContactId == null) { AddCustomExceptionMessage("CompanyContactId", ValidationType.NotSet); };
+                if (item.CompanyContactId == null) { AddCustomExceptionMessage("CompanyContactId", ValidationType.NotSet); result = false; };
 
                 if (item.CompanyId == null) { AddCustomExceptionMessage("CompanyId", ValidationType.NotSet); result = false; };
 
