@@ -1685,6 +1685,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
                 AssigneeList.RecordOwnerList.HasValue ||
 				CreatedUserList.HasValue ||
 				IndustryTypeList.HasValue ||
+				BusinessTypeList.HasValue ||
 				(IncludeSearchIdList != null && IncludeSearchIdList.Count > 0) ||
 				(ExcludeSearchIdList != null && ExcludeSearchIdList.Count > 0) ||
 				GeoLocation.HasValue || Marketing.HasValue || Sector.HasValue ||  
