@@ -8,6 +8,7 @@ using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.DependencyResolver;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
@@ -236,6 +237,18 @@ namespace Ixledor.Tests.Searching
 
             object Sent(string procedure, string parameter) => Database.Calls.Single(c => c.Text == procedure).Parameters[parameter];
             Assert.Equal(("Acme%", "Smith%", "%ann@acme%"), (Sent("ip_SearchCompanySelect", "CompanyName"), Sent("ip_SearchApplicantSelect", "Name"), Sent("ip_SearchPerson", "Email")));
+        }
+
+        [Fact]
+        public void ASavedApplicantSearchKeepsTheDateItsApplicantsAreAvailableFrom()
+        {
+            var parameters = new ApplicantSearchParameters();
+            parameters.Availability.IsAvailableToStart = true;
+            parameters.Availability.From = new DateTime(2030, 6, 1);
+
+            var saved = SearchHelper.GetSearchParametersInstance<ApplicantSearchParameters>(SearchHelper.GetSearchParametersDefinition(parameters));
+
+            Assert.Equal(new DateTime(2030, 6, 1), saved.Availability.SearchFrom);
         }
 
         [Fact]

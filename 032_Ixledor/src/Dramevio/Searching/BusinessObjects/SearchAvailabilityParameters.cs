@@ -15,6 +15,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 
 		private bool _isAvailableToStart;
 		private DateTime? _from;
+		private bool _isDeserializing;
 
 		#endregion
 
@@ -39,7 +40,12 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 			{
 				_isAvailableToStart = value;
 
-				// Setting this always overwrites From: true sets it to today's date and false
+				if (_isDeserializing)
+				{
+					return;
+				}
+
+				// Outside deserialization, setting this always overwrites From: true sets it to today's date and false
 				// clears it, so assign IsAvailableToStart before any explicit From.
 				if (!_isAvailableToStart)
 				{
@@ -166,6 +172,18 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 			IsNoticePeriod = false;
 			NoticeValue = null;
 			NoticeOption = NoticeType.Days;
+		}
+
+		[OnDeserializing]
+		private void BeginDeserializing(StreamingContext context)
+		{
+			_isDeserializing = true;
+		}
+
+		[OnDeserialized]
+		private void EndDeserializing(StreamingContext context)
+		{
+			_isDeserializing = false;
 		}
 
 		public bool ShouldSerializeFrom()
