@@ -252,6 +252,18 @@ namespace Ixledor.Tests.Searching
         }
 
         [Fact]
+        public void ASavedApplicantSearchForOptedOutApplicantsKeepsItsConsentFilter()
+        {
+            var parameters = new ApplicantSearchParameters();
+            parameters.Marketing.ConsentExpiryDate = true;
+            parameters.Marketing.OptStatus = ConsentOptType.OptOut;
+
+            var saved = SearchHelper.GetSearchParametersInstance<ApplicantSearchParameters>(SearchHelper.GetSearchParametersDefinition(parameters));
+
+            Assert.Equal(2, saved.Marketing.CheckEmailMarketingValue);
+        }
+
+        [Fact]
         public void TextCriteriaBecomeThePatternsTheSearchMatches()
         {
             var text = new TextSearchOptionString { EntryText = " smi " };

@@ -107,9 +107,9 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		}
 
 		/// <summary>
-		/// This property and ConsentExpiryDate are two views of one flag. Each setter acts only
-		/// when set to true, so assigning false to either does nothing; they switch like a pair of
-		/// radio buttons, and both names raise a change notice on each switch.
+		/// This property and ConsentExpiryDate are two views of one flag. The ConsentExpiryDate
+		/// setter acts only when set to true, while this setter applies either value; they switch
+		/// like a pair of radio buttons, and both names raise a change notice on each switch.
 		/// </summary>
 		[DataMember(Name = "ConsentCurrentState")]
 		public bool ConsentCurrentState
@@ -117,9 +117,9 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 			get { return !_checkConsentExpiryDate; }
 			set
 			{
-				if (value && _checkConsentExpiryDate)
+				if (value == _checkConsentExpiryDate)
 				{
-					_checkConsentExpiryDate = false;
+					_checkConsentExpiryDate = !value;
 
 					OnPropertyChanged("ConsentCurrentState");
 					OnPropertyChanged("ConsentExpiryDate");
