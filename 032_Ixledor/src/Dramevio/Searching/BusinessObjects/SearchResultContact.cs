@@ -100,13 +100,13 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
     /// </summary>
     public DateTime? BirthDate
     {
-      // Unlike the candidate version, a stored year skips the zero check, so a zero month or day
-      // with a year makes the DateTime constructor throw.
+      // As in the candidate version, a zero month or day gives null whether or not a year is
+      // stored.
       get
       {
         if (BirthMonth.HasValue && BirthDay.HasValue)
         {
-          if (BirthYear.HasValue)
+          if (BirthYear.HasValue && BirthMonth.Value > 0 && BirthDay.Value > 0)
           {
             return new DateTime(BirthYear.Value, BirthMonth.Value, BirthDay.Value);
           }
