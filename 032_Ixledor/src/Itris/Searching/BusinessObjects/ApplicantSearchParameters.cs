@@ -652,8 +652,8 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         {
             // When nothing below is entered, the result falls through to the compliance check.
             // Nationality counts only while protected characteristics are enabled. LiveMarketed
-            // counts as entered for any non-null value, even NoDemands, whereas the other Live
-            // flags count only when they differ from NoDemands.
+            // counts only when it is neither null nor NoDemands, and the other Live flags whenever
+            // they differ from NoDemands.
             if (!Name.HasValue
                 && !Alert.HasValue
                 && !ShortComment.HasValue
@@ -667,7 +667,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
                 && !WorkTypes.HasValue
                 && LiveOffers.GetValueOrDefault() == SearchValueType.NoDemands
                 && LiveSubmitted.GetValueOrDefault() == SearchValueType.NoDemands
-                && LiveMarketed == null
+                && (LiveMarketed == null || LiveMarketed == SearchValueType.NoDemands)
                 && LivePlacement.GetValueOrDefault() == SearchValueType.NoDemands
                 && LiveInterview.GetValueOrDefault() == SearchValueType.NoDemands
                 && AgencyApplicant.GetValueOrDefault() == SearchValueType.NoDemands
