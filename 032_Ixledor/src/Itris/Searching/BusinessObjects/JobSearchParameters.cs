@@ -247,6 +247,9 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		{
 			//WorkType doesn't count as a criteria because the work type filter is defaulted to All, which means all jobs would be returned
 			if ((WorkCapacity == WorkCapacity.FullTimeOrPartTime) && !WorkTypes.HasValue && !ObtainedByUserList.HasValue && !ClientReference.HasValue && !FillChance.HasValue && !PONumber.HasValue && !JobOptions.HasValue
+				   && !ShouldSerializeContactName() && !ShouldSerializeContactId() && !ShouldSerializeCompanyId()
+				   && !ShouldSerializeSubmittedDate() && !ShouldSerializeInterviewDate() && !ShouldSerializeOfferDate() && !ShouldSerializePrePlacementDate() && !ShouldSerializePlacementDate()
+				   && !ShouldSerializeLiveOffers() && !ShouldSerializeLiveSubmitted() && !ShouldSerializeLivePrePlacement() && !ShouldSerializeLivePlacement() && !ShouldSerializeLiveInterview()
 				   && (IsComplianceConfiguredOption is null)
 				   && (RecruitmentType == JobType.Recruitment)
 				   && (WillWorkFromHome == false)
