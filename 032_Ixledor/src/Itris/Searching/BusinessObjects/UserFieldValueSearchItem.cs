@@ -154,7 +154,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
                     {
                         // A value of another boxed type gives a null decimal, whose ToString is an
                         // empty string.
-                        return (obj as decimal?).ToString();
+                        return Convert.ToString(obj as decimal?, CultureInfo.InvariantCulture);
                     }
                 case DramevioDataType.Int:
                     {
