@@ -29,6 +29,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         private readonly IApplicationDataManager _applicationDataManager;
         private string _lastDupMergeFieldName;
         private bool _lastDupMergeResult;
+        private int _lastDupMergeItemId;
 
         /// <summary>
         /// Only this constructor sets the lazy-loading flag; the others leave it false, so their
@@ -122,11 +123,12 @@ namespace Ixledor.Dramevio.BusinessLogic
             // the query itself still goes through this manager's dao.
             var uf = new UserFieldManager(_applicationDataManager, false);
             
-            // A repeat check for the same merge-field name returns the stored result without
-            // querying, even if the item or the stored fields have changed since.
-            if (_lastDupMergeFieldName == item.MergeFieldName) return _lastDupMergeResult;
+            // A repeat check for the same item Id and merge-field name returns the stored result
+            // without querying, even if the stored fields have changed since.
+            if (_lastDupMergeFieldName == item.MergeFieldName && _lastDupMergeItemId == item.Id) return _lastDupMergeResult;
 
             _lastDupMergeFieldName = item.MergeFieldName;
+            _lastDupMergeItemId = item.Id;
             var fieldsByMergeFieldName = uf.RunToListAdaptor(() => _dao.Select(mergeFieldName: item.MergeFieldName));
 
             // Id 0 never counts as a duplicate. A new item (Id -1) with any match is a duplicate.

@@ -82,6 +82,16 @@ namespace Ixledor.Tests.UserFields
         }
 
         [Fact]
+        public void AMergeFieldNameAnotherUserFieldHasIsRefusedRightAfterThatFieldPassed()
+        {
+            _database.Table("UserField", ("Name", typeof(string)), ("DataType", typeof(byte)), ("MergeFieldName", typeof(string))).Rows.Add(5, "Grade", (byte)DramevioDataType.ShortText, "Grade");
+            var validator = new UserFieldValidator(new UserFieldManager(Proxy, ManagerOptionMode.ContentList));
+
+            Assert.True(validator.Validate(new UserField { Id = 5, Name = "Grade", DataType = DramevioDataType.ShortText, IsMergeField = true, MergeFieldName = "Grade" }, WorkspaceAction.Edit, true));
+            Assert.False(validator.Validate(new UserField { Id = -1, Name = "Level", DataType = DramevioDataType.ShortText, IsMergeField = true, MergeFieldName = "Grade" }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
         public void AValueNeedsTheSlotOfItsFieldsType()
         {
             var validator = new UserFieldValueValidator(new UserFieldValueManager(Proxy, ManagerOptionMode.ContentList));
