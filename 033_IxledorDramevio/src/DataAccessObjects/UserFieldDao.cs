@@ -72,6 +72,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
             var databaseParameters = new List<IDataParameter>
             {
                 new DataParameter("TableId", tableId, ParameterDirection.Input),
+                new DataParameter("UserId", userId, ParameterDirection.Input),
                 new DataParameter("IncludeAssigned", includeAssigned, ParameterDirection.Input),
                 new DataParameter("StartRowNumber", startRowNumber, ParameterDirection.Input),
                 new DataParameter("EndRowNumber", endRowNumber, ParameterDirection.Input),

@@ -92,6 +92,14 @@ namespace Ixledor.Tests.UserFields
         }
 
         [Fact]
+        public void TheUserFieldsOfAUserAreAskedForWithThatUser()
+        {
+            new UserFieldManager(Proxy, ManagerOptionMode.ContentList).Select(7);
+
+            Assert.Equal(7, _database.Database.Calls.Single(c => c.Text == "ip_UserFieldSelect").Parameters["UserId"]);
+        }
+
+        [Fact]
         public void AValueNeedsTheSlotOfItsFieldsType()
         {
             var validator = new UserFieldValueValidator(new UserFieldValueManager(Proxy, ManagerOptionMode.ContentList));
