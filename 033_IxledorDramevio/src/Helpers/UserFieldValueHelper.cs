@@ -19,7 +19,7 @@ namespace Ixledor.Dramevio.Helpers
     {
         /// <summary>
         /// Copies the stored value columns from source to target, whatever the data type.
-        /// EndDateValue, Comment and compliance data are not copied.
+        /// Comment and compliance data are not copied.
         /// </summary>
         public static void CopyCustomFieldValue(IUserFieldValue sourceValue, IUserFieldValue targetValue)
         {
@@ -32,6 +32,7 @@ namespace Ixledor.Dramevio.Helpers
             targetValue.BoolValue = sourceValue.BoolValue;
             targetValue.DateTimeValue = sourceValue.DateTimeValue;
             targetValue.DateValue = sourceValue.DateValue;
+            targetValue.EndDateValue = sourceValue.EndDateValue;
             targetValue.AssociatedRecordId = sourceValue.AssociatedRecordId;
             targetValue.AssociatedTableId = sourceValue.AssociatedTableId;
         }
