@@ -297,8 +297,8 @@ namespace Ixledor.Dramevio.BusinessLogic
                         case DramevioDataType.String:
                             // This uses invariant culture, while IsDuplicateStringValue uses the
                             // current culture, so the two checks can disagree on culture-sensitive
-                            // casing. A null StringValue on item throws here.
-                            if (item.StringValue.Equals(workspace.Item.StringValue, System.StringComparison.InvariantCultureIgnoreCase))
+                            // casing. Two nulls also match here.
+                            if (string.Equals(item.StringValue, workspace.Item.StringValue, System.StringComparison.InvariantCultureIgnoreCase))
                             {
                                 return true;
                             }
