@@ -90,9 +90,9 @@ namespace Ixledor.Dramevio.BusinessObjects
                 switch ((DramevioDataType)DataType)
                 {
                     case DramevioDataType.DateTime:
-                        // "hh" is the 12-hour clock with no AM/PM marker, so 14:30 renders as
-                        // "02:30".
-                        return "dd-MMM-yyyy hh:mm";
+                        // "HH" is the 24-hour clock, so 14:30 renders as
+                        // "14:30".
+                        return "dd-MMM-yyyy HH:mm";
                     case DramevioDataType.Date:
                         return "dd-MMM-yyyy";
                     case DramevioDataType.DateRange:
