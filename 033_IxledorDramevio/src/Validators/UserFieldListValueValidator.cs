@@ -104,8 +104,17 @@ namespace Ixledor.Dramevio.Validators
               valid = false;
             }
             break;
-              case DramevioDataType.Time:
-            valid = item.TimeValue.HasValue && !manager.IsDuplicateDateTimeValue(item);
+          case DramevioDataType.Time:
+            if (!item.TimeValue.HasValue)
+            {
+              this.AddCustomExceptionMessage("TimeValue", ValidationType.Required);
+              valid = false;
+            }
+            else if (manager.IsDuplicateDateTimeValue(item))
+            {
+              this.AddCustomExceptionMessage("TimeValue", ValidationType.DuplicateValue);
+              valid = false;
+            }
             break;
         }
 
