@@ -52,7 +52,7 @@ namespace Ixledor.Dramevio.Validators
       switch (item.DataType)
       {
         case DramevioDataType.Boolean:
-          valid = !string.IsNullOrEmpty(item.BooleanTrueText) && !string.IsNullOrEmpty(item.BooleanFalseText);
+          valid = valid && !string.IsNullOrEmpty(item.BooleanTrueText) && !string.IsNullOrEmpty(item.BooleanFalseText);
           if (valid)
           {
             // The true and false texts must differ, ignoring case. For example, "Yes" and "yes"
