@@ -500,11 +500,11 @@ namespace Ixledor.Common.Managers
         // Remove the existing WS
         ws.Cancel();
         // And create new WS (delete/markfordeletion)
-        ws = CreateWorkSpaceForMarkToDelete(item);
+        ws = fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item);
         return ws;
       }
       return ItemById(item.Id) != null
-        ? CreateWorkSpaceForMarkToDelete(item)
+        ? (fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item))
         : null; // return null, no ws created;
 
     }
@@ -743,7 +743,7 @@ namespace Ixledor.Common.Managers
 
         // Drops the index entry only when it maps to this same instance, so that an entry for a
         // different object with the same Id is left alone.
-        if (_internalItemByIds != null && _internalItemByIds.ContainsKey(item.Id) && _internalItemByIds[item.Id] == item)
+        if (_internalItemByIds != null && _internalItemByIds.ContainsKey(item.Id) && _internalItemByIds[item.Id] == internalItemInstance)
           _internalItemByIds.Remove(item.Id);
       }
 
@@ -1360,6 +1360,7 @@ namespace Ixledor.Common.Managers
     {
       ClearAllLists();
       InternalItems = new List<TInterface>(items);
+      _isLoaded = true;
     }
 
     public void SetLatestItemsDateTime()
@@ -1603,6 +1604,7 @@ namespace Ixledor.Common.Managers
       // back.
       ClearAllLists();
       if (_capturedItems == null) return;
+      _isLoaded = true;
       foreach (var item in _capturedItems)
       {
         Items.Add(item);
