@@ -128,7 +128,10 @@ namespace Ixledor.Common.Managers
 
         public virtual void AddItem(T item)
         {
-            Items.Add(item);
+            lock (this)
+            {
+                Items.Add(item);
+            }
         }
 
         /// <summary>
@@ -140,7 +143,10 @@ namespace Ixledor.Common.Managers
 
         public virtual void RemoveItem(T item)
         {
-            Items.Remove(item);
+            lock (this)
+            {
+                Items.Remove(item);
+            }
         }
     }
 }
