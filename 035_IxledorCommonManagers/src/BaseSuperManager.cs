@@ -114,7 +114,7 @@ namespace Ixledor.Common.Managers
             try
             {
                 var options = new TransactionOptions { IsolationLevel = isolationLevel };
-                using (var transaction = new TransactionScope(transactionScopeOption, options))
+                using (var transaction = new TransactionScope(transactionScopeOption, options, TransactionScopeAsyncFlowOption.Enabled))
                 {
                     if (!await commitActions()) { return false; }
 
