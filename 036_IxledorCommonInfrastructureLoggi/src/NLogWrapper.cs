@@ -226,12 +226,13 @@ namespace Ixledor.Common.Infrastructure.Logging.NLogImplementation
 			ClearTraceLogs(tomorrow);
 			ClearGeneralLogs(tomorrow);
 
-			var logDirPath = GetLogDirectoryPath();
+			var logDirPath = Path.GetDirectoryName(GetLogDirectoryPath());
 			var archiveDirPath = GetArchiveDirectoryPath();
 
-			// Passing the current time deletes files in both folders last modified before now.
+			// Passing the current time deletes files in each folder last modified before now.
 			ClearFolder(DateTime.Now, logDirPath, new[] { "*.log", "*.json" });
 			ClearFolder(DateTime.Now, archiveDirPath, new[] { "*.log", "*.json" });
+			ClearFolder(DateTime.Now, logDirPath == null ? null : Path.Combine(logDirPath, "Archive"), new[] { "*.log" });
 		}
 
 		private void ConfigureNLog()
@@ -430,7 +431,7 @@ namespace Ixledor.Common.Infrastructure.Logging.NLogImplementation
 			}
 
 			var infoCurrentFile = Path.Combine(infoDirectoryPath, currentFileName);
-			var archivePath = Path.Combine(infoDirectoryPath, "Archive");
+			var archivePath = Path.Combine(infoDirectoryPath, "Archive", Path.GetFileNameWithoutExtension(currentFileName));
 
 			// The current file is removed only when no cutoff is given; with a cutoff only
 			// archives are pruned.
@@ -444,8 +445,7 @@ namespace Ixledor.Common.Infrastructure.Logging.NLogImplementation
 				return;
 			}
 
-			// Top level only; the per-level archive subfolders are not searched, and the filter
-			// below ignores currentFileName.
+			// Only the archive subfolder for the level named by currentFileName is searched.
 			var filePaths = Directory.GetFiles(archivePath, "*.*");
 
 			foreach (var filePath in filePaths)
