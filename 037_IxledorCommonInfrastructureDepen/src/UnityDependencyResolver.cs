@@ -315,9 +315,9 @@ namespace Ixledor.Common.Infrastructure.DependencyInjection.Unity
             {
                 var registeredObjects = _container.ResolveAll<T>( new ResolverOverride[0]);
                 // Unity returns an enumerable here rather than null, so the registered objects are
-                // returned straight away whenever it produces one. The steps below only run if it
-                // yields null.
-                if (registeredObjects != null)
+                // returned straight away whenever it produces a non-empty one. The steps below only
+                // run if it yields null or an empty sequence.
+                if (registeredObjects != null && registeredObjects.Any())
                 {
                     return registeredObjects;
                 }
