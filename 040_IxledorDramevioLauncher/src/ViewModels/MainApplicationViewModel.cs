@@ -242,6 +242,11 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
 
             var wordAddinExecutable = DramevioBootstrapper.GetWordAddIn();
 
+            if (wordAddinExecutable == null)
+            {
+                return;
+            }
+
             if (wordAddinExecutable.IsUpdateRequired)
             {
                 //Download Dependencies
@@ -254,6 +259,12 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
         private void BootstrapOutlookAddIn()
         {
             var outlookAddIn = DramevioBootstrapper.GetOutlookAddIn();
+
+            if (outlookAddIn == null)
+            {
+                return;
+            }
+
             var isConfiguredForCurrentDb = IsOutlookAddInConfiguredForCurrentDatabase();
             // An Outlook restart prompt is considered only when the add-in is configured for the
             // current server and database and an update is required. However, the dependency

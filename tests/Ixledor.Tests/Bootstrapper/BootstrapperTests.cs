@@ -89,6 +89,16 @@ namespace Ixledor.Tests.Bootstrapper
             Assert.False(Bootstrapper(new Version(version.Major - 1, 0, 0, 0).ToString()).IsUpdateRequired());
         }
 
+        [Fact]
+        public void WithoutAReleaseIndexThereIsNoAddInToBootstrap()
+        {
+            var bootstrapper = Bootstrapper(ApplicationVersion);
+            File.Delete(Path.Combine(_applicationData.DramevioApplicationFolderPath, "index.json"));
+
+            Assert.Null(bootstrapper.GetWordAddIn());
+            Assert.Null(bootstrapper.GetOutlookAddIn());
+        }
+
         /// <summary>
         /// The hosted route, in a domain of its own as the launcher's process, whose configuration
         /// points the app setting IxledorApiUrl at the licensing API's stand-in.

@@ -359,6 +359,11 @@ namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
                     break;
             }
 
+            if (!File.Exists(GetReleaseIndexFile()))
+            {
+                return null;
+            }
+
             var app = CurrentRelease.Applications.FirstOrDefault(o => o.DeploymentFileType == deploymentFileType);
 
             if(app == null)
