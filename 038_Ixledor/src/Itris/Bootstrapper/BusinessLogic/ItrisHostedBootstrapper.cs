@@ -141,7 +141,7 @@ namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
 
         public override bool DownloadApplicationExecutableDependencies(string launchConfigurationFileName, string altTargetFolderPath = null)
         {
-            return base.DownloadApplicationExecutableDependencies(launchConfigurationFileName, missingDependenciesFunction: o => o.Where(IsFileMissingOrOldVersion).ToList(),
+            return base.DownloadApplicationExecutableDependencies(launchConfigurationFileName, altTargetFolderPath: altTargetFolderPath, missingDependenciesFunction: o => o.Where(IsFileMissingOrOldVersion).ToList(),
                 getDependenciesFunction: o => ProductReleaseDownloadManager.GetProductReleaseFilesForApplicationExecutableLaunchConfigurationFile(CurrentRelease, o));
         }
 
