@@ -441,7 +441,9 @@ namespace Ixledor.Dramevio.BusinessLogic
             CurrentWorkSpace.Item.CreatedUserLastName = UserProxy.User.LastName;
             if (IsEnabledForTimesheetsAndExpenses)
             {
-                CurrentWorkSpace.Item.AccountingEntityId = IoC.Resolve<IAccountingEntityManager>().Select().FirstOrDefault()?.Id;
+                CurrentWorkSpace.Item.AccountingEntityId = (CurrentWorkSpace.Item.WorkType == WorkType.Permanent || CurrentWorkSpace.Item.WorkType == WorkType.Retained)
+                    ? _accountingEntity?.Id
+                    : IoC.Resolve<IAccountingEntityManager>().Select().FirstOrDefault()?.Id;
             }
 
             // Each Assigned property is evaluated here, and some of them move uncommitted items
@@ -469,16 +471,6 @@ namespace Ixledor.Dramevio.BusinessLogic
             JobManager.SetLastCommittedItem(CurrentWorkSpace.Item);
 
             ClearAllItems();
-
-            if (IsEnabledForTimesheetsAndExpenses)
-            {
-                // This runs after the insert, so it only changes the in-memory item for Permanent
-                // and Retained work types.
-                if (CurrentWorkSpace.Item.WorkType == WorkType.Permanent || CurrentWorkSpace.Item.WorkType == WorkType.Retained)
-                {
-                    CurrentWorkSpace.Item.AccountingEntityId = _accountingEntity?.Id;
-                }
-            }
 
             // Success is judged only by the returned id. A zero or negative id means the insert
             // did not produce a record.
