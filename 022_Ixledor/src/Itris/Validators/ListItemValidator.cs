@@ -72,8 +72,8 @@ namespace Ixledor.Dramevio.Validators
 				}
 			}
 
-			// An item that is marked as default and has Enabled status is rejected.
-			if (listItem.IsDefault && listItem.RecordStatus == RecordStatus.Enabled)
+			// An item that is marked as default and does not have Enabled status is rejected.
+			if (listItem.IsDefault && listItem.RecordStatus != RecordStatus.Enabled)
 			{
 				this.AddCustomExceptionMessage("ListItemDefaultAndEnabledStateInvalid", ValidationType.Invalid);
 				result = false;
