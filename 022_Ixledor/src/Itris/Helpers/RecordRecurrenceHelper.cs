@@ -169,7 +169,7 @@ namespace Ixledor.Dramevio.Helpers
 					currentDate = currentDate.AddMonths(1);
 				}
 
-				currentDate = currentDate.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)) - currentDate.Day);
+				currentDate = GetSpecificDateInMonth(recordRecurrence, currentDate);
 			}
 			else
 			{
@@ -203,7 +203,7 @@ namespace Ixledor.Dramevio.Helpers
 						// AddMonths clamps to the month's last day, so the day is set back to
 						// DayNumber wherever the month allows it.
 						currentDate = currentDate.AddMonths(recordRecurrence.Interval);
-						currentDate = currentDate.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)) - currentDate.Day);
+						currentDate = GetSpecificDateInMonth(recordRecurrence, currentDate);
 						break;
 					case Lib.Common.RecordRecurrenceMonthlyOption.RelativeDate:
 						currentDate = currentDate.AddMonths(recordRecurrence.Interval).StartOfMonth().AddDays(recordRecurrence.DayNumber);
@@ -245,7 +245,7 @@ namespace Ixledor.Dramevio.Helpers
 				switch (recordRecurrence.AnnualOption)
 				{
 					case Lib.Common.RecordRecurrenceAnnualOption.SpecificDate:
-						currentDate = currentDate.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(currentDate.Year, currentDate.Month)) - currentDate.Day);
+						currentDate = GetSpecificDateInMonth(recordRecurrence, currentDate);
 						break;
 					case Lib.Common.RecordRecurrenceAnnualOption.RelativeDate:
 						currentDate = GetRelativeDateInMonth(recordRecurrence, currentDate);
@@ -277,6 +277,14 @@ namespace Ixledor.Dramevio.Helpers
 			}
 
 			return occurrences;
+		}
+
+		/// <summary>
+		/// Returns the DayNumber day of the month of the given date, or the month's last day when it is shorter.
+		/// </summary>
+		private static DateTime GetSpecificDateInMonth(IRecordRecurrence recordRecurrence, DateTime date)
+		{
+			return date.AddDays(Math.Min(recordRecurrence.DayNumber, DateTime.DaysInMonth(date.Year, date.Month)) - date.Day);
 		}
 
 		/// <summary>
