@@ -30,7 +30,7 @@ namespace Ixledor.Common.BusinessObjects
         /// any access group, otherwise null. Throws if that user's UserAccessGroupIds is null, as
         /// it is for the Id 0 placeholder set during logon.
         /// </summary>
-        public int? AccessGroupUserId => StaticUserProxy.UserProxy.User.UserAccessGroupIds.Any() ? (int?)StaticUserProxy.UserProxy.User.Id : null;
+        public int? AccessGroupUserId => StaticUserProxy.UserProxy.User.UserAccessGroupIds.Any() ? StaticUserProxy.UserProxy.User.Id : null;
         public int? DivisionUserGroupId { get; set; }
         public int? DepartmentUserGroupId { get; set; }
         public List<int> UserAccessGroupIds { get; set; }

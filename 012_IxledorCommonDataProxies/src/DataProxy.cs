@@ -194,7 +194,7 @@ namespace Ixledor.Common.DataProxies
                     // ExecuteCommand closes only an open connection, so the second close is
                     // skipped.
                     command.Connection.Close();
-                    return (TInterface)item;
+                    return item;
                 }
             });
         }

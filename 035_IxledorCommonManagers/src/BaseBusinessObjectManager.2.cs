@@ -330,7 +330,7 @@ namespace Ixledor.Common.Managers
         if (value == null) throw new NullReferenceException("The DataProxy in the BaseBusinessObjectManager is null but must have a value!");
         // Assigning an equivalent proxy keeps the loaded lists. Only a different proxy clears
         // them, so the next read reloads from the new source.
-        if (((IBaseDataProxy)CrudDao.DataProxy).Compare(value)) return;
+        if (CrudDao.DataProxy.Compare(value)) return;
         CrudDao.DataProxy = value;
         ClearAllLists();
       }
@@ -1840,7 +1840,7 @@ namespace Ixledor.Common.Managers
     protected TInterface RunToAdaptor(Func<TSelectDtoInterface> predicateSelect)
     {
 
-      return (TInterface)InternalCatch<TInterface>(() =>
+      return InternalCatch<TInterface>(() =>
       {
         _singleMessageManager.ClearMessage();
         _disableUpdates = false;

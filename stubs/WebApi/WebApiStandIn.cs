@@ -84,7 +84,7 @@ namespace WebApi.StandIn
                         using (var reader = command.ExecuteReader())
                             while (reader.Read())
                                 rows.Add(Enumerable.Range(0, reader.FieldCount).ToDictionary(reader.GetName, i => reader.IsDBNull(i) ? null : reader.GetValue(i)));
-                        return route == "single" ? (object)rows.FirstOrDefault() : rows;
+                        return route == "single" ? rows.FirstOrDefault() : rows;
                 }
             }
         }

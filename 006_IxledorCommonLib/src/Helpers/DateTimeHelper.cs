@@ -380,7 +380,7 @@ namespace Ixledor.Common.Lib.Helpers
     {
       // Whole days are truncated toward zero against midnight today. A future date gives a
       // negative number.
-      return date.HasValue ? (System.DateTime.Today - date.Value).Days : (int?)null;
+      return date.HasValue ? (System.DateTime.Today - date.Value).Days : null;
     }
     
     
@@ -430,7 +430,7 @@ namespace Ixledor.Common.Lib.Helpers
         return result.Add(timeSpan.Value);
       }
 
-      return (DateTime?)null;
+      return null;
     }
 
     /// <summary>

@@ -28,8 +28,8 @@ namespace Ixledor.Common.Lib.Types
         #region GetSet
         public TimeSpan? Start { get; set; }
         public TimeSpan? End { get; set; }
-        public DateTime? StartAsDateTime => Start == null ? (DateTime?)null : DateTimeExtension.SqlMinValue.Add(Start.Value);
-        public DateTime? EndAsDateTime => End == null ? (DateTime?)null : DateTimeExtension.SqlMinValue.Add(End.Value);
+        public DateTime? StartAsDateTime => Start == null ? null : DateTimeExtension.SqlMinValue.Add(Start.Value);
+        public DateTime? EndAsDateTime => End == null ? null : DateTimeExtension.SqlMinValue.Add(End.Value);
         /// <summary>
         /// A missing bound becomes TimeSpan.MinValue or TimeSpan.MaxValue, so that side is
         /// unbounded.

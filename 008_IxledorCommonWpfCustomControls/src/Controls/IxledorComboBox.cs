@@ -619,7 +619,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 					{
 						//Bug in WPF? - restore selected item.
 						Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle,
-							(Action)(() => SetCurrentValue(SelectedItemProperty, _selectedItemBackup)));
+							() => SetCurrentValue(SelectedItemProperty, _selectedItemBackup));
 					}
 				}
 				else
@@ -631,7 +631,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 					{
 						// Filtering control is being displayed, so focus it.
 						Dispatcher.BeginInvoke(DispatcherPriority.ApplicationIdle,
-							(Action)(() =>
+							() =>
 							{
 								// Checked again because the popup may have closed before idle
 								// priority is reached.
@@ -639,7 +639,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 								{
 									_filterTextBox.Focus();
 								}
-							}));
+							});
 					}
 				}
 			}

@@ -54,7 +54,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 		/// </summary>
         public object Content
         {
-            get { return (object)GetValue(ContentProperty); }
+            get { return GetValue(ContentProperty); }
             set { SetValue(ContentProperty, value); }
         }
 
@@ -85,7 +85,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 		/// </summary>
 		public object Header
 		{
-			get { return (object)GetValue(HeaderProperty); }
+			get { return GetValue(HeaderProperty); }
 			set { SetValue(HeaderProperty, value); }
 		}
 

@@ -24,7 +24,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         public object Content
         {
-            get { return (object)GetValue(ContentProperty); }
+            get { return GetValue(ContentProperty); }
             set { SetValue(ContentProperty, value); }
         }
 

@@ -13,7 +13,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels
             : base(allowsNull)
         {
             _removeTrailingZeros = removeTrailingZeros;
-            _decimalPlaces = decimalPlaces.HasValue ? (decimal?)decimalPlaces.Value : null;
+            _decimalPlaces = decimalPlaces.HasValue ? decimalPlaces.Value : null;
             SetValue(initialValue);
         }
 

@@ -54,7 +54,7 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessLogic
             {
                 foreach (var recip in mailItem.Recipients)
                 {
-                    var recipient = (IRecipient)recip;
+                    var recipient = recip;
                     addressList.Add(recipient.AddressEntry.Address);
                 }
             }

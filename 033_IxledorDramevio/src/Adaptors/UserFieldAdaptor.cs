@@ -99,7 +99,7 @@ namespace Ixledor.Dramevio.Adaptors
                 BooleanFalseText = item.BooleanFalseText,
                 DefaultValue = item.DefaultValue,
                 IsListValue = item.IsListValue,
-                AssociatedTableId = item.AssociatedTableId == null ? (int?) null : (int) item.AssociatedTableId,
+                AssociatedTableId = item.AssociatedTableId == null ? null : (int) item.AssociatedTableId,
                 IsMergeField = item.IsMergeField,
                 IsPublished = item.IsPublished,
                 MergeFieldFormat = item.MergeFieldFormat,

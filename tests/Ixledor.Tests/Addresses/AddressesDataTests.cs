@@ -16,14 +16,14 @@ namespace Ixledor.Tests.Addresses
         {
             using (var database = new LoggedOnDatabase())
             {
-                var addresses = new AddressSuperManager((IUserProxy)null, null);
+                var addresses = new AddressSuperManager(null, null);
                 Assert.True(addresses.CommitAddress(DramevioTableId.Company, 1, AddressType.Business, "1 High St, Aberdeen", "AB1 2CD"));
                 Assert.True(addresses.CommitAddress(DramevioTableId.Company, 2, AddressType.Business, "2 Low Rd, Leeds", "LS1 1AA"));
                 // A second address for the first company replaces its text; a blank one removes the second's.
                 Assert.True(addresses.CommitAddress(DramevioTableId.Company, 1, AddressType.Business, "9 Union St, Aberdeen", "AB1 9ZZ"));
                 Assert.True(addresses.CommitAddress(DramevioTableId.Company, 2, AddressType.Business, " ", null));
 
-                var links = new AddressSuperManager((IUserProxy)null, null).AddressLinkManager;
+                var links = new AddressSuperManager(null, null).AddressLinkManager;
                 var link = links.Select(DramevioTableId.Company, 1).Single();
                 var address = new AddressManager((IUserProxy)null, null).SelectFirst(link.AddressId);
                 Assert.Equal(("9 Union St, Aberdeen", "AB1 9ZZ"), (address.PostalAddress, address.PostCode));

@@ -36,12 +36,12 @@ namespace Ixledor.Tests.Email
                 IoC.Register<IGlobalSettingManager>(globalSettings);
                 IoC.Register(globalSettings.BinaryDataHelper);
 
-                var servers = new EmailServerSuperManager((IUserProxy)null, null);
+                var servers = new EmailServerSuperManager(null, null);
                 Assert.False(servers.HasDefault());
                 servers.DefaultEmailServerDetail = Detail("smtp.acme.test", 587);
                 servers.DefaultEmailServerDetail = Detail("mail.acme.test", 25);
                 Assert.ThrowsAny<Exception>(() => servers.DefaultEmailServerDetail = Detail("", 25));
-                var stored = new EmailServerSuperManager((IUserProxy)null, null);
+                var stored = new EmailServerSuperManager(null, null);
                 Assert.True(stored.HasDefault());
                 Assert.Equal(("mail.acme.test", 25, "ann@acme.test"), (stored.DefaultEmailServerDetail.Host, stored.DefaultEmailServerDetail.Port, stored.DefaultEmailServerDetail.EmailAddress));
                 Assert.Equal((1, 1), (database.Database.Tables.Tables["EmailServer"].Rows.Count, database.Database.Tables.Tables["EmailServerCredential"].Rows.Count));
@@ -63,7 +63,7 @@ namespace Ixledor.Tests.Email
                 var cache = new EmailAddressSuperManager(globalSettings, applicationData, globalSettings.BinaryDataHelper).EmailAddressCacheManager;
                 Assert.Equal((21, false), (cache.GetExtendedDataForAddress("bob@acme.test").ContactId, cache.GetExtendedDataForAddress("bob@acme.test").IsFakeContact));
                 var byDomain = cache.GetExtendedDataForAddress("carol@acme.test");
-                Assert.Equal((5, (int?)null, true), (byDomain.CompanyId, byDomain.ContactId, byDomain.IsFakeContact));
+                Assert.Equal((5, null, true), (byDomain.CompanyId, byDomain.ContactId, byDomain.IsFakeContact));
                 Assert.Null(cache.GetExtendedDataForAddress("eve@other.test"));
                 Assert.True(cache.GetByEmailAddress("nobody@else.test").IsUnknown);
             }

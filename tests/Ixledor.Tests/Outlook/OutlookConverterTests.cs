@@ -17,8 +17,8 @@ namespace Ixledor.Tests.Outlook
             Assert.Equal(1, (int)OutlookConverter.ToBodyFormat(EmailBodyFormat.PlainText));
             Assert.Equal(2, (int)OutlookConverter.ToBodyFormat(EmailBodyFormat.Html));
 
-            Assert.Throws<ArgumentOutOfRangeException>(() => OutlookConverter.ToOulookFolder((OutlookFolder)0));
-            Assert.Throws<ArgumentOutOfRangeException>(() => OutlookConverter.ToBodyFormat((EmailBodyFormat)0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => OutlookConverter.ToOulookFolder(0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => OutlookConverter.ToBodyFormat(0));
         }
     }
 }

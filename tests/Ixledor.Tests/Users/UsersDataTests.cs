@@ -114,7 +114,7 @@ namespace Ixledor.Tests.Users
             {
                 // What the log-on registers (the global settings), then what the main application registers.
                 IoC.Register<IGlobalSettingManager>(new GlobalSettingManager());
-                IoC.Register<IPersonManager>(new PersonManager((IUserProxy)null, null, ManagerOptionMode.NewRecord));
+                IoC.Register<IPersonManager>(new PersonManager(null, null, ManagerOptionMode.NewRecord));
                 IoC.Register<IListItemManager>(new ListItemManager(null, (IUserProxy)null, null));
                 IoC.Register<IRecordTableAssociationManager>(new RecordTableAssociationManager((IDataProxy)null));
                 new TaskTriggers();

@@ -165,7 +165,7 @@ namespace Ixledor.Common.Lib.Infrastructure.BinaryData
             {
                 Check.Argument.IsNotNull(_password, "Password");
             }
-            return Pack(content, useCompression ? (PackVersion?)CurrentCompressorVersion : null, useEncryption ? (PackVersion?)CurrentEncryptionVersion : null);
+            return Pack(content, useCompression ? CurrentCompressorVersion : null, useEncryption ? CurrentEncryptionVersion : null);
         }
 
         public string PackBase64String(string contentString, bool useCompression)

@@ -140,7 +140,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Cache
         protected void SetCacheAbsoluteExpiry<T>(T item, string key, float? expiry)
         {
             _cache.Remove(key);
-            _cache.Set(key, item,expiry == null ? (DateTime?)null : SystemTime.Now().AddMinutes(expiry.Value));
+            _cache.Set(key, item,expiry == null ? null : SystemTime.Now().AddMinutes(expiry.Value));
         }
 
         protected T GetItemFromCache<T>(string key)

@@ -138,7 +138,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Configuration
 
             if (typeof(T) == typeof(Guid))
             {
-                return (T) (object) Guid.Parse((string) value);
+                return (T) (object) Guid.Parse(value);
             }
 
             if (typeof(T).IsEnum)

@@ -65,12 +65,12 @@ namespace Ixledor.Common.Lib.Infrastructure.Logging
         /// Clears the Trace log.
         /// </summary>
         /// <param name="olderThanDateTime">The older than date time.</param>
-        bool ClearTraceLogs(DateTime? olderThanDateTime = (DateTime?)null);
+        bool ClearTraceLogs(DateTime? olderThanDateTime = null);
 
         /// <summary>
         /// Clears the log.
         /// </summary>
-        bool ClearGeneralLogs(DateTime? olderThanDateTime = (DateTime?)null);
+        bool ClearGeneralLogs(DateTime? olderThanDateTime = null);
 
         /// <summary>
         /// Clears all logs.

@@ -237,7 +237,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 
 		private TimeSpan? GetTimeSpanPart(DateTime? dateTime)
 		{
-			return dateTime != null ? dateTime.Value.TimeOfDay : (TimeSpan?) null;
+			return dateTime != null ? dateTime.Value.TimeOfDay : null;
 		}
 
 		private void WhenLoaded(object sender, RoutedEventArgs e)
@@ -274,7 +274,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 			var ctrl = (DateTimeEntryControl) d;
 			ctrl.IsDateTimeDropDownOpen = (bool) e.NewValue;
 			// Opens or closes the date picker's calendar to match the property.
-			ctrl._datePicker.IsDropDownOpen = (bool)ctrl.IsDateTimeDropDownOpen;
+			ctrl._datePicker.IsDropDownOpen = ctrl.IsDateTimeDropDownOpen;
 		}
 
 		/// <summary>

@@ -181,7 +181,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
             options.WorkingControl.RenderTransform = trans;
             // A visual transformed to itself gives (0,0), so In runs from ActualWidth to 0 and Out
             // from 0 to ActualWidth.
-            var point = options.WorkingControl.TransformToAncestor(options.WorkingControl as Visual).Transform(new Point(0, 0));
+            var point = options.WorkingControl.TransformToAncestor(options.WorkingControl).Transform(new Point(0, 0));
             options.WorkingControl.Visibility = Visibility.Visible;
             // Layout is forced after making the control visible so that ActualWidth is measured. A
             // collapsed element reports 0.

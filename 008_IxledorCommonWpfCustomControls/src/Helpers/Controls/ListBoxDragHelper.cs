@@ -347,7 +347,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         /// </summary>
         private void OnScrollElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            CheckBeginInvokeOnUI((Action)(() =>
+            CheckBeginInvokeOnUI(() =>
            {
                if (!(Mouse.LeftButton == MouseButtonState.Pressed))
                {
@@ -368,7 +368,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
                        _scrollTimer?.Stop();
                    }
                }
-           }));
+           });
         }
 
         /// <summary>
@@ -382,10 +382,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
 
             // On a non-UI thread the lambda is only queued, so point stays null and the result is
             // false.
-            CheckBeginInvokeOnUI((Action)(() =>
+            CheckBeginInvokeOnUI(() =>
             {
                 point  = Mouse.GetPosition(_listBox);
-            }));
+            });
 
             var b  = point.HasValue && point.Value.Y <= 0;
             _currentScrollOffset = b ? Math.Abs(point!.Value.Y) : 0;
@@ -396,11 +396,11 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
         {
             var isBelowBottom = false;
 
-            CheckBeginInvokeOnUI((Action)(() =>
+            CheckBeginInvokeOnUI(() =>
             {
                 var point = Mouse.GetPosition(_listBox);
                 isBelowBottom = point.Y > _listBox.ActualHeight;
-            }));
+            });
 
             return isBelowBottom;
         }

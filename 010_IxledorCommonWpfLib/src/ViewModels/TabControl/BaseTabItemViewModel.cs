@@ -10,7 +10,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.TabControl;
 public class BaseTabItemViewModel : BaseViewModel
 {
 	public BaseTabItemViewModel()
-		: base((Guid?)null)
+		: base(null)
 	{
 	}
 }

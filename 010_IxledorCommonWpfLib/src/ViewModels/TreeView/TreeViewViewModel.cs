@@ -58,7 +58,7 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 	public ICommand TreeViewDoubleClickedCommand => new RelayCommand(TreeViewDoubleClickedAction, (object obj) => LastSelectedNode != null);
 
 	public TreeViewViewModel()
-		: base((Guid?)null)
+		: base(null)
 	{
 		_masterNodes = new List<object>();
 		Nodes = new ObservableCollection<TreeNodeViewModel<TInterface>>();

@@ -159,7 +159,7 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
                 ComEventsHelper.Remove(this.ComObject, EventInterfaceGuid, 2, _internalExitedEventHandler);
 
             // With no save option, null is passed; otherwise the enum's integer value.
-            object voidSaveChanges = saveChanges.HasValue ? (object)(int)saveChanges.Value : null;
+            object voidSaveChanges = saveChanges.HasValue ? (int)saveChanges.Value : null;
             object original = null;
             object routeDocument = null;
 

@@ -106,7 +106,7 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
         {
             // A null save option is passed as null so Word applies its own default for unsaved
             // changes.
-            object so = saveChanges.HasValue ? (object) (int) saveChanges.Value : null;
+            object so = saveChanges.HasValue ? (int)saveChanges.Value : null;
             object oc = null;
             object or = null;
             // ReSharper disable once RedundantAssignment
@@ -129,7 +129,7 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
         public void SaveAs(string fileName, WdSaveFormat? fileFormat = null)
         {
             object fn = fileName;
-            object sf = fileFormat.HasValue ? (object) (int) fileFormat.Value : null;
+            object sf = fileFormat.HasValue ? (int)fileFormat.Value : null;
             // Arguments go by ref because the late-bound call passes optional COM parameters by
             // reference; a null format lets Word choose the format.
             ComObject.SaveAs(ref fn, ref sf);

@@ -47,7 +47,7 @@ namespace Ixledor.Dramevio.Adaptors
                     ImageTableId = item.ImageTableId != null ? (DramevioTableId?)item.ImageTableId : null
                 },
                 // IApplicantInboxApplicant
-                Inbox = (IApplicantInboxApplicant)JsonConvertHelper.Deserialise<ApplicantInboxApplicant>(item.Payload),
+                Inbox = item.Payload.Deserialise<ApplicantInboxApplicant>(),
                 // StatusColour
                 StatusColour = item.StatusColour
             };

@@ -162,7 +162,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 placementHistoryXmlData.ToXmlSqlParameter(),
                 marketingPreferencesXmlData.ToXmlSqlParameter(),
                 jobIdList.ConvertIntListToCommaString(),
-                person.Id > 0 ? person.Id : (int?) null);
+                person.Id > 0 ? person.Id : null);
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 documentSuperManager,
                 recordGroupLinkManager,
                 recordOwnerManager,
-                (IApplicantTypeLinkManager)null,
+                null,
                 binaryDataHelper,
                 communicationMethodIdPhone,
                 communicationMethodIdMobile,

@@ -63,7 +63,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // The status is passed to the data layer as its byte value, and a null status stays
             // null rather than being cast.
-            return RunToListAdaptor(() => _dao.Select(id, status == null ? (byte?)null : (byte)status));
+            return RunToListAdaptor(() => _dao.Select(id, status == null ? null : (byte)status));
         }
 
         public ICollection<IApplicantInbox> Select(IApplicantInboxFilterParameters parameters)

@@ -286,7 +286,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 var currentWorkSpace = CurrentWorkSpace;
                 // Unlike the other field checks, a missing workspace passes here; only an enum
                 // value of 0 fails.
-                return currentWorkSpace == null || ((int)currentWorkSpace.Item.ContactLevel != 0);
+                return currentWorkSpace == null || (currentWorkSpace.Item.ContactLevel != 0);
             }
         }
 

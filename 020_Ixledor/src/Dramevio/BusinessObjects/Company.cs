@@ -207,7 +207,7 @@ namespace Ixledor.Dramevio.BusinessObjects {
         public PlacementFeeType? PlacementFeeType
         {
             get {
-                return PlacementFees != null && PlacementFees.Count > 0 ? PlacementFees[0].FeeType : (PlacementFeeType?)null;
+                return PlacementFees != null && PlacementFees.Count > 0 ? PlacementFees[0].FeeType : null;
             }
         }
         /// <summary>
@@ -269,13 +269,13 @@ namespace Ixledor.Dramevio.BusinessObjects {
             get {
                 // PlacementFeeType is null when the list is null or empty, so indexing [0] is only
                 // reached when a first fee exists.
-                return PlacementFeeType == Lib.Common.PlacementFeeType.FlatFee ? PlacementFees[0].Value : (decimal?)null;
+                return PlacementFeeType == Lib.Common.PlacementFeeType.FlatFee ? PlacementFees[0].Value : null;
             }
         }
 
         public decimal? FixedFeeValue {
             get {
-                return PlacementFeeType == Lib.Common.PlacementFeeType.FixedFee ? PlacementFees[0].Value : (decimal?)null;
+                return PlacementFeeType == Lib.Common.PlacementFeeType.FixedFee ? PlacementFees[0].Value : null;
             }
         }
 

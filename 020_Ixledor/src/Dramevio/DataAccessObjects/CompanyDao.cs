@@ -33,13 +33,13 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id)
+                new DataParameter("Id", id)
             };
 
             // API callers send no UserId, so the procedure gets one parameter fewer. The non-API
             // path reads StaticUserProxy, so it needs a signed-in user.
             if (!isApi)
-                parameters.Add((IDataParameter)new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id));
+                parameters.Add(new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id));
             
 
             // ExecuteFirst returns a single row, so the caller gets one company DTO rather than a
@@ -59,15 +59,15 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Name", name),
-                (IDataParameter) new DataParameter("AgencyOnly", agencyOnly),
-                (IDataParameter) new DataParameter("SupplierOnly", supplierOnly),
-                (IDataParameter) new DataParameter("UmbrellaOnly", umbrellaOnly),
-                (IDataParameter) new DataParameter("CustomerOnly", customerOnly),
-                (IDataParameter) new DataParameter("CompetitorOnly", competitorOnly),
-                (IDataParameter) new DataParameter("OwnerUserId", ownerUserId),
-                (IDataParameter) new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id),
-                (IDataParameter) new DataParameter("AuditSinceDateTime", auditSinceDateTime)
+                new DataParameter("Name", name),
+                new DataParameter("AgencyOnly", agencyOnly),
+                new DataParameter("SupplierOnly", supplierOnly),
+                new DataParameter("UmbrellaOnly", umbrellaOnly),
+                new DataParameter("CustomerOnly", customerOnly),
+                new DataParameter("CompetitorOnly", competitorOnly),
+                new DataParameter("OwnerUserId", ownerUserId),
+                new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id),
+                new DataParameter("AuditSinceDateTime", auditSinceDateTime)
             };
 
             // The current user's Id is always sent here, so this search needs a signed-in user
@@ -81,8 +81,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("IncludeGroup", includeGroup)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("IncludeGroup", includeGroup)
             };
 
             return ExecuteFirst<ICompanyOrganisationChartDataSelectDto, CompanyOrganisationChartDataSelectDto>("ip_CompanyOrganisationDataSelect", parameters);
@@ -96,9 +96,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("IdList", idList),
-                (IDataParameter) new DataParameter("CompanyContactId", companyContactId),
-                (IDataParameter) new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
+                new DataParameter("IdList", idList),
+                new DataParameter("CompanyContactId", companyContactId),
+                new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
             };
 
             return Execute<ICompanySelectDto, CompanySelectDto>("ip_CompanyBasicSelect",
@@ -114,13 +114,13 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("SearchText", searchText),
-                (IDataParameter) new DataParameter("SearchContactName", searchContactName),
-                (IDataParameter) new DataParameter("IncludeArchived", includeArchived),
-                (IDataParameter) new DataParameter("AssociatedUserId", associatedUserId),
-                (IDataParameter) new DataParameter("IncludeAssociatedOwnerUser", isAssociatedUserOwner),
-                (IDataParameter) new DataParameter("IncludeAssociatedCreatedUser", isAssociatedUserCreator),
-                (IDataParameter) new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
+                new DataParameter("SearchText", searchText),
+                new DataParameter("SearchContactName", searchContactName),
+                new DataParameter("IncludeArchived", includeArchived),
+                new DataParameter("AssociatedUserId", associatedUserId),
+                new DataParameter("IncludeAssociatedOwnerUser", isAssociatedUserOwner),
+                new DataParameter("IncludeAssociatedCreatedUser", isAssociatedUserCreator),
+                new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
             };
 
             return Execute<ICompanySelectDto, CompanySelectDto>("ip_CompanyAdvancedFindSelect", parameters);
@@ -130,8 +130,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("IncludeGroup", includeGroup)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("IncludeGroup", includeGroup)
             };
 
             return Execute<ICompanySelectDto, CompanySelectDto>("ip_CompanySubsidiariesSelect", parameters);
@@ -141,7 +141,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", id)
+                new DataParameter("CompanyId", id)
             };
 
             return ExecuteFirst<ICompanySelectDto, CompanySelectDto>("ip_CompanyRecordCardSelect", parameters);
@@ -159,14 +159,14 @@ namespace Ixledor.Dramevio.DataAccessObjects
             // typed.
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyName", companyName),
-                (IDataParameter) new DataParameter("CheckPreviousNames", checkPreviousNames),
-                (IDataParameter) new DataParameter("IncludeArchived", includeArchived),
-                (IDataParameter) new DataParameter("Telephone", SearchHelper.GetCleanSearchPhoneNumberText(telephone, true)),
-                (IDataParameter) new DataParameter("Email", SearchHelper.GetCleanSearchEmailText(email, true)),
-                (IDataParameter) new DataParameter("WebAddress", SearchHelper.GetCleanSearchWebAddressText(webAddress)),
-                (IDataParameter) new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id),
-                (IDataParameter) new DataParameter("MaxRows", maxRows)
+                new DataParameter("CompanyName", companyName),
+                new DataParameter("CheckPreviousNames", checkPreviousNames),
+                new DataParameter("IncludeArchived", includeArchived),
+                new DataParameter("Telephone", SearchHelper.GetCleanSearchPhoneNumberText(telephone, true)),
+                new DataParameter("Email", SearchHelper.GetCleanSearchEmailText(email, true)),
+                new DataParameter("WebAddress", SearchHelper.GetCleanSearchWebAddressText(webAddress)),
+                new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id),
+                new DataParameter("MaxRows", maxRows)
             };
 
             return Execute<ICompanySelectDto, CompanySelectDto>("ip_CompanyDuplicateSelect", parameters);
@@ -180,20 +180,20 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("AccessUserGroupId", accessUserGroupId),
-                (IDataParameter) new DataParameter("ReferenceMonths", referenceMonths),
-                (IDataParameter) new DataParameter("ReferenceNumber", referenceNumber),
-                (IDataParameter) new DataParameter("MaximumNumberOfCvsToSend", maximumNumberOfCvsToSend),
-                (IDataParameter) new DataParameter("NoCompanyMarketing", noCompanyMarketing),
-                (IDataParameter) new DataParameter("IsExclusive", isExclusive),
-                (IDataParameter) new DataParameter("IsCustomer", isCustomer),
-                (IDataParameter) new DataParameter("IsUmbrella", isUmbrella),
-                (IDataParameter) new DataParameter("IsAgency", isAgency),
-                (IDataParameter) new DataParameter("IsSupplier", isSupplier),
-                (IDataParameter) new DataParameter("IsCompetitor", isCompetitor),
-                (IDataParameter) new DataParameter("IsKeyAccount", isKeyAccount)
+                new DataParameter("Id", id),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("AccessUserGroupId", accessUserGroupId),
+                new DataParameter("ReferenceMonths", referenceMonths),
+                new DataParameter("ReferenceNumber", referenceNumber),
+                new DataParameter("MaximumNumberOfCvsToSend", maximumNumberOfCvsToSend),
+                new DataParameter("NoCompanyMarketing", noCompanyMarketing),
+                new DataParameter("IsExclusive", isExclusive),
+                new DataParameter("IsCustomer", isCustomer),
+                new DataParameter("IsUmbrella", isUmbrella),
+                new DataParameter("IsAgency", isAgency),
+                new DataParameter("IsSupplier", isSupplier),
+                new DataParameter("IsCompetitor", isCompetitor),
+                new DataParameter("IsKeyAccount", isKeyAccount)
             };
 
             return ExecuteNonQuery("ip_CompanyAdditionalInfoUpdate", parameters);
@@ -229,8 +229,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("CurrencyId", currencyId)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("CurrencyId", currencyId)
             };
 
             return ExecuteFirst<ICompanyRecordStatistics, CompanyRecordStatistics>("ip_CompanyRecordStatisticsSelect", parameters);
@@ -244,9 +244,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("ParentCompanyId", parentCompanyId),
-                (IDataParameter) new DataParameter("ChildCompanyId", childCompanyId)
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("ParentCompanyId", parentCompanyId),
+                new DataParameter("ChildCompanyId", childCompanyId)
             };
 
             return ExecuteScalar<int>("ip_CompanyAssignParent", parameters);
@@ -256,9 +256,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("KnownAs", knownAs)
+                new DataParameter("Id", companyId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("KnownAs", knownAs)
             };
 
             return ExecuteNonQuery("ip_CompanyKnownAsUpdate", parameters);
@@ -271,9 +271,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("PoNumberOption", poNumberOption)
+                new DataParameter("Id", companyId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("PoNumberOption", poNumberOption)
             };
 
             return ExecuteNonQuery("ip_CompanyPoNumberOptionUpdate", parameters);
@@ -283,9 +283,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("RegistrationNumber", registrationNumber)
+                new DataParameter("Id", companyId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("RegistrationNumber", registrationNumber)
             };
 
             return ExecuteNonQuery("ip_CompanyRegistrationNumberUpdate", parameters);
@@ -295,9 +295,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("BusinessSector", sector)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("BusinessSector", sector)
             };
 
             return ExecuteNonQuery("ip_CompanyBusinessSectorUpdate", parameters);
@@ -307,10 +307,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", id),
-                (IDataParameter) new DataParameter("IndustryListItemId", industryListItemId),
-                (IDataParameter) new DataParameter("BusinessTypeListItemId", businessTypeListItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId)
+                new DataParameter("CompanyId", id),
+                new DataParameter("IndustryListItemId", industryListItemId),
+                new DataParameter("BusinessTypeListItemId", businessTypeListItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId)
             };
 
             return ExecuteNonQuery("ip_CompanyIndustryAndBusinessTypeUpdate", parameters);
@@ -324,11 +324,11 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("TypeListItemId", typeListItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("isAudited", isAudited),
-                (IDataParameter) new DataParameter("AuditComment", auditComment)
+                new DataParameter("Id", companyId),
+                new DataParameter("TypeListItemId", typeListItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("isAudited", isAudited),
+                new DataParameter("AuditComment", auditComment)
             };
 
             return ExecuteNonQuery("ip_CompanyTypeUpdate", parameters);
@@ -338,11 +338,11 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("StatusListItemId", statusListItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("isAudited", isAudited),
-                (IDataParameter) new DataParameter("AuditComment", auditComment)
+                new DataParameter("Id", companyId),
+                new DataParameter("StatusListItemId", statusListItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("isAudited", isAudited),
+                new DataParameter("AuditComment", auditComment)
             };
 
             return ExecuteNonQuery("ip_CompanyStatusUpdate", parameters);
@@ -352,9 +352,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("IndustryListItemId", industryListItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("IndustryListItemId", industryListItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId)
             };
 
             return ExecuteNonQuery("ip_CompanyIndustryUpdate", parameters);
@@ -364,11 +364,11 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("CompanySizeListItemId", sizeListItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("isAudited", isAudited),
-                (IDataParameter) new DataParameter("AuditComment", auditComment)
+                new DataParameter("Id", companyId),
+                new DataParameter("CompanySizeListItemId", sizeListItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("isAudited", isAudited),
+                new DataParameter("AuditComment", auditComment)
             };
 
             return ExecuteNonQuery("ip_CompanySizeUpdate", parameters);
@@ -378,9 +378,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("BusinessTypeListItemId", listItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("BusinessTypeListItemId", listItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId)
             };
 
             return ExecuteNonQuery("ip_CompanyBusinessTypeUpdate", parameters);
@@ -391,11 +391,11 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("AccessUserGroupId", accessGroupListItemId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("isAudited", isAudited),
-                (IDataParameter) new DataParameter("AuditComment", auditComment)
+                new DataParameter("Id", companyId),
+                new DataParameter("AccessUserGroupId", accessGroupListItemId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("isAudited", isAudited),
+                new DataParameter("AuditComment", auditComment)
             };
 
             return ExecuteNonQuery("ip_CompanyAccessGroupUpdate", parameters);
@@ -410,10 +410,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id),
-                (IDataParameter) new DataParameter("ProfileHtml", profileHtml),
-                (IDataParameter) new DataParameter("Profile", profile),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId)
+                new DataParameter("Id", id),
+                new DataParameter("ProfileHtml", profileHtml),
+                new DataParameter("Profile", profile),
+                new DataParameter("ModifiedUserId", modifiedUserId)
             };
 
             return ExecuteNonQuery("ip_CompanyProfileUpdate", parameters);
@@ -432,27 +432,27 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("GeneralNotes", generalNotes),
-                (IDataParameter) new DataParameter("IsAgency", isAgency),
-                (IDataParameter) new DataParameter("NoCompanyMarketing", noCompanyMarketing),
-                (IDataParameter) new DataParameter("IsUmbrella", isUmbrella),
-                (IDataParameter) new DataParameter("IsSupplier", isSupplier),
-                (IDataParameter) new DataParameter("IsCustomer", isCustomer),
-                (IDataParameter) new DataParameter("RegistrationNumber", registrationNumber),
-                (IDataParameter) new DataParameter("VatRegistrationNumber", vatRegistrationNumber),
-                (IDataParameter) new DataParameter("IsVatRegistered", isVatRegistered),
-                (IDataParameter) new DataParameter("IsExclusive", isExclusive),
-                (IDataParameter) new DataParameter("CultureNotes", cultureNotes),
-                (IDataParameter) new DataParameter("PoNumberOption", poNumberOption),
-                (IDataParameter) new DataParameter("IsCis", isCis),
-                (IDataParameter) new DataParameter("UniqueTaxReference", uniqueTaxReference),
-                (IDataParameter) new DataParameter("IsCompetitor", isCompetitor),
-                (IDataParameter) new DataParameter("CreditCheckCompliantLevel", creditCheckCompliantLevel),
-                (IDataParameter) new DataParameter("ReferenceMonths", referenceMonths),
-                (IDataParameter) new DataParameter("ReferenceNumber", referenceNumber),
-                (IDataParameter) new DataParameter("KnownAs", knownAs)
+                new DataParameter("Id", id),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("GeneralNotes", generalNotes),
+                new DataParameter("IsAgency", isAgency),
+                new DataParameter("NoCompanyMarketing", noCompanyMarketing),
+                new DataParameter("IsUmbrella", isUmbrella),
+                new DataParameter("IsSupplier", isSupplier),
+                new DataParameter("IsCustomer", isCustomer),
+                new DataParameter("RegistrationNumber", registrationNumber),
+                new DataParameter("VatRegistrationNumber", vatRegistrationNumber),
+                new DataParameter("IsVatRegistered", isVatRegistered),
+                new DataParameter("IsExclusive", isExclusive),
+                new DataParameter("CultureNotes", cultureNotes),
+                new DataParameter("PoNumberOption", poNumberOption),
+                new DataParameter("IsCis", isCis),
+                new DataParameter("UniqueTaxReference", uniqueTaxReference),
+                new DataParameter("IsCompetitor", isCompetitor),
+                new DataParameter("CreditCheckCompliantLevel", creditCheckCompliantLevel),
+                new DataParameter("ReferenceMonths", referenceMonths),
+                new DataParameter("ReferenceNumber", referenceNumber),
+                new DataParameter("KnownAs", knownAs)
             };
 
             return ExecuteNonQuery("ip_CompanyDetailUpdate", parameters);
@@ -468,21 +468,21 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("RegistrationNumber", registrationNumber),
-                (IDataParameter) new DataParameter("IsVatRegistered", isVatRegistered),
-                (IDataParameter) new DataParameter("VatRegistrationNumber", vatRegistrationNumber),
-                (IDataParameter) new DataParameter("PoNumberOption", poNumberOption),
-                (IDataParameter) new DataParameter("IsCis", isCis),
-                (IDataParameter) new DataParameter("UniqueTaxReference", uniqueTaxReference),
-                (IDataParameter) new DataParameter("ReferenceMonths", referenceMonths),
-                (IDataParameter) new DataParameter("ReferenceNumber", referenceNumber),
-                (IDataParameter) new DataParameter("IsExclusive", isExclusive),
-                (IDataParameter) new DataParameter("MaximumNumberOfCvsToSend", maximumNumberOfCvsToSend),
-                (IDataParameter) new DataParameter("CreditCheckCompliantLevel", creditCheckCompliantLevel),
-                (IDataParameter) new DataParameter("isAudited", isAudited),
-                (IDataParameter) new DataParameter("AuditComment", auditComment)
+                new DataParameter("Id", id),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("RegistrationNumber", registrationNumber),
+                new DataParameter("IsVatRegistered", isVatRegistered),
+                new DataParameter("VatRegistrationNumber", vatRegistrationNumber),
+                new DataParameter("PoNumberOption", poNumberOption),
+                new DataParameter("IsCis", isCis),
+                new DataParameter("UniqueTaxReference", uniqueTaxReference),
+                new DataParameter("ReferenceMonths", referenceMonths),
+                new DataParameter("ReferenceNumber", referenceNumber),
+                new DataParameter("IsExclusive", isExclusive),
+                new DataParameter("MaximumNumberOfCvsToSend", maximumNumberOfCvsToSend),
+                new DataParameter("CreditCheckCompliantLevel", creditCheckCompliantLevel),
+                new DataParameter("isAudited", isAudited),
+                new DataParameter("AuditComment", auditComment)
             };
 
             return ExecuteNonQuery("ip_CompanyOptionsUpdate", parameters);
@@ -496,15 +496,15 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("Name", name),
-                (IDataParameter) new DataParameter("KnownAs", knownAs),
-                (IDataParameter) new DataParameter("IsCustomer", isCustomer),
-                (IDataParameter) new DataParameter("IsSupplier", isSupplier),
-                (IDataParameter) new DataParameter("IsAgency", isAgency),
-                (IDataParameter) new DataParameter("IsCompetitor", isCompetitor),
-                (IDataParameter) new DataParameter("IsUmbrella", isUmbrella)
+                new DataParameter("Id", companyId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("Name", name),
+                new DataParameter("KnownAs", knownAs),
+                new DataParameter("IsCustomer", isCustomer),
+                new DataParameter("IsSupplier", isSupplier),
+                new DataParameter("IsAgency", isAgency),
+                new DataParameter("IsCompetitor", isCompetitor),
+                new DataParameter("IsUmbrella", isUmbrella)
             };
 
             return ExecuteNonQuery("ip_CompanyNameUpdate", parameters);
@@ -518,12 +518,12 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("EmailMarketingOption", emailMarketingOption),
-                (IDataParameter) new DataParameter("SmsMarketingOption", smsMarketingOption),
-                (IDataParameter) new DataParameter("LetterMarketingOption", letterMarketingOption),
-                (IDataParameter) new DataParameter("CvMarketingOption", cvMarketingOption)
+                new DataParameter("Id", companyId),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("EmailMarketingOption", emailMarketingOption),
+                new DataParameter("SmsMarketingOption", smsMarketingOption),
+                new DataParameter("LetterMarketingOption", letterMarketingOption),
+                new DataParameter("CvMarketingOption", cvMarketingOption)
             };
 
             return ExecuteNonQuery("ip_CompanyMarketingPreferencesUpdate", parameters);
@@ -537,8 +537,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CompanyId", companyId),
-                (IDataParameter) new DataParameter("UserId", userId)
+                new DataParameter("CompanyId", companyId),
+                new DataParameter("UserId", userId)
             };
 
             var dto = ExecuteFirst<IContactInfoData, ContactInfoData>("ip_CompanyContactInformationSelect", parameters);
@@ -554,59 +554,59 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CreatedUserId", createdUserId),
-                (IDataParameter) new DataParameter("CreatedDateTime", createdDateTime),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("ModifiedDateTime", modifiedDateTime),
-                (IDataParameter) new DataParameter("Name", name),
-                (IDataParameter) new DataParameter("ParentCompanyId", parentCompanyId),
-                (IDataParameter) new DataParameter("StatusListItemId", statusListItemId),
-                (IDataParameter) new DataParameter("AccessUserGroupId", accessUserGroupId),
-                (IDataParameter) new DataParameter("GeneralNotes", generalNotes),
-                (IDataParameter) new DataParameter("IsAgency", isAgency),
-                (IDataParameter) new DataParameter("NoCompanyMarketing", noCompanyMarketing),
-                (IDataParameter) new DataParameter("CvMarketingOption", cvMarketingOption),
-                (IDataParameter) new DataParameter("SmsMarketingOption", smsMarketingOption),
-                (IDataParameter) new DataParameter("EmailMarketingOption", emailMarketingOption),
-                (IDataParameter) new DataParameter("LetterMarketingOption", letterMarketingOption),
-                (IDataParameter) new DataParameter("IsUmbrella", isUmbrella),
-                (IDataParameter) new DataParameter("IsSupplier", isSupplier),
-                (IDataParameter) new DataParameter("IsCustomer", isCustomer),
-                (IDataParameter) new DataParameter("RegistrationNumber", registrationNumber),
-                (IDataParameter) new DataParameter("VatRegistrationNumber", vatRegistrationNumber),
-                (IDataParameter) new DataParameter("IsVatRegistered", isVatRegistered),
-                (IDataParameter) new DataParameter("IsExclusive", isExclusive),
-                (IDataParameter) new DataParameter("CultureNotes", cultureNotes),
-                (IDataParameter) new DataParameter("PoNumberOption", poNumberOption),
-                (IDataParameter) new DataParameter("IsCis", isCis),
-                (IDataParameter) new DataParameter("UniqueTaxReference", uniqueTaxReference),
-                (IDataParameter) new DataParameter("IsCompetitor", isCompetitor),
-                (IDataParameter) new DataParameter("CreditCheckCompliantLevel", creditCheckCompliantLevel),
-                (IDataParameter) new DataParameter("ReferenceMonths", referenceMonths),
-                (IDataParameter) new DataParameter("ReferenceNumber", referenceNumber),
-                (IDataParameter) new DataParameter("KnownAs", knownAs),
-                (IDataParameter) new DataParameter("CompanySizeListItemId", companySizeListItemId),
-                (IDataParameter) new DataParameter("BusinessType", businessType),
-                (IDataParameter) new DataParameter("BusinessSector", businessSector),
-                (IDataParameter) new DataParameter("IndustryListItemId", industryListItemId),
-                (IDataParameter) new DataParameter("BusinessTypeListItemId", businessTypeListItemId),
-                (IDataParameter) new DataParameter("MaximumNumberOfCvsToSend", maximumNumberOfCvsToSend),
-                (IDataParameter) new DataParameter("ProfileHtml", profileHtml),
-                (IDataParameter) new DataParameter("Profile", profile),
-                (IDataParameter) new DataParameter("CurrencyId", currencyId),
-                (IDataParameter) new DataParameter("DefaultJobWorkType", defaultJobWorkType),
-                (IDataParameter) new DataParameter("DocumentEncryptionVersion", documentEncryptionVersion),
-                (IDataParameter) new DataParameter("DocumentCompressionVersion", documentCompressionVersion),
-                (IDataParameter) new DataParameter("RecordGroupIdList", recordGroupIdList),
-                (IDataParameter) new DataParameter("JobFunctionIdList", jobFunctionIdList),
-                (IDataParameter) new DataParameter("KeywordRecordLinkXmlData", keywordRecordLinkXmlData),
-                (IDataParameter) new DataParameter("CustomFieldXmlData", customFieldXmlData),
-                (IDataParameter) new DataParameter("AddressXmlData", addressXmlData),
-                (IDataParameter) new DataParameter("CommunicationXmlData", communicationXmlData),
-                (IDataParameter) new DataParameter("RecordSourceXmlData", recordSourceXmlData),
-                (IDataParameter) new DataParameter("RecordOwnerXmlData", recordOwnerXmlData),
-                (IDataParameter) new DataParameter("DocumentXmlData", documentXmlData),
-                (IDataParameter) new DataParameter("MarketingPreferencesXmlData", marketingPreferenceXmlData)
+                new DataParameter("CreatedUserId", createdUserId),
+                new DataParameter("CreatedDateTime", createdDateTime),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("ModifiedDateTime", modifiedDateTime),
+                new DataParameter("Name", name),
+                new DataParameter("ParentCompanyId", parentCompanyId),
+                new DataParameter("StatusListItemId", statusListItemId),
+                new DataParameter("AccessUserGroupId", accessUserGroupId),
+                new DataParameter("GeneralNotes", generalNotes),
+                new DataParameter("IsAgency", isAgency),
+                new DataParameter("NoCompanyMarketing", noCompanyMarketing),
+                new DataParameter("CvMarketingOption", cvMarketingOption),
+                new DataParameter("SmsMarketingOption", smsMarketingOption),
+                new DataParameter("EmailMarketingOption", emailMarketingOption),
+                new DataParameter("LetterMarketingOption", letterMarketingOption),
+                new DataParameter("IsUmbrella", isUmbrella),
+                new DataParameter("IsSupplier", isSupplier),
+                new DataParameter("IsCustomer", isCustomer),
+                new DataParameter("RegistrationNumber", registrationNumber),
+                new DataParameter("VatRegistrationNumber", vatRegistrationNumber),
+                new DataParameter("IsVatRegistered", isVatRegistered),
+                new DataParameter("IsExclusive", isExclusive),
+                new DataParameter("CultureNotes", cultureNotes),
+                new DataParameter("PoNumberOption", poNumberOption),
+                new DataParameter("IsCis", isCis),
+                new DataParameter("UniqueTaxReference", uniqueTaxReference),
+                new DataParameter("IsCompetitor", isCompetitor),
+                new DataParameter("CreditCheckCompliantLevel", creditCheckCompliantLevel),
+                new DataParameter("ReferenceMonths", referenceMonths),
+                new DataParameter("ReferenceNumber", referenceNumber),
+                new DataParameter("KnownAs", knownAs),
+                new DataParameter("CompanySizeListItemId", companySizeListItemId),
+                new DataParameter("BusinessType", businessType),
+                new DataParameter("BusinessSector", businessSector),
+                new DataParameter("IndustryListItemId", industryListItemId),
+                new DataParameter("BusinessTypeListItemId", businessTypeListItemId),
+                new DataParameter("MaximumNumberOfCvsToSend", maximumNumberOfCvsToSend),
+                new DataParameter("ProfileHtml", profileHtml),
+                new DataParameter("Profile", profile),
+                new DataParameter("CurrencyId", currencyId),
+                new DataParameter("DefaultJobWorkType", defaultJobWorkType),
+                new DataParameter("DocumentEncryptionVersion", documentEncryptionVersion),
+                new DataParameter("DocumentCompressionVersion", documentCompressionVersion),
+                new DataParameter("RecordGroupIdList", recordGroupIdList),
+                new DataParameter("JobFunctionIdList", jobFunctionIdList),
+                new DataParameter("KeywordRecordLinkXmlData", keywordRecordLinkXmlData),
+                new DataParameter("CustomFieldXmlData", customFieldXmlData),
+                new DataParameter("AddressXmlData", addressXmlData),
+                new DataParameter("CommunicationXmlData", communicationXmlData),
+                new DataParameter("RecordSourceXmlData", recordSourceXmlData),
+                new DataParameter("RecordOwnerXmlData", recordOwnerXmlData),
+                new DataParameter("DocumentXmlData", documentXmlData),
+                new DataParameter("MarketingPreferencesXmlData", marketingPreferenceXmlData)
             };
 
             return ExecuteScalar<int>("ip_CompanySuperInsert", parameters);
@@ -620,45 +620,45 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("RecordStatus", dto.RecordStatus),
-                (IDataParameter) new DataParameter("CreatedUserId", dto.CreatedUserId),
-                (IDataParameter) new DataParameter("Name", dto.Name),
-                (IDataParameter) new DataParameter("ParentCompanyId", dto.ParentCompanyId),
-                (IDataParameter) new DataParameter("StatusListItemId", dto.StatusListItemId),
-                (IDataParameter) new DataParameter("AccessUserGroupId", dto.AccessUserGroupId),
-                (IDataParameter) new DataParameter("GeneralNotes", dto.GeneralNotes),
-                (IDataParameter) new DataParameter("IsAgency", dto.IsAgency),
-                (IDataParameter) new DataParameter("NoCompanyMarketing", dto.NoCompanyMarketing),
-                (IDataParameter) new DataParameter("IsUmbrella", dto.IsUmbrella),
-                (IDataParameter) new DataParameter("IsSupplier", dto.IsSupplier),
-                (IDataParameter) new DataParameter("IsCustomer", dto.IsCustomer),
-                (IDataParameter) new DataParameter("RegistrationNumber", dto.RegistrationNumber),
-                (IDataParameter) new DataParameter("VatRegistrationNumber", dto.VatRegistrationNumber),
-                (IDataParameter) new DataParameter("IsVatRegistered", dto.IsVatRegistered),
-                (IDataParameter) new DataParameter("IsExclusive", dto.IsExclusive),
-                (IDataParameter) new DataParameter("CultureNotes", dto.CultureNotes),
-                (IDataParameter) new DataParameter("PoNumberOption", dto.PoNumberOption),
-                (IDataParameter) new DataParameter("IsCis", dto.IsCis),
-                (IDataParameter) new DataParameter("UniqueTaxReference", dto.UniqueTaxReference),
-                (IDataParameter) new DataParameter("IsCompetitor", dto.IsCompetitor),
-                (IDataParameter) new DataParameter("CreditCheckCompliantLevel", dto.CreditCheckCompliantLevel),
-                (IDataParameter) new DataParameter("ReferenceMonths", dto.ReferenceMonths),
-                (IDataParameter) new DataParameter("ReferenceNumber", dto.ReferenceNumber),
-                (IDataParameter) new DataParameter("KnownAs", dto.KnownAs),
-                (IDataParameter) new DataParameter("CompanySizeListItemId", dto.CompanySizeListItemId),
-                (IDataParameter) new DataParameter("BusinessType", dto.BusinessType),
-                (IDataParameter) new DataParameter("BusinessSector", dto.BusinessSector),
-                (IDataParameter) new DataParameter("IndustryListItemId", dto.IndustryListItemId),
-                (IDataParameter) new DataParameter("BusinessTypeListItemId", dto.BusinessTypeListItemId),
-                (IDataParameter) new DataParameter("MaximumNumberOfCvsToSend", dto.MaximumNumberOfCvsToSend),
-                (IDataParameter) new DataParameter("ProfileHtml", dto.ProfileHtml),
-                (IDataParameter) new DataParameter("Profile", dto.Profile),
-                (IDataParameter) new DataParameter("CurrencyId", dto.CurrencyId),
-                (IDataParameter) new DataParameter("DefaultJobWorkType", dto.DefaultJobWorkType),
-                (IDataParameter) new DataParameter("CvMarketingOption", dto.CvMarketingOption),
-                (IDataParameter) new DataParameter("SmsMarketingOption", dto.SmsMarketingOption),
-                (IDataParameter) new DataParameter("EmailMarketingOption", dto.EmailMarketingOption),
-                (IDataParameter) new DataParameter("LetterMarketingOption", dto.LetterMarketingOption)
+                new DataParameter("RecordStatus", dto.RecordStatus),
+                new DataParameter("CreatedUserId", dto.CreatedUserId),
+                new DataParameter("Name", dto.Name),
+                new DataParameter("ParentCompanyId", dto.ParentCompanyId),
+                new DataParameter("StatusListItemId", dto.StatusListItemId),
+                new DataParameter("AccessUserGroupId", dto.AccessUserGroupId),
+                new DataParameter("GeneralNotes", dto.GeneralNotes),
+                new DataParameter("IsAgency", dto.IsAgency),
+                new DataParameter("NoCompanyMarketing", dto.NoCompanyMarketing),
+                new DataParameter("IsUmbrella", dto.IsUmbrella),
+                new DataParameter("IsSupplier", dto.IsSupplier),
+                new DataParameter("IsCustomer", dto.IsCustomer),
+                new DataParameter("RegistrationNumber", dto.RegistrationNumber),
+                new DataParameter("VatRegistrationNumber", dto.VatRegistrationNumber),
+                new DataParameter("IsVatRegistered", dto.IsVatRegistered),
+                new DataParameter("IsExclusive", dto.IsExclusive),
+                new DataParameter("CultureNotes", dto.CultureNotes),
+                new DataParameter("PoNumberOption", dto.PoNumberOption),
+                new DataParameter("IsCis", dto.IsCis),
+                new DataParameter("UniqueTaxReference", dto.UniqueTaxReference),
+                new DataParameter("IsCompetitor", dto.IsCompetitor),
+                new DataParameter("CreditCheckCompliantLevel", dto.CreditCheckCompliantLevel),
+                new DataParameter("ReferenceMonths", dto.ReferenceMonths),
+                new DataParameter("ReferenceNumber", dto.ReferenceNumber),
+                new DataParameter("KnownAs", dto.KnownAs),
+                new DataParameter("CompanySizeListItemId", dto.CompanySizeListItemId),
+                new DataParameter("BusinessType", dto.BusinessType),
+                new DataParameter("BusinessSector", dto.BusinessSector),
+                new DataParameter("IndustryListItemId", dto.IndustryListItemId),
+                new DataParameter("BusinessTypeListItemId", dto.BusinessTypeListItemId),
+                new DataParameter("MaximumNumberOfCvsToSend", dto.MaximumNumberOfCvsToSend),
+                new DataParameter("ProfileHtml", dto.ProfileHtml),
+                new DataParameter("Profile", dto.Profile),
+                new DataParameter("CurrencyId", dto.CurrencyId),
+                new DataParameter("DefaultJobWorkType", dto.DefaultJobWorkType),
+                new DataParameter("CvMarketingOption", dto.CvMarketingOption),
+                new DataParameter("SmsMarketingOption", dto.SmsMarketingOption),
+                new DataParameter("EmailMarketingOption", dto.EmailMarketingOption),
+                new DataParameter("LetterMarketingOption", dto.LetterMarketingOption)
             };
 
             // The new key is written back onto the passed dto, so the caller's object carries its
@@ -679,46 +679,46 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", dto.Id),
-                (IDataParameter) new DataParameter("RecordStatus", dto.RecordStatus),
-                (IDataParameter) new DataParameter("ModifiedUserId", dto.ModifiedUserId),
-                (IDataParameter) new DataParameter("Name", dto.Name),
-                (IDataParameter) new DataParameter("ParentCompanyId", dto.ParentCompanyId),
-                (IDataParameter) new DataParameter("StatusListItemId", dto.StatusListItemId),
-                (IDataParameter) new DataParameter("AccessUserGroupId", dto.AccessUserGroupId),
-                (IDataParameter) new DataParameter("GeneralNotes", dto.GeneralNotes),
-                (IDataParameter) new DataParameter("IsAgency", dto.IsAgency),
-                (IDataParameter) new DataParameter("NoCompanyMarketing", dto.NoCompanyMarketing),
-                (IDataParameter) new DataParameter("IsUmbrella", dto.IsUmbrella),
-                (IDataParameter) new DataParameter("IsSupplier", dto.IsSupplier),
-                (IDataParameter) new DataParameter("IsCustomer", dto.IsCustomer),
-                (IDataParameter) new DataParameter("RegistrationNumber", dto.RegistrationNumber),
-                (IDataParameter) new DataParameter("VatRegistrationNumber", dto.VatRegistrationNumber),
-                (IDataParameter) new DataParameter("IsVatRegistered", dto.IsVatRegistered),
-                (IDataParameter) new DataParameter("IsExclusive", dto.IsExclusive),
-                (IDataParameter) new DataParameter("CultureNotes", dto.CultureNotes),
-                (IDataParameter) new DataParameter("PoNumberOption", dto.PoNumberOption),
-                (IDataParameter) new DataParameter("IsCis", dto.IsCis),
-                (IDataParameter) new DataParameter("UniqueTaxReference", dto.UniqueTaxReference),
-                (IDataParameter) new DataParameter("IsCompetitor", dto.IsCompetitor),
-                (IDataParameter) new DataParameter("CreditCheckCompliantLevel", dto.CreditCheckCompliantLevel),
-                (IDataParameter) new DataParameter("ReferenceMonths", dto.ReferenceMonths),
-                (IDataParameter) new DataParameter("ReferenceNumber", dto.ReferenceNumber),
-                (IDataParameter) new DataParameter("KnownAs", dto.KnownAs),
-                (IDataParameter) new DataParameter("CompanySizeListItemId", dto.CompanySizeListItemId),
-                (IDataParameter) new DataParameter("BusinessType", dto.BusinessType),
-                (IDataParameter) new DataParameter("BusinessSector", dto.BusinessSector),
-                (IDataParameter) new DataParameter("IndustryListItemId", dto.IndustryListItemId),
-                (IDataParameter) new DataParameter("BusinessTypeListItemId", dto.BusinessTypeListItemId),
-                (IDataParameter) new DataParameter("MaximumNumberOfCvsToSend", dto.MaximumNumberOfCvsToSend),
-                (IDataParameter) new DataParameter("ProfileHtml", dto.ProfileHtml),
-                (IDataParameter) new DataParameter("Profile", dto.Profile),
-                (IDataParameter) new DataParameter("CurrencyId", dto.CurrencyId),
-                (IDataParameter) new DataParameter("DefaultJobWorkType", dto.DefaultJobWorkType),
-                (IDataParameter) new DataParameter("CvMarketingOption", dto.CvMarketingOption),
-                (IDataParameter) new DataParameter("SmsMarketingOption", dto.SmsMarketingOption),
-                (IDataParameter) new DataParameter("EmailMarketingOption", dto.EmailMarketingOption),
-                (IDataParameter) new DataParameter("LetterMarketingOption", dto.LetterMarketingOption)
+                new DataParameter("Id", dto.Id),
+                new DataParameter("RecordStatus", dto.RecordStatus),
+                new DataParameter("ModifiedUserId", dto.ModifiedUserId),
+                new DataParameter("Name", dto.Name),
+                new DataParameter("ParentCompanyId", dto.ParentCompanyId),
+                new DataParameter("StatusListItemId", dto.StatusListItemId),
+                new DataParameter("AccessUserGroupId", dto.AccessUserGroupId),
+                new DataParameter("GeneralNotes", dto.GeneralNotes),
+                new DataParameter("IsAgency", dto.IsAgency),
+                new DataParameter("NoCompanyMarketing", dto.NoCompanyMarketing),
+                new DataParameter("IsUmbrella", dto.IsUmbrella),
+                new DataParameter("IsSupplier", dto.IsSupplier),
+                new DataParameter("IsCustomer", dto.IsCustomer),
+                new DataParameter("RegistrationNumber", dto.RegistrationNumber),
+                new DataParameter("VatRegistrationNumber", dto.VatRegistrationNumber),
+                new DataParameter("IsVatRegistered", dto.IsVatRegistered),
+                new DataParameter("IsExclusive", dto.IsExclusive),
+                new DataParameter("CultureNotes", dto.CultureNotes),
+                new DataParameter("PoNumberOption", dto.PoNumberOption),
+                new DataParameter("IsCis", dto.IsCis),
+                new DataParameter("UniqueTaxReference", dto.UniqueTaxReference),
+                new DataParameter("IsCompetitor", dto.IsCompetitor),
+                new DataParameter("CreditCheckCompliantLevel", dto.CreditCheckCompliantLevel),
+                new DataParameter("ReferenceMonths", dto.ReferenceMonths),
+                new DataParameter("ReferenceNumber", dto.ReferenceNumber),
+                new DataParameter("KnownAs", dto.KnownAs),
+                new DataParameter("CompanySizeListItemId", dto.CompanySizeListItemId),
+                new DataParameter("BusinessType", dto.BusinessType),
+                new DataParameter("BusinessSector", dto.BusinessSector),
+                new DataParameter("IndustryListItemId", dto.IndustryListItemId),
+                new DataParameter("BusinessTypeListItemId", dto.BusinessTypeListItemId),
+                new DataParameter("MaximumNumberOfCvsToSend", dto.MaximumNumberOfCvsToSend),
+                new DataParameter("ProfileHtml", dto.ProfileHtml),
+                new DataParameter("Profile", dto.Profile),
+                new DataParameter("CurrencyId", dto.CurrencyId),
+                new DataParameter("DefaultJobWorkType", dto.DefaultJobWorkType),
+                new DataParameter("CvMarketingOption", dto.CvMarketingOption),
+                new DataParameter("SmsMarketingOption", dto.SmsMarketingOption),
+                new DataParameter("EmailMarketingOption", dto.EmailMarketingOption),
+                new DataParameter("LetterMarketingOption", dto.LetterMarketingOption)
             };
 
             return ExecuteNonQuery("ip_CompanyUpdate", parameters);
@@ -732,8 +732,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", dto.Id),
-                (IDataParameter) new DataParameter("UserId", CurrentUserId)
+                new DataParameter("Id", dto.Id),
+                new DataParameter("UserId", CurrentUserId)
             };
 
             return ExecuteNonQuery("ip_CompanyDelete", parameters);
@@ -747,10 +747,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id),
-                (IDataParameter) new DataParameter("RecordStatus", status),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("AuditComment", auditComment)
+                new DataParameter("Id", id),
+                new DataParameter("RecordStatus", status),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("AuditComment", auditComment)
             };
 
             return ExecuteNonQuery("ip_CompanyRecordStatusUpdate", parameters);
@@ -763,10 +763,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", contactId),
-                (IDataParameter) new DataParameter("ShortComment", shortComment),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId),
-                (IDataParameter) new DataParameter("ShortCommentType", shortCommentType)
+                new DataParameter("Id", contactId),
+                new DataParameter("ShortComment", shortComment),
+                new DataParameter("ModifiedUserId", modifiedUserId),
+                new DataParameter("ShortCommentType", shortCommentType)
             };
 
             return ExecuteNonQuery("ip_CompanyShortCommentUpdate", parameters);
@@ -779,7 +779,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
+                new DataParameter("Id", companyId),
             };
 
             return ExecuteFirst<ICompanySelectDto, CompanySelectDto>("ip_CompanyRecordCardCountSelect", parameters);
@@ -793,9 +793,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", companyId),
-                (IDataParameter) new DataParameter("CvMarketingOption", marketingOption),
-                (IDataParameter) new DataParameter("ModifiedUserId", modifiedUserId)
+                new DataParameter("Id", companyId),
+                new DataParameter("CvMarketingOption", marketingOption),
+                new DataParameter("ModifiedUserId", modifiedUserId)
             };
 
             return ExecuteNonQuery("ip_CompanyCvMarketingOptionUpdate", parameters);
@@ -814,22 +814,22 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("CreatedFromDateTime", createdFromDateTime),
-                (IDataParameter) new DataParameter("CreatedToDateTime", createdToDateTime),
-                (IDataParameter) new DataParameter("modifiedFromDateTime", modifiedFromDateTime),
-                (IDataParameter) new DataParameter("modifiedToDateTime", modifiedToDateTime),
-                (IDataParameter) new DataParameter("createdUserIdList", createdUserIdList),
-                (IDataParameter) new DataParameter("StatusIdList", statusIdList),
-                (IDataParameter) new DataParameter("ParentCompanyIdList", parentCompanyIdList),
-                (IDataParameter) new DataParameter("IncludeParentCompany", includeParentCompany),
-                (IDataParameter) new DataParameter("IsAgency", isAgency),
-                (IDataParameter) new DataParameter("IsCustomer", isCustomer),
-                (IDataParameter) new DataParameter("IsUmbrella", isUmbrella),
-                (IDataParameter) new DataParameter("IsSupplier", isSupplier),
-                (IDataParameter) new DataParameter("IsCompetitor", isCompetitor),
-                (IDataParameter) new DataParameter("IncludeArchived", includeArchived),
-                (IDataParameter) new DataParameter("StartRow", startRow),
-                (IDataParameter) new DataParameter("EndRow", endRow)
+                new DataParameter("CreatedFromDateTime", createdFromDateTime),
+                new DataParameter("CreatedToDateTime", createdToDateTime),
+                new DataParameter("modifiedFromDateTime", modifiedFromDateTime),
+                new DataParameter("modifiedToDateTime", modifiedToDateTime),
+                new DataParameter("createdUserIdList", createdUserIdList),
+                new DataParameter("StatusIdList", statusIdList),
+                new DataParameter("ParentCompanyIdList", parentCompanyIdList),
+                new DataParameter("IncludeParentCompany", includeParentCompany),
+                new DataParameter("IsAgency", isAgency),
+                new DataParameter("IsCustomer", isCustomer),
+                new DataParameter("IsUmbrella", isUmbrella),
+                new DataParameter("IsSupplier", isSupplier),
+                new DataParameter("IsCompetitor", isCompetitor),
+                new DataParameter("IncludeArchived", includeArchived),
+                new DataParameter("StartRow", startRow),
+                new DataParameter("EndRow", endRow)
         };
 
             // This is the only call here that uses an api_ procedure, and it sends no UserId.
@@ -844,10 +844,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("LastModifiedFromDateTime", lastModifiedFromDateTime),
-                (IDataParameter) new DataParameter("StartRow", startRow),
-                (IDataParameter) new DataParameter("EndRow", endRow),
-                (IDataParameter) new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
+                new DataParameter("LastModifiedFromDateTime", lastModifiedFromDateTime),
+                new DataParameter("StartRow", startRow),
+                new DataParameter("EndRow", endRow),
+                new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
             };
 
             return Execute<ICompanySelectDto, CompanySelectDto>("ip_CompanyLastModifiedFromSelect", parameters);
@@ -860,8 +860,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             IList<IDataParameter> parameters = new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Id", id),
-                (IDataParameter) new DataParameter("CurrencyId", currencyId)
+                new DataParameter("Id", id),
+                new DataParameter("CurrencyId", currencyId)
             };
 
             return ExecuteNonQuery("ip_CompanyCurrencyUpdate", parameters);
@@ -877,12 +877,12 @@ namespace Ixledor.Dramevio.DataAccessObjects
         {
             return new List<IDataParameter>
             {
-                (IDataParameter) new DataParameter("Name", name),
-                (IDataParameter) new DataParameter("KnownAs", knownAs),
-                (IDataParameter) new DataParameter("Telephone", SearchHelper.GetCleanSearchPhoneNumberText(telephone, true)),
-                (IDataParameter) new DataParameter("WebAddress", SearchHelper.GetCleanSearchWebAddressText(webAddress)),
-                (IDataParameter) new DataParameter("EmailAddress", SearchHelper.GetCleanSearchEmailText(emailAddress, true)),
-                (IDataParameter) new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
+                new DataParameter("Name", name),
+                new DataParameter("KnownAs", knownAs),
+                new DataParameter("Telephone", SearchHelper.GetCleanSearchPhoneNumberText(telephone, true)),
+                new DataParameter("WebAddress", SearchHelper.GetCleanSearchWebAddressText(webAddress)),
+                new DataParameter("EmailAddress", SearchHelper.GetCleanSearchEmailText(emailAddress, true)),
+                new DataParameter("UserId", StaticUserProxy.UserProxy.User.Id)
             };
         }
     }

@@ -35,7 +35,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         #region Constructors
 
         public CompanyAttributeLinkManager()
-            : this((ICompanyAttributeLinkDao)new CompanyAttributeLinkDao(), (ICommonWorkspaceAdaptor<ICompanyAttributeLink, ICompanyAttributeLinkSelectDto, ICompanyAttributeLinkDto>)new CompanyAttributeLinkAdaptor(), ManagerOptionMode.Connection, (IUserProxy)null)
+            : this(new CompanyAttributeLinkDao(), new CompanyAttributeLinkAdaptor(), ManagerOptionMode.Connection, null)
         {
             // Reassigns the field with the Dao the base now holds. The chained constructor has
             // already set it, so both point at the same object.
@@ -47,13 +47,13 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// use.
         /// </summary>
         public CompanyAttributeLinkManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = default(ManagerOptionMode?))
-            : this((ICompanyAttributeLinkDao)new CompanyAttributeLinkDao(dataProxy), (ICommonWorkspaceAdaptor<ICompanyAttributeLink, ICompanyAttributeLinkSelectDto, ICompanyAttributeLinkDto>)new CompanyAttributeLinkAdaptor(), managerOptionMode, (IUserProxy)null)
+            : this(new CompanyAttributeLinkDao(dataProxy), new CompanyAttributeLinkAdaptor(), managerOptionMode, null)
         {
             _dao = (ICompanyAttributeLinkDao)Dao;
         }
 
         public CompanyAttributeLinkManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = default(ManagerOptionMode?))
-            : this((ICompanyAttributeLinkDao)new CompanyAttributeLinkDao(dataProxy), (ICommonWorkspaceAdaptor<ICompanyAttributeLink, ICompanyAttributeLinkSelectDto, ICompanyAttributeLinkDto>)new CompanyAttributeLinkAdaptor(), managerOptionMode, userProxy)
+            : this(new CompanyAttributeLinkDao(dataProxy), new CompanyAttributeLinkAdaptor(), managerOptionMode, userProxy)
         {
             _dao = (ICompanyAttributeLinkDao)Dao;
         }

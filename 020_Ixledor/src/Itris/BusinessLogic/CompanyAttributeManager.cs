@@ -35,7 +35,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         #region Constructors
 
         public CompanyAttributeManager()
-            : this((ICompanyAttributeDao)new CompanyAttributeDao(), (ICommonWorkspaceAdaptor<ICompanyAttribute, ICompanyAttributeSelectDto, ICompanyAttributeDto>)new CompanyAttributeAdaptor(), ManagerOptionMode.Connection, (IUserProxy)null)
+            : this(new CompanyAttributeDao(), new CompanyAttributeAdaptor(), ManagerOptionMode.Connection, null)
         {
             // Reassigns the Dao the base now holds, which is the instance the chained constructor
             // already stored.
@@ -46,13 +46,13 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// A null dataProxy is passed through to the DAO, which chooses the connection.
         /// </summary>
         public CompanyAttributeManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = default(ManagerOptionMode?))
-            : this((ICompanyAttributeDao)new CompanyAttributeDao(dataProxy), (ICommonWorkspaceAdaptor<ICompanyAttribute, ICompanyAttributeSelectDto, ICompanyAttributeDto>)new CompanyAttributeAdaptor(), managerOptionMode, (IUserProxy)null)
+            : this(new CompanyAttributeDao(dataProxy), new CompanyAttributeAdaptor(), managerOptionMode, null)
         {
             _dao = (ICompanyAttributeDao)Dao;        
         }
 
         public CompanyAttributeManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = default(ManagerOptionMode?))
-            : this((ICompanyAttributeDao)new CompanyAttributeDao(dataProxy), (ICommonWorkspaceAdaptor<ICompanyAttribute, ICompanyAttributeSelectDto, ICompanyAttributeDto>)new CompanyAttributeAdaptor(), managerOptionMode, userProxy)
+            : this(new CompanyAttributeDao(dataProxy), new CompanyAttributeAdaptor(), managerOptionMode, userProxy)
         {
             _dao = (ICompanyAttributeDao)Dao;
         }

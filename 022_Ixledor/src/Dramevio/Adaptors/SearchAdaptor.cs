@@ -35,7 +35,7 @@ namespace Ixledor.Dramevio.Adaptors
                 Definition = item.Definition,
                 HasDefinition = item.HasDefinition,
                 TableId = (DramevioTableId)(item.TableId),
-                RecordLinkTableId = item.RecordLinkTableId != null ? (DramevioTableId)item.RecordLinkTableId : (DramevioTableId?)null,
+                RecordLinkTableId = item.RecordLinkTableId != null ? (DramevioTableId)item.RecordLinkTableId : null,
                 OwnerUserId = item.OwnerUserId,
                 IsRanked = item.IsRanked,
                 MaximumResult = item.MaximumResult,

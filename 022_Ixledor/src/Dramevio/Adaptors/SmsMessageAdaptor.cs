@@ -30,7 +30,7 @@ namespace Ixledor.Dramevio.Adaptors
             // MessageQueueDirection is cast without validation.
             var smsMessage = new SmsMessage
             {
-                SenderTableId = item.SenderTableId != null ? (DramevioTableId)item.SenderTableId : (DramevioTableId?)null,
+                SenderTableId = item.SenderTableId != null ? (DramevioTableId)item.SenderTableId : null,
                 SenderRecordId = item.SenderRecordId,
                 SenderNumber = item.SenderNumber,
                 MessageText = item.MessageText,
@@ -59,7 +59,7 @@ namespace Ixledor.Dramevio.Adaptors
             // set separately.
             var smsMessage = new SmsMessage
             {
-                SenderTableId = item.SenderTableId != null ? (DramevioTableId)item.SenderTableId : (DramevioTableId?)null,
+                SenderTableId = item.SenderTableId != null ? (DramevioTableId)item.SenderTableId : null,
                 SenderRecordId = item.SenderRecordId,
                 SenderNumber = item.SenderNumber,
                 MessageText = item.MessageText,

@@ -95,7 +95,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 credential.DatabaseGuid = globalSettingManager.DatabaseInstanceGuid;
             }
 
-            IUserManager userManager = new UserManager(binaryDataHelper, (IUserProxy)null, (IDataProxy)null);
+            IUserManager userManager = new UserManager(binaryDataHelper, null, (IDataProxy)null);
             IoC.Register(userManager);
 
             MessageService?.Send(this, new MessagingMediatorMessage("Loading users..."));

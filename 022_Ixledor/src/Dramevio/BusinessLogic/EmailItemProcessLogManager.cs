@@ -26,17 +26,17 @@ namespace Ixledor.Dramevio.BusinessLogic
 		private readonly IEmailItemProcessLogDao _dao;
 
 		public EmailItemProcessLogManager()
-			: this((IEmailItemProcessLogDao)new EmailItemProcessLogDao(null), (ICommonWorkspaceAdaptor<IEmailItemProcessLog, IEmailItemProcessLogSelectDto, IEmailItemProcessLogDto>)new EmailItemProcessLogAdaptor(), null, null)
+			: this(new EmailItemProcessLogDao(null), new EmailItemProcessLogAdaptor(), null, null)
 		{
 		}
 
 		public EmailItemProcessLogManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null)
-			: this((IEmailItemProcessLogDao)new EmailItemProcessLogDao(dataProxy), (ICommonWorkspaceAdaptor<IEmailItemProcessLog, IEmailItemProcessLogSelectDto, IEmailItemProcessLogDto>)new EmailItemProcessLogAdaptor(), managerOptionMode)
+			: this(new EmailItemProcessLogDao(dataProxy), new EmailItemProcessLogAdaptor(), managerOptionMode)
 		{
 		}
 
 		public EmailItemProcessLogManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null)
-			: this((IEmailItemProcessLogDao)new EmailItemProcessLogDao(dataProxy), (ICommonWorkspaceAdaptor<IEmailItemProcessLog, IEmailItemProcessLogSelectDto, IEmailItemProcessLogDto>)new EmailItemProcessLogAdaptor(), managerOptionMode, userProxy)
+			: this(new EmailItemProcessLogDao(dataProxy), new EmailItemProcessLogAdaptor(), managerOptionMode, userProxy)
 		{
 		}
 

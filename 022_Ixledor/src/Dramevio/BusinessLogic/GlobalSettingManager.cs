@@ -97,11 +97,11 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// The parameterless form uses a new DAO and adaptor in WriteThrough mode. The other
         /// overloads pass the mode through, which may be null.
         /// </summary>
-        public GlobalSettingManager() : this((ISettingDao)new SettingDao(), new SettingAdaptor(), ManagerOptionMode.WriteThrough) { }
+        public GlobalSettingManager() : this(new SettingDao(), new SettingAdaptor(), ManagerOptionMode.WriteThrough) { }
 
-        public GlobalSettingManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this((ISettingDao)new SettingDao(dataProxy), new SettingAdaptor(), managerOptionMode) { }
+        public GlobalSettingManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new SettingDao(dataProxy), new SettingAdaptor(), managerOptionMode) { }
 
-        public GlobalSettingManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this((ISettingDao)new SettingDao(dataProxy), new SettingAdaptor(), managerOptionMode, userProxy) { }
+        public GlobalSettingManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null) : this(new SettingDao(dataProxy), new SettingAdaptor(), managerOptionMode, userProxy) { }
 
         public GlobalSettingManager(ISettingDao dao, ICommonWorkspaceAdaptor<ISetting, ISettingSelectDto, ISettingDto> adaptor = null, ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null) : base(dao, SettingType.Global, adaptor, managerOptionMode, userProxy) { }
 
@@ -1735,7 +1735,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 // The XML is parsed again on every read and returns a new object each time, so
                 // edits to it are kept only by assigning it back through the setter.
                 return
-                    (JobBoardSettings)
+                    
                         XmlSerializable<JobBoardSettings>.SetXml(GetCurrentStringValue(SettingType.Global,
                             GlobalSettingId.AdvertisementProfile));
             }

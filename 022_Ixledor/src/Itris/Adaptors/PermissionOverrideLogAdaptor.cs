@@ -72,7 +72,7 @@ namespace Ixledor.Dramevio.Adaptors
                 TableId = (Int32)item.TableId,
                 RecordId = item.RecordId,
                 OverrideArea = (Byte)item.OverrideArea,
-                OverrideSubmissionLevel = item.OverrideSubmissionLevel == null ? null : (Byte?)(Byte)item.OverrideSubmissionLevel.Value,
+                OverrideSubmissionLevel = item.OverrideSubmissionLevel == null ? null : (Byte)item.OverrideSubmissionLevel.Value,
                 ComputerName = item.ComputerName,
                 IsAgreed = item.IsAgreed,
                 AgreedDateTime = item.AgreedDateTime,

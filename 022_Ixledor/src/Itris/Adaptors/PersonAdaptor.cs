@@ -59,7 +59,7 @@ namespace Ixledor.Dramevio.Adaptors
             result.PlacementCurrentPayment = item.PlacementCurrentPayment;
             result.PlacementPaymentCurrencyId = item.PlacementPaymentCurrencyId;
             // A null stored interval stays null instead of becoming the enum's zero value.
-            result.PlacementPaymentInterval = item.PlacementPaymentInterval == null ? null : (ChargePaymentInterval?)(ChargePaymentInterval)item.PlacementPaymentInterval;
+            result.PlacementPaymentInterval = item.PlacementPaymentInterval == null ? null : (ChargePaymentInterval)item.PlacementPaymentInterval;
             result.PlacementPaymentCurrency = item.PlacementPaymentCurrency;
             result.LinkedCompanyContactId = item.LinkedCompanyContactId;
             result.LinkedCompanyId = item.LinkedCompanyId;

@@ -11,7 +11,7 @@ namespace Ixledor.Dramevio.Adaptors
             {
             	TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
             	RecordId = item.RecordId,
-            	ParentTableId = item.ParentTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ParentTableId,
+            	ParentTableId = item.ParentTableId == null ? null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ParentTableId,
             	ParentRecordId = item.ParentRecordId,
             	UserId = item.UserId,
             	ReminderOption = (Ixledor.Dramevio.Lib.Common.ReminderOption)item.ReminderOption,
@@ -33,7 +33,7 @@ namespace Ixledor.Dramevio.Adaptors
             {
             	TableId = (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.TableId,
             	RecordId = item.RecordId,
-            	ParentTableId = item.ParentTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ParentTableId,
+            	ParentTableId = item.ParentTableId == null ? null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ParentTableId,
             	ParentRecordId = item.ParentRecordId,
             	UserId = item.UserId,
             	ReminderOption = (Ixledor.Dramevio.Lib.Common.ReminderOption)item.ReminderOption,
@@ -51,7 +51,7 @@ namespace Ixledor.Dramevio.Adaptors
             {
             	TableId = (int)item.TableId,
             	RecordId = item.RecordId,
-            	ParentTableId = item.ParentTableId == null ? (int?)null : (int)item.ParentTableId,
+            	ParentTableId = item.ParentTableId == null ? null : (int)item.ParentTableId,
             	ParentRecordId = item.ParentRecordId,
             	UserId = item.UserId,
             	ReminderOption = (byte)item.ReminderOption,

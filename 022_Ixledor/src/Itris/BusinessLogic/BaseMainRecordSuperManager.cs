@@ -2137,7 +2137,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 case AddressPart.Address:
                     return IsAddressLongEnough(MandatoryFields.AddressTextMinimumLength);
                 case AddressPart.PostCode:
-                    return IsPostCodeLongEnough(MandatoryFields.IsPostCodeRequired ? 1 : (int?) null);
+                    return IsPostCodeLongEnough(MandatoryFields.IsPostCodeRequired ? 1 : null);
                 case AddressPart.Location:
                     return AddressLocationId > 0;
                 default:
@@ -2235,7 +2235,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
                 var item = workSpace.Item;
                 item.SourceTableId = RecordSourceTableId.GetValueOrDefault();
-                item.SourceRecordId = (RecordSourceRecordId.HasValue) ? (int)RecordSourceRecordId.GetValueOrDefault() : 0;
+                item.SourceRecordId = (RecordSourceRecordId.HasValue) ? RecordSourceRecordId.GetValueOrDefault() : 0;
                 item.MediaChannelListItemId = RecordSourceMediaChanelId;
                 item.Notes = RecordSourceNotes;
                 item.LinkedOnDate = RecordSourceLinkedOnDate.HasValue ? RecordSourceLinkedOnDate.GetValueOrDefault() : DateTime.Now;

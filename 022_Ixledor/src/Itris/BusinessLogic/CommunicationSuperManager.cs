@@ -36,7 +36,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <summary>
         /// Default constructor
         /// </summary>
-        public CommunicationSuperManager() : this((IUserProxy)null, (IDataProxy)null)
+        public CommunicationSuperManager() : this(null, (IDataProxy)null)
         {
         }
 

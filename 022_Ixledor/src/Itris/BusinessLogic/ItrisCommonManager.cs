@@ -105,7 +105,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     IsMatched = data.IsMatched,
@@ -148,7 +148,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     StatusColour = data.StatusColour,
@@ -226,7 +226,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     LastMarketedToDate = data.LastMarketedToDate
@@ -256,7 +256,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     },
                     HasConsent = data.HasConsent,
@@ -298,7 +298,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     }
                 };
@@ -356,7 +356,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     }
                 };
@@ -430,7 +430,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     RecordImagePermissionGroup = new RecordImagePermissionGroup
                     {
                         RecordImage = new RecordImage(data.ImageDateTime, data.ImageDocumentFileId, data.ImageDocumentId,
-                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : (DramevioTableId?)null),
+                            data.ImageRecordId, data.ImageTableId.HasValue ? (DramevioTableId)data.ImageTableId : null),
                         ImagePermissionGroupId = data.ImagePermissionGroupId
                     }
                 };
@@ -524,7 +524,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // A null flagsOption is sent as a null byte, and a null flagIds is handed to
             // ConvertIntListToCommaString as is.
             var data = _dao.RecordGroupLinkIdsSelect(recordGroupId, (int)tableId, (int)requiredTableId,
-                ListHelper.ConvertIntListToCommaString(flagIds), flagsOption != null ? (byte)flagsOption : (byte?)null);
+                ListHelper.ConvertIntListToCommaString(flagIds), flagsOption != null ? (byte)flagsOption : null);
             return CreateBusinessObjects(data);
         }
 
@@ -1099,7 +1099,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // A null audit type is passed as null, and otherwise the enum's integer value is
             // passed.
-            return _dao.SelectRecordModificationAuditCount(fromDate, toDate, auditType != null ? (int)auditType : (int?)null);
+            return _dao.SelectRecordModificationAuditCount(fromDate, toDate, auditType != null ? (int)auditType : null);
         }
 
         public string LoadSearchRecordCounts()

@@ -102,7 +102,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // A null type is passed to the DAO as a null int, so every record type is loaded. Any
             // other value is cast to its underlying int.
-            var items = _dao.Select(id == null ? (int?)null : (int?)id);
+            var items = _dao.Select(id == null ? null : (int?)id);
             // Entries with a display order are sorted by DisplayOrder.ToString(), which is a
             // string comparison. For example, 10 sorts before 2. RecordType and SystemType then
             // break ties.

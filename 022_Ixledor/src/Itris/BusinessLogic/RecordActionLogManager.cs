@@ -49,7 +49,7 @@ namespace Ixledor.Dramevio.BusinessLogic {
             // Nullable enums become nullable ints, so a missing table id or action type is passed
             // as null instead of being cast; verifiedState and isReadyForDeletion are always
             // passed.
-            return RunToListAdaptor(() => _dao.Select(tableId == null ? (int?)null : (int)tableId, recordId, actionType == null ? (int?)null : (int)actionType, verifiedState, isReadyForDeletion, actionedUserId));
+            return RunToListAdaptor(() => _dao.Select(tableId == null ? null : (int)tableId, recordId, actionType == null ? null : (int)actionType, verifiedState, isReadyForDeletion, actionedUserId));
         }
 
         /// <summary>

@@ -92,7 +92,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     MessageQueueDirection = (MessageQueueDirection)dto.MessageQueueDirection,
                     LastMessageText = dto.LastMessageText,
                     IsBulkMessage = dto.IsBulkMessage,
-                    SenderTableId = dto.SenderTableId == null ? (DramevioTableId?)null : (DramevioTableId)dto.SenderTableId,
+                    SenderTableId = dto.SenderTableId == null ? null : (DramevioTableId)dto.SenderTableId,
                     SenderRecordId = dto.SenderRecordId,
                     UnreadMessageCount = dto.UnreadMessageCount,
                     SenderUserFirstName = dto.SenderUserFirstName,

@@ -210,7 +210,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 // The item's own id is skipped, so an item already in Items is not reported as a
                 // duplicate of itself when it is checked again.
-                if (((ICommonBusinessObject)linkItem).Id != ((ICommonBusinessObject)item).Id && linkItem.UserId == item.UserId && linkItem.UserGroupId == item.UserGroupId) return true;
+                if (linkItem.Id != item.Id && linkItem.UserId == item.UserId && linkItem.UserGroupId == item.UserGroupId) return true;
             }
             return false;
         }

@@ -101,7 +101,7 @@ namespace Ixledor.Dramevio.BusinessObjects
             {
                 foreach (IDocument cvDocument in CvDocuments)
                 {
-                    if (((ICommonBusinessObject)cvDocument).Id == 0)
+                    if (cvDocument.Id == 0)
                     {
                         cvDocument.LocalFilePath = document.LocalFilePath;
                         cvDocument.ReadingText = document.ReadingText;
@@ -129,7 +129,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 
             foreach (var cvDocument in this.CvDocuments)
             {
-                var id = ((ICommonBusinessObject)cvDocument).Id;
+                var id = cvDocument.Id;
                 selectedDocumentId = this.SelectedDocumentId;
                 var valueOrDefault = selectedDocumentId.GetValueOrDefault();
 
@@ -145,7 +145,7 @@ namespace Ixledor.Dramevio.BusinessObjects
             {
                 foreach (IDocument document in CvDocuments)
                 {
-                    if (((ICommonBusinessObject)document).Id == documentId) return document;
+                    if (document.Id == documentId) return document;
                 }
             }
 
@@ -168,8 +168,8 @@ namespace Ixledor.Dramevio.BusinessObjects
 
             foreach (IDocument cvDocument in CvDocuments)
             {
-                DateTime? lastAuditDateTime1 = ((ICommonBusinessObject)cvDocument).LastAuditDateTime;
-                DateTime? lastAuditDateTime2 = ((ICommonBusinessObject)currentOrLatestCvDocument).LastAuditDateTime;
+                DateTime? lastAuditDateTime1 = cvDocument.LastAuditDateTime;
+                DateTime? lastAuditDateTime2 = currentOrLatestCvDocument.LastAuditDateTime;
                 if ((lastAuditDateTime1.HasValue & lastAuditDateTime2.HasValue
                         ? lastAuditDateTime1.GetValueOrDefault() > lastAuditDateTime2.GetValueOrDefault()
                         : false))
@@ -274,7 +274,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 
             foreach (var interview in Interviews)
             {
-                if (((ISubmissionShared)interview).CompanyId == companyId) return true;
+                if (interview.CompanyId == companyId) return true;
             }
 
             return false;
@@ -291,7 +291,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 
             foreach (IInterview interview in Interviews)
             {
-                if (((ISubmissionShared)interview).CompanyId == companyId)
+                if (interview.CompanyId == companyId)
                 {
                     if (interviews == null)
                         interviews = new List<IInterview>();

@@ -40,7 +40,7 @@ namespace Ixledor.Dramevio.BusinessObjects
       EventHandler<ISearchResult> eventHandler = this.PageChanged;
       if (eventHandler == null)
         return;
-      eventHandler((object) this, e);
+      eventHandler(this, e);
     }
 
     public bool FirstPage()

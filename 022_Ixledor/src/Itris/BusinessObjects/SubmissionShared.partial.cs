@@ -92,7 +92,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         [IgnoreDataMember]
         public string CompanyInitials =>
-            !string.IsNullOrEmpty(CompanyName) ? CompanyName[0].ToString() : (string)null;
+            !string.IsNullOrEmpty(CompanyName) ? CompanyName[0].ToString() : null;
 
         [DataMember(Name = "PersonSubmissionId")]
         public int PersonSubmissionId { get; set; }

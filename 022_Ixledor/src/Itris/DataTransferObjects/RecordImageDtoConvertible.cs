@@ -46,7 +46,7 @@ namespace Ixledor.Dramevio.DataTransferObjects
                             ImageDocumentFileId = dtoItem.ImageDocumentFileId,
                             ImageDocumentId = dtoItem.ImageDocumentId,
                             ImageRecordId = dtoItem.ImageRecordId,
-                            ImageTableId = dtoItem.ImageTableId == null ? (DramevioTableId?) null : (DramevioTableId) dtoItem.ImageTableId
+                            ImageTableId = dtoItem.ImageTableId == null ? null : (DramevioTableId) dtoItem.ImageTableId
                         },
                     ImagePermissionGroupId = dtoItem.ImagePermissionGroupId
                 };

@@ -14,7 +14,7 @@ namespace Ixledor.Dramevio.Validators
 	/// </summary>
 	public class ListItemValidator : BaseDataValidator<IListItem>
 	{
-		public ListItemValidator(IListItemManager manager) : base((IListItemManager)manager)
+		public ListItemValidator(IListItemManager manager) : base(manager)
 		{
 			this.Add(new StringLengthValidator("Name", null, ValidationAction.Save | ValidationAction.Goto, 1, 100));
 			this.Add(new EqualsValidator(

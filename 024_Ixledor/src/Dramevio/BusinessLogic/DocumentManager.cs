@@ -273,8 +273,8 @@ namespace Ixledor.Dramevio.BusinessLogic
 			// documentId goes in as groupDocumentId and owner type is passed as 0 with content
 			// included. The source document itself is then filtered out of the result, so a
 			// document never appears among its own related items.
-			return RunToListAdaptor(() => _dao.Select(null, null, null, null, null, null, null, null, documentId, null, (byte)0, null, null, false, true)
-				.Where(i => !((IDocumentDto)i).Id.Equals(documentId)).ToList(), true);
+			return RunToListAdaptor(() => _dao.Select(null, null, null, null, null, null, null, null, documentId, null, 0, null, null, false, true)
+				.Where(i => !i.Id.Equals(documentId)).ToList(), true);
 		}
 
 		/// <summary>
@@ -352,7 +352,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 		{
 			// documentTypes is enumerated to build the type list, so it must not be null; owner
 			// type goes in as 0.
-			return RunToListAdaptor(() => _dao.Select(null, null, null, null, ListHelper.ConvertIntListToCommaString(documentTypes.Cast<int>()), null, null, null, null, null, (byte)0, (int?)tableId, recordId, includeInternal), false);
+			return RunToListAdaptor(() => _dao.Select(null, null, null, null, ListHelper.ConvertIntListToCommaString(documentTypes.Cast<int>()), null, null, null, null, null, 0, (int?)tableId, recordId, includeInternal), false);
 		}
 
 		/// <summary>

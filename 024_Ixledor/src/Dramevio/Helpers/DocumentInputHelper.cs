@@ -35,7 +35,7 @@ public static class DocumentInputHelper
                 // to any other table are dropped from the list.
                 if (recordLink.TableId is DramevioTableId.Person or DramevioTableId.Company or DramevioTableId.CompanyContact or DramevioTableId.Job or DramevioTableId.Placement)
                 {
-                    recordTableIdList.Add(new TableRecordId((DramevioTableId)recordLink.TableId, recordLink.RecordId)
+                    recordTableIdList.Add(new TableRecordId(recordLink.TableId, recordLink.RecordId)
                     {
                         Name = recordLink.Name,
                         IsPrimary = recordLink.IsPrimary

@@ -79,7 +79,7 @@ namespace Ixledor.Dramevio.Adaptors
 
 
                     Payment = item.Payment,
-                    PaymentInterval = item.PaymentInterval == null ? (ChargePaymentInterval?)null : (ChargePaymentInterval)item.PaymentInterval,
+                    PaymentInterval = item.PaymentInterval == null ? null : (ChargePaymentInterval)item.PaymentInterval,
                     OfferedDate = item.OfferedDate,
                     RejectedDate = item.RejectedDate,
                     BeforeReminderId = item.BeforeReminderId,
@@ -116,12 +116,12 @@ namespace Ixledor.Dramevio.Adaptors
 
                     PersonSubmissionLevelId = item.PersonSubmissionLevelId,
 
-                    SourceTableId = item.SourceTableId == null ? (DramevioTableId?)null : (DramevioTableId)item.SourceTableId,
+                    SourceTableId = item.SourceTableId == null ? null : (DramevioTableId)item.SourceTableId,
                     SourceRecordId = item.SourceRecordId,
                     MediaChannelListItemId = item.MediaChannelListItemId,
 
                     SuppliedByRecordId = item.SuppliedByRecordId,
-                    SuppliedByTableId = item.SuppliedByTableId == null ? (DramevioTableId?)null : (DramevioTableId)item.SuppliedByTableId,
+                    SuppliedByTableId = item.SuppliedByTableId == null ? null : (DramevioTableId)item.SuppliedByTableId,
                     SuppliedByPersonTitle = item.SuppliedByPersonTitle,
                     SuppliedByPersonFirstName = item.SuppliedByPersonFirstName,
                     SuppliedByPersonMiddleName = item.SuppliedByPersonMiddleName,
@@ -132,14 +132,14 @@ namespace Ixledor.Dramevio.Adaptors
                     SourceName2 = item.SourceName2,
 
                     CurrentPersonSubmissionLevelId = item.CurrentPersonSubmissionLevelId,
-                    CurrentPersonSubmissionLevelType = item.CurrentPersonSubmissionLevelType == null ? (PersonSubmissionLevelRecordType?)null : (PersonSubmissionLevelRecordType)item.CurrentPersonSubmissionLevelType,
+                    CurrentPersonSubmissionLevelType = item.CurrentPersonSubmissionLevelType == null ? null : (PersonSubmissionLevelRecordType)item.CurrentPersonSubmissionLevelType,
                     CurrentPersonSubmissionLevelStatusName = item.CurrentPersonSubmissionLevelStatusName,
-                    CurrentPersonSubmissionLevelSendStatus = item.CurrentPersonSubmissionLevelSendStatus == null ? (SubmissionPostingStatus?)null : (SubmissionPostingStatus)item.CurrentPersonSubmissionLevelSendStatus,
+                    CurrentPersonSubmissionLevelSendStatus = item.CurrentPersonSubmissionLevelSendStatus == null ? null : (SubmissionPostingStatus)item.CurrentPersonSubmissionLevelSendStatus,
 
                     IsLatestInterview = item.IsLatestInterview,
                     RecordCount = item.RecordCount,
                     PreviousSubmissionLevelId = item.PreviousSubmissionLevelId,
-                    PreviousLevelRecordType = item.PreviousLevelRecordType == null ? (PersonSubmissionLevelRecordType?)null : (PersonSubmissionLevelRecordType)item.PreviousLevelRecordType,
+                    PreviousLevelRecordType = item.PreviousLevelRecordType == null ? null : (PersonSubmissionLevelRecordType)item.PreviousLevelRecordType,
                     IsDraft = item.IsDraft,
                     IsHighestLevelActive = item.IsHighestLevelActive,
                     IsHighestLevelDraft = item.IsHighestLevelDraft,
@@ -160,7 +160,7 @@ namespace Ixledor.Dramevio.Adaptors
                             ImageTableId =
                                 item.ImageTableId ==
                                     null
-                                    ? (DramevioTableId?)
+                                    ?
                                       null
                                     : (DramevioTableId)item.ImageTableId
                         },
@@ -187,7 +187,7 @@ namespace Ixledor.Dramevio.Adaptors
                                     ImageTableId =
                                         item.CompanyImageTableId ==
                                             null
-                                            ? (DramevioTableId?)
+                                            ?
                                               null
                                             : (DramevioTableId)item.CompanyImageTableId
                                 },

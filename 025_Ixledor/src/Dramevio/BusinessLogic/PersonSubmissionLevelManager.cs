@@ -56,7 +56,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         ///     Person Submission Level Manager Constructor
         /// </summary>
         public PersonSubmissionLevelManager()
-            : this((IPersonSubmissionLevelDao)new PersonSubmissionLevelDao(), new PersonSubmissionLevelAdaptor())
+            : this(new PersonSubmissionLevelDao(), new PersonSubmissionLevelAdaptor())
         {
         }
 
@@ -66,7 +66,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="dataProxy">Data Proxy</param>
         /// <param name="managerOptionMode">manager Option Mode</param>
         public PersonSubmissionLevelManager(IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null)
-            : this((IPersonSubmissionLevelDao)new PersonSubmissionLevelDao(dataProxy), new PersonSubmissionLevelAdaptor(), managerOptionMode)
+            : this(new PersonSubmissionLevelDao(dataProxy), new PersonSubmissionLevelAdaptor(), managerOptionMode)
         {
         }
 
@@ -77,7 +77,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="dataProxy">Data Proxy</param>
         /// <param name="managerOptionMode">manager Option Mode</param>
         public PersonSubmissionLevelManager(IUserProxy userProxy = null, IDataProxy dataProxy = null, ManagerOptionMode? managerOptionMode = null)
-            : this((IPersonSubmissionLevelDao)new PersonSubmissionLevelDao(dataProxy), new PersonSubmissionLevelAdaptor(), managerOptionMode, userProxy)
+            : this(new PersonSubmissionLevelDao(dataProxy), new PersonSubmissionLevelAdaptor(), managerOptionMode, userProxy)
         {
         }
 
@@ -424,19 +424,19 @@ namespace Ixledor.Dramevio.BusinessLogic
                 submissionLevel.SuppliedByTableId == null ? null : (int?)submissionLevel.SuppliedByTableId.GetValueOrDefault(),
                 submissionLevel.Payment,
                 submissionLevel.PaymentInterval == null
-                    ? (byte?)null
+                    ? null
                     : (byte?)submissionLevel.PaymentInterval.GetValueOrDefault(),
                 submissionLevel.JobTitle,
-                (string)null,
+                null,
                 submissionLevel.Notes,
                 submissionLevel.Likelihood,
                 submissionLevel.StartDate,
                 submissionLevel.EndDate,
-                recordSource == null ? (int?)null : recordSource.Id,
-                recordSource == null ? (int?)null : (int)recordSource.SourceTableId,
-                recordSource == null ? (int?)null : recordSource.SourceRecordId,
-                recordSource == null ? (DateTime?)null : recordSource.LinkedOnDate,
-                recordSource == null ? (int?)null : recordSource.MediaChannelListItemId,
+                recordSource == null ? null : recordSource.Id,
+                recordSource == null ? null : (int)recordSource.SourceTableId,
+                recordSource == null ? null : recordSource.SourceRecordId,
+                recordSource == null ? null : recordSource.LinkedOnDate,
+                recordSource == null ? null : recordSource.MediaChannelListItemId,
                 submissionLevel.CvMarketingEventId,
                 submissionLevel.StatusListItemId,
                 postedDateTime,
@@ -447,7 +447,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 targetTableId == null ? null : (int?)targetTableId.GetValueOrDefault(),
                 (byte?)submissionLevel.SendMethod,
                 submissionLevel.ReminderDateTime,
-                reminderOption == null ? (byte?)null : (byte?)reminderOption.GetValueOrDefault(),
+                reminderOption == null ? null : (byte?)reminderOption.GetValueOrDefault(),
                 (byte)documentEncryptionVersion,
                 (byte)documentCompressionVersion,
                 recipientRecordLinkXmlData.ToXmlSqlParameter(),

@@ -155,7 +155,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 
 			if ( contacts.Count == 0 && Job != null )
 			{
-				IJobPlacementShared jobPlacement = Job as IJobPlacementShared;
+				IJobPlacementShared jobPlacement = Job;
 				// The job contact is used only if it is in Contacts and marked active; an inactive
 				// or missing contact is skipped.
 				if ( jobPlacement?.CompanyContactId > 0 && Contacts.FirstOrDefault ( i => i.Id == jobPlacement.CompanyContactId )?.IsActive == true )
@@ -172,7 +172,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 				// nothing.
 				if ( contacts.Count == 0 )
 				{
-					jobPlacement = Job as IJobPlacementShared;
+					jobPlacement = Job;
 					if ( jobPlacement?.WorkingForCompanyContactId > 0 && Contacts.FirstOrDefault ( i => i.Id == jobPlacement.WorkingForCompanyContactId )?.IsActive == true )
 					{
 						ICompanyContact workingForCompanyContact = GetContactById ( jobPlacement.WorkingForCompanyContactId.Value );

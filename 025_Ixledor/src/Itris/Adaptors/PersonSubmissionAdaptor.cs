@@ -50,7 +50,7 @@ namespace Ixledor.Dramevio.Adaptors
                         Payment = item.Payment,
                         PaymentInterval = (ChargePaymentInterval?)item.PaymentInterval,
                         JobTitle = item.JobTitle,
-                        OriginalRecordType = (PersonSubmissionLevelRecordType)(PersonSubmissionLevelRecordType)item.OriginalRecordType,
+                        OriginalRecordType = (PersonSubmissionLevelRecordType)item.OriginalRecordType,
                         Likelihood = item.Likelihood,
                         StartDate = item.StartDate,
                         EndDate = item.EndDate,

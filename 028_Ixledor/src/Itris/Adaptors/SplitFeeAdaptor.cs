@@ -58,7 +58,7 @@ namespace Ixledor.Dramevio.Adaptors
                         ImageDocumentFileId = item.ImageDocumentFileId,
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
-                        ImageTableId = item.ImageTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ImageTableId,
+                        ImageTableId = item.ImageTableId == null ? null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)item.ImageTableId,
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId,
                 },

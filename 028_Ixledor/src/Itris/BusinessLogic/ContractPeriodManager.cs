@@ -31,7 +31,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public DateTime? LatestContractPeriodEndDate
         {
-            get { return LatestContractPeriod == null ? (DateTime?)null : LatestContractPeriod.ActualEndDate; }
+            get { return LatestContractPeriod == null ? null : LatestContractPeriod.ActualEndDate; }
         }
 
         public IContractPeriod LatestContractPeriod

@@ -25,7 +25,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <summary>
         /// Constructs with null proxies; everything is done through the two injected managers.
         /// </summary>
-        public ContractPeriodSuperManager(IContractPeriodManager contractPeriodManager, IContractPeriodActivityManager contractPeriodActivityManager) : this ((IUserProxy)null, (IDataProxy)null)
+        public ContractPeriodSuperManager(IContractPeriodManager contractPeriodManager, IContractPeriodActivityManager contractPeriodActivityManager) : this (null, (IDataProxy)null)
         {
             ContractPeriodManager = contractPeriodManager;
             ContractPeriodActivityManager = contractPeriodActivityManager;

@@ -157,7 +157,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // Reloads the expense so the toggle is based on the stored InvoicedDate rather than on
             // the caller's possibly stale copy. If the row no longer exists, nothing is changed
             // and false is returned.
-            IExpense refreshedExpense = SelectFirst(((ICommonBusinessObject)item).Id);
+            IExpense refreshedExpense = SelectFirst(item.Id);
             if (refreshedExpense == null)
                 return false;
             // Merges the fresh copy into Items before the workspace is opened, so the workspace
@@ -168,7 +168,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // The invoiced date acts as the processed flag. A set date is cleared, and a null date
             // becomes today. For example, an expense invoiced on any earlier day flips back to
             // unprocessed.
-            workspace.Item.InvoicedDate = workspace.Item.InvoicedDate != null ? null : (DateTime?) DateTime.Today;
+            workspace.Item.InvoicedDate = workspace.Item.InvoicedDate != null ? null : DateTime.Today;
             return workspace.Commit(true);
         }
 

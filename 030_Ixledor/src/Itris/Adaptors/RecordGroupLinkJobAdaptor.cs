@@ -104,7 +104,7 @@ namespace Ixledor.Dramevio.Adaptors
             businessObject.JobFunctionName = item.JobFunctionName;
             // A null sector stays null; the value is converted to a typed sector only when one is
             // stored. Casting a null straight to int would throw, so keep this null check.
-            businessObject.BusinessSector = item.BusinessSector == null ? (Ixledor.Dramevio.Lib.Common.BusinessSector?)null : (Ixledor.Dramevio.Lib.Common.BusinessSector)(int)item.BusinessSector;
+            businessObject.BusinessSector = item.BusinessSector == null ? null : (Ixledor.Dramevio.Lib.Common.BusinessSector)(int)item.BusinessSector;
             businessObject.IndustryName = item.IndustryName;
             businessObject.BusinessType = (Ixledor.Dramevio.Lib.Common.BusinessType)(int)item.BusinessType;
             businessObject.BusinessTypeName = item.BusinessTypeName;
@@ -119,13 +119,13 @@ namespace Ixledor.Dramevio.Adaptors
             businessObject.PrimaryAddressName = item.PrimaryAddressName;
             // A null address type stays null, and the null check guards the int cast in the same
             // way. The image table id inside the record image below follows the same rule.
-            businessObject.PrimaryAddressType = item.PrimaryAddressType == null ? (Ixledor.Dramevio.Lib.Common.AddressType?)null : (Ixledor.Dramevio.Lib.Common.AddressType)(int)item.PrimaryAddressType;
+            businessObject.PrimaryAddressType = item.PrimaryAddressType == null ? null : (Ixledor.Dramevio.Lib.Common.AddressType)(int)item.PrimaryAddressType;
             businessObject.BaseType = (Ixledor.Dramevio.Lib.Common.JobPlacementBaseType)(int)item.BaseType;
             // Work capacity is cast straight to the typed value, without going through int first.
             businessObject.WorkCapacity = (Ixledor.Dramevio.Lib.Common.WorkCapacity)item.WorkCapacity;
             // A null work-location arrangement stays null rather than being forced to a typed
             // value.
-            businessObject.WorkLocationArrangement = item.WorkLocationArrangement == null ? (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement?)null : (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement)(int)item.WorkLocationArrangement;
+            businessObject.WorkLocationArrangement = item.WorkLocationArrangement == null ? null : (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement)(int)item.WorkLocationArrangement;
             // The permission group and its record image are always created, even when the job has
             // no image. Callers get an object whose image fields are null rather than a null
             // group.
@@ -137,7 +137,7 @@ namespace Ixledor.Dramevio.Adaptors
                     ImageDocumentFileId = item.ImageDocumentFileId,
                     ImageDocumentId = item.ImageDocumentId,
                     ImageRecordId = item.ImageRecordId,
-                    ImageTableId = item.ImageTableId == null ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)(int)item.ImageTableId,
+                    ImageTableId = item.ImageTableId == null ? null : (Ixledor.Dramevio.Lib.Common.DramevioTableId)(int)item.ImageTableId,
                 },
                 ImagePermissionGroupId = item.ImagePermissionGroupId
             };

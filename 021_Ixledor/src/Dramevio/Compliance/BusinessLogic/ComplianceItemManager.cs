@@ -122,7 +122,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
             // Results are ordered by the order number ComplianceHelper gives each item type, so
             // the same type keeps its place whatever order the data access returns.
             return RunToListAdaptor(() => _dao.Select((int)parentTableId, parentRecordId, includeParentGroup, includeChildItems, false, false, false, false)
-                .OrderBy(obj => ComplianceHelper.GetComplianceItemOrderNumber((ComplianceRequiredOption)((IComplianceItemDto)obj).ComplianceItemType)).ToList());
+                .OrderBy(obj => ComplianceHelper.GetComplianceItemOrderNumber((ComplianceRequiredOption)obj.ComplianceItemType)).ToList());
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
 
             return RunToListAdaptor(() =>
                 _dao.Select(0, 0, false, false, onlyTemplate, onlyGlobal, onlyJobFunction, onlyIndustry).OrderBy(obj =>
-                    ((IComplianceItemDto)obj).GroupName ?? obj.CustomFieldName ?? "").ToList());
+                    obj.GroupName ?? obj.CustomFieldName ?? "").ToList());
         }
 
         public void ReloadOriginalItems()

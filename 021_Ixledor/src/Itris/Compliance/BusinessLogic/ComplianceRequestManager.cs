@@ -94,7 +94,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
         {
             // Nullable enums are converted explicitly so that an unset table id stays null rather
             // than becoming zero.
-            return RunToListAdaptor(() => _dao.Select(sourceTableId.HasValue ? (int)sourceTableId : (int?)null, sourceRecordId, targetTableId.HasValue ? (int)targetTableId : (int?)null, targetRecordId, requestedUserId, isIncomplete, includeRecordName));
+            return RunToListAdaptor(() => _dao.Select(sourceTableId.HasValue ? (int)sourceTableId : null, sourceRecordId, targetTableId.HasValue ? (int)targetTableId : null, targetRecordId, requestedUserId, isIncomplete, includeRecordName));
         }
 
         /// <summary>

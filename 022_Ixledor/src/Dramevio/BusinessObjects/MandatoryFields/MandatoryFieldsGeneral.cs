@@ -821,7 +821,7 @@ namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 
             // The enum's zero value counts as "not chosen". Adding a real sector with the value 0
             // would make it fail whenever the sector is required.
-            bool isBusinessSectorValid = !IsEmploymentSectorRequired || (int)businessSector != 0;
+            bool isBusinessSectorValid = !IsEmploymentSectorRequired || businessSector != 0;
             return isBusinessSectorValid;
         }
 

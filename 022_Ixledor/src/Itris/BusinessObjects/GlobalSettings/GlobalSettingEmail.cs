@@ -89,7 +89,7 @@ namespace Ixledor.Dramevio.BusinessObjects.GlobalSettings
             get
             {
                 return AttachSentReceivedEmailsThreshold != int.MaxValue
-                    ? (int?)AttachSentReceivedEmailsThreshold
+                    ? AttachSentReceivedEmailsThreshold
                     : null;
             }
             // Clearing the UI value (null) stores int.MaxValue, which the getter turns back into

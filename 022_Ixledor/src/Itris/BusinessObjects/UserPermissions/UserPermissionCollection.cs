@@ -28,7 +28,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         {
             // The helper runs only while the field is null, and the field caches whatever it
             // returns. If it returned null, the next read would call it again.
-            get => _applicant ?? (_applicant = CreatePropertyChangedObject(_applicant, (ApplicantUserPermissions)null));
+            get => _applicant ?? (_applicant = CreatePropertyChangedObject(_applicant, null));
             // The result of the helper is stored, not the value passed in, so it may not be the
             // same reference as the one assigned.
             set => _applicant = CreatePropertyChangedObject(_applicant, value);
@@ -38,7 +38,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "Company")]
         public CompanyUserPermissions Company
         {
-            get => _company ?? (_company = CreatePropertyChangedObject(_company, (CompanyUserPermissions)null));
+            get => _company ?? (_company = CreatePropertyChangedObject(_company, null));
             set => _company = CreatePropertyChangedObject(_company, value);
         }
 
@@ -46,7 +46,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "CompanyContact")]
         public CompanyContactUserPermissions CompanyContact
         {
-            get => _companyContact ?? (_companyContact = CreatePropertyChangedObject(_companyContact, (CompanyContactUserPermissions)null));
+            get => _companyContact ?? (_companyContact = CreatePropertyChangedObject(_companyContact, null));
             set => _companyContact = CreatePropertyChangedObject(_companyContact, value);
         }
 
@@ -54,7 +54,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "Job")]
         public JobUserPermissions Job
         {
-            get => _job ?? (_job = CreatePropertyChangedObject(_job, (JobUserPermissions)null));
+            get => _job ?? (_job = CreatePropertyChangedObject(_job, null));
             set => _job = CreatePropertyChangedObject(_job, value);
         }
 
@@ -62,7 +62,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "Placement")]
         public PlacementUserPermissions Placement
         {
-            get => _placement ?? (_placement = CreatePropertyChangedObject(_placement, (PlacementUserPermissions)null));
+            get => _placement ?? (_placement = CreatePropertyChangedObject(_placement, null));
             set => _placement = CreatePropertyChangedObject(_placement, value);
         }
 
@@ -70,7 +70,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "Documents")]
         public DocumentUserPermissions Documents
         {
-            get => _documents ?? (_documents = CreatePropertyChangedObject(_documents, (DocumentUserPermissions)null));
+            get => _documents ?? (_documents = CreatePropertyChangedObject(_documents, null));
             set => _documents = CreatePropertyChangedObject(_documents, value);
         }
 
@@ -79,7 +79,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         public UserGeneralPermissions General
         {
             // General is the UserGeneralPermissions object, with the defaults set in that class.
-            get => _general ?? (_general = CreatePropertyChangedObject(_general, (UserGeneralPermissions)null));
+            get => _general ?? (_general = CreatePropertyChangedObject(_general, null));
             set => _general = CreatePropertyChangedObject(_general, value);
         }
 
@@ -87,7 +87,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "ManagementUtility")]
         public ManagementUtilityUserPermissions ManagementUtility
         {
-            get => _managementUtility ?? (_managementUtility = CreatePropertyChangedObject(_managementUtility, (ManagementUtilityUserPermissions)null));
+            get => _managementUtility ?? (_managementUtility = CreatePropertyChangedObject(_managementUtility, null));
             set => _managementUtility = CreatePropertyChangedObject(_managementUtility, value);
         }
 
@@ -95,7 +95,7 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions
         [DataMember(Name = "Compliance")]
         public ComplianceUserPermissions Compliance
         {
-            get => _compliance ?? (_compliance = CreatePropertyChangedObject(_compliance, (ComplianceUserPermissions)null));
+            get => _compliance ?? (_compliance = CreatePropertyChangedObject(_compliance, null));
             set => _compliance = CreatePropertyChangedObject(_compliance, value);
         }
 

@@ -39,15 +39,15 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
       // the database parameter as well.
       IList<IDataParameter> collection = new List<IDataParameter>()
       {
-        (IDataParameter) new DataParameter(nameof (id), (object) id, ParameterDirection.Input),
-        (IDataParameter) new DataParameter("ProductReleaseId", (object) productReleaseId, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof (includeData), (object) includeData, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof (includeAllFiles), (object) includeAllFiles, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof (launchConfigurationFileTypeOnly), (object) launchConfigurationFileTypeOnly, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof (dacpacFileTypeOnly), (object) dacpacFileTypeOnly, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof (thirdPartyComponentFileTypeOnly), (object) thirdPartyComponentFileTypeOnly, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof (installerFileTypeOnly), (object) installerFileTypeOnly, ParameterDirection.Input),
-        (IDataParameter) new DataParameter(nameof(fileNameList), (object) fileNameList, ParameterDirection.Input)
+        new DataParameter(nameof (id),  id, ParameterDirection.Input),
+        new DataParameter("ProductReleaseId",  productReleaseId, ParameterDirection.Input),
+        new DataParameter(nameof (includeData),  includeData, ParameterDirection.Input),
+        new DataParameter(nameof (includeAllFiles),  includeAllFiles, ParameterDirection.Input),
+        new DataParameter(nameof (launchConfigurationFileTypeOnly),  launchConfigurationFileTypeOnly, ParameterDirection.Input),
+        new DataParameter(nameof (dacpacFileTypeOnly),  dacpacFileTypeOnly, ParameterDirection.Input),
+        new DataParameter(nameof (thirdPartyComponentFileTypeOnly),  thirdPartyComponentFileTypeOnly, ParameterDirection.Input),
+        new DataParameter(nameof (installerFileTypeOnly),  installerFileTypeOnly, ParameterDirection.Input),
+        new DataParameter(nameof(fileNameList),  fileNameList, ParameterDirection.Input)
       };
       // The select result is a separate DTO type from the one used for inserts and updates.
       return Execute<IProductReleaseFileSelectDto, ProductReleaseFileSelectDto>("ip_ProductReleaseFileSelect", collection);
@@ -59,13 +59,13 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
     /// </summary>
     public override bool Insert(IProductReleaseFileDto dto)
     {
-      IList<IDataParameter> parameterList = (IList<IDataParameter>) new List<IDataParameter>();
-      parameterList.Add((IDataParameter)new DataParameter("RecordStatus", (object)dto.RecordStatus, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("CreatedUserId", (object)dto.CreatedUserId, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("ProductReleaseId", (object)dto.ProductReleaseId, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("FileName", (object)dto.FileName, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("FileData", (object)dto.FileData, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("FileType", (object)dto.FileType, ParameterDirection.Input));
+      IList<IDataParameter> parameterList = new List<IDataParameter>();
+      parameterList.Add(new DataParameter("RecordStatus", dto.RecordStatus, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("CreatedUserId", dto.CreatedUserId, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("ProductReleaseId", dto.ProductReleaseId, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("FileName", dto.FileName, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("FileData", dto.FileData, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("FileType", dto.FileType, ParameterDirection.Input));
       // File data can be large, so this call passes an explicit 600-second timeout, as Update
       // does; Delete uses the default.
       dto.Id = ExecuteScalar<int>("ip_ProductReleaseFileInsert", parameterList, CommandType.StoredProcedure, new int?(600));
@@ -78,21 +78,21 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.DataAccessObjects
     /// </summary>
     public override bool Update(IProductReleaseFileDto dto)
     {
-      IList<IDataParameter> parameterList = (IList<IDataParameter>) new List<IDataParameter>();
-      parameterList.Add((IDataParameter)new DataParameter("Id", (object)dto.Id, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("RecordStatus", (object)dto.RecordStatus, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("ModifiedUserId", (object)dto.ModifiedUserId, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("ProductReleaseId", (object)dto.ProductReleaseId, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("FileName", (object)dto.FileName, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("FileData", (object)dto.FileData, ParameterDirection.Input));
-      parameterList.Add((IDataParameter)new DataParameter("FileType", (object)dto.FileType, ParameterDirection.Input));
+      IList<IDataParameter> parameterList = new List<IDataParameter>();
+      parameterList.Add(new DataParameter("Id", dto.Id, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("RecordStatus", dto.RecordStatus, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("ModifiedUserId", dto.ModifiedUserId, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("ProductReleaseId", dto.ProductReleaseId, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("FileName", dto.FileName, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("FileData", dto.FileData, ParameterDirection.Input));
+      parameterList.Add(new DataParameter("FileType", dto.FileType, ParameterDirection.Input));
       return ExecuteNonQuery("ip_ProductReleaseFileUpdate", parameterList, CommandType.StoredProcedure, new int?(600));
     }
 
     public override bool Delete(IProductReleaseFileDto dto)
     {
-      IList<IDataParameter> parameterList = (IList<IDataParameter>) new List<IDataParameter>();
-      parameterList.Add((IDataParameter)new DataParameter("Id", (object)dto.Id, ParameterDirection.Input));
+      IList<IDataParameter> parameterList = new List<IDataParameter>();
+      parameterList.Add(new DataParameter("Id", dto.Id, ParameterDirection.Input));
       return ExecuteNonQuery("ip_ProductReleaseFileDelete", parameterList, CommandType.StoredProcedure);
     }
   }

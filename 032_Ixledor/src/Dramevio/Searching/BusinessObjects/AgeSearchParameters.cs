@@ -34,6 +34,6 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 
 		public int? SearchAgeTo => HasValue ? AgeTo : null;
 
-		public SearchValueType? SearchAgeOption => HasValue ? AgeOption : (SearchValueType?)null;
+		public SearchValueType? SearchAgeOption => HasValue ? AgeOption : null;
 	}
 }

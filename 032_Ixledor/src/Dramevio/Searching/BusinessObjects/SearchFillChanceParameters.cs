@@ -68,7 +68,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		/// Chance is returned even when it is 0; callers should check SearchValueType to treat 0 as
 		/// All.
 		/// </summary>
-		public int? SearchChance => ValueType == SearchValueType.None ? (int?) null : Chance;
+		public int? SearchChance => ValueType == SearchValueType.None ? null : Chance;
 
 		#endregion
 

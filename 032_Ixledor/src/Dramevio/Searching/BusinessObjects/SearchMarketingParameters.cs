@@ -444,12 +444,12 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		public DateTime? CheckConsentFromDate
 		{
 			// Dates are passed to the search only in expiry mode and are null otherwise.
-			get { return _checkConsentExpiryDate ? ConsentFromDate : (DateTime?)null; }
+			get { return _checkConsentExpiryDate ? ConsentFromDate : null; }
 		}
 
 		public DateTime? CheckConsentToDate
 		{
-			get { return _checkConsentExpiryDate ? ConsentToDate : (DateTime?)null; }
+			get { return _checkConsentExpiryDate ? ConsentToDate : null; }
 		}
 
 		/// <summary>

@@ -110,7 +110,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         /// Value of the whole job, assuming every required place is filled. For example, role value
         /// 500 with 3 required gives 1500.
         /// </summary>
-        public decimal EstimatedTotalValue => EstimatedRoleValue * (decimal)NumberRequired;
+        public decimal EstimatedTotalValue => EstimatedRoleValue * NumberRequired;
 
         /// <summary>
         /// Value of the places left unfilled, counted only once the job is closed. Open jobs and
@@ -124,13 +124,13 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
                 {
                     // For example, role value 500 with 3 required and 1 placed gives 500 × 2 =
                     // 1000.
-                    return EstimatedRoleValue * (decimal)(NumberRequired - PlacementCount);
+                    return EstimatedRoleValue * (NumberRequired - PlacementCount);
                 }
                 return decimal.Zero;
             }
         }
 
-        public decimal EstimatedTotalPlacementValue => EstimatedRoleValue * (decimal)PlacementCount;
+        public decimal EstimatedTotalPlacementValue => EstimatedRoleValue * PlacementCount;
 
         /// <summary>
         /// Never negative. An overfilled job (2 required, 3 placed) gives 0, not -1.

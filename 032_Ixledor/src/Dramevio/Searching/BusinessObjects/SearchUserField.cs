@@ -181,17 +181,17 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         /// </summary>
         public bool ShouldSerializeOption()
         {
-            return (int)Option != 0;
+            return Option != 0;
         }
 
         public bool ShouldSerializeAttachmentOption()
 		{
-            return (int)AttachmentOption != 0;
+            return AttachmentOption != 0;
 		}
 
         public bool ShouldSerializeTextOption()
 		{
-            return (int)TextOption != 0;
+            return TextOption != 0;
 		}
 	}
 }

@@ -27,7 +27,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 
 		public bool HasValue => _isEnabled && YearsExperience != null;
 
-		public int? SearchYearsOption => HasValue ? (int)YearsOption : (int?)null;
+		public int? SearchYearsOption => HasValue ? (int)YearsOption : null;
 
 		public int? SearchYearsExperience => HasValue ? YearsExperience : null;
 	}

@@ -90,7 +90,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                 PlacementCount = item.PlacementCount,
                 LivePlacementCount = item.LivePlacementCount,
                 TermsStatus = item.TermsStatus == null 
-                    ? (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)null 
+                    ? null
                     : (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
                 TermsStatusName = item.TermsStatusName,
                 TermsStatusColour = item.TermsStatusColour,
@@ -121,7 +121,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
                         ImageTableId = item.ImageTableId == null 
-                            ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null 
+                            ? null
                             : (Ixledor.Dramevio.Lib.Common.DramevioTableId?)item.ImageTableId.GetValueOrDefault()
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId

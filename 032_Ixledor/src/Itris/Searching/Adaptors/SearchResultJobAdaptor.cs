@@ -28,7 +28,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                 WorkType = (Ixledor.Dramevio.Lib.Jobs.WorkType)item.WorkType,
                 WorkCapacity = (Ixledor.Dramevio.Lib.Common.WorkCapacity)item.WorkCapacity,
                 WorkLocationArrangement = item.WorkLocationArrangement == null 
-                    ? (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement?)null 
+                    ? null
                     : (Ixledor.Dramevio.Lib.Common.WorkLocationArrangement?)item.WorkLocationArrangement.GetValueOrDefault(),
                 CompanyId = item.CompanyId,
                 CompanyName = item.CompanyName,
@@ -97,7 +97,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                 PrimaryGeoLocationId = item.PrimaryGeoLocationId,
                 PrimaryAddressName = item.PrimaryAddressName,
                 PrimaryAddressType = item.PrimaryAddressType == null 
-                    ? (Ixledor.Dramevio.Lib.Common.AddressType?)null 
+                    ? null
                     : (Ixledor.Dramevio.Lib.Common.AddressType?)item.PrimaryAddressType.GetValueOrDefault(),
                 InvoiceContactTitle = item.InvoiceContactTitle,
                 InvoiceContactFirstName = item.InvoiceContactFirstName,
@@ -115,7 +115,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                 TermsStatusColour = item.TermsStatusColour,
                 TermsAgreedDateTime = item.TermsAgreedDateTime,
                 TermsStatus = item.TermsStatus == null 
-                    ? (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)null 
+                    ? null
                     : (Ixledor.Dramevio.Lib.Common.BusinessTermsStatus?)item.TermsStatus.GetValueOrDefault(),
                 PurchaseOrderNumber = item.PurchaseOrderNumber,
                 BaseType = (Ixledor.Dramevio.Lib.Common.JobPlacementBaseType)item.BaseType,
@@ -128,7 +128,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                         ImageDocumentId = item.ImageDocumentId,
                         ImageRecordId = item.ImageRecordId,
                         ImageTableId = item.ImageTableId == null 
-                            ? (Ixledor.Dramevio.Lib.Common.DramevioTableId?)null 
+                            ? null
                             : (Ixledor.Dramevio.Lib.Common.DramevioTableId?)item.ImageTableId.GetValueOrDefault()
                     },
                     ImagePermissionGroupId = item.ImagePermissionGroupId

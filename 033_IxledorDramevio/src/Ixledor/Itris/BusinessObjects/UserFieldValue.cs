@@ -87,7 +87,7 @@ namespace Ixledor.Dramevio.BusinessObjects
             {
                 // DataType is held as a number on the base class and cast here, so a value outside
                 // DramevioDataType falls through to default and gets no format.
-                switch ((DramevioDataType)DataType)
+                switch (DataType)
                 {
                     case DramevioDataType.DateTime:
                         // "HH" is the 24-hour clock, so 14:30 renders as
