@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.Report.References.Adaptors
     {
         public override IReferenceReportItem CreateBusinessObject(IReferenceReportItemSelectDto item)
         {
-            IReferenceReportItem retVal = new ReferenceReportItem
+            return new ReferenceReportItem
             {
                 ReferenceCompanyId = item.ReferenceCompanyId,
                 ReferenceCompanyName = item.ReferenceCompanyName,
@@ -42,7 +42,6 @@ namespace Ixledor.Dramevio.Report.References.Adaptors
                 CreatedUserLastName = item.CreatedUserLastName,
                 Documents = XmlDataHelper.MapXmlData<Dramevio.Interfaces.Documents.BusinessObjects.IDocument>(item.DocumentData)
             };
-            return retVal;
         }
     }
 }

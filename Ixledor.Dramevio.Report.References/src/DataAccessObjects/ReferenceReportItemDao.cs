@@ -40,9 +40,7 @@ namespace Ixledor.Dramevio.Report.References.DataAccessObjects
                 new DataParameter("EndRowNumber", endRowNumber)
             };
 
-            ICollection<IReferenceReportItemSelectDto> items = Execute<IReferenceReportItemSelectDto, ReferenceReportItemSelectDto>("rp_ReferencesSelect", parameters, CommandType.StoredProcedure);
-
-            return items;
+            return Execute<IReferenceReportItemSelectDto, ReferenceReportItemSelectDto>("rp_ReferencesSelect", parameters, CommandType.StoredProcedure);
         }
 
         /// <summary>
@@ -57,9 +55,7 @@ namespace Ixledor.Dramevio.Report.References.DataAccessObjects
                 new DataParameter("UserId", this.UserId)
             };
 
-            ICollection<IReferenceReportItemSelectDto> item = Execute<IReferenceReportItemSelectDto, ReferenceReportItemSelectDto>("rp_ReferencesSelect", parameters, CommandType.StoredProcedure);
-
-            return item;
+            return Execute<IReferenceReportItemSelectDto, ReferenceReportItemSelectDto>("rp_ReferencesSelect", parameters, CommandType.StoredProcedure);
         }
 
         /// <summary>

@@ -212,8 +212,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                     if ((permissionSet != null && permissionSet.CanView) || uf.CanView)
                     {
                         var rv = new UserFieldRecordValue() {UserPermission = permissionSet, UserField = uf};
-                        var currVal = userFieldValueManager.GetRecordValueForUserField(uf.Id, tableId, recordId);
-                        rv.Value = currVal;
+                        rv.Value = userFieldValueManager.GetRecordValueForUserField(uf.Id, tableId, recordId);
                         r.Add(rv);
                     }
                 }

@@ -175,8 +175,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // Reads all translated texts of the translation before writing the file; an empty
             // translation still produces a write call.
-            ICollection<ILanguageTranslatedText> lts = LanguageTranslatedTextManager.Select(languageTranslationId);
-            return LanguageResources.SaveXmlLanguage(lts, databaseName, serverName, filePath);
+            return LanguageResources.SaveXmlLanguage(LanguageTranslatedTextManager.Select(languageTranslationId), databaseName, serverName, filePath);
         }
     }
 }
