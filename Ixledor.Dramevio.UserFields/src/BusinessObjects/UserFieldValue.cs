@@ -134,8 +134,8 @@ namespace Ixledor.Dramevio.BusinessObjects
         {
             get
             {
-                string msgs = string.Empty;
-                string delimieter = string.Empty;
+                string fileNames = string.Empty;
+                string delimiter = string.Empty;
                 if (this.Documents != null)
                 {
                     foreach (var doc in this.Documents)
@@ -144,14 +144,14 @@ namespace Ixledor.Dramevio.BusinessObjects
                         // empty for the first name and a newline afterwards, so the result has no
                         // leading or trailing newline. Null or empty Documents yields an empty
                         // string.
-                        msgs = string.Format("{0}{1}{2}", msgs, delimieter, doc.FileName);
-                        if (string.IsNullOrEmpty(delimieter))
+                        fileNames = string.Format("{0}{1}{2}", fileNames, delimiter, doc.FileName);
+                        if (string.IsNullOrEmpty(delimiter))
                         {
-                            delimieter = "\n";
+                            delimiter = "\n";
                         }
                     }
                 }
-                return msgs;
+                return fileNames;
             }
         }
 
