@@ -340,7 +340,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
 					}
 					if (DisplayValues)
 					{
-						var value1 = new TextBlock
+						var txtValue = new TextBlock
 						             {
 							             Text = item.Values[j].Value.ToString(CultureInfo.InvariantCulture),
 							             Margin = new Thickness(left, top + 2, 0, 0),
@@ -351,7 +351,7 @@ namespace Ixledor.Common.Wpf.Charts.Controls
                                          Foreground = new SolidColorBrush(Colors.White)
 										 
 						             };
-						_chartGrid.Children.Add(value1);
+						_chartGrid.Children.Add(txtValue);
 					}
 
 					// Only the first series writes the group label. The label spans the whole

@@ -227,13 +227,13 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             // Front maps to 0 degrees and Back to 180; the back face is pre-rotated by 180 so it
             // faces the camera at that angle.
             double finalValue = CurrentFace == FlipFace.Front ? 0 : 180;
-            var daaukf = new DoubleAnimationUsingKeyFrames();
-            var kt = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(SpinTime));
-            daaukf.KeyFrames.Add(new EasingDoubleKeyFrame(finalValue, kt, new QuadraticEase {EasingMode = EasingMode.EaseInOut}));
+            var rotationAnimation = new DoubleAnimationUsingKeyFrames();
+            var keyTime = KeyTime.FromTimeSpan(TimeSpan.FromSeconds(SpinTime));
+            rotationAnimation.KeyFrames.Add(new EasingDoubleKeyFrame(finalValue, keyTime, new QuadraticEase {EasingMode = EasingMode.EaseInOut}));
             var storyboard = new Storyboard();
-            Storyboard.SetTargetName(daaukf, RotationName);
-            Storyboard.SetTargetProperty(daaukf, new PropertyPath(AxisAngleRotation3D.AngleProperty));
-            storyboard.Children.Add(daaukf);
+            Storyboard.SetTargetName(rotationAnimation, RotationName);
+            Storyboard.SetTargetProperty(rotationAnimation, new PropertyPath(AxisAngleRotation3D.AngleProperty));
+            storyboard.Children.Add(rotationAnimation);
             return storyboard;
         }
 

@@ -91,16 +91,16 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
                 control = (FrameworkElement)parent;
             }
 
-            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth, 0,
+            DoubleAnimation slideAnimation = new DoubleAnimation(control.ActualWidth, 0,
                                                         new Duration(TimeSpan.FromSeconds(durationSeconds)));
-            anim12.EasingFunction = new PowerEase()
+            slideAnimation.EasingFunction = new PowerEase()
             {
                 EasingMode = EasingMode.EaseInOut,
                 Power = 2
             };
 
             // Driven by a clock on the transform, with no storyboard and no completion callback.
-            AnimationClock clock = anim12.CreateClock();
+            AnimationClock clock = slideAnimation.CreateClock();
             trans.ApplyAnimationClock(TranslateTransform.XProperty, clock);
 
         }
@@ -249,17 +249,17 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
             Storyboard s = new Storyboard();
 
             DoubleAnimation animationReverse = new DoubleAnimation(y != 0 ? y : x, 0, TimeSpan.FromSeconds(0.3)) { EasingFunction = new QuarticEase(), AccelerationRatio = 0.8, DecelerationRatio = 0.2 };
-            DoubleAnimation animationFaseIn = new DoubleAnimation(0, 1, TimeSpan.FromSeconds(0.3));
-            var transformTransform = new TranslateTransform(x, y);
-            control.RenderTransform = transformTransform;
+            DoubleAnimation animationFadeIn = new DoubleAnimation(0, 1, TimeSpan.FromSeconds(0.3));
+            var translateTransform = new TranslateTransform(x, y);
+            control.RenderTransform = translateTransform;
             Storyboard.SetTarget(animationReverse, control);
             // This path depends on the TranslateTransform set just above.
             Storyboard.SetTargetProperty(animationReverse, new PropertyPath(y != 0 ? "(FrameworkElement.RenderTransform).(TranslateTransform.Y)" : "(FrameworkElement.RenderTransform).(TranslateTransform.X)"));
-            Storyboard.SetTarget(animationFaseIn, control);
-            Storyboard.SetTargetProperty(animationFaseIn, new PropertyPath(UIElement.OpacityProperty));
+            Storyboard.SetTarget(animationFadeIn, control);
+            Storyboard.SetTargetProperty(animationFadeIn, new PropertyPath(UIElement.OpacityProperty));
 
             s.Children.Add(animationReverse);
-            s.Children.Add(animationFaseIn);
+            s.Children.Add(animationFadeIn);
             s.Begin(control);
         }
 
@@ -269,7 +269,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
         /// </summary>
         public static void AddMarginAnimation(Thickness from, Thickness to, double durationMilliseconds, PropertyPath propertyPath, DependencyObject dependencyObject, int? frameRate = null, Storyboard storyBoard = null)
         {
-            var anime = new ThicknessAnimation
+            var animation = new ThicknessAnimation
             {
                 Duration = new Duration(TimeSpan.FromMilliseconds(durationMilliseconds)),
                 From = from,
@@ -277,7 +277,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
                 FillBehavior = FillBehavior.Stop
             };
 
-            SetTimelineProperties(anime, propertyPath, dependencyObject, frameRate, storyBoard);
+            SetTimelineProperties(animation, propertyPath, dependencyObject, frameRate, storyBoard);
         }
 
         static void SetTimelineProperties(Timeline timeline, PropertyPath propertyPath, DependencyObject dependencyObject, int? frameRate = null, Storyboard storyBoard = null)
@@ -298,7 +298,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
         /// </summary>
         public static void AddDoubleAnimation(double from, double to, double durationMilliseconds, PropertyPath propertyPath, DependencyObject dependencyObject, int? frameRate = null, Storyboard storyBoard = null)
         {
-            var anime = new DoubleAnimation
+            var animation = new DoubleAnimation
             {
                 Duration = new Duration(TimeSpan.FromMilliseconds(durationMilliseconds)),
                 From = from,
@@ -306,7 +306,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
                 FillBehavior = FillBehavior.Stop
             };
 
-            SetTimelineProperties(anime, propertyPath, dependencyObject, frameRate, storyBoard);
+            SetTimelineProperties(animation, propertyPath, dependencyObject, frameRate, storyBoard);
         }
     }
 }

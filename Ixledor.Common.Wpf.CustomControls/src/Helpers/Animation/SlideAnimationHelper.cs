@@ -21,19 +21,19 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
                 control.Visibility = Visibility.Visible;
             }
 
-            DoubleAnimation anim12 = new DoubleAnimation(control.ActualWidth, 0,
+            DoubleAnimation slideAnimation = new DoubleAnimation(control.ActualWidth, 0,
                                                          new Duration(
                                                              TimeSpan.FromSeconds(durationSeconds)));
 
-            anim12.EasingFunction = new BounceEase() { Bounces = 1 };
-            anim12.EasingFunction = new PowerEase()
+            slideAnimation.EasingFunction = new BounceEase() { Bounces = 1 };
+            slideAnimation.EasingFunction = new PowerEase()
             {
                 EasingMode = EasingMode.EaseInOut,
                 Power = 2
             };
 
             // Clock-driven, so there is no completion callback.
-            AnimationClock clock = anim12.CreateClock();
+            AnimationClock clock = slideAnimation.CreateClock();
             trans.ApplyAnimationClock(TranslateTransform.XProperty, clock);
         }
 
@@ -46,10 +46,10 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Animation
             TranslateTransform trans = new TranslateTransform();
             control.RenderTransform = trans;
 
-            DoubleAnimation anim12 = new DoubleAnimation(control.ActualHeight, 0,
+            DoubleAnimation slideAnimation = new DoubleAnimation(control.ActualHeight, 0,
                                                          new Duration(
                                                              TimeSpan.FromSeconds(durationSeconds)));
-            AnimationClock clock = anim12.CreateClock();
+            AnimationClock clock = slideAnimation.CreateClock();
             trans.ApplyAnimationClock(TranslateTransform.YProperty, clock);
         }
 

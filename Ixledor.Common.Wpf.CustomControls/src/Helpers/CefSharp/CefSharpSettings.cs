@@ -77,7 +77,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.CefSharp
             Initialise();
             // The copy leaves the caller's cookie untouched. Only Domain differs from the
             // original.
-            var keksVar = new Cookie
+            var cookieCopy = new Cookie
             {
                 Name = cookie.Name,
                 Value = cookie.Value,
@@ -88,7 +88,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.CefSharp
                 Secure = cookie.Secure
             };
 
-            return Cef.GetGlobalCookieManager().SetCookie(url, keksVar);
+            return Cef.GetGlobalCookieManager().SetCookie(url, cookieCopy);
         }
     }
 }

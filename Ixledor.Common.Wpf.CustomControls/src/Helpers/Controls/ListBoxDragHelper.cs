@@ -387,9 +387,9 @@ namespace Ixledor.Common.Wpf.CustomControls.Helpers.Controls
                 point  = Mouse.GetPosition(_listBox);
             });
 
-            var b  = point.HasValue && point.Value.Y <= 0;
-            _currentScrollOffset = b ? Math.Abs(point!.Value.Y) : 0;
-            return b;
+            var isAboveTop  = point.HasValue && point.Value.Y <= 0;
+            _currentScrollOffset = isAboveTop ? Math.Abs(point!.Value.Y) : 0;
+            return isAboveTop;
         }
 
         private bool MouseIsInScrollDownRegion()
