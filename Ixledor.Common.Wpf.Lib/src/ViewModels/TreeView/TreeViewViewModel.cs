@@ -489,11 +489,11 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		{
 			item.Disable();
 		}
-		foreach (TreeNodeViewModel<TInterface> item2 in list)
+		foreach (TreeNodeViewModel<TInterface> node in list)
 		{
-			if (calBackMethod(item2))
+			if (calBackMethod(node))
 			{
-				item2.ShowNode();
+				node.ShowNode();
 			}
 		}
 		// When every node is enabled, nothing was filtered out, so the expansion captured before
@@ -627,7 +627,7 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		}
 		UpdateMasterItems(appliedItems);
 		// A null id reads as 0, so such a parent also collects items whose parent id is 0.
-		int valueOrDefault = ((int?)parentNode.Content.GetType().GetProperty(idPropertyName).GetValue(parentNode.Content)).GetValueOrDefault();
+		int parentId = ((int?)parentNode.Content.GetType().GetProperty(idPropertyName).GetValue(parentNode.Content)).GetValueOrDefault();
 		if (items == null)
 		{
 			return;
@@ -636,7 +636,7 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		{
 			// Items can nest as deep as the parent links go; a cycle in the ids recurses without
 			// end.
-			if ((int?)(item.GetType().GetProperty(parentIdPropertyName)?.GetValue(item)) == valueOrDefault)
+			if ((int?)(item.GetType().GetProperty(parentIdPropertyName)?.GetValue(item)) == parentId)
 			{
 				TreeNodeViewModel<TInterface> newNode = GetNewNode(null, item);
 				AddNode(parentNode, newNode);
@@ -673,24 +673,24 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		foreach (TInterface item in items)
 		{
 			int? parentId = (int?)item.GetType().GetProperty(parentIdPropertyName).GetValue(item);
-			bool flag = false;
+			bool isGrouped = false;
 			foreach (TreeObjectList listGroup in _listGroups)
 			{
 				if (listGroup.ParentId == parentId)
 				{
 					listGroup.Objects.Add(item);
-					flag = true;
+					isGrouped = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!isGrouped)
 			{
-				TreeObjectList item2 = new TreeObjectList
+				TreeObjectList newGroup = new TreeObjectList
 				{
 					ParentId = parentId
 				};
-				_listGroups.Add(item2);
-				item2.Objects.Add(item);
+				_listGroups.Add(newGroup);
+				newGroup.Objects.Add(item);
 			}
 		}
 	}
@@ -701,10 +701,10 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		{
 			return;
 		}
-		int num = (int)parentNode.Content.GetType().GetProperty(idPropertyName).GetValue(parentNode.Content);
+		int parentId = (int)parentNode.Content.GetType().GetProperty(idPropertyName).GetValue(parentNode.Content);
 		foreach (TInterface item in items)
 		{
-			if ((int?)(item.GetType().GetProperty(parentIdPropertyName)?.GetValue(item)) == num)
+			if ((int?)(item.GetType().GetProperty(parentIdPropertyName)?.GetValue(item)) == parentId)
 			{
 				TreeNodeViewModel<TInterface> newNode = GetNewNode(null, item);
 				AddNode(parentNode, newNode);
@@ -805,28 +805,28 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 	private void ResetExpandedState()
 	{
 		_isExpandedStateCaptured = false;
-		TreeNodeViewModel<TInterface> treeNodeViewModel = null;
+		TreeNodeViewModel<TInterface> selectedNode = null;
 		foreach (TreeNodeViewModel<TInterface> allNode in AllNodes)
 		{
 			if (allNode.IsSelected)
 			{
-				treeNodeViewModel = allNode;
+				selectedNode = allNode;
 			}
 		}
-		foreach (TreeNodeViewModel<TInterface> allNode2 in AllNodes)
+		foreach (TreeNodeViewModel<TInterface> allNode in AllNodes)
 		{
-			allNode2.IsVisible = true;
-			allNode2.IsEnabled = true;
-			allNode2.IsHighlighted = false;
-			if (allNode2 != treeNodeViewModel)
+			allNode.IsVisible = true;
+			allNode.IsEnabled = true;
+			allNode.IsHighlighted = false;
+			if (allNode != selectedNode)
 			{
-				allNode2.ResetExpandedState();
+				allNode.ResetExpandedState();
 			}
 		}
-		if (treeNodeViewModel != null)
+		if (selectedNode != null)
 		{
-			treeNodeViewModel.ExpandNode();
-			treeNodeViewModel.IsSelected = true;
+			selectedNode.ExpandNode();
+			selectedNode.IsSelected = true;
 		}
 	}
 
@@ -870,22 +870,22 @@ public class TreeViewViewModel<TInterface> : BaseViewModel where TInterface : cl
 		get
 		{
 			List<TreeNodeViewModel<TInterface>> list = new List<TreeNodeViewModel<TInterface>>();
-			List<TreeNodeViewModel<TInterface>> list2 = new List<TreeNodeViewModel<TInterface>>();
+			List<TreeNodeViewModel<TInterface>> rootNodes = new List<TreeNodeViewModel<TInterface>>();
 			if (_tempNodes != null)
 			{
 				foreach (TreeNodeViewModel<TInterface> tempNode in _tempNodes)
 				{
-					list2.Add(tempNode);
+					rootNodes.Add(tempNode);
 				}
 			}
 			else
 			{
 				foreach (TreeNodeViewModel<TInterface> node in Nodes)
 				{
-					list2.Add(node);
+					rootNodes.Add(node);
 				}
 			}
-			AddChildNodesToList(list2, list);
+			AddChildNodesToList(rootNodes, list);
 			return list;
 		}
 	}
