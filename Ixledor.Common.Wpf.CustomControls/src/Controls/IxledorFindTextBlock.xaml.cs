@@ -15,7 +15,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 		public IxledorFindTextBlock()
 		{
 			this.InitializeComponent();
-			TxtText.TextChanged += OnTextChangedX;
+			TxtText.TextChanged += TextBoxOnTextChanged;
 			TxtText.GotFocus += OnTextFocusChanged;
 			TxtText.LostFocus += OnTextFocusChanged;
 			TxtText.PreviewKeyDown += TextBoxOnPreviewKeyDown;
@@ -49,7 +49,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 			CheckLabelVisibility();
 		}
 
-		private void OnTextChangedX(object sender, TextChangedEventArgs e)
+		private void TextBoxOnTextChanged(object sender, TextChangedEventArgs e)
 		{
 			CheckLabelVisibility();
 		}

@@ -78,12 +78,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
             var toThickness = IsChecked ? OnThickness : OffThickness;
             var thicknessAnimation = new ThicknessAnimation(fromThickness, toThickness, TimeSpan.FromSeconds(0.5), FillBehavior.HoldEnd);
             thicknessAnimation.EasingFunction = new ElasticEase {Springiness = 15};
-            thicknessAnimation.Completed += TaOnCompleted;
+            thicknessAnimation.Completed += ThicknessAnimationOnCompleted;
             SetCheckedStateBackgroundBrush();
             BdrSlideButton.BeginAnimation(MarginProperty, thicknessAnimation);
         }
 
-        private void TaOnCompleted(object sender, EventArgs eventArgs)
+        private void ThicknessAnimationOnCompleted(object sender, EventArgs eventArgs)
         {
             if (IsChecked)
             {
