@@ -556,8 +556,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             if (html.StartsWith("<html>", StringComparison.InvariantCultureIgnoreCase))
                 return html;
 
-            html = WebCssStyle.GetHtmlWithDefaultFontAndCssStyle(html);
-            return html;
+            return WebCssStyle.GetHtmlWithDefaultFontAndCssStyle(html);
         }
 
         internal IxledorChromiumWebBrowser ChromiumWebBrowser;

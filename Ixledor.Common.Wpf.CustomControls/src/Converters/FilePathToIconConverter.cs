@@ -41,8 +41,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Converters {
                 File.WriteAllText(path, "");
             }
 
-            var img =  WindowsHelper.GetFileIcon(path, IconSize == IconSize.Small ? true : false);
-            return img;
+            return WindowsHelper.GetFileIcon(path, IconSize == IconSize.Small ? true : false);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) {

@@ -256,8 +256,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.CompositeControls
 		{
 			// With no date selected this returns DateTime.MinValue instead of null, so GetDateTime
 			// never returns null.
-			DateTime dt =_datePicker.SelectedDate != null ? _datePicker.SelectedDate.Value : System.DateTime.MinValue;
-			return dt;
+			return _datePicker.SelectedDate != null ? _datePicker.SelectedDate.Value : System.DateTime.MinValue;
 		}
 
 		/// <summary>
