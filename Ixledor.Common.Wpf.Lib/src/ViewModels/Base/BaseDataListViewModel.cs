@@ -248,7 +248,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
             this.UpdateRecordCount();
 
             // IsLoaded is only ever set to true here, never reset to false.
-            if ((this.Manager as IBaseBusinessObjectManager<TInterface>)?.IsLoaded == true)
+            if (this.Manager?.IsLoaded == true)
             {
                 this.IsLoaded = true;
             }

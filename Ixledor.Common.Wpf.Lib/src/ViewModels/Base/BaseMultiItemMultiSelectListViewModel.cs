@@ -401,7 +401,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
                 {
                     if (item.IsSelected)
                     {
-                        var commonBusinessObject = item.Content as ICommonBusinessObject;
+                        var commonBusinessObject = item.Content;
 
                         if (commonBusinessObject != null)
                         {
@@ -416,7 +416,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
                 {
                     if (SelectedItem != null)
                     {
-                        var commonBusinessObject = SelectedItem.Content as ICommonBusinessObject;
+                        var commonBusinessObject = SelectedItem.Content;
 
                         if (commonBusinessObject != null)
                         {
@@ -429,7 +429,7 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 
                         if (model != null)
                         {
-                            var commonBusinessObject = model.Content as ICommonBusinessObject;
+                            var commonBusinessObject = model.Content;
 
                             if (commonBusinessObject != null)
                             {
