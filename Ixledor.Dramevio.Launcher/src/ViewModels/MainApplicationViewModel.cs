@@ -269,10 +269,10 @@ namespace Ixledor.Dramevio.Launcher.ViewModels
             // An Outlook restart prompt is considered only when the add-in is configured for the
             // current server and database and an update is required. However, the dependency
             // download below depends on IsUpdateRequired alone.
-            var outlookAddInFileIsNotEqualToDramevioManagementUtilityVersion = isConfiguredForCurrentDb && outlookAddIn.IsUpdateRequired;
+            var isConfiguredAddInUpdateRequired = isConfiguredForCurrentDb && outlookAddIn.IsUpdateRequired;
 
             if (Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes.Application.IsOutlookWindowAvailable &&
-                outlookAddInFileIsNotEqualToDramevioManagementUtilityVersion)
+                isConfiguredAddInUpdateRequired)
             {
                 var outlookApplication = Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes.Application.Create(true, false);
 
