@@ -101,8 +101,7 @@ namespace Ixledor.Dramevio.BusinessLogic
       // returned.
       return RunToAdaptor(() =>
       {
-        var result = _dao.SelectFirst(id);
-        return result;
+        return _dao.SelectFirst(id);
       });
     }
     
@@ -128,8 +127,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     {
 	  return RunToListAdaptor(() =>
 	  {
-            var records = _dao.SelectCompany(companyName, categoryListItemId, tierJobFunction, companyJobFunction, tierLevel, isCurrent);
-            return records;
+            return _dao.SelectCompany(companyName, categoryListItemId, tierJobFunction, companyJobFunction, tierLevel, isCurrent);
       });
     }
 

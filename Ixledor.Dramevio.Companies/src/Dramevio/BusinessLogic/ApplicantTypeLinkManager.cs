@@ -118,8 +118,7 @@ namespace Ixledor.Dramevio.BusinessLogic
       // returned.
       return RunToAdaptor(() =>
       {
-        var result = _dao.SelectFirst(id);
-        return result;
+        return _dao.SelectFirst(id);
       });
     }
     

@@ -31,11 +31,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
                 new DataParameter("Id", id, ParameterDirection.Input)
             };
 
-            ICompanyContactPromotionHistorySelectDto dto =
-                ExecuteFirst<ICompanyContactPromotionHistorySelectDto, CompanyContactPromotionHistorySelectDto>("ip_CompanyContactPromotionHistorySelect",
+            return ExecuteFirst<ICompanyContactPromotionHistorySelectDto, CompanyContactPromotionHistorySelectDto>("ip_CompanyContactPromotionHistorySelect",
                     parameters,
                     CommandType.StoredProcedure);
-            return dto;
         }
 
         /// <summary>
@@ -49,11 +47,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
                 new DataParameter("CompanyContactId", companyContactId, ParameterDirection.Input)
             };
 
-            ICollection<ICompanyContactPromotionHistorySelectDto> dtos =
-                Execute<ICompanyContactPromotionHistorySelectDto, CompanyContactPromotionHistorySelectDto>("ip_CompanyContactPromotionHistorySelect",
+            return Execute<ICompanyContactPromotionHistorySelectDto, CompanyContactPromotionHistorySelectDto>("ip_CompanyContactPromotionHistorySelect",
                     parameters,
                     CommandType.StoredProcedure);
-            return dtos;
         }
 
         /// <summary>

@@ -29,10 +29,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
             IList<IDataParameter> parameters = new List<IDataParameter>();
             parameters.Add(new DataParameter("Id", id, ParameterDirection.Input));
 
-            ICompanyCreditCheckSelectDto dto = ExecuteFirst<ICompanyCreditCheckSelectDto, CompanyCreditCheckSelectDto>("ip_CompanyCreditCheckSelect",
+            return ExecuteFirst<ICompanyCreditCheckSelectDto, CompanyCreditCheckSelectDto>("ip_CompanyCreditCheckSelect",
                 parameters,
                 CommandType.StoredProcedure);
-            return dto;
         }
 
         /// <summary>
@@ -44,11 +43,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
             IList<IDataParameter> parameters = new List<IDataParameter>();
             parameters.Add(new DataParameter("CompanyId", companyId, ParameterDirection.Input));
 
-            ICollection<ICompanyCreditCheckSelectDto> dtos = Execute<ICompanyCreditCheckSelectDto, CompanyCreditCheckSelectDto>(
+            return Execute<ICompanyCreditCheckSelectDto, CompanyCreditCheckSelectDto>(
                 "ip_CompanyCreditCheckSelect",
                 parameters,
                 CommandType.StoredProcedure);
-            return dtos;
         }
 
         /// <summary>
@@ -62,11 +60,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
             parameters.Add(new DataParameter("CompanyId", companyId, ParameterDirection.Input));
             parameters.Add(new DataParameter("DaysToExpire", daysToExpire, ParameterDirection.Input));
 
-            ICollection<ICompanyCreditCheckSelectDto> dtos = Execute<ICompanyCreditCheckSelectDto, CompanyCreditCheckSelectDto>(
+            return Execute<ICompanyCreditCheckSelectDto, CompanyCreditCheckSelectDto>(
                 "rp_CompanyCreditCheckSelect",
                 parameters,
                 CommandType.StoredProcedure);
-            return dtos;
         }
 
         /// <summary>

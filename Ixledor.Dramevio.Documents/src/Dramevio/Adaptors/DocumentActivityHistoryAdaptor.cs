@@ -27,7 +27,7 @@ namespace Ixledor.Dramevio.Adaptors
             // RecordType and DocumentType are both filled from the same RecordType column. Pack
             // versions stay null when the row holds none, so null means no version recorded rather
             // than version zero.
-            DocumentActivityHistory documentActivityHistory = new DocumentActivityHistory
+            return new DocumentActivityHistory
             {
                 DocumentId = item.DocumentId,
                 ActivityType = (DocumentActivityType)item.ActivityType,
@@ -49,7 +49,6 @@ namespace Ixledor.Dramevio.Adaptors
                 LatestVersionNumber = item.LatestVersionNumber,
                 DocumentType = (DocumentType)item.RecordType
             };
-            return documentActivityHistory;
         }
 
 

@@ -115,7 +115,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IDocumentDto CreateDataTransferObject(IDocument item)
         {
-            DataTransferObjects.DocumentDto document = new DataTransferObjects.DocumentDto
+            return new DataTransferObjects.DocumentDto
             {
                 Name = item.Name,
                 FileName = item.FileName,
@@ -133,7 +133,6 @@ namespace Ixledor.Dramevio.Adaptors
                 PermissionGroupId = item.PermissionGroupId,
                 CreatedUserId = item.CreatedUserId
             };
-            return document;
         }
 
     }

@@ -75,7 +75,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IDocumentFileDto CreateDataTransferObject(IDocumentFile item)
         {
-            DataTransferObjects.DocumentFileDto dto = new DataTransferObjects.DocumentFileDto
+            return new DataTransferObjects.DocumentFileDto
             {
                 FileContent = _binaryDataHelper.Pack(item.FileContent, true, true),
                 FileHeader = _binaryDataHelper.Pack(item.FileHeader, true, true),
@@ -88,7 +88,6 @@ namespace Ixledor.Dramevio.Adaptors
                 SearchText = item.SearchText,
                 IsDefault = item.IsDefault
             };
-            return dto;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IDocumentRecordLink CreateBusinessObject(IDocumentRecordLinkSelectDto item)
         {
-            DocumentRecordLink documentRecordLink = new DocumentRecordLink
+            return new DocumentRecordLink
             {
                 DocumentId = item.DocumentId,
                 TableId = (DramevioTableId)item.TableId,
@@ -38,7 +38,6 @@ namespace Ixledor.Dramevio.Adaptors
                 FileSize = item.FileSize,
                 PermissionGroupId = item.PermissionGroupId
             };
-            return documentRecordLink;
         }
 
 

@@ -263,8 +263,7 @@ namespace Ixledor.Dramevio.Helpers
 
             // No work type is passed here, so a Job table always throws. Example: root "D:\Docs",
             // Applicant and "A\cv.doc" give "D:\Docs\APPLICANT\A\cv.doc".
-            var filePath = Path.Combine(dramevioDocumentPath, DocumentHelper.GetDramevioTableFolder(dramevioTableId), documentPath);
-            return filePath;
+            return Path.Combine(dramevioDocumentPath, DocumentHelper.GetDramevioTableFolder(dramevioTableId), documentPath);
         }
 
         /// <summary>

@@ -182,7 +182,7 @@ namespace Ixledor.Dramevio.Adaptors
 			// Copies only the editable offer fields. Display-only fields, such as contact names,
 			// status text, images and PaymentCurrency, stay at their defaults, so code must not
 			// read them from an object built here.
-			var businessObject = new JobOffer
+			return new JobOffer
 				{
 					PersonId = item.PersonId,
 					JobId = item.JobId,
@@ -206,7 +206,6 @@ namespace Ixledor.Dramevio.Adaptors
 					ObtainedByUserId = item.ObtainedByUserId,
 					OfferNumber = item.OfferNumber
 				};
-			return businessObject;
 		}
 		/// <summary>Create a transfer object from a business object.</summary>
 		/// <param name="item"></param>

@@ -22,24 +22,22 @@ namespace Ixledor.Dramevio.Adaptors
 			// Only JobId and the provider are mapped. PostingProvider is cast from its stored
 			// numeric value straight to the enum, so a number with no matching member is kept as
 			// an unnamed enum value.
-			var businessObject = new JobPostingHistory
+			return new JobPostingHistory
 			{
 				JobId = item.JobId,
 				PostingProvider = (JobPostingProvider)item.PostingProvider,
 			};
-			return businessObject;
 		}
 		/// <summary>Create a business object from a transfer object.</summary>
 		/// <param name="item"></param>
 		/// <returns>The business object</returns>
 		public override IJobPostingHistory CreateBusinessObjectFromDto(IJobPostingHistoryDto item)
 		{
-			var businessObject = new JobPostingHistory
+			return new JobPostingHistory
 			{
 				JobId = item.JobId,
 				PostingProvider = (JobPostingProvider)item.PostingProvider,
 			};
-			return businessObject;
 		}
 		/// <summary>Create a transfer object from a business object.</summary>
 		/// <param name="item"></param>
@@ -48,12 +46,11 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// The provider goes back to its byte form. This matches the cast on read, so a value
 			// round-trips unchanged as long as the enum fits in a byte.
-			var transferObject = new JobPostingHistoryDto
+			return new JobPostingHistoryDto
 			{
 				JobId = item.JobId,
 				PostingProvider = (byte)item.PostingProvider,
 			};
-			return transferObject;
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// The select row also carries LanguageName and Code. These are filled only on this
 			// path, so objects built from a transfer object leave them at their defaults.
-			var jobPostingWebSite = new JobPostingWebSite()
+			return new JobPostingWebSite()
 				{
 					Name = item.Name,
 					IsActive = item.IsActive,
@@ -30,7 +30,6 @@ namespace Ixledor.Dramevio.Adaptors
 					LanguageName = item.LanguageName,
 					Code = item.Code
 				};
-			return jobPostingWebSite;
 		}
 		/// <summary>Create a business object from a transfer object.</summary>
 		/// <param name="item"></param>
@@ -38,14 +37,13 @@ namespace Ixledor.Dramevio.Adaptors
 		public override IJobPostingWebSite CreateBusinessObjectFromDto(IJobPostingWebSiteDto item)
 		{
 			// LanguageName and Code are not part of the transfer object, so they are not set here.
-			var jobPostingWebSite = new JobPostingWebSite()
+			return new JobPostingWebSite()
 				{
 					Name = item.Name,
 					IsActive = item.IsActive,
 					Description = item.Description,
 					LanguageId = item.LanguageId
 				};
-			return jobPostingWebSite;
 		}
 		/// <summary>Create a transfer object from a business object.</summary>
 		/// <param name="item"></param>
@@ -55,14 +53,13 @@ namespace Ixledor.Dramevio.Adaptors
 
 			// Only the editable fields are sent. LanguageName and Code are display values from the
 			// select row and are left out.
-			var jobPostingWebSite = new JobPostingWebSiteDto()
+			return new JobPostingWebSiteDto()
 				{
 					Name = item.Name,
 					IsActive = item.IsActive,
 					Description = item.Description,
 					LanguageId = item.LanguageId
 				};
-			return jobPostingWebSite;
 		}
 	}
 }

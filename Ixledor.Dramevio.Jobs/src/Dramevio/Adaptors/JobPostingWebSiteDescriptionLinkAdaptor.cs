@@ -23,26 +23,24 @@ namespace Ixledor.Dramevio.Adaptors
 			// Links one posting website to one job description. The same three fields are copied
 			// unchanged on every path, so a link round-trips through all three conversions without
 			// loss.
-			var jobPostingWebSiteDescriptionLink = new JobPostingWebSiteDescriptionLink()
+			return new JobPostingWebSiteDescriptionLink()
 				{
 					JobPostingWebSiteId = item.JobPostingWebSiteId,
 					JobDescriptionId = item.JobDescriptionId,
 					IsActive = item.IsActive
 				};
-			return jobPostingWebSiteDescriptionLink;
 		}
 		/// <summary>Create a business object from a transfer object.</summary>
 		/// <param name="item"></param>
 		/// <returns>The business object</returns>
 		public override IJobPostingWebSiteDescriptionLink CreateBusinessObjectFromDto(IJobPostingWebSiteDescriptionLinkDto item)
 		{
-			var jobPostingWebSiteDescriptionLink = new JobPostingWebSiteDescriptionLink()
+			return new JobPostingWebSiteDescriptionLink()
 				{
 					JobPostingWebSiteId = item.JobPostingWebSiteId,
 					JobDescriptionId = item.JobDescriptionId,
 					IsActive = item.IsActive
 				};
-			return jobPostingWebSiteDescriptionLink;
 		}
 		/// <summary>Create a transfer object from a business object.</summary>
 		/// <param name="item"></param>
@@ -51,13 +49,12 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// IsActive travels with the link, so a link can be turned off without removing the
 			// row.
-			var jobPostingWebSiteDescriptionLink = new JobPostingWebSiteDescriptionLinkDto()
+			return new JobPostingWebSiteDescriptionLinkDto()
 				{
 					JobPostingWebSiteId = item.JobPostingWebSiteId,
 					JobDescriptionId = item.JobDescriptionId,
 					IsActive = item.IsActive
 				};
-			return jobPostingWebSiteDescriptionLink;
 		}
 	}
 }

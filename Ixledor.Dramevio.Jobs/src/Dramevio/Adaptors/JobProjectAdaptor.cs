@@ -16,39 +16,36 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// The same three fields, CompanyId, Name and Description, are copied unchanged on
 			// every path, so a project round-trips through all three conversions without loss.
-			var jobProject = new JobProject
+			return new JobProject
 				{
 					CompanyId = item.CompanyId,
 					Name = item.Name,
 					Description = item.Description
 				};
-			return jobProject;
 		}
 		/// <summary>Create a business object from a transfer object.</summary>
 		/// <param name="item"></param>
 		/// <returns>The business object</returns>
 		public override IJobProject CreateBusinessObjectFromDto(IJobProjectDto item)
 		{
-			var jobProject = new JobProject
+			return new JobProject
 				{
 					CompanyId = item.CompanyId,
 					Name = item.Name,
 					Description = item.Description
 				};
-			return jobProject;
 		}
 		/// <summary>Create a transfer object from a business object.</summary>
 		/// <param name="item"></param>
 		/// <returns>The dao object</returns>
 		public override IJobProjectDto CreateDataTransferObject(IJobProject item)
 		{
-			var jobProject = new JobProjectDto
+			return new JobProjectDto
 				{
 					CompanyId = item.CompanyId,
 					Name = item.Name,
 					Description = item.Description
 				};
-			return jobProject;
 		}
 	}
 }

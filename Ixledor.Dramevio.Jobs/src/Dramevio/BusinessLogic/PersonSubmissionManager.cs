@@ -133,7 +133,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // MapXmlFirstData is used for single objects (job, contact, marketing event, marketed
             // submission); MapXmlData for lists.
-            var ordata = new PersonSubmissionData
+            return new PersonSubmissionData
                          {
                              PostingHistory = XmlDataHelper.MapXmlData<IPersonSubmissionPostingHistory>(dataHelper.PostingHistoryData),
                              PostingHistoryDocument = XmlDataHelper.MapXmlData<IDocument>(dataHelper.PostingHistoryDocumentData),
@@ -152,7 +152,6 @@ namespace Ixledor.Dramevio.BusinessLogic
                              InactiveStartDate = dataHelper.InactiveStartDate,
                              InactiveEndDate = dataHelper.InactiveEndDate
                          };
-            return ordata;
         }
 
         public ICollection<IPersonSubmission> SelectForContact(int contactId, bool liveOnly = false)
@@ -260,7 +259,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             if (warningDataHelper == null) return null;
             // The grace period and submission level go into the constructor; all other values are
             // set afterwards from the data layer row.
-            var data = new SubmissionWarningData(gracePeriodMonths, submissionLevel)
+            return new SubmissionWarningData(gracePeriodMonths, submissionLevel)
                        {
                            PersonId = personId,
                            JobId = jobId.GetValueOrDefault(),
@@ -328,7 +327,6 @@ namespace Ixledor.Dramevio.BusinessLogic
                            WorkingForContactFirstName = warningDataHelper.WorkingForContactFirstName,
                            WorkingForContactLastName = warningDataHelper.WorkingForContactLastName
                        };
-            return data;
         }
 
         public ISubmissionMarketingInsertResult InsertSubmissionPackageForMarketing(int createdUserId, int personId, int companyContactId, 

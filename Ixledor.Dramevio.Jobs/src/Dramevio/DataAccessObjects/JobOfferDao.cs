@@ -355,9 +355,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
 			};
 			// Only the first row is returned; what comes back when no row matches depends on
 			// ExecuteFirst.
-			var result = this.ExecuteFirst<IJobOfferEmailDataSelectDto, JobOfferEmailDataSelectDto>
+			return this.ExecuteFirst<IJobOfferEmailDataSelectDto, JobOfferEmailDataSelectDto>
 				("ip_JobOfferEmailConfirmationDataSelect", parameters, CommandType.StoredProcedure);
-			return result;
 		}
 
 		#endregion

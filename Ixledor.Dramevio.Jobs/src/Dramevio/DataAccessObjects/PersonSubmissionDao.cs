@@ -182,8 +182,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
                 new DataParameter("AsExternal", asExternal)
             };
 
-            var result = Execute<ICvMarketingMultiSubmissionResult, CvMarketingMultiSubmissionResult>("ip_PersonSubmissionForMarketingMultiInsert", parameters, CommandType.StoredProcedure);
-            return result;
+            return Execute<ICvMarketingMultiSubmissionResult, CvMarketingMultiSubmissionResult>("ip_PersonSubmissionForMarketingMultiInsert", parameters, CommandType.StoredProcedure);
         }
 
         /// <summary>
