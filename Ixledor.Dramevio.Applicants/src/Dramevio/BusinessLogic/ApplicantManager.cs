@@ -62,7 +62,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             ManagerOptionMode? managerOptionMode = null, IUserProxy userProxy = null) : base(dao, adaptor, managerOptionMode, userProxy)
         {
             // Fixed table identifier for this manager.
-            TableId = 1;
+            TableId = (int)DramevioTableId.Applicant;
             _dao = dao;
         }
 

@@ -81,7 +81,7 @@ using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
             // cast base Dao. Both hold the same DAO instance.
             this._dao = dao;
             // Table id used by the base manager for this record type.
-            this.TableId = 33;
+            this.TableId = (int)DramevioTableId.Interview;
         }
         #endregion
 

@@ -51,7 +51,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			: base(dao, adaptor, managerOptionMode, userProxy)
 		{
 			this._dao = dao;
-			base.TableId = 102;
+			base.TableId = (int)Lib.Common.DramevioTableId.JobDescription;
 		}
 
 		#endregion

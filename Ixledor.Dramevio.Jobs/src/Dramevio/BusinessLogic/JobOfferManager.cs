@@ -74,7 +74,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             : base(dao, adaptor, managerOptionMode, userProxy)
         {
             _dao = dao;
-            TableId = 219;
+            TableId = (int)DramevioTableId.JobOffer;
             // New records go at the top of the list, in line with the newest-first order of
             // OrderItems.
             NewRecordInsertPosition = NewRecordInsertPosition.First;

@@ -48,7 +48,7 @@ namespace Ixledor.Dramevio.BusinessLogic
       this._dao = dao;
       // Table id passed to the base manager for this entity; it must stay the value this table is
       // registered under.
-      this.TableId = 24;
+      this.TableId = (int)DramevioTableId.PersonSubmissionPostingHistory;
     }
 
     public IPersonSubmissionPostingHistory SelectFirst(int id)

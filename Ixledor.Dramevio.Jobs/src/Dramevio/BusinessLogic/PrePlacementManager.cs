@@ -41,7 +41,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     {
       this._dao = dao;
       // Table id passed to the base manager for this entity.
-      this.TableId = 52;
+      this.TableId = (int)Lib.Common.DramevioTableId.PrePlacement;
     }
     public ICollection<IPrePlacement> Select(int? personId, int? jobId = null)
     {

@@ -94,7 +94,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             _dao = dao;
             // This is the table number the base manager uses for keywords. It must stay in step
             // with the database.
-            TableId = 58;
+            TableId = (int)DramevioTableId.Keyword;
         }
 
         #endregion
