@@ -594,9 +594,9 @@ namespace Ixledor.Dramevio.BusinessObjects
 			{
 				if ( IsActive )
 				{
-					DateTime? nullAble = InterviewDateTime;
+					DateTime? interviewDateTime = InterviewDateTime;
 					DateTime now = DateTime.Now;
-					return nullAble.HasValue && nullAble.Value > now;
+					return interviewDateTime.HasValue && interviewDateTime.Value > now;
 				}
 				return false;
 			}
