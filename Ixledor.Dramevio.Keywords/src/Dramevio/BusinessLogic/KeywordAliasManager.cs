@@ -112,19 +112,19 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // The names are buffered into an array because they are enumerated twice, once to add
             // and once to compare.
-            var names2 = names as string[] ?? names.ToArray();
-            foreach (var aliasName in names2)
+            var nameArray = names as string[] ?? names.ToArray();
+            foreach (var aliasName in nameArray)
             {
                 // Blank or whitespace-only names are skipped, and the rest are trimmed before the
                 // lookup and insert.
                 if (!string.IsNullOrWhiteSpace(aliasName))
                 {
-                    var aliasName2 = aliasName.Trim();
+                    var trimmedAliasName = aliasName.Trim();
                     // The lookup ignores case, so "Red" is not added when "red" already exists for
                     // this keyword.
-                    if (ItemByNameAndKeywordId(keywordId, aliasName2) == null)
+                    if (ItemByNameAndKeywordId(keywordId, trimmedAliasName) == null)
                     {
-                        CreateWorkSpaceForInsert(new KeywordAlias() { KeywordId = keywordId, Name = aliasName2 });
+                        CreateWorkSpaceForInsert(new KeywordAlias() { KeywordId = keywordId, Name = trimmedAliasName });
                     }
                 }
             }
@@ -135,7 +135,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 if (aliasModel.KeywordId == keywordId)
                 {
                     var found = false;
-                    foreach (var name in names2)
+                    foreach (var name in nameArray)
                     {
                         // This compares the trimmed supplied name, so " red " keeps an existing
                         // alias "red".
