@@ -25,7 +25,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IBusinessTerms CreateBusinessObject(IBusinessTermsSelectDto item)
 		{
-            IBusinessTerms businessTerms = new BusinessTerms
+            return new BusinessTerms
             {
 				ParentBusinessTermsId = item.ParentBusinessTermsId,
 				Name = item.Name,
@@ -59,8 +59,6 @@ namespace Ixledor.Dramevio.Adaptors
 				PlacementFees = XmlDataHelper.MapXmlData<IPlacementFee>(item.PlacementFeeData),
 				Documents = XmlDataHelper.MapXmlData<Interfaces.Documents.BusinessObjects.IDocument>(item.DocumentData),
             };
-
-            return businessTerms;
 		}
 
         /// <summary>
@@ -69,7 +67,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IBusinessTerms CreateBusinessObjectFromDto(IBusinessTermsDto item)
         {
-            IBusinessTerms businessTerms = new BusinessTerms
+            return new BusinessTerms
             {
 				ParentBusinessTermsId = item.ParentBusinessTermsId,
 				Name = item.Name,
@@ -90,8 +88,6 @@ namespace Ixledor.Dramevio.Adaptors
 				IsPermanent = item.IsPermanent,
 				SingleFeeType = item.SingleFeeType.HasValue ? (PlacementFeeType?)item.SingleFeeType.Value : null,
             };
-
-            return businessTerms;
         }
 
 		#endregion
@@ -104,7 +100,7 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override IBusinessTermsDto CreateDataTransferObject(IBusinessTerms item)
 		{
-			IBusinessTermsDto businessTermsDto = new DataTransferObjects.BusinessTermsDto
+			return new DataTransferObjects.BusinessTermsDto
 			{
 				ParentBusinessTermsId = item.ParentBusinessTermsId,
 				Name = item.Name,
@@ -130,8 +126,6 @@ namespace Ixledor.Dramevio.Adaptors
 				InsertPlacementFeeXmlData = item.InsertPlacementFeeXmlData,
 				InsertRebateStageXmlData = item.InsertRebateStageXmlData,
 			};
-
-			return businessTermsDto;
 		}
 
 		#endregion

@@ -24,7 +24,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IChangeTrackingLog CreateBusinessObject(IChangeTrackingLogSelectDto item)
 		{
-            IChangeTrackingLog changeTrackingLog = new ChangeTrackingLog
+            return new ChangeTrackingLog
             {
 				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
@@ -35,8 +35,6 @@ namespace Ixledor.Dramevio.Adaptors
 				NewValue = item.NewValue,
 				SourceComputerName = item.SourceComputerName,
 			};
-
-            return changeTrackingLog;
 		}
 
 		#endregion
@@ -49,7 +47,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IChangeTrackingLog CreateBusinessObjectFromDto(IChangeTrackingLogDto item)
         {
-            IChangeTrackingLog changeTrackingLog = new ChangeTrackingLog
+            return new ChangeTrackingLog
             {
 				TableId = (DramevioTableId)item.TableId,
 				RecordId = item.RecordId,
@@ -60,7 +58,6 @@ namespace Ixledor.Dramevio.Adaptors
 				NewValue = item.NewValue,
 				SourceComputerName = item.SourceComputerName,
 			};            
-            return changeTrackingLog;
         }
 
 		#endregion
@@ -72,7 +69,7 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override IChangeTrackingLogDto CreateDataTransferObject(IChangeTrackingLog item)
 		{
-			IChangeTrackingLogDto changeTrackingLogDto = new DataTransferObjects.ChangeTrackingLogDto
+			return new DataTransferObjects.ChangeTrackingLogDto
 			{
 				TableId = (int)item.TableId,
 				RecordId = item.RecordId,
@@ -83,8 +80,6 @@ namespace Ixledor.Dramevio.Adaptors
 				NewValue = item.NewValue,
 				SourceComputerName = item.SourceComputerName,
 			};
-
-			return changeTrackingLogDto;
 		}
 
 		#endregion

@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunication CreateBusinessObject(ICommunicationSelectDto item)
 		{
-            ICommunication communication = new Communication
+            return new Communication
             {
 				CommunicationLinkId = item.CommunicationLinkId,
 				TableId = (DramevioTableId)item.TableId,
@@ -48,7 +48,6 @@ namespace Ixledor.Dramevio.Adaptors
 				CanReceiveSms = item.CanReceiveSms,
 				DiallingCode = item.DiallingCode,
             };
-            return communication;
 		}
 
 		#endregion
@@ -61,7 +60,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunication CreateBusinessObjectFromDto(ICommunicationDto item)
         {
-            ICommunication communication = new Communication
+            return new Communication
             {
 				CommunicationMethodId = item.CommunicationMethodId,
 				Content = item.Content,
@@ -70,7 +69,6 @@ namespace Ixledor.Dramevio.Adaptors
 				Description = item.Description,
 				DiallingCode = item.DiallingCode,
             };
-            return communication;
         }
 
 		#endregion

@@ -27,7 +27,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunicationLink CreateBusinessObject(ICommunicationLinkSelectDto item)
 		{
-            ICommunicationLink communicationLink = new CommunicationLink
+            return new CommunicationLink
             {
 				CommunicationId = item.CommunicationId,
 				TableId = (DramevioTableId)item.TableId,
@@ -53,8 +53,6 @@ namespace Ixledor.Dramevio.Adaptors
 				PersonLastName = item.PersonLastName,
 				CompanyName = item.CompanyName,
             };
-
-            return communicationLink;
 		}
 
         /// <summary>
@@ -63,7 +61,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunicationLink CreateBusinessObjectFromDto(ICommunicationLinkDto item)
         {
-            ICommunicationLink communicationLink = new CommunicationLink
+            return new CommunicationLink
             {
 				CommunicationId = item.CommunicationId,
 				TableId = (DramevioTableId)item.TableId,
@@ -73,7 +71,6 @@ namespace Ixledor.Dramevio.Adaptors
 				Extension = item.Extension,
 				IsDefaultSms = item.IsDefaultSms
             };
-            return communicationLink;
         }
 
 		#endregion
@@ -86,7 +83,7 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override ICommunicationLinkDto CreateDataTransferObject(ICommunicationLink item)
 		{
-			ICommunicationLinkDto communicationLinkDto = new DataTransferObjects.CommunicationLinkDto
+			return new DataTransferObjects.CommunicationLinkDto
 			{
 				CommunicationId = item.CommunicationId,
 				TableId = (int)item.TableId,
@@ -96,8 +93,6 @@ namespace Ixledor.Dramevio.Adaptors
 				Extension = item.Extension,
 				IsDefaultSms = item.IsDefaultSms
 			};
-
-			return communicationLinkDto;
 		}
 
 		#endregion

@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunicationMethod CreateBusinessObject(ICommunicationMethodSelectDto item)
 		{
-            ICommunicationMethod communicationMethod = new CommunicationMethod
+            return new CommunicationMethod
             {
 				Name = item.Name,
 				Description = item.Description,
@@ -34,8 +34,6 @@ namespace Ixledor.Dramevio.Adaptors
 				ModifiedUserFirstName = item.ModifiedUserFirstName,
 				ModifiedUserLastName = item.ModifiedUserLastName
             };
-
-            return communicationMethod;
 		}
 
 		#endregion
@@ -47,7 +45,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunicationMethod CreateBusinessObjectFromDto(ICommunicationMethodDto item)
         {
-            ICommunicationMethod communicationMethod = new CommunicationMethod
+            return new CommunicationMethod
             {
 				Name = item.Name,
 				Description = item.Description,
@@ -56,7 +54,6 @@ namespace Ixledor.Dramevio.Adaptors
 				CompareText = item.CompareText,
 				CanReceiveSms = item.CanReceiveSms
             };
-            return communicationMethod;
         }
 
 		#endregion
@@ -69,7 +66,7 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override ICommunicationMethodDto CreateDataTransferObject(ICommunicationMethod item)
 		{
-			ICommunicationMethodDto communicationMethodDto = new DataTransferObjects.CommunicationMethodDto
+			return new DataTransferObjects.CommunicationMethodDto
 			{
 				Name = item.Name,
 				Description = item.Description,
@@ -78,8 +75,6 @@ namespace Ixledor.Dramevio.Adaptors
 				CompareText = item.CompareText,
 				CanReceiveSms = item.CanReceiveSms
 			};
-
-			return communicationMethodDto;
 		}
 
 		#endregion

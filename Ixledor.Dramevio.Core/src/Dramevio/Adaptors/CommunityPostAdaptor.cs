@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunityPost CreateBusinessObject(ICommunityPostSelectDto item)
 		{
-            ICommunityPost communityPost = new CommunityPost
+            return new CommunityPost
             {
 				RecordAreaType = (CommunityPostArea)item.RecordAreaType,
 				ParentCommunityPostId = item.ParentCommunityPostId,
@@ -33,8 +33,6 @@ namespace Ixledor.Dramevio.Adaptors
 				PostedByUserFirstName = item.PostedByUserFirstName,
 				PostedByUserLastName = item.PostedByUserLastName
             };
-
-            return communityPost;
 		}
 
 		#endregion
@@ -47,7 +45,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICommunityPost CreateBusinessObjectFromDto(ICommunityPostDto item)
         {
-            ICommunityPost communityPost = new CommunityPost
+            return new CommunityPost
             {
 				RecordAreaType = (CommunityPostArea)item.RecordAreaType,
 				ParentCommunityPostId = item.ParentCommunityPostId,
@@ -57,7 +55,6 @@ namespace Ixledor.Dramevio.Adaptors
 				IsViewRestricted = item.IsViewRestricted,
 				IsPinned = item.IsPinned
             };
-            return communityPost;
         }
 
 		#endregion
@@ -70,7 +67,7 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override ICommunityPostDto CreateDataTransferObject(ICommunityPost item)
 		{
-			ICommunityPostDto communityPostDto = new DataTransferObjects.CommunityPostDto
+			return new DataTransferObjects.CommunityPostDto
 			{
 				RecordAreaType = (byte)item.RecordAreaType,
 				ParentCommunityPostId = item.ParentCommunityPostId,
@@ -80,8 +77,6 @@ namespace Ixledor.Dramevio.Adaptors
 				IsViewRestricted = item.IsViewRestricted,
 				IsPinned = item.IsPinned
 			};
-
-			return communityPostDto;
 		}
 
 		#endregion

@@ -62,7 +62,7 @@ namespace Ixledor.Dramevio.Adaptors
             // Only the editable fields travel in the DTO, so RecordLinkTableId, TotalRecordCount,
             // LastRunDateTime, SearchResultCount and JobLinks stay at their defaults on an object
             // built this way.
-            var search = new Search
+            return new Search
             {
                 Name = item.Name,
                 Description = item.Description,
@@ -76,8 +76,6 @@ namespace Ixledor.Dramevio.Adaptors
                 IsDefault = item.IsDefault,
                 SearchType = (SearchType)item.SearchType,
             };
-
-            return search;
         }
 
         /// <summary>
@@ -89,7 +87,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // HasDefinition and the run statistics are not written back. SearchType is narrowed to
             // a byte, so it must stay within 0 to 255 to round-trip through CreateBusinessObject.
-            var searchDto = new SearchDto
+            return new SearchDto
             {
                 Name = item.Name,
                 Description = item.Description,
@@ -102,8 +100,6 @@ namespace Ixledor.Dramevio.Adaptors
                 IsDefault = item.IsDefault,
                 SearchType = (byte)item.SearchType,
             };
-            
-            return searchDto;
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // The stored SessionState code is cast straight to the enum without a range check. The
             // user, person and lock fields are read-only details from the select row.
-            var sessionItem = new SessionItem
+            return new SessionItem
             {
                 SessionStateData = item.SessionStateData,
                 SessionState = (SessionState)item.SessionState,
@@ -49,8 +49,6 @@ namespace Ixledor.Dramevio.Adaptors
                 SessionGuid = item.SessionGuid,
                 ZoneOffset = item.ZoneOffset
             };
-
-            return sessionItem;
         }
 
 
@@ -63,13 +61,11 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // The DTO carries only the state data and state code, so all user, person and timing
             // fields stay at their defaults here.
-            var sessionItem = new SessionItem
+            return new SessionItem
                               {
                                   SessionStateData = item.SessionStateData,
                                   SessionState = (SessionState)item.SessionState,
                               };
-
-            return sessionItem;
         }
 
         /// <summary>
@@ -81,13 +77,12 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // SessionGuid identifies which session to update, together with the state.
             // SessionState is stored as a byte, so enum values above 255 would be truncated.
-            var dto = new SessionItemDto
+            return new SessionItemDto
                       {
                           SessionGuid = item.SessionGuid,
                           SessionStateData = item.SessionStateData,
                           SessionState = (byte)item.SessionState,
                       };
-            return dto;
         }
     }
 }

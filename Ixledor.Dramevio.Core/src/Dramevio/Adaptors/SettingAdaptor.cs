@@ -28,7 +28,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // TableId is nullable, so a setting need not be tied to a record table. Casting a null
             // int to DramevioTableId? gives null.
-            var setting = new Setting
+            return new Setting
             {
                 SettingType = (SettingType)item.SettingType,
                 SettingId = item.SettingId,
@@ -44,7 +44,6 @@ namespace Ixledor.Dramevio.Adaptors
                 BoolValue = item.BoolValue,
                 ParentId = item.ParentId,
             };
-            return setting;
         }
 
         /// <summary>
@@ -56,7 +55,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // Mirrors CreateBusinessObject field for field, so a setting built from a DTO matches
             // one read from storage.
-            var setting = new Setting
+            return new Setting
             {
                 SettingType = (SettingType)item.SettingType,
                 SettingId = item.SettingId,
@@ -72,8 +71,6 @@ namespace Ixledor.Dramevio.Adaptors
                 BoolValue = item.BoolValue,
                 ParentId = item.ParentId,
             };
-
-            return setting;
         }
 
         /// <summary>
@@ -85,7 +82,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // SettingType and DataType are narrowed to bytes, so their enum values must stay
             // within 0 to 255. A null TableId becomes a null int.
-            var settingDto = new SettingDto
+            return new SettingDto
             {
                 SettingType = (byte)(item).SettingType,
                 SettingId = item.SettingId,
@@ -101,8 +98,6 @@ namespace Ixledor.Dramevio.Adaptors
                 BoolValue = item.BoolValue,
                 ParentId = item.ParentId,
             };
-
-            return settingDto;
         }
     }
 }

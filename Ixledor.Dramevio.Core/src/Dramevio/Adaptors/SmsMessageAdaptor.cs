@@ -57,7 +57,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // Recipients are not part of the DTO, so a message built here has none until they are
             // set separately.
-            var smsMessage = new SmsMessage
+            return new SmsMessage
             {
                 SenderTableId = item.SenderTableId != null ? (DramevioTableId)item.SenderTableId : null,
                 SenderRecordId = item.SenderRecordId,
@@ -70,8 +70,6 @@ namespace Ixledor.Dramevio.Adaptors
                 SenderFirstName = item.SenderFirstName,
                 SenderLastName = item.SenderLastName,
             };
-
-            return smsMessage;
         }
 
         /// <summary>
@@ -83,7 +81,7 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // Recipients are not copied into the DTO. MessageQueueDirection is narrowed to a byte,
             // so it must stay within 0 to 255 to map back unchanged.
-            var smsMessageDto = new SmsMessageDto
+            return new SmsMessageDto
             {
                 SenderTableId = (int?)item.SenderTableId,
                 SenderRecordId = item.SenderRecordId,
@@ -96,8 +94,6 @@ namespace Ixledor.Dramevio.Adaptors
                 SenderFirstName = item.SenderFirstName,
                 SenderLastName = item.SenderLastName,
             };
-
-            return smsMessageDto;
         }
     }
 }

@@ -151,7 +151,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUser CreateBusinessObjectFromDto(IUserDto item)
     {
-      var businessObject = new Ixledor.Dramevio.BusinessObjects.User
+      return new Ixledor.Dramevio.BusinessObjects.User
       {
         PersonId = item.PersonId,
         StartDate = item.StartDate,
@@ -176,8 +176,6 @@ namespace Ixledor.Dramevio.Adaptors
         WorkExtension = item.WorkExtension,
         EmailAddress = item.EmailAddress,
       };
-
-      return businessObject;
     }
 
     /// <summary>
@@ -186,7 +184,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserDto CreateDataTransferObject(IUser item)
     {
-      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserDto
+      return new Ixledor.Dramevio.DataTransferObjects.UserDto
       {
         PersonId = item.PersonId,
         StartDate = item.StartDate,
@@ -211,8 +209,6 @@ namespace Ixledor.Dramevio.Adaptors
         WorkExtension = item.WorkExtension,
         EmailAddress = item.EmailAddress
       };
-
-      return dataTransferObject;
     }
     #endregion
   }

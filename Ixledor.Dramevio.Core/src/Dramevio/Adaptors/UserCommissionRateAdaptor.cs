@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserCommissionRate CreateBusinessObject(IUserCommissionRateSelectDto item)
     {
-      var businessObject = new Ixledor.Dramevio.BusinessObjects.UserCommissionRate
+      return new Ixledor.Dramevio.BusinessObjects.UserCommissionRate
       {
         UserId = item.UserId,
         StartDate = item.StartDate,
@@ -26,7 +26,6 @@ namespace Ixledor.Dramevio.Adaptors
         UserFirstName = item.UserFirstName,
         UserLastName = item.UserLastName
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -35,26 +34,24 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserCommissionRate CreateBusinessObjectFromDto(IUserCommissionRateDto item)
     {
-      var businessObject = new Ixledor.Dramevio.BusinessObjects.UserCommissionRate
+      return new Ixledor.Dramevio.BusinessObjects.UserCommissionRate
       {
         UserId = item.UserId,
         StartDate = item.StartDate,
         CommissionRate = item.CommissionRate,
         CommissionStartValue = item.CommissionStartValue
       };
-      return businessObject;
     }
 
     public override IUserCommissionRateDto CreateDataTransferObject(IUserCommissionRate item)
     {
-      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserCommissionRateDto
+      return new Ixledor.Dramevio.DataTransferObjects.UserCommissionRateDto
       {
         UserId = item.UserId,
         StartDate = item.StartDate,
         CommissionRate = item.CommissionRate,
         CommissionStartValue = item.CommissionStartValue
       };
-      return dataTransferObject;
     }
     #endregion
   }

@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserDataRecordCounts CreateBusinessObject(IUserDataManagementSelectDto item)
     {
-      var businessObject = new UserDataRecordCounts
+      return new UserDataRecordCounts
       {
         // CreateBusinessObject: convert from SelectDto to BO
         ApplicantGroupCount = item.ApplicantGroupCount,
@@ -42,7 +42,6 @@ namespace Ixledor.Dramevio.Adaptors
         LetterTemplateCount = item.LetterTemplateCount,
         JobDescriptionTemplateCount = item.JobDescriptionTemplateCount,
       };
-      return businessObject;
     }
     #endregion
   }

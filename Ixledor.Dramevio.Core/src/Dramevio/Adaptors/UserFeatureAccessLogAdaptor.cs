@@ -20,14 +20,13 @@ namespace Ixledor.Dramevio.Adaptors
     public override IUserFeatureAccessLog CreateBusinessObject(IUserFeatureAccessLogSelectDto item)
     {
       // CreateBusinessObject: convert from SelectDto to BO
-      var businessObject = new UserFeatureAccessLog
+      return new UserFeatureAccessLog
       {
         UserId = item.UserId,
         FeatureId = (DramevioFeature)item.FeatureId,
         RecordId = item.RecordId,
         AccessCount = item.AccessCount
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -37,14 +36,13 @@ namespace Ixledor.Dramevio.Adaptors
     {
       if (item == null)
         return null;
-      var businessObject = new UserFeatureAccessLog
+      return new UserFeatureAccessLog
       {
         UserId = item.UserId,
         FeatureId = (DramevioFeature)item.FeatureId,
         RecordId = item.RecordId,
         AccessCount = item.AccessCount
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -55,14 +53,13 @@ namespace Ixledor.Dramevio.Adaptors
     {
       if (item == null)
         return null;
-      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserFeatureAccessLogDto
+      return new Ixledor.Dramevio.DataTransferObjects.UserFeatureAccessLogDto
       {
         UserId = item.UserId,
         FeatureId = (int)item.FeatureId,
         RecordId = item.RecordId,
         AccessCount = item.AccessCount
       };
-      return dataTransferObject;
     }
     #endregion
   }

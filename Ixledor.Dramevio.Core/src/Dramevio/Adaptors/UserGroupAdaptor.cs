@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Adaptors
         return null;
       // CreateBusinessObject: convert from SelectDto to BO
 
-      var businessObject = new UserGroup
+      return new UserGroup
       {
         Name = item.Name,
         RecordType = (Lib.Common.UserGroupRecordType)item.RecordType,
@@ -41,7 +41,6 @@ namespace Ixledor.Dramevio.Adaptors
         DocumentFileName = item.DocumentFileName,
         DocumentFileId = item.DocumentFileId,
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -52,14 +51,13 @@ namespace Ixledor.Dramevio.Adaptors
     {
       if (item == null)
         return null;
-      var businessObject = new UserGroup
+      return new UserGroup
       {
         Name = item.Name,
         RecordType = (Lib.Common.UserGroupRecordType)item.RecordType,
         Description = item.Description,
         Reference = item.Reference
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -70,14 +68,13 @@ namespace Ixledor.Dramevio.Adaptors
     {
       if (item == null)
         return null;
-      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserGroupDto
+      return new Ixledor.Dramevio.DataTransferObjects.UserGroupDto
       {
         Name = item.Name,
         RecordType = (byte)item.RecordType,
         Description = item.Description,
         Reference = item.Reference
       };
-      return dataTransferObject;
     }
     #endregion
   }

@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserGroupDataLink CreateBusinessObject(IUserGroupDataLinkSelectDto item)
     {
-      var businessObject = new UserGroupDataLink
+      return new UserGroupDataLink
       {
         UserGroupId = item.UserGroupId,
         TableId = (DramevioTableId)item.TableId,
@@ -30,18 +30,16 @@ namespace Ixledor.Dramevio.Adaptors
         ModifiedUserFirstName = item.ModifiedUserFirstName,
         ModifiedUserLastName = item.ModifiedUserLastName,
       };
-      return businessObject;
     }
 
     public override IUserGroupDataLink CreateBusinessObjectFromDto(IUserGroupDataLinkDto item)
     {
-      var businessObject = new UserGroupDataLink
+      return new UserGroupDataLink
       {
         UserGroupId = item.UserGroupId,
         TableId = (DramevioTableId)item.TableId,
         RecordId = item.RecordId
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -49,13 +47,12 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserGroupDataLinkDto CreateDataTransferObject(IUserGroupDataLink item)
     {
-      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserGroupDataLinkDto
+      return new Ixledor.Dramevio.DataTransferObjects.UserGroupDataLinkDto
       {
         UserGroupId = item.UserGroupId,
         TableId = (int)item.TableId,
         RecordId = item.RecordId,
       };
-      return dataTransferObject;
     }
     #endregion
   }

@@ -72,7 +72,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserGroupUserLink CreateBusinessObjectFromDto(IUserGroupUserLinkDto item)
     {
-      var businessObject = new UserGroupUserLink
+      return new UserGroupUserLink
       {
         UserGroupId = item.UserGroupId,
         UserId = item.UserId,
@@ -80,7 +80,6 @@ namespace Ixledor.Dramevio.Adaptors
         IsPrimary = item.IsPrimary,
         EndDate = item.EndDate
       };
-      return businessObject;
     }
 
     /// <summary>
@@ -89,7 +88,7 @@ namespace Ixledor.Dramevio.Adaptors
     /// </summary>
     public override IUserGroupUserLinkDto CreateDataTransferObject(IUserGroupUserLink item)
     {
-      var dataTransferObject = new Ixledor.Dramevio.DataTransferObjects.UserGroupUserLinkDto
+      return new Ixledor.Dramevio.DataTransferObjects.UserGroupUserLinkDto
       {
         UserGroupId = item.UserGroupId,
         UserId = item.UserId,
@@ -97,7 +96,6 @@ namespace Ixledor.Dramevio.Adaptors
         IsPrimary = item.IsPrimary,
         EndDate = item.EndDate
       };
-      return dataTransferObject;
     }
     #endregion
   }

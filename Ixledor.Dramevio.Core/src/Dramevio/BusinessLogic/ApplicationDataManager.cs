@@ -805,9 +805,8 @@ namespace Ixledor.Dramevio.BusinessLogic
             // was first cached.
             CreateDirectory(GlobalCacheImageFolderPath);
 
-            var filePath = Path.Combine(GlobalCacheImageFolderPath,
+            return Path.Combine(GlobalCacheImageFolderPath,
                                string.Format("{0}_BrandLogo.png", brandId));
-            return filePath;
         }
 
         /// <summary>
@@ -826,8 +825,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 CreateDirectory(_languageFolderName);
             }
             // For example language 3 with version "1.2" gives 3_[1.2]_Language.xml.
-            var filePath = Path.Combine(_languageFolderName, string.Format("{0}_[{1}]_Language.xml", languageId, versionNumber));
-            return filePath;
+            return Path.Combine(_languageFolderName, string.Format("{0}_[{1}]_Language.xml", languageId, versionNumber));
         }
 
         /// <summary>
@@ -1071,8 +1069,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // For example table X with extended type "Open" gives XCache_Open_2.dat, and with a
             // null type gives XCache_2.dat. An empty string gives XCache__2.dat, a different file.
             var fileName = string.Format("{0}Cache{1}_{2}{3}", tableId, extendedType != null ? "_" + extendedType : "", JsonMetaDataVersion, ApplicationDataFileExtension);
-            var filePath = Path.Combine(GlobalCacheMetaDataFolderPath, fileName);
-            return filePath;
+            return Path.Combine(GlobalCacheMetaDataFolderPath, fileName);
         }
         #endregion
     }

@@ -82,8 +82,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // get an ICommunityPostLink rather than a DTO.
             return RunToAdaptor(() =>
             {
-                var dataTransferObject = _dao.SelectFirst(id);
-                return dataTransferObject;
+                return _dao.SelectFirst(id);
             });
         }
 

@@ -119,14 +119,12 @@ namespace Ixledor.Dramevio.BusinessLogic
 
 			// A new object is built rather than returning the DAO result, because the DAO supplies
 			// raw XML strings, not item collections.
-			var dataGroupUserDataPopulated = new DataGroupUserData
+			return new DataGroupUserData
 			{
 				DataGroups = XmlDataHelper.MapXmlData<IDataGroup>(dataGroupUserData.DataGroupData),
 				DataGroupLinks = XmlDataHelper.MapXmlData<IDataGroupLink>(dataGroupUserData.DataGroupLinkData),
 				DataGroupUserLinks = XmlDataHelper.MapXmlData<IDataGroupUserLink>(dataGroupUserData.DataGroupUserLinkData),
 			};
-
-			return dataGroupUserDataPopulated;
 		}
 		#endregion ManagerMethods
 

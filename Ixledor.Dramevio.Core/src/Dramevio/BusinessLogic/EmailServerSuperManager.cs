@@ -57,7 +57,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
                 // Fields fall back when no default exists: ids, host and credential texts become
                 // null, Port becomes 0 and EnableSsl becomes true.
-                var detail = new EmailServerDetail
+                return new EmailServerDetail
                 {
                     EmailServerId = defaultEmailServer?.Id,
                     EmailServerCredentialId = defaultEmailServerCredential?.Id,
@@ -69,8 +69,6 @@ namespace Ixledor.Dramevio.BusinessLogic
                     Password = defaultEmailServerCredential?.Password,
                     EnableSsl = defaultEmailServer?.EnableSsl ?? true
                 };
-
-                return detail;
             }
 
             set

@@ -77,9 +77,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // The write time was pushed 10 seconds past the source date on save, so a file saved
             // for a given date stays valid for that same date.
-            bool isValid = ImageCachedDateTimeUtc >= ImageDateTimeUtc;
-
-            return isValid;
+            return ImageCachedDateTimeUtc >= ImageDateTimeUtc;
         }
 
         /// <summary>
@@ -108,8 +106,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             string imagePath = GetImageFilePath(imageTableId, imageRecordId);
             // For a missing file this returns the file system's placeholder time, not an
             // exception, so callers can't tell "missing" apart from "very old" here.
-            DateTime ImageCachedDateTimeUtc = System.IO.File.GetLastWriteTimeUtc(imagePath);
-            return ImageCachedDateTimeUtc;
+            return System.IO.File.GetLastWriteTimeUtc(imagePath);
         }
 
 

@@ -476,7 +476,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             IUserMetaUpdateValuesSelectDto data = _dao.SelectUserMetaDataUpdate(userId, includeUnViewedItems);
 
-            var item = new UserMetaUpdateValues
+            return new UserMetaUpdateValues
             {
                 CommunityPostIds = XmlDataHelper.GetValueList<int>(data.CommunityPostIds),
                 HasAnyNewCommunityPost = data.HasAnyNewCommunityPost,
@@ -491,8 +491,6 @@ namespace Ixledor.Dramevio.BusinessLogic
                 HasApplicantInbox = data.HasApplicantInbox,
                 LastApplicantInboxCreatedDateTime = data.LastApplicantInboxCreatedDateTime
             };
-
-            return item;
         }
 
         public ICollection<IEmailLookupData> SelectEmailLookupData(IEnumerable<string> emailAddresses, IEnumerable<string> excludedDomains, bool includeDomainLookup)
@@ -505,8 +503,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             // Rows whose EmailAddress does not pass IsEmail are dropped before mapping, so the
             // result only holds well-formed addresses even when the lookup matched more.
             var resultList = data.Where(i => i.EmailAddress.IsEmail()).ToList();
-            var eMailData = CreateBusinessObjects(resultList);
-            return eMailData;
+            return CreateBusinessObjects(resultList);
         }
         public bool BulkArchiveRecords(int tableId, string recordIdList, string comment)
         {
@@ -826,23 +823,19 @@ namespace Ixledor.Dramevio.BusinessLogic
         public ICollection<IMarketingPerson> SelectPersonForMarketing(DramevioTableId sourceTableId, IEnumerable<int> recordIdList)
         {
             var data = _dao.SelectPersonForMarketing((int)sourceTableId, ListHelper.ConvertIntListToCommaString(recordIdList));
-            var dataList = CreateBusinessObjects(data);
-            return dataList;
+            return CreateBusinessObjects(data);
         }
 
         public ICollection<IContactMarketingData> SelectContactsForMarketing(DramevioTableId sourceTableId, IEnumerable<int> recordIdList)
         {
             var data = _dao.SelectContactForMarketing((int)sourceTableId, ListHelper.ConvertIntListToCommaString(recordIdList));
 
-            var dataList = CreateBusinessObjects(data);
-
-            return dataList;
+            return CreateBusinessObjects(data);
         }
 
         public IContactInfoData GetContactInformation(DramevioTableId tableId, int recordId, int userId)
         {
-            var data = _dao.GetContactInformation((int)tableId, recordId, userId);
-            return data;
+            return _dao.GetContactInformation((int)tableId, recordId, userId);
         }
 
         public ICollection<IMainRecordStatusCheck> GetPersonStatusCheck(IEnumerable<int> idList, int userId)
@@ -878,15 +871,13 @@ namespace Ixledor.Dramevio.BusinessLogic
         public ICollection<IPersonCvMarketingData> GetPersonCvMarketingData(IEnumerable<int> idList)
         {
             var data = _dao.GetPersonCvMarketingData(ListHelper.ConvertIntListToCommaString(idList));
-            var dataList = CreateBusinessObjects(data);
-            return dataList;
+            return CreateBusinessObjects(data);
         }
 
         public ICollection<IContactCvMarketingData> GetContactCvMarketingData(IEnumerable<int> idList)
         {
             var data = _dao.GetContactCvMarketingData(ListHelper.ConvertIntListToCommaString(idList));
-            var dataList = CreateBusinessObjects(data);
-            return dataList;
+            return CreateBusinessObjects(data);
         }
 
         public ICollection<IMarketingData> GetRecordMarketingData(DramevioTableId tableId, int recordId, CommunicationMethodRecordType communicationType)
@@ -915,8 +906,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public IAssociatedRecordLinkIds GetAssociatedRecordLinkIds(DramevioTableId tableId, int recordId)
         {
-            var data = _dao.GetAssociatedRecordLinkIds((int)tableId, recordId);
-            return data;
+            return _dao.GetAssociatedRecordLinkIds((int)tableId, recordId);
         }
 
         /// <summary>

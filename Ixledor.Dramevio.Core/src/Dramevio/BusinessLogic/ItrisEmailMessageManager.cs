@@ -60,9 +60,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             var threshold = _globalSettingManager.Email.AttachSentReceivedEmailsThreshold;
 
-            var result = _globalSettingManager.Email.AttachSentReceivedEmails && totalEmailRecipients <= threshold;
-
-            return result;
+            return _globalSettingManager.Email.AttachSentReceivedEmails && totalEmailRecipients <= threshold;
         }
 
         /// <summary>
@@ -73,11 +71,9 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             var threshold = _globalSettingManager.Email.AttachSentReceivedEmailsThreshold;
 
-            var result = _globalSettingManager.Email.IsAutoEmailCommentEnabled == true &&
+            return _globalSettingManager.Email.IsAutoEmailCommentEnabled == true &&
                          _globalSettingManager.Email.AutoEmailCommentOption == EmailCommentOption.InlineWithRecipients &&
                          totalEmailRecipients <= threshold;
-
-            return result;
         }
 
         /// <summary>
@@ -91,9 +87,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             var token = FileIoHelper.GetRandomFolderName(4);
             var folderName = $"{GetAscendingPriority(ixledorPriority)}{stamp.ToBase36(6)}{token}";
 
-            var result = Path.Combine(_applicationDataManager.TempFolderPath, folderName);
-
-            return result;
+            return Path.Combine(_applicationDataManager.TempFolderPath, folderName);
         }
 
         /// <summary>
@@ -186,7 +180,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 }
             }
 
-            var result = new DramevioEmailMessageGroup
+            return new DramevioEmailMessageGroup
             {
                 AllowBodyInComment = GetAllowBodyInComment(totalEmailRecipients),
                 AttachToRecord = GetAttachSentReceivedEmails(totalEmailRecipients),
@@ -195,8 +189,6 @@ namespace Ixledor.Dramevio.BusinessLogic
                 GroupOutgoingTempFolder = groupOutgoingTempFolder,
                 IxledorPriority = ixledorPriority
             };
-
-            return result;
         }
 
         /// <summary>

@@ -85,8 +85,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // Ordering by level first means the set with the highest level for the group is
             // returned; null when the group has none loaded.
-            var found = Items.OrderByDescending(obj => obj.PermissionLevel).FirstOrDefault(obj => obj.PermissionGroupId == permissionGroupId);
-            return found;
+            return Items.OrderByDescending(obj => obj.PermissionLevel).FirstOrDefault(obj => obj.PermissionGroupId == permissionGroupId);
         }
 
 

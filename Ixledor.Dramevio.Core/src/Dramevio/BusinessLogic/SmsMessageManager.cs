@@ -89,14 +89,12 @@ namespace Ixledor.Dramevio.BusinessLogic
             // Without a creator id, the current user is recorded as creator, and the current
             // user's names are always passed. The recipients go to the DAO as one XML parameter,
             // so a null recipient list fails on this call.
-            int id = _dao.SuperInsert(smsMessage.CreatedUserId ?? StaticUserProxy.UserProxy.User.Id,
+            return _dao.SuperInsert(smsMessage.CreatedUserId ?? StaticUserProxy.UserProxy.User.Id,
                  (int)smsMessage.SenderTableId, (int)smsMessage.SenderRecordId,
                  smsMessage.SenderNumber, smsMessage.MessageText, (byte)smsMessage.MessageQueueDirection, smsMessage.IsBulk,
                  smsMessage.SmsProviderConfigurationId,
                  smsMessage.CommunicationId, StaticUserProxy.UserProxy.User.FirstName, StaticUserProxy.UserProxy.User.LastName,
                  recipientXmlData.ToXmlSqlParameter());
-
-            return id;
         }
 
         /// <summary>

@@ -119,7 +119,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         public XElement GetXElementRow()
         {
-            var row = new XElement("Row", new XAttribute[]
+            return new XElement("Row", new XAttribute[]
             {
                 XmlParameterHelper.GetXAttribute("Id", Id),
                 XmlParameterHelper.GetXAttribute("RecordStatus", RecordStatus),
@@ -135,7 +135,6 @@ namespace Ixledor.Dramevio.BusinessObjects
                 XmlParameterHelper.GetXAttribute("IsInvoicing", IsInvoicing),
                 XmlParameterHelper.GetXAttribute("IsPrimary", IsPrimary)
             });
-            return row;
         }
 
         #endregion

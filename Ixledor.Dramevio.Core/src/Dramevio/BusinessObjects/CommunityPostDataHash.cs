@@ -26,7 +26,7 @@ namespace Ixledor.Dramevio.BusinessObjects
             // A lookup stays null when its source list is null. Documents are kept only if they
             // belong to the CommunityPost table and have a positive RecordId, so the
             // GetValueOrDefault key is never 0.
-            var hash = new CommunityPostDataHash(communityPostData)
+            return new CommunityPostDataHash(communityPostData)
             {
                 CommunityPosts = communityPostData.CommunityPosts,
                 CommunityPostLinksByPostId = communityPostData.CommunityPostLinks?.ToLookup(k => k.CommunityPostId),
@@ -38,7 +38,6 @@ namespace Ixledor.Dramevio.BusinessObjects
                     .Where(i => i.TableId == DramevioTableId.CommunityPost && i.RecordId > 0 && i.RecordType == DocumentType.Image)
                     .ToLookup(k => k.RecordId.GetValueOrDefault())
             };
-            return hash;
         }
 
         public IList<ICommunityPost> CommunityPosts { get; private set; }

@@ -99,7 +99,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         public static ICommunityPostInput GetDeletedInput(ICommunityPostInput initialItem, ICommunityPostInput finalItem)
         {
-            var item = new CommunityPostInput
+            return new CommunityPostInput
             {
                 Attachments = new List<IFileAttachment>(GetDeletedItems(initialItem.Attachments, finalItem.Attachments)),
                 AudienceGroupLinks = new List<ICommunityPostLink>(GetDeletedItems(initialItem.AudienceGroupLinks, finalItem.AudienceGroupLinks)),
@@ -108,7 +108,6 @@ namespace Ixledor.Dramevio.BusinessObjects
                 HyperLink = GetDeletedItem(initialItem.HyperLink, finalItem.HyperLink),
                 PostedImage = GetDeletedItem(initialItem.PostedImage, finalItem.PostedImage)
             };
-            return item;
         }
 
         /// <summary>
@@ -117,7 +116,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         public static ICommunityPostInput GetInsertedInput(ICommunityPostInput initialItem, ICommunityPostInput finalItem)
         {
-            var item = new CommunityPostInput
+            return new CommunityPostInput
             {
                 Attachments = new List<IFileAttachment>(GetInsertedItems(initialItem.Attachments, finalItem.Attachments)),
                 AudienceGroupLinks = new List<ICommunityPostLink>(GetInsertedItems(initialItem.AudienceGroupLinks, finalItem.AudienceGroupLinks)),
@@ -126,7 +125,6 @@ namespace Ixledor.Dramevio.BusinessObjects
                 HyperLink = GetInsertedItem(initialItem.HyperLink, finalItem.HyperLink),
                 PostedImage = GetInsertedItem(initialItem.PostedImage, finalItem.PostedImage)
             };
-            return item;
         }
     }
 }

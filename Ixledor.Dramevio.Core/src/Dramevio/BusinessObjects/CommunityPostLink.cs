@@ -294,7 +294,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         {
             // Only the link's own persisted columns are written; the display fields copied from
             // search are left out of the row.
-            var xml = new XElement(
+            return new XElement(
                 "Row",
                 XmlParameterHelper.GetXAttribute("Id", Id),
                 XmlParameterHelper.GetXAttribute("CreatedUserId", CreatedUserId),
@@ -307,7 +307,6 @@ namespace Ixledor.Dramevio.BusinessObjects
                 XmlParameterHelper.GetXAttribute("AssociatedRecordId", AssociatedRecordId),
                 XmlParameterHelper.GetXAttribute("HyperlinkText", HyperlinkText),
                 XmlParameterHelper.GetXAttribute("HyperlinkUri", HyperlinkUri));
-            return xml;
         }
 
         #endregion

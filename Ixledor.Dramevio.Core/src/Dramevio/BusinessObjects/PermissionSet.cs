@@ -108,7 +108,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         public XElement GetXElementRow()
         {
-            XElement ret = new XElement("Row", new[]
+            return new XElement("Row", new[]
             {
                 XmlParameterHelper.GetXAttribute("Id",                  Id),
                 XmlParameterHelper.GetXAttribute("RecordStatus",        RecordStatus),
@@ -120,7 +120,6 @@ namespace Ixledor.Dramevio.BusinessObjects
                 XmlParameterHelper.GetXAttribute("CanModify",           CanModify),
                 XmlParameterHelper.GetXAttribute("CanRemoveOrDelete",   CanRemoveOrDelete)
             });
-            return ret;
         }
 
     }

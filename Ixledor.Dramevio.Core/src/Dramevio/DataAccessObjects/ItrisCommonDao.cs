@@ -763,8 +763,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 
             // A null result from Execute stays null here rather than becoming an empty list, so
             // callers must check for null as well as for no items.
-            ICollection<string> list = dtos?.Select(x => x.StringValue).ToList();
-            return list;
+            return dtos?.Select(x => x.StringValue).ToList();
         }
 
         public bool TempUserDataDelete()

@@ -136,8 +136,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
 
             // When the procedure returns several rows, only the first is mapped and the rest are
             // dropped.
-            var resultDto = ExecuteFirst<ISettingSelectDto, SettingSelectDto>("ip_SettingForUserSelect", parameters, CommandType.StoredProcedure);
-            return resultDto;
+            return ExecuteFirst<ISettingSelectDto, SettingSelectDto>("ip_SettingForUserSelect", parameters, CommandType.StoredProcedure);
         }
 
         /// <summary>

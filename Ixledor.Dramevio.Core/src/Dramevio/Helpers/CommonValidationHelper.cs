@@ -10,16 +10,14 @@ namespace Ixledor.Dramevio.Helpers
         {
             if (string.IsNullOrEmpty(text)) return false;
             text = text.Trim();
-            var reg = RegularExpressionHelper.DomainExpression.IsMatch(text);
-            return reg;
+            return RegularExpressionHelper.DomainExpression.IsMatch(text);
         }
 
         public static bool IsEmailAddress(string text)
         {
             if (string.IsNullOrEmpty(text)) return false;
             text = text.Trim();
-            var reg = RegularExpressionHelper.SingleEmailExpression.IsMatch(text);
-            return reg;
+            return RegularExpressionHelper.SingleEmailExpression.IsMatch(text);
         }
 
         public static bool IsPossiblePhoneNumber(string text)

@@ -245,9 +245,7 @@ namespace Ixledor.Dramevio.Helpers
                 new[] { "99999", "DO" }, new[] { "99999", "IT" }, new[] { "99999", "AS" }, new[] { "99999", "MC" }
             };
 
-            var countriesMatchingPattern = new List<ICountry>();
-
-            return countriesMatchingPattern;
+            return new List<ICountry>();
         }
 
         /// <summary>

@@ -669,8 +669,7 @@ namespace Ixledor.Dramevio.Helpers
 			// Brackets inside quoted phrases are removed before matching so that user text such as
 			// "c(++)" is not counted by the bracket balancing.
 			string textWithoutBrackets = RegularExpressionHelper.ReplaceInsideQuotes(text, new[] { "(", ")" }, new[] { string.Empty, string.Empty }, '\"');
-			bool isMatched = _tsqlContainExpression.IsMatch(textWithoutBrackets);
-			return isMatched;
+			return _tsqlContainExpression.IsMatch(textWithoutBrackets);
 		}
 
 		/// <summary>
@@ -861,8 +860,7 @@ namespace Ixledor.Dramevio.Helpers
 		/// <returns>Search text as JSON</returns>
 		public static string GetSearchParametersDefinition<T>(T parameters)
 		{
-			var test = JsonConvertHelper.Serialise(parameters, false);
-			return test;
+			return JsonConvertHelper.Serialise(parameters, false);
 		}
 
 		/// <summary>

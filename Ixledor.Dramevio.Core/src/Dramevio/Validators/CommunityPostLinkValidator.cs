@@ -22,9 +22,7 @@ namespace Ixledor.Dramevio.Validators
         {
             // This group check adds no rules; it always passes and leaves validation to the field
             // rules.
-            var isValid = true;
-
-            return isValid;
+            return true;
         }
     }
 }

@@ -810,8 +810,7 @@ namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 
             // WorkCapacity.None counts as "not chosen", so it is rejected only when work capacity
             // is required.
-            bool isWorkCapacityValid = !IsEmploymentWorkCapacityRequired || !(workCapacity == WorkCapacity.None);
-            return isWorkCapacityValid;
+            return !IsEmploymentWorkCapacityRequired || !(workCapacity == WorkCapacity.None);
         }
 
         public bool IsEmploymentBusinessSectorValid(bool isNewRecord, BusinessSector businessSector)
@@ -821,8 +820,7 @@ namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 
             // The enum's zero value counts as "not chosen". Adding a real sector with the value 0
             // would make it fail whenever the sector is required.
-            bool isBusinessSectorValid = !IsEmploymentSectorRequired || businessSector != 0;
-            return isBusinessSectorValid;
+            return !IsEmploymentSectorRequired || businessSector != 0;
         }
 
         public bool IsReferencePlacementLinkValid(int? placementId)
