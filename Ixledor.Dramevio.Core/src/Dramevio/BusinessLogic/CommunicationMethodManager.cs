@@ -47,7 +47,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             _dao = dao;
             // Fixed table id for this manager; the methods here do not use it.
-            TableId = 211;
+            TableId = (int)DramevioTableId.CommunicationMethod;
         }
 
         private readonly ICommunicationMethodDao _dao;

@@ -1,6 +1,7 @@
 using System.Linq;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.Managers;
+using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
@@ -25,8 +26,8 @@ namespace Ixledor.Dramevio.Helpers
                 return null;
 
             var listItemManager = IoC.Resolve<IListItemManager>();
-            // Only gender items with a record status of 0 are considered.
-            var listGenders = listItemManager.Items.Where(item => item.RecordType == DramevioListItemRecordType.Gender && item.RecordStatus == 0).ToList();
+            // Only active gender items are considered.
+            var listGenders = listItemManager.Items.Where(item => item.RecordType == DramevioListItemRecordType.Gender && item.RecordStatus == RecordStatus.Active).ToList();
 
             // The single letters and the full English words map by system type, so they still work
             // when the list items are renamed.

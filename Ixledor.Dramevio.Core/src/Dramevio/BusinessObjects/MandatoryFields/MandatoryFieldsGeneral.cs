@@ -820,7 +820,7 @@ namespace Ixledor.Dramevio.BusinessObjects.MandatoryFields
 
             // The enum's zero value counts as "not chosen". Adding a real sector with the value 0
             // would make it fail whenever the sector is required.
-            return !IsEmploymentSectorRequired || businessSector != 0;
+            return !IsEmploymentSectorRequired || businessSector != BusinessSector.None;
         }
 
         public bool IsReferencePlacementLinkValid(int? placementId)
