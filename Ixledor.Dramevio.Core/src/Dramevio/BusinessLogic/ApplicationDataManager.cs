@@ -76,7 +76,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         private string _userRootFolderPath;
         private string _userCacheRootFolderPath;
         private string _userDocumentRootFolderPath;
-        private string _localSettingsXmlFilePath;
+        private string _localSettingsFilePath;
         private string _documentCheckoutFolderPath;
         private string _outlookRootFolderPath;
         private string _outlookSpoolFolderPath;
@@ -470,16 +470,16 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             get
             {
-                if (!string.IsNullOrEmpty(_localSettingsXmlFilePath))
+                if (!string.IsNullOrEmpty(_localSettingsFilePath))
                 {
-                    return _localSettingsXmlFilePath;
+                    return _localSettingsFilePath;
                 }
 
                 // Gives <Dramevio9Folder>\User\<user id>\settings.json. The file itself is not
                 // created here; reading treats a missing file as empty settings.
-                _localSettingsXmlFilePath = Path.Combine(UserRootFolderPath, LocalSettingJsonFileName);
+                _localSettingsFilePath = Path.Combine(UserRootFolderPath, LocalSettingJsonFileName);
 
-                return _localSettingsXmlFilePath;
+                return _localSettingsFilePath;
             }
         }
 
@@ -779,7 +779,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             _globalCacheIntegrationImageFolderPath = default(string);
             _globalCacheUserCoverImageFolderPath  = default(string);
             _globalGeoLocationCacheFolderPath = default(string);
-            _localSettingsXmlFilePath = default(string);
+            _localSettingsFilePath = default(string);
             _userRootFolderPath = default(string);
             _dramevio9Folder = default(string);
 

@@ -101,12 +101,12 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// Same result as filtering Items by TableId and RecordId, built by a plain loop over the
         /// loaded links.
         /// </summary>
-        public ICollection<IUserGroupDataLink> ItemsByTableAndRegordId(DramevioTableId keyword, int id)
+        public ICollection<IUserGroupDataLink> ItemsByTableAndRegordId(DramevioTableId tableId, int recordId)
         {
             List<IUserGroupDataLink> items = new List<IUserGroupDataLink>();
             foreach(IUserGroupDataLink link in this.Items)
             {
-                if(link.TableId == keyword && link.RecordId == id)
+                if(link.TableId == tableId && link.RecordId == recordId)
                 {
                     items.Add(link);
                 }
