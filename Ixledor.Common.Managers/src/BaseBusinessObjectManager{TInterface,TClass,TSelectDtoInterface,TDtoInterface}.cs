@@ -500,8 +500,7 @@ namespace Ixledor.Common.Managers
         // Remove the existing WS
         ws.Cancel();
         // And create new WS (delete/markfordeletion)
-        ws = fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item);
-        return ws;
+        return fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item);
       }
       return ItemById(item.Id) != null
         ? (fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item))

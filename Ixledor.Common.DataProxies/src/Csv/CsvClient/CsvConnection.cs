@@ -128,8 +128,7 @@ namespace Ixledor.Common.DataProxies.Csv.CsvClient
 
 		public IDbCommand CreateCommand()
 		{
-			var command = new CsvCommand(this) {Connection = this};
-			return command;
+			return new CsvCommand(this) {Connection = this};
 		}
 
 		/// <summary>

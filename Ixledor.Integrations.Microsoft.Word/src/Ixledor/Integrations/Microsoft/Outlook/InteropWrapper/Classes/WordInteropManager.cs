@@ -174,8 +174,7 @@ namespace Ixledor.Integrations.Microsoft.Word
                 savedAsFilePath = Path.Combine(outputPath, filename);
             }
 
-            savedAsFilePath = Path.ChangeExtension(savedAsFilePath, outputExtension);
-            return savedAsFilePath;
+            return Path.ChangeExtension(savedAsFilePath, outputExtension);
         }
         
         private IDocument OpenWordDocument(string filePath)
