@@ -90,7 +90,7 @@ namespace Ixledor.Common.DataProxies.WebApi
 
                 throw new WebProxyException(WebProxyExceptionStatus.HttpRequestError, $"{httpEx.Message}, {httpEx.InnerException?.Message}", httpEx);
             }
-            catch (Ixledor.Common.Lib.Exceptions.IxledorException ex) when ((int)ex.ExceptionCode == 1500) //1500: Error converting the JSON response to a data object
+            catch (Ixledor.Common.Lib.Exceptions.IxledorException ex) when (ex.ExceptionCode == Ixledor.Common.Lib.Enums.IxledorExceptionCode.JsonReaderException) //1500: Error converting the JSON response to a data object
             {
                 // The inner exception is passed on instead of the wrapper, so callers see the
                 // underlying JSON error directly.
