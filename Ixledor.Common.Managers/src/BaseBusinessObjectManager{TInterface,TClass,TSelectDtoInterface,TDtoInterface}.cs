@@ -1193,11 +1193,11 @@ namespace Ixledor.Common.Managers
     {
       MoveUncommittedItemsToWorkspaces();
 
-      var transactionOs = new TransactionOptions
+      var transactionOptions = new TransactionOptions
       {
         IsolationLevel = IxledorTransaction.Current != null ? IxledorTransaction.Current.IsolationLevel : IsolationLevel.ReadCommitted
       };
-      using (var scope = new TransactionScope(TransactionScopeOption.Required, transactionOs))
+      using (var scope = new TransactionScope(TransactionScopeOption.Required, transactionOptions))
       {
         // The workspaces are cleared only when the ambient transaction really commits. If it rolls
         // back, they stay, so the user's edits are not lost.
@@ -1991,8 +1991,8 @@ namespace Ixledor.Common.Managers
     {
       try
       {
-        var transactionOs = new TransactionOptions { IsolationLevel = isolationLevel };
-        using (var scope = new TransactionScope(transactionScopeOption, transactionOs))
+        var transactionOptions = new TransactionOptions { IsolationLevel = isolationLevel };
+        using (var scope = new TransactionScope(transactionScopeOption, transactionOptions))
         {
           // Returning false leaves the scope incomplete, so disposing it rolls back everything
           // done in commitActions.

@@ -44,7 +44,7 @@ namespace Ixledor.Common.DataProxies.Csv
     public static List<string> ExtractLine(string line)
     {
       var fields = new List<string>();
-      var notSingledField = false;
+      var insideQuotes = false;
       var previousIndex = 0;
 
       for (var i = 0; i < line.Length; i++)
@@ -55,12 +55,12 @@ namespace Ixledor.Common.DataProxies.Csv
 				switch (c)
 				{
 					case '\"':
-						notSingledField = !notSingledField;
+						insideQuotes = !insideQuotes;
 						break;
 					case '\r':
 					case '\n':
 					case ',':
-						if (!notSingledField)
+						if (!insideQuotes)
 						{
 							// A line break at index 0 ends parsing and returns no fields.
 							if (i > 0 || c == ',')

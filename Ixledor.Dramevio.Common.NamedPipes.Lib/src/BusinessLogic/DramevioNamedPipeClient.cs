@@ -117,7 +117,7 @@ namespace Ixledor.Dramevio.Common.NamedPipes.Lib.BusinessLogic
         {
             if (Start())
             {
-                var existing = new LoginProgressIpcNotification()
+                var loginNotification = new LoginProgressIpcNotification()
                 {
                     Message = message,
                     NotificationType = DramevioIpcNotificationType.LoginProcessProgressUpdate
@@ -125,7 +125,7 @@ namespace Ixledor.Dramevio.Common.NamedPipes.Lib.BusinessLogic
 
                 // Null properties are left out of the JSON, so a null message produces no Message
                 // field.
-                string concatenatedMessage = JsonConvertHelper.Serialise(existing, removeNullProperties: true);
+                string concatenatedMessage = JsonConvertHelper.Serialise(loginNotification, removeNullProperties: true);
                 _pipeClient.SendMessage(concatenatedMessage);
                 return true;
             }
@@ -137,13 +137,13 @@ namespace Ixledor.Dramevio.Common.NamedPipes.Lib.BusinessLogic
         {
             if (Start())
             {
-                var existing = new ApplicationCommandIpcNotification()
+                var applicationCommandNotification = new ApplicationCommandIpcNotification()
                 {
                     NotificationType = DramevioIpcNotificationType.ApplicationCommand,
                     Command = command
                 };
 
-                string concatenatedMessage = JsonConvertHelper.Serialise(existing, removeNullProperties: true);
+                string concatenatedMessage = JsonConvertHelper.Serialise(applicationCommandNotification, removeNullProperties: true);
                 _pipeClient.SendMessage(concatenatedMessage);
                 return true;
             }

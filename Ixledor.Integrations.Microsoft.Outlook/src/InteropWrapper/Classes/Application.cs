@@ -417,17 +417,17 @@ namespace Ixledor.Integrations.Microsoft.Outlook.InteropWrapper.Classes {
 				CultureInfo cultureInfo = CommonUtilsHelper.GetSystemCurrentCultureInfo();
 				cultureInfo = CultureInfo.CreateSpecificCulture(cultureInfo.Name);
 				cultureInfo.DateTimeFormat.ShortTimePattern = "h:mm tt";
-				CultureInfo temp = CultureInfo.CurrentCulture;
+				CultureInfo processCultureInfo = CultureInfo.CurrentCulture;
 
 				// A line is logged when the system culture differs from the process culture,
 				// either in name or in short date pattern. It is also logged on the first read and
 				// whenever the system culture changed since the last read.
 				if (_cultureInfo == null ||
-					cultureInfo.Name != temp.Name ||
-					cultureInfo.DateTimeFormat.ShortDatePattern != temp.DateTimeFormat.ShortDatePattern ||
+					cultureInfo.Name != processCultureInfo.Name ||
+					cultureInfo.DateTimeFormat.ShortDatePattern != processCultureInfo.DateTimeFormat.ShortDatePattern ||
 					cultureInfo.Name != _cultureInfo.Name ||
 					cultureInfo.DateTimeFormat.ShortDatePattern != _cultureInfo.DateTimeFormat.ShortDatePattern) {
-					Log.Info(string.Format("Process CultureInfo: Region=LCID:{0}/'{1}'\r\n", temp.LCID, temp.Name) +
+					Log.Info(string.Format("Process CultureInfo: Region=LCID:{0}/'{1}'\r\n", processCultureInfo.LCID, processCultureInfo.Name) +
 						string.Format("Windows CultureInfo: Region=LCID:{0}/'{1}'", cultureInfo.LCID, cultureInfo.Name));
 				}
 

@@ -235,11 +235,11 @@ namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
 
             SendApplicationStartUpMessage("Downloading missing dependencies...");
 
-            var productRelease = getDependenciesFunction.Invoke(missingDependencies);
+            var productReleaseFiles = getDependenciesFunction.Invoke(missingDependencies);
 
             SendApplicationStartUpMessage("Download completed.");
 
-            SaveProductReleaseFiles(productRelease);
+            SaveProductReleaseFiles(productReleaseFiles);
 
             return true;
         }
