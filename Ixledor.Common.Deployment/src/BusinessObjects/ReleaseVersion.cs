@@ -81,8 +81,7 @@ namespace Ixledor.Common.Deployment.BusinessObjects
         public IxledorVersion ToIxledorVersion()
         {
             // Parses the same string as FullVersion.
-            var version = IxledorVersion.Parse($"{Version}.{Build}");
-            return version;
+            return IxledorVersion.Parse($"{Version}.{Build}");
         }
     }
 }

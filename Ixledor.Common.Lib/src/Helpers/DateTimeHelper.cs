@@ -572,8 +572,7 @@ namespace Ixledor.Common.Lib.Helpers
       {
         return null;
       }
-      var result = new DateTime(year, month, day);
-      return result;
+      return new DateTime(year, month, day);
     }
 
     public static string FormatDateOfBirth(int? birthDay, int? birthMonth, int? birthYear, bool monthAsWord = true, bool monthAsShortWord = false)

@@ -182,14 +182,12 @@ namespace Ixledor.Common.Lib.Messaging
         public static IMessage FindLast(Type sourceClass)
         {
             // Matches the exact type only; messages from derived classes are not found.
-            var result = _messages.LastOrDefault(message => message.SourceClass == sourceClass);
-            return result;
+            return _messages.LastOrDefault(message => message.SourceClass == sourceClass);
         }
 
         public static IMessage FindLast(MessageCode code)
         {
-            var result = _messages.LastOrDefault(message => message.Code == code);
-            return result;
+            return _messages.LastOrDefault(message => message.Code == code);
         }
 
         public static IMessage FindLast<T>() where T : class
@@ -199,8 +197,7 @@ namespace Ixledor.Common.Lib.Messaging
 
         public static IMessage FindLast(Type sourceClass, MessageCode code)
         {
-            var result = _messages.LastOrDefault(message => message.SourceClass == sourceClass && message.Code == code);
-            return result;
+            return _messages.LastOrDefault(message => message.SourceClass == sourceClass && message.Code == code);
         }
 
         public static IMessage FindLast<T>(MessageCode code) where T : class
@@ -210,14 +207,12 @@ namespace Ixledor.Common.Lib.Messaging
 
         public static IMessage FindFirst(Type sourceClass)
         {
-            var result = _messages.FirstOrDefault(message => message.SourceClass == sourceClass);
-            return result;
+            return _messages.FirstOrDefault(message => message.SourceClass == sourceClass);
         }
 
         public static IMessage FindFirst(MessageCode code)
         {
-            var result = _messages.FirstOrDefault(message => message.Code == code);
-            return result;
+            return _messages.FirstOrDefault(message => message.Code == code);
         }
 
         public static IMessage FindFirst<T>() where T : class
@@ -227,8 +222,7 @@ namespace Ixledor.Common.Lib.Messaging
 
         public static IMessage FindFirst(Type sourceClass, MessageCode code)
         {
-            var result = _messages.FirstOrDefault(message => message.SourceClass == sourceClass && message.Code == code);
-            return result;
+            return _messages.FirstOrDefault(message => message.SourceClass == sourceClass && message.Code == code);
         }
 
         public static IMessage FindFirst<T>(MessageCode code) where T : class
@@ -238,14 +232,12 @@ namespace Ixledor.Common.Lib.Messaging
 
         public static IList<IMessage> Search(Type sourceClass)
         {
-            IList<IMessage> result = _messages.Where(x => x.SourceClass == sourceClass).ToList();
-            return result;
+            return _messages.Where(x => x.SourceClass == sourceClass).ToList();
         }
 
         public static IList<IMessage> Search(MessageCode code)
         {
-            IList<IMessage> result = _messages.Where(x => x.Code == code).ToList();
-            return result;
+            return _messages.Where(x => x.Code == code).ToList();
         }
 
         public static IList<IMessage> Search<T>() where T : class
@@ -255,8 +247,7 @@ namespace Ixledor.Common.Lib.Messaging
 
         public static IList<IMessage> Search(Type sourceClass, MessageCode code)
         {
-            IList<IMessage> result = _messages.Where(x => x.SourceClass == sourceClass && x.Code == code).ToList();
-            return result;
+            return _messages.Where(x => x.SourceClass == sourceClass && x.Code == code).ToList();
         }
 
         public static IList<IMessage> Search<T>(MessageCode code) where T : class
@@ -272,26 +263,22 @@ namespace Ixledor.Common.Lib.Messaging
         public static int CleanBySourceClass(Type sourceClass)
         {
             // Returns how many messages were removed; zero when none match.
-            var result = _messages.RemoveAll(x => x.SourceClass == sourceClass);
-            return result;
+            return _messages.RemoveAll(x => x.SourceClass == sourceClass);
         }
 
         public static int CleanBySourceClass<T>() where T : class
         {
-            var result = _messages.RemoveAll(x => x.SourceClass == typeof(T));
-            return result;
+            return _messages.RemoveAll(x => x.SourceClass == typeof(T));
         }
 
         public static int CleanByCode(MessageCode code)
         {
-            var result = _messages.RemoveAll(x => x.Code == code);
-            return result;
+            return _messages.RemoveAll(x => x.Code == code);
         }
 
         public static int CleanBySourceClassAndCode(Type sourceClass, MessageCode code)
         {
-            var result = _messages.RemoveAll(x => x.SourceClass == sourceClass && x.Code == code);
-            return result;
+            return _messages.RemoveAll(x => x.SourceClass == sourceClass && x.Code == code);
         }
 
         public static int CleanBySourceClassAndCode<T>(MessageCode code) where T : class

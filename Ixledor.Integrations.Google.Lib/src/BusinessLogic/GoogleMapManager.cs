@@ -309,10 +309,9 @@ namespace Ixledor.Integrations.Google.Lib.BusinessLogic
 
             string googleMapApiUri = string.Format(GoogleMapApiUri, GoogleMapApiKey);
 
-            string templateHtml = HtmlDirectionsTemplate
+            return HtmlDirectionsTemplate
                     .Replace(GoogleMapApiUriMergeFieldKey, googleMapApiUri)
                     .Replace(GeolocationArrayMergeFieldKey, GetGeoLocationArray());
-            return templateHtml;
         }
 
         /// <inheritdoc />

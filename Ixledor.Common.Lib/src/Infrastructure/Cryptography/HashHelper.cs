@@ -26,8 +26,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Cryptography
             // HMAC-SHA256 accepts a key of any length and returns 32 bytes.
             using (var hmaC256 = new HMACSHA256(key))
             {
-                var result = hmaC256.ComputeHash(content);
-                return result;
+                return hmaC256.ComputeHash(content);
             }
         }
 
@@ -41,8 +40,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Cryptography
             // Returns 16 bytes.
             using (var md5 = MD5.Create())
             {
-                var result = md5.ComputeHash(content);
-                return result;
+                return md5.ComputeHash(content);
             }
         }
 
@@ -56,8 +54,7 @@ namespace Ixledor.Common.Lib.Infrastructure.Cryptography
             // Returns 32 bytes.
             using (var sha256 = SHA256.Create())
             {
-                var result = sha256.ComputeHash(content);
-                return result;
+                return sha256.ComputeHash(content);
             }
         }
     }
