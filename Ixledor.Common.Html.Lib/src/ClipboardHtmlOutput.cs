@@ -74,8 +74,7 @@ namespace Ixledor.Common.Html.Lib
     }
     public ClipboardHtmlOutput CreateAfterConvertToBase64EmbedImages(bool skipWebImages = true)
     {
-      string htmlContent = Html;
-      HtmlDocumentManager manager = new HtmlDocumentManager(htmlContent);
+      HtmlDocumentManager manager = new HtmlDocumentManager(Html);
 
       manager.RemoveComments();
 

@@ -21,12 +21,10 @@ namespace Ixledor.Common.BusinessObjects.Email
         {
             System.Net.Mail.MailAddress mailAddress = new MailAddressWrapper(EmailAddress).MailAddress;
             
-            TEmailAddressSetting emailAddressSetting = new()
+            return new TEmailAddressSetting
             {
                 DisplayName = mailAddress?.DisplayName, EmailAddress = mailAddress?.Address
             };
-
-            return emailAddressSetting;
         }
     }
 }

@@ -11,9 +11,7 @@ namespace Ixledor.Common.Deployment.Helpers
         public static string CreateHashAsHexadecimalString(byte[] content)
         {
             var hashBytes = HashHelper.CreateSha256(content);
-            var hash = hashBytes.ToHexadecimalString(false);
-
-            return hash;
+            return hashBytes.ToHexadecimalString(false);
         }
     }
 }

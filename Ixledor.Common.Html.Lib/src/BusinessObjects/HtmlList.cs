@@ -112,8 +112,7 @@ namespace Ixledor.Common.Html.Lib.BusinessObjects
 
         public ListItem AddItem(string className, string text)
         {
-            var listItem = new ListItem(className, text);
-            return AddItem(listItem);
+            return AddItem(new ListItem(className, text));
         }
     }
 }

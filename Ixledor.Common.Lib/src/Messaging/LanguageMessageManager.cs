@@ -28,10 +28,8 @@ namespace Ixledor.Common.Lib.Messaging
         {
             // With several messages sharing a code, which one is returned is not defined by the
             // set's order; returns null if none match.
-            var result = _messages.FirstOrDefault(
+            return _messages.FirstOrDefault(
                 x => x.Code == code);
-
-            return result;
         }
 
         public static void Clear()

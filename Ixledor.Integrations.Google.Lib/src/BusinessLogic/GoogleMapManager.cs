@@ -283,16 +283,13 @@ namespace Ixledor.Integrations.Google.Lib.BusinessLogic
             // Coordinates use the invariant culture so decimals are written with a point, which
             // JavaScript needs. If no centre was ever set these replacements are null and the
             // markers are removed, leaving an incomplete LatLng call.
-            string templateHtml 
-                = HtmlLocationsTemplate
+            return HtmlLocationsTemplate
                     .Replace(GoogleMapApiUriMergeFieldKey, googleMapApiUri)
                     .Replace(MapCentrePointLatitudeMergeFieldKey, MapCentrePoint?.Latitude.ToString(CultureInfo.InvariantCulture))
                     .Replace(MapCentrePointLongitudeMergeFieldKey, MapCentrePoint?.Longitude.ToString(CultureInfo.InvariantCulture))
                     .Replace(MapCentrePointDescriptionMergeFieldKey, MapCentrePoint?.GetDisplayText())
                     .Replace(MapCentrePointIconMergeFieldKey, MapCentrePoint?.GetCentreIcon())
                     .Replace(GeolocationArrayMergeFieldKey, GetGeoLocationArray());
-
-            return templateHtml;
         }
 
         /// <inheritdoc />
