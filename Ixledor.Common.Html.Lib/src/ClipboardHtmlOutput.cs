@@ -83,9 +83,9 @@ namespace Ixledor.Common.Html.Lib
 
       manager.ConvertToBase64EmbedImages(skipWebImages);
 
-      string eamlHtml = manager.Document.DocumentNode.SelectSingleNode("//body").InnerHtml.Trim('\r', '\n');
+      string bodyHtml = manager.Document.DocumentNode.SelectSingleNode("//body").InnerHtml.Trim('\r', '\n');
 
-      return CreateFromHtmlFragment(eamlHtml);
+      return CreateFromHtmlFragment(bodyHtml);
     }
     public static ClipboardHtmlOutput CreateFromHtmlFragment(string htmlFragment)
     {

@@ -13,14 +13,14 @@ namespace Ixledor.Common.Html.Lib.BusinessObjects
     {
         private readonly ListOrderType _listOrderType;
         private readonly string _start;
-        private ListPrefixType _listPrefixTypex;
+        private ListPrefixType _listPrefixType;
         private readonly List<ListItem> _items = new List<ListItem>();
 
-        public HtmlList(string className, ListOrderType listOrderType, ListPrefixType listPrefixTypex, string start, IEnumerable<ListItem> items) : base(className)
+        public HtmlList(string className, ListOrderType listOrderType, ListPrefixType listPrefixType, string start, IEnumerable<ListItem> items) : base(className)
         {
             _start = start;
             _listOrderType = listOrderType;
-            _listPrefixTypex = listPrefixTypex;
+            _listPrefixType = listPrefixType;
             if (items != null)
             {
                 foreach (var item in items)
@@ -66,11 +66,11 @@ namespace Ixledor.Common.Html.Lib.BusinessObjects
             }
         }
 
-        private string ListPrefixTypex
+        private string ListPrefixTypeText
         {
             get
             {
-                switch (_listPrefixTypex)
+                switch (_listPrefixType)
                 {
                     case ListPrefixType.AlphaLower:
                         return "a";

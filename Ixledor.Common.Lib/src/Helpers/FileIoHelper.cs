@@ -499,7 +499,7 @@ namespace Ixledor.Common.Lib.Helpers
         public static bool RobustDeleteFile(string filePath, int retryCount = 3,
             bool deleteOtherFilesInFolder = false, string otherFilesPattern = "*.*")
         {
-            bool anyFileDeleted = false;
+            bool givenFileDeleted = false;
             var files = new List<string> { filePath };
             if (deleteOtherFilesInFolder)
             {
@@ -517,7 +517,7 @@ namespace Ixledor.Common.Lib.Helpers
             foreach (var file in files)
             {
                 int tryCount = 0;
-                bool doThisExist = file == filePath;
+                bool isGivenFile = file == filePath;
                 bool deleteSucceeded = false;
                 try
                 {
@@ -533,8 +533,8 @@ namespace Ixledor.Common.Lib.Helpers
                             Thread.Sleep(100);
                         }
                     }
-                    if (doThisExist)
-                        anyFileDeleted = deleteSucceeded;
+                    if (isGivenFile)
+                        givenFileDeleted = deleteSucceeded;
                 }
                 catch (Exception ex)
                 {
@@ -542,7 +542,7 @@ namespace Ixledor.Common.Lib.Helpers
                 }
             }
 
-            return anyFileDeleted;
+            return givenFileDeleted;
         }
 
         public static void WriteActionWithRetries(Action action, int attempts = 3, int millisecondsToRetry = 100)

@@ -110,12 +110,12 @@ namespace Ixledor.Common.Lib.Infrastructure.Assembly
 			// A null argument sorts before any version, as IComparable expects.
 			if (version == null) return 1;
 
-			var capiVersion = version as IxledorVersion;
+			var ixledorVersion = version as IxledorVersion;
 
-			if (capiVersion == null)
+			if (ixledorVersion == null)
 				throw new ArgumentException("must be a ixledor version");
 
-			return Compare(capiVersion);
+			return Compare(ixledorVersion);
 		}
 
 		public int CompareTo(IxledorVersion value)

@@ -111,8 +111,8 @@ namespace Ixledor.Common.Lib.Infrastructure.Cryptography
         {
             ValidateFilePaths(sourceFilePath, destinationFilePath);
 
-            var listBytes = FileIoHelper.GetBytesFromFile(sourceFilePath);
-            var decryptedBytes = Decrypt(listBytes, password);
+            var encryptedBytes = FileIoHelper.GetBytesFromFile(sourceFilePath);
+            var decryptedBytes = Decrypt(encryptedBytes, password);
             File.WriteAllBytes(destinationFilePath ?? sourceFilePath, decryptedBytes);
         }
 
@@ -121,8 +121,8 @@ namespace Ixledor.Common.Lib.Infrastructure.Cryptography
             Check.Argument.IsNotEmpty(base64EncryptedContent, nameof(base64EncryptedContent));
             Check.Argument.IsNotEmpty(password, nameof(password));
 
-            var list = Convert.FromBase64String(base64EncryptedContent);
-            var decryptedBytes = Decrypt(list, password);
+            var encryptedBytes = Convert.FromBase64String(base64EncryptedContent);
+            var decryptedBytes = Decrypt(encryptedBytes, password);
             return decryptedBytes != null ? Encoding.UTF8.GetString(decryptedBytes) : null;
         }
 

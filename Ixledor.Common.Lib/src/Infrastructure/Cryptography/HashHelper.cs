@@ -24,9 +24,9 @@ namespace Ixledor.Common.Lib.Infrastructure.Cryptography
         public static byte[] CreateHmacSha256(byte[] key, byte[] content)
         {
             // HMAC-SHA256 accepts a key of any length and returns 32 bytes.
-            using (var hmaC256 = new HMACSHA256(key))
+            using (var hmacSha256 = new HMACSHA256(key))
             {
-                return hmaC256.ComputeHash(content);
+                return hmacSha256.ComputeHash(content);
             }
         }
 
