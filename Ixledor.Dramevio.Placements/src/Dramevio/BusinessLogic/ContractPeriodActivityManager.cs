@@ -166,8 +166,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 			workspace.Item.Notes = notes;
 			// The commit result is passed back unchanged, and false means the insert did not
 			// happen.
-			var status = workspace.Commit(true);
-			return status;
+			return workspace.Commit(true);
 		}
 
 		/// <summary>

@@ -389,8 +389,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 return; 
             }
 
-            string jobDescription = _dao.LoadJobDescription(placement.Id);
-            placement.JobDescription = jobDescription;
+            placement.JobDescription = _dao.LoadJobDescription(placement.Id);
             placement.IsJobDescriptionLoaded = true;
         }
 
@@ -510,8 +509,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         protected override bool PerformStatusUpdate(IBaseMainRecord record, int? statusId, int modifiedUserId, bool isAudited, string comment)
         {
             // A null status id is passed through to the data layer unchanged.
-            var result = _dao.UpdateStatus(record.Id, statusId, modifiedUserId, isAudited, comment);
-            return result;
+            return _dao.UpdateStatus(record.Id, statusId, modifiedUserId, isAudited, comment);
         }
         
         public bool UpdateStartDate(IPlacement placement, DateTime? startDate, int modifiedUserId, bool isAudited, string auditComment)

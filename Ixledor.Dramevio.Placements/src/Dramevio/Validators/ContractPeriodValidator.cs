@@ -37,9 +37,7 @@ namespace Ixledor.Dramevio.Validators
         {
             // There are no cross-field rules here, so only the field rules added in the
             // constructor can fail a contract period.
-            bool result = true;
-
-            return result;
+            return true;
         }
 
         #endregion

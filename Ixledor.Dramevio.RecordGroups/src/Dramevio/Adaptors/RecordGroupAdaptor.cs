@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.Adaptors
 	{
 		public override IRecordGroup CreateBusinessObject(IRecordGroupSelectDto item)
 		{
-			var bo = new RecordGroup
+			return new RecordGroup
 			{
 				Name = item.Name,
 				TableId = (DramevioTableId)item.TableId,
@@ -36,7 +36,6 @@ namespace Ixledor.Dramevio.Adaptors
 				RecordCount = item.RecordCount,
 			    OwnerUserJobTitle = item.OwnerUserJobTitle
 			};
-			return bo;
 		}
 
 		/// <summary>
@@ -45,7 +44,7 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override IRecordGroup CreateBusinessObjectFromDto(IRecordGroupDto item)
 		{
-			var bo = new RecordGroup
+			return new RecordGroup
 			{
 				Name = item.Name,
 				TableId = (DramevioTableId)item.TableId,
@@ -53,7 +52,6 @@ namespace Ixledor.Dramevio.Adaptors
 				RecordType = (RecordGroupRecordType)item.RecordType,
                
 			};
-			return bo;
 		}
 
 		/// <summary>
@@ -61,14 +59,13 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override IRecordGroupDto CreateDataTransferObject(IRecordGroup item)
 		{
-			var dto = new RecordGroupDto
+			return new RecordGroupDto
 			{
 				Name = item.Name,
 				TableId = (int)item.TableId,
 				OwnerUserId = item.OwnerUserId,
 				RecordType = (byte)item.RecordType
 			};
-			return dto;
 		}
 
 

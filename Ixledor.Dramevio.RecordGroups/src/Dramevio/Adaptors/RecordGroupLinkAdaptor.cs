@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.Adaptors
 	{
 		public override IRecordGroupLink CreateBusinessObject(IRecordGroupLinkSelectDto item)
 		{
-			var bo = new RecordGroupLink
+			return new RecordGroupLink
 			{
 				RecordGroupId = item.RecordGroupId,
 				RecordId = item.RecordId,
@@ -27,7 +27,6 @@ namespace Ixledor.Dramevio.Adaptors
 				CanAssign = item.CanAssign,
 				CanRemove = item.CanRemove
 			};
-			return bo;
 		}
 
 		/// <summary>
@@ -36,20 +35,19 @@ namespace Ixledor.Dramevio.Adaptors
 		/// </summary>
 		public override IRecordGroupLink CreateBusinessObjectFromDto(IRecordGroupLinkDto item)
 		{
-			var bo = new RecordGroupLink
+			return new RecordGroupLink
 			{
 				RecordGroupId = item.RecordGroupId,
 				RecordId = item.RecordId,
 				TableId = (DramevioTableId)item.TableId
 			};
-			return bo;
 		}
 
 		public override IRecordGroupLinkDto CreateDataTransferObject(IRecordGroupLink item)
 		{
 			// The list fields and MaxRecords are carried only in this direction. They let one DTO
 			// describe a batch of records rather than a single RecordId.
-			var dto = new RecordGroupLinkDto
+			return new RecordGroupLinkDto
 			{
 				RecordGroupId = item.RecordGroupId,
 				RecordId = item.RecordId,
@@ -59,7 +57,6 @@ namespace Ixledor.Dramevio.Adaptors
                 MaxRecords = item.MaxRecords,
 			    IdList = item.IdList
 			};
-			return dto;
 		}
 	}
 }

@@ -111,10 +111,9 @@ namespace Ixledor.Dramevio.BusinessLogic
 
 		protected override void UpdateParameters(string jsonString, bool keepDates)
 		{
-			var temp = JsonConvertHelper.Deserialise<RecordGroupLinkParameters>(jsonString);
 			// Deserialises into a temporary instance and copies its values over, so this instance
 			// keeps its identity and its change notifications.
-			CloneParams(temp, keepDates);
+			CloneParams(JsonConvertHelper.Deserialise<RecordGroupLinkParameters>(jsonString), keepDates);
 		}
 
 		protected override void DoInitialize()

@@ -410,8 +410,7 @@ namespace Ixledor.Dramevio.ProductReleaseManagement.BusinessLogic
                 }
                 productReleaseFiles.Add(CreateProductReleaseFile(temporaryFileDownloadDirectory, $"{releaseVersionComponent.Name}.zip", type));
             }
-            var result = new KeyValuePair<IProductRelease, ICollection<IProductReleaseFile>>(productRelease, productReleaseFiles);
-            return result;
+            return new KeyValuePair<IProductRelease, ICollection<IProductReleaseFile>>(productRelease, productReleaseFiles);
         }
 
         private static IProductReleaseFile CreateProductReleaseFile(string temporaryFileDownloadDirectory, string fileName, DeploymentFileType deploymentFileType)

@@ -18,7 +18,7 @@ namespace Ixledor.Dramevio.Searching.Adaptors
         /// </summary>
         public override ISearchResultComment CreateBusinessObject(ISearchResultCommentSelectDto item)
         {
-            var response = new SearchResultComment
+            return new SearchResultComment
             {
                 DocumentId = item.DocumentId,
                 IsAutomated = item.IsAutomated,
@@ -38,7 +38,6 @@ namespace Ixledor.Dramevio.Searching.Adaptors
                 Latitude = item.Latitude,
                 Longitude = item.Longitude,
             };
-            return response;
         }
     }
 }

@@ -463,8 +463,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		{
 			get
 			{
-				var result = CheckCriteriaValid();
-				return result;
+				return CheckCriteriaValid();
 			}
 		}
 
@@ -950,8 +949,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 			{
 				// Both parts are combined with OR, so a derived override can add detail criteria
 				// but cannot hide the base ones.
-				var result = HasBaseDetailsCriteria() || HasSearchDetailsCriteria();
-				return result;
+				return HasBaseDetailsCriteria() || HasSearchDetailsCriteria();
 			}
 		}
 
@@ -963,8 +961,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         {
             get
             {
-                var result = HasBaseSkillCriteria() || HasSearchSkillsCriteria();
-                return result;
+                return HasBaseSkillCriteria() || HasSearchSkillsCriteria();
             }
         }
 
@@ -976,8 +973,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         {
             get
             {
-                var result = HasBaseEmploymentCriteria() || HasSearchEmploymentCriteria();
-                return result;
+                return HasBaseEmploymentCriteria() || HasSearchEmploymentCriteria();
             }
         }
 
@@ -991,8 +987,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
             {
                 // Unlike ShouldSerializeGeoLocation, this has no null check, so assigning a null
                 // GeoLocation makes this flag throw.
-                var result = GeoLocation.HasValue;
-                return result;
+                return GeoLocation.HasValue;
             }
         }
         
@@ -1004,8 +999,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         {
             get
             {
-                var result = HasBaseMarketingCriteria() || HasSearchMarketingCriteria();
-                return result;
+                return HasBaseMarketingCriteria() || HasSearchMarketingCriteria();
             }
         }
 
@@ -1021,8 +1015,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 				// True when either the base members or the derived class's own members are filled.
 				// Each derived class must answer HasSearchCriteria for the members it adds, or a
 				// search on those alone looks empty.
-				var result = HasBaseSearchCriteria() || HasSearchCriteria();
-                return result;
+				return HasBaseSearchCriteria() || HasSearchCriteria();
 			}
 		}
 
@@ -1036,8 +1029,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 			{
 				// By default only the skills option part counts as "other" criteria. Derived
 				// classes may widen this.
-				var result = HasOtherSearchCriteria();
-                return result;
+				return HasOtherSearchCriteria();
 			}
 		}
 
@@ -1602,8 +1594,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		{
 			// The base adds nothing to the details group. The base members are covered by
 			// HasBaseDetailsCriteria.
-			var result = false;
-			return result;
+			return false;
 		}
 
 		/// <summary>
@@ -1612,8 +1603,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		/// <returns></returns>
 		protected virtual bool HasSearchSkillsCriteria()
 		{
-            var result = false;
-            return result;
+            return false;
 		}
 
 		/// <summary>
@@ -1622,8 +1612,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		/// <returns></returns>
 		protected virtual bool HasSearchEmploymentCriteria()
 		{
-            var result = false;
-            return result;
+            return false;
 		}
 
 		/// <summary>
@@ -1632,8 +1621,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		/// <returns></returns>
 		protected virtual bool HasSearchMarketingCriteria()
 		{
-            var result = false;
-            return result;
+            return false;
 		}
 
 		/// <summary>
@@ -1643,8 +1631,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		protected virtual bool HasOtherSearchCriteria()
 		{
             // This throws if Skills was set to null.
-            var result = Skills.HasOptionValue;
-            return result;
+            return Skills.HasOptionValue;
 		}
 
 		/// <summary>
@@ -1704,8 +1691,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		{
             // Only these four members make up the base details group. The remaining members count
             // toward HasCriteria but not toward any group flag.
-            var result = StatusList.HasValue || CareerLevelList.HasValue || Summary.HasValue || CreatedUserList.HasValue;
-            return result;
+            return StatusList.HasValue || CareerLevelList.HasValue || Summary.HasValue || CreatedUserList.HasValue;
 		}
 
 		/// <summary>
@@ -1713,8 +1699,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		/// </summary>
 		private bool HasBaseSkillCriteria()
 		{
-            var result = Skills.HasValue;
-            return result;
+            return Skills.HasValue;
 		}
 
 		/// <summary>
@@ -1734,8 +1719,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		/// <returns></returns>
 		private bool HasBaseMarketingCriteria()
 		{
-            var result = Marketing.HasValue;
-			return result;
+            return Marketing.HasValue;
 		}
 
 		#endregion

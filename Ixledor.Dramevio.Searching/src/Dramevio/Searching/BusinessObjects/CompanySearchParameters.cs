@@ -594,11 +594,9 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 			// CompanySizeList, Registration and PlacementDateRange must not be null here. The
 			// constructor sets all three, but the public setters and the interface setters can
 			// replace them with null.
-			bool hasCompanySizeCriteria = CompanySizeList.HasValue;
 			// Only company size, registration type and the placement date range count as criteria
 			// here. Setting any other property alone leaves this returning false.
-			bool hasSearchCriteria = (hasCompanySizeCriteria || Registration.HasValue || this.PlacementDateRange.HasValue);
-			return hasSearchCriteria;
+			return (CompanySizeList.HasValue || Registration.HasValue || this.PlacementDateRange.HasValue);
 		}
 	}
 }

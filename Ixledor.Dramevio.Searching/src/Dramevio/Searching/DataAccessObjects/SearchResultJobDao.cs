@@ -62,12 +62,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // Each row is built as SearchResultJobSelectDto and exposed through
             // ISearchResultJobSelectDto.
-            var x = Execute<ISearchResultJobSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultJobSelectDto>(
+            return Execute<ISearchResultJobSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultJobSelectDto>(
                 "ip_SearchResultJob", dataParameterList, CommandType.StoredProcedure);
-
-            // The collection is returned as Execute produced it, with no further filtering in this
-            // class.
-            return x;
         }
 
         /// <summary>
@@ -88,11 +84,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // The same DTO type as in Select is filled here, so the basic procedure's columns have
             // to map onto SearchResultJobSelectDto as well.
-            var x = Execute<ISearchResultJobSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultJobSelectDto>(
+            return Execute<ISearchResultJobSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultJobSelectDto>(
                 "ip_SearchResultJobBasicSelect", dataParameterList, CommandType.StoredProcedure);
-
-            // The result of Execute is returned unchanged.
-            return x;
         }
     }
 }

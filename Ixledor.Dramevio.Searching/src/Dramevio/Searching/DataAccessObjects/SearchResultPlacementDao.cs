@@ -62,12 +62,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // Each row is built as SearchResultPlacementSelectDto and exposed through
             // ISearchResultPlacementSelectDto.
-            var x = Execute<ISearchResultPlacementSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPlacementSelectDto>(
+            return Execute<ISearchResultPlacementSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPlacementSelectDto>(
                 "ip_SearchResultPlacement", dataParameterList, CommandType.StoredProcedure);
-
-            // The collection is returned as Execute produced it, with no further filtering in this
-            // class.
-            return x;
         }
 
         /// <summary>
@@ -88,11 +84,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // The same DTO type as in Select is filled here, so the basic procedure's columns have
             // to map onto SearchResultPlacementSelectDto as well.
-            var x = Execute<ISearchResultPlacementSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPlacementSelectDto>(
+            return Execute<ISearchResultPlacementSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPlacementSelectDto>(
                 "ip_SearchResultPlacementBasicSelect", dataParameterList, CommandType.StoredProcedure);
-
-            // The result of Execute is returned unchanged.
-            return x;
         }
     }
 }
