@@ -16,10 +16,10 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
     public class SearchGeoLocationParameters : BaseSearchNotifyParameter, ISearchGeoLocationParameters
     {
         private SearchValueType _geoLocationOption;
-        private SearchLocationCheckType _locationOption;
+        private SearchLocationCheckType _locationCheckOption;
         private SearchValueType _addressOption;
         private SearchValueType _postCodeOption;
-        private SearchValueType _locationOption1;
+        private SearchValueType _locationOption;
 
         /// <summary>
         /// Address and postcode start with StartsWith matching; every option starts at Any, which
@@ -108,17 +108,13 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
             }
         }
 
-        /// <summary>
-        /// Backed by _locationOption1; the field named _locationOption holds LocationCheckOption,
-        /// so keep the two apart when editing.
-        /// </summary>
         [DataMember(Name = "LocationOption")]
         public SearchValueType LocationOption
         {
-            get { return _locationOption1; }
+            get { return _locationOption; }
             set
             {
-                _locationOption1 = value; 
+                _locationOption = value; 
                 OnPropertyChanged("LocationOption");
             }
         }
@@ -126,10 +122,10 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
         [DataMember(Name = "LocationCheckOption")]
         public SearchLocationCheckType LocationCheckOption
         {
-            get { return _locationOption; }
+            get { return _locationCheckOption; }
             set
             {
-                _locationOption = value;
+                _locationCheckOption = value;
                 OnPropertyChanged("LocationCheckOption");
             }
         }
