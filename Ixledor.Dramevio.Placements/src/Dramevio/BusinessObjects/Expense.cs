@@ -78,17 +78,17 @@ namespace Ixledor.Dramevio.BusinessObjects
         {
             get
             {
-                var l=  TypeName;
+                var typeAndName=  TypeName;
                 // The description is appended only when it differs from the type name, ignoring
                 // case in the current culture. For example, "Travel" with "travel" gives "Travel",
                 // but "Travel" with "Train" gives "Travel - Train". A null type name with a
                 // description gives " - Train".
                 if (!string.Equals(TypeName, Description,StringComparison.CurrentCultureIgnoreCase))
                 {
-                    l = l + " - " + Description;
+                    typeAndName = typeAndName + " - " + Description;
                 }
 
-                return l;
+                return typeAndName;
             }
         }
         

@@ -81,50 +81,50 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
             get
             {
                 if (string.IsNullOrEmpty(EntryText) || IsNoneAssigned) return null;
-                var inputX = EntryText.Trim();
+                var entryText = EntryText.Trim();
                 switch (Option)
                 {
                     case SearchTextOption.Equals:
                         {
-                            return inputX;
+                            return entryText;
                         }
                     case SearchTextOption.StartsWith:
                         {
                             // Builds a LIKE pattern, e.g. "smi" gives "smi%" for StartsWith and
                             // "%smi%" for Contains.
-                            return $"{inputX}%";
+                            return $"{entryText}%";
                         }
                     case SearchTextOption.Contains:
                         {
-                            return $"%{inputX}%";
+                            return $"%{entryText}%";
                         }
                     case SearchTextOption.EndsWith:
                         {
-                            return $"%{inputX}";
+                            return $"%{entryText}";
                         }
                     case SearchTextOption.ExactMatchEmail:
                         {
-                            return SearchHelper.GetCleanSearchEmailText(inputX, true);
+                            return SearchHelper.GetCleanSearchEmailText(entryText, true);
                         }
                     case SearchTextOption.AnyMatchEmail:
                         {
-                            return SearchHelper.GetCleanSearchEmailText(inputX, false);
+                            return SearchHelper.GetCleanSearchEmailText(entryText, false);
                         }
                     case SearchTextOption.ExactMatchUrl:
                         {
-                            return SearchHelper.GetCleanSearchWebAddressText(inputX);
+                            return SearchHelper.GetCleanSearchWebAddressText(entryText);
                         }
                     case SearchTextOption.ExactMatchPhone:
                         {
-                            return SearchHelper.GetCleanSearchPhoneNumberText(inputX, true);
+                            return SearchHelper.GetCleanSearchPhoneNumberText(entryText, true);
                         }
                     case SearchTextOption.AnyMatchPhone:
                         {
-                            return SearchHelper.GetCleanSearchPhoneNumberText(inputX, false);
+                            return SearchHelper.GetCleanSearchPhoneNumberText(entryText, false);
                         }
                     case SearchTextOption.ExactMatchesAny:
                         {
-                            return SearchHelper.ConvertToPipeString(inputX);
+                            return SearchHelper.ConvertToPipeString(entryText);
                         }
                 }
                 return null;
@@ -141,16 +141,16 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
             get
             {
                 if (string.IsNullOrEmpty(EntryText) || IsNoneAssigned) return null;
-                var inputX = EntryText.Trim();
+                var entryText = EntryText.Trim();
                 switch (Option)
                 {
                     case SearchTextOption.ExactMatchEmail:
                         {
-                            return SearchHelper.GetDomainFromPossibleEmailAddress(inputX);
+                            return SearchHelper.GetDomainFromPossibleEmailAddress(entryText);
                         }
                     case SearchTextOption.ExactMatchPhone:
                         {
-                            return SearchHelper.GetExtraSearchContent(inputX, true, false);
+                            return SearchHelper.GetExtraSearchContent(entryText, true, false);
                         }
                 }
                 return null;
