@@ -47,7 +47,7 @@ namespace Ixledor.Dramevio.Adaptors
                     ImageTableId = item.ImageTableId != null ? (DramevioTableId?)item.ImageTableId : null
                 },
                 // IApplicantInboxApplicant
-                Inbox = item.Payload.Deserialise<ApplicantInboxApplicant>(),
+                Inbox = JsonConvertHelper.Deserialise<ApplicantInboxApplicant>(item.Payload),
                 // StatusColour
                 StatusColour = item.StatusColour
             };

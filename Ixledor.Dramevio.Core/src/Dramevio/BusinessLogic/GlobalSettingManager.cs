@@ -1735,7 +1735,6 @@ namespace Ixledor.Dramevio.BusinessLogic
                 // The XML is parsed again on every read and returns a new object each time, so
                 // edits to it are kept only by assigning it back through the setter.
                 return
-                    
                         XmlSerializable<JobBoardSettings>.SetXml(GetCurrentStringValue(SettingType.Global,
                             GlobalSettingId.AdvertisementProfile));
             }

@@ -80,7 +80,7 @@ namespace Ixledor.Dramevio.BusinessObjects
                 {
                     if (this.FileContent != null)
                     {
-                        this._fileSize = FileContent.Length;
+                        this._fileSize = this.FileContent.Length;
                     }
                     if (!string.IsNullOrEmpty(this.FilePath) && File.Exists(this.FilePath))
                     {

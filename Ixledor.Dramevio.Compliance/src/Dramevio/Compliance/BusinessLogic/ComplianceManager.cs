@@ -323,7 +323,7 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
             targetData.SubmissionLevels = XmlDataHelper.MapXmlData<IPersonSubmissionLevel>(sourceData.SubmissionLevelData);
             // People is the only collection cast to IList; this throws if MapXmlData does not
             // return a list type for this payload.
-            targetData.People = sourceData.PersonData.MapXmlData<IPerson>();
+            targetData.People = XmlDataHelper.MapXmlData<IPerson>(sourceData.PersonData);
             targetData.Companies = XmlDataHelper.MapXmlData<ICompany>(sourceData.CompanyData);
             targetData.ComplianceRequests = XmlDataHelper.MapXmlData<IComplianceRequest>(sourceData.ComplianceRequestData);
             targetData.References = XmlDataHelper.MapXmlData<IReference>(sourceData.ReferenceData);
