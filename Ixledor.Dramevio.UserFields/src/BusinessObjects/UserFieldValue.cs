@@ -85,8 +85,8 @@ namespace Ixledor.Dramevio.BusinessObjects
         {
             get
             {
-                // DataType is held as a number on the base class and cast here, so a value outside
-                // DramevioDataType falls through to default and gets no format.
+                // A DataType value outside DramevioDataType falls through to default and gets no
+                // format.
                 switch (DataType)
                 {
                     case DramevioDataType.DateTime:

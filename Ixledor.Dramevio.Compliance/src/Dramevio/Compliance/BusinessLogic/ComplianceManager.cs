@@ -321,8 +321,6 @@ namespace Ixledor.Dramevio.Compliance.BusinessLogic
             targetData.Jobs = XmlDataHelper.MapXmlData<IJob>(sourceData.JobData);
             targetData.Placements = XmlDataHelper.MapXmlData<IPlacement>(sourceData.PlacementData);
             targetData.SubmissionLevels = XmlDataHelper.MapXmlData<IPersonSubmissionLevel>(sourceData.SubmissionLevelData);
-            // People is the only collection cast to IList; this throws if MapXmlData does not
-            // return a list type for this payload.
             targetData.People = XmlDataHelper.MapXmlData<IPerson>(sourceData.PersonData);
             targetData.Companies = XmlDataHelper.MapXmlData<ICompany>(sourceData.CompanyData);
             targetData.ComplianceRequests = XmlDataHelper.MapXmlData<IComplianceRequest>(sourceData.ComplianceRequestData);
