@@ -59,6 +59,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // The interface type is what callers get back, while the concrete
             // SearchResultContactSelectDto is the type Execute is asked to build for each row.
+            // Whatever Execute returns is handed back unchanged, so an empty result or a null
+            // comes straight through to the caller.
             return Execute<ISearchResultContactSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultContactSelectDto>(
                 "ip_SearchResultContact", dataParameterList, CommandType.StoredProcedure);
         }
@@ -81,6 +83,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // The same DTO type as in Select is filled here, so the basic procedure's columns have
             // to map onto SearchResultContactSelectDto as well.
+            // The collection is returned as Execute produced it, with no further filtering in this
+            // class.
             return Execute<ISearchResultContactSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultContactSelectDto>(
                 "ip_SearchResultContactBasicSelect", dataParameterList, CommandType.StoredProcedure);
         }

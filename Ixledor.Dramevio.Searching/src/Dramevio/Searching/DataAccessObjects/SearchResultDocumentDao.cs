@@ -49,6 +49,7 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // Rows are built as SearchResultDocumentSelectDto and returned through the interface
             // type ISearchResultDocumentSelectDto.
+            // The result of Execute is returned unchanged.
             return Execute<ISearchResultDocumentSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultDocumentSelectDto>("ip_SearchResultDocument", dataParameterList, CommandType.StoredProcedure);
         }
     }

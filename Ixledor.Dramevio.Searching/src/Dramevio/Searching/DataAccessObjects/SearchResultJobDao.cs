@@ -62,6 +62,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // Each row is built as SearchResultJobSelectDto and exposed through
             // ISearchResultJobSelectDto.
+            // The collection is returned as Execute produced it, with no further filtering in this
+            // class.
             return Execute<ISearchResultJobSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultJobSelectDto>(
                 "ip_SearchResultJob", dataParameterList, CommandType.StoredProcedure);
         }
@@ -84,6 +86,7 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // The same DTO type as in Select is filled here, so the basic procedure's columns have
             // to map onto SearchResultJobSelectDto as well.
+            // The result of Execute is returned unchanged.
             return Execute<ISearchResultJobSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultJobSelectDto>(
                 "ip_SearchResultJobBasicSelect", dataParameterList, CommandType.StoredProcedure);
         }

@@ -49,6 +49,7 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // Rows are built as SearchResultPersonSelectDto and returned through
             // ISearchResultPersonSelectDto.
+            // The result of Execute is returned unchanged.
             return Execute<ISearchResultPersonSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPersonSelectDto>("ip_SearchResultPerson", dataParameterList, CommandType.StoredProcedure);
         }
     }

@@ -62,6 +62,8 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // Each row is built as SearchResultPlacementSelectDto and exposed through
             // ISearchResultPlacementSelectDto.
+            // The collection is returned as Execute produced it, with no further filtering in this
+            // class.
             return Execute<ISearchResultPlacementSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPlacementSelectDto>(
                 "ip_SearchResultPlacement", dataParameterList, CommandType.StoredProcedure);
         }
@@ -84,6 +86,7 @@ namespace Ixledor.Dramevio.Searching.DataAccessObjects
 
             // The same DTO type as in Select is filled here, so the basic procedure's columns have
             // to map onto SearchResultPlacementSelectDto as well.
+            // The result of Execute is returned unchanged.
             return Execute<ISearchResultPlacementSelectDto, Ixledor.Dramevio.Searching.DataTransferObjects.SearchResultPlacementSelectDto>(
                 "ip_SearchResultPlacementBasicSelect", dataParameterList, CommandType.StoredProcedure);
         }
