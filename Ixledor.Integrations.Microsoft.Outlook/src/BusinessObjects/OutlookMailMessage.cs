@@ -49,11 +49,9 @@ namespace Ixledor.Integrations.Microsoft.Outlook.BusinessObjects
                 // A missing subject is replaced by a new GUID, so each read of this property
                 // returns a different name for such messages. The name, with the ".msg" extension,
                 // is passed with a limit of 115 for trimming along with invalid-character removal.
-                var filename = FileIoHelper.RemoveInvalidCharactersFromName(
+                return FileIoHelper.RemoveInvalidCharactersFromName(
                         (string.IsNullOrEmpty(Subject) ? Guid.NewGuid().ToString() : Subject) + ".msg",
                         115);
-
-                return filename;
             }
         }
 

@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IApplicantInbox CreateBusinessObject(IApplicantInboxSelectDto item)
         {
-            var x = new ApplicantInbox()
+            return new ApplicantInbox()
             {
                 // IApplicantInbox
                 InboundPersonId = item.InboundPersonId,
@@ -51,8 +51,6 @@ namespace Ixledor.Dramevio.Adaptors
                 // StatusColour
                 StatusColour = item.StatusColour
             };
-
-            return x;
         }
 
         /// <summary>

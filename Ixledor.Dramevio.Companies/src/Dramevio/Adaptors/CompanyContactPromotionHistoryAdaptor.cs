@@ -17,7 +17,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICompanyContactPromotionHistory CreateBusinessObject(ICompanyContactPromotionHistorySelectDto item)
         {
-            var result = new CompanyContactPromotionHistory
+            return new CompanyContactPromotionHistory
             {
                 CompanyContactId = item.CompanyContactId,
                 StartDate = item.StartDate,
@@ -33,8 +33,6 @@ namespace Ixledor.Dramevio.Adaptors
                 Address = item.Address,
                 PostCode = item.PostCode
             };
-
-            return result;
         }
 
         /// <summary>
@@ -43,7 +41,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override ICompanyContactPromotionHistory CreateBusinessObjectFromDto(ICompanyContactPromotionHistoryDto item)
         {
-            var result = new CompanyContactPromotionHistory
+            return new CompanyContactPromotionHistory
             {
                 CompanyContactId = item.CompanyContactId,
                 StartDate = item.StartDate,
@@ -52,8 +50,6 @@ namespace Ixledor.Dramevio.Adaptors
                 CompanyDepartmentId = item.CompanyDepartmentId,
                 AddressId = item.AddressId,
             };
-
-            return result;
         }
 
         /// <summary>

@@ -26,13 +26,11 @@ namespace Ixledor.Dramevio.Adaptors
         {
             // The select DTO supplies the same two fields as the saved DTO, so both build paths
             // give equal objects for equal input.
-            var result = new CvMarketingEvent
+            return new CvMarketingEvent
             {
                 Name = item.Name,
                 LeadId = item.LeadId,
             };
-
-            return result;
         }
 
         /// <summary>
@@ -47,13 +45,11 @@ namespace Ixledor.Dramevio.Adaptors
         public override ICvMarketingEvent CreateBusinessObjectFromDto(ICvMarketingEventDto item)
         {
             // Mirrors CreateBusinessObject, copying only Name and LeadId.
-            var result = new CvMarketingEvent
+            return new CvMarketingEvent
             {
                 Name = item.Name,
                 LeadId = item.LeadId,
             };
-
-            return result;
         }
 
         /// <summary>

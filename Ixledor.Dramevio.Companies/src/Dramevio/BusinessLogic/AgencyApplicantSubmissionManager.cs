@@ -102,9 +102,7 @@ namespace Ixledor.Dramevio.BusinessLogic
       // the business interface returned to callers.
       return RunToAdaptor(() =>
       {
-        var result = _dao.SelectFirst(id);
-
-        return result;
+        return _dao.SelectFirst(id);
       });
     }
     
@@ -116,9 +114,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     {
       return RunToListAdaptor(() =>
       {
-        var result = _dao.Select(agencyCompanyId, jobId, agencyTierDetailId);
-
-        return result;
+        return _dao.Select(agencyCompanyId, jobId, agencyTierDetailId);
       });
     }
 

@@ -113,9 +113,7 @@ namespace Ixledor.Dramevio.BusinessLogic
     {
       return RunToListAdaptor(() =>
       {
-        var result = _dao.Select(companyId);
-
-        return result;
+        return _dao.Select(companyId);
       });
     }
     

@@ -105,9 +105,7 @@ namespace Ixledor.Dramevio.BusinessLogic
       {
         // The dao takes the table id as an int, so the enum is cast here; its underlying value
         // must match the ids the dao stores.
-        var result = _dao.Select((int)tableId, recordId);
-
-        return result;
+        return _dao.Select((int)tableId, recordId);
       });
     }
     

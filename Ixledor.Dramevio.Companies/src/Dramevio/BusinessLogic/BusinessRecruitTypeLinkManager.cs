@@ -106,9 +106,7 @@ namespace Ixledor.Dramevio.BusinessLogic
       {
         // Unlike the applicant type link query, the table id is handed to the dao as the enum
         // itself, without a cast.
-        var result = _dao.Select(id, tableId, recordId);
-
-        return result;
+        return _dao.Select(id, tableId, recordId);
       });
     }
     

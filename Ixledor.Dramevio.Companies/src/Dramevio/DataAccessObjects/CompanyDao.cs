@@ -44,11 +44,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
 
             // ExecuteFirst returns a single row, so the caller gets one company DTO rather than a
             // collection.
-            var dto =
-                ExecuteFirst<ICompanySelectDto, CompanySelectDto>("ip_CompanySingleRecordSelect",
+            return ExecuteFirst<ICompanySelectDto, CompanySelectDto>("ip_CompanySingleRecordSelect",
                     parameters);
-
-            return dto;
         }
 
         /// <summary>
@@ -541,9 +538,7 @@ namespace Ixledor.Dramevio.DataAccessObjects
                 new DataParameter("UserId", userId)
             };
 
-            var dto = ExecuteFirst<IContactInfoData, ContactInfoData>("ip_CompanyContactInformationSelect", parameters);
-            
-            return dto;
+            return ExecuteFirst<IContactInfoData, ContactInfoData>("ip_CompanyContactInformationSelect", parameters);
         }
 
         /// <summary>

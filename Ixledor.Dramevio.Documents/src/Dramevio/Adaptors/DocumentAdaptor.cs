@@ -35,7 +35,7 @@ namespace Ixledor.Dramevio.Adaptors
             // null column leaves the document without a table instead of mapping it to table zero.
             // RowNumber and RecordCount come from the query's paging and have no counterpart in
             // the transfer object.
-            Document document = new Document()
+            return new Document()
             {
                 Name = item.Name,
                 FileName = item.FileName,
@@ -76,8 +76,6 @@ namespace Ixledor.Dramevio.Adaptors
                 RecordCount = item.RecordCount,
                 PermissionGroupId = item.PermissionGroupId
             };
-
-            return document;
         }
 
 
@@ -87,7 +85,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IDocument CreateBusinessObjectFromDto(IDocumentDto item)
         {
-            Document document = new Document
+            return new Document
             {
                 Name = item.Name,
                 FileName = item.FileName,
@@ -103,8 +101,6 @@ namespace Ixledor.Dramevio.Adaptors
                 RecordId = item.RecordId,
                 PermissionGroupId = item.PermissionGroupId
             };
-
-            return document;
         }
 
 

@@ -26,7 +26,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IDocumentFile CreateBusinessObject(IDocumentFileSelectDto item)
         {
-            DocumentFile file = new DocumentFile()
+            return new DocumentFile()
             {
                 FileContent = _binaryDataHelper.UnPack(item.FileContent),
                 FileHeader = _binaryDataHelper.UnPack(item.FileHeader),
@@ -40,8 +40,6 @@ namespace Ixledor.Dramevio.Adaptors
                 SearchText = item.SearchText,
                 IsDefault = item.IsDefault
             };
-
-            return file;
         }
 
 
@@ -51,7 +49,7 @@ namespace Ixledor.Dramevio.Adaptors
         /// </summary>
         public override IDocumentFile CreateBusinessObjectFromDto(IDocumentFileDto item)
         {
-            DocumentFile file = new DocumentFile
+            return new DocumentFile
             {
                 FileContent = _binaryDataHelper.UnPack(item.FileContent),
                 FileHeader = _binaryDataHelper.UnPack(item.FileHeader),
@@ -63,8 +61,6 @@ namespace Ixledor.Dramevio.Adaptors
                 ReadingText = item.ReadingText,
                 SearchText = item.SearchText
             };
-
-            return file;
         }
 
 

@@ -120,7 +120,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 			File.Copy(sourceFilePath, filePath);
 			var fileInfo = new FileInfo(filePath);
 
-			var result = new EmailFileAttachment {
+			return new EmailFileAttachment {
 				Document = null,
 				FileInfo = fileInfo,
 				FilePath = filePath,
@@ -129,8 +129,6 @@ namespace Ixledor.Dramevio.BusinessObjects
 				OriginalFileName = fileName,
 				OriginalFilePath = sourceFilePath
 			};
-
-			return result;
 		}
 
 		public static EmailFileAttachment Create(string fileName, byte[] fileContent, IDocument document = null)
@@ -154,7 +152,7 @@ namespace Ixledor.Dramevio.BusinessObjects
 				});
 			var fileInfo = new FileInfo(filePath);
 
-			var result = new EmailFileAttachment {
+			return new EmailFileAttachment {
 				Document = document,
 				FileInfo = fileInfo,
 				FilePath = filePath,
@@ -162,8 +160,6 @@ namespace Ixledor.Dramevio.BusinessObjects
 				OriginalFileDateTime = fileDateTime,
 				OriginalFileName = fileName
 			};
-
-			return result;
 		}
 
 

@@ -23,7 +23,7 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// The select row carries the read-side fields TableId, LastViewedDateTime and the
 			// notification flag and id, which the write DTO path below neither reads nor sets.
-			var result = new RecordGroupRadar()
+			return new RecordGroupRadar()
 			{
 				RecordGroupId = item.RecordGroupId,
 				RadarMode = (RecordGroupRadarType)item.RadarMode,
@@ -34,8 +34,6 @@ namespace Ixledor.Dramevio.Adaptors
 				RadarNotificationEnabled = item.RadarNotificationEnabled,
 				RadarNotificationId = item.RadarNotificationId,
 			};
-
-			return result;
 		}
 
 		/// <inheritdoc/>
@@ -44,15 +42,13 @@ namespace Ixledor.Dramevio.Adaptors
 			// Only the four stored radar fields are copied here, so a business object built from a
 			// write DTO leaves TableId, LastViewedDateTime and the notification fields at their
 			// defaults.
-			var result = new RecordGroupRadar
+			return new RecordGroupRadar
 			{
 				RecordGroupId = item.RecordGroupId,
 				RadarMode = (RecordGroupRadarType)item.RadarMode,
 				Definition = item.Definition,
 				LastRunDateTime = item.LastRunDateTime,
 			};
-
-			return result;
 		}
 
 		/// <inheritdoc/>
@@ -60,15 +56,13 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// RadarMode is narrowed to a byte for storage, so every RecordGroupRadarType value
 			// must fit in the range 0 to 255. The other read-side fields are not sent back.
-			var result = new RecordGroupRadarDto
+			return new RecordGroupRadarDto
 			{
 				RecordGroupId = item.RecordGroupId,
 				RadarMode = (byte)item.RadarMode,
 				Definition = item.Definition,
 				LastRunDateTime = item.LastRunDateTime,
 			};
-
-			return result;
 		}
 		#endregion // implemented abstract members of CommonWorkspaceAdaptor
 	}

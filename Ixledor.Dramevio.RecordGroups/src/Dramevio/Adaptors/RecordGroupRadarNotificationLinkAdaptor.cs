@@ -22,40 +22,34 @@ namespace Ixledor.Dramevio.Adaptors
 		{
 			// All three mappings copy the same three fields, so a field added to the link has to
 			// be added to each of them.
-			var result = new RecordGroupRadarNotificationLink
+			return new RecordGroupRadarNotificationLink
 			{
 				RecordGroupRadarId = item.RecordGroupRadarId,
 				UserId = item.UserId,
 				Enabled = item.Enabled,
 			};
-
-			return result;
 		}
 
 		/// <inheritdoc/>
 		public override IRecordGroupRadarNotificationLink CreateBusinessObjectFromDto(IRecordGroupRadarNotificationLinkDto item)
 		{
-			var result = new RecordGroupRadarNotificationLink
+			return new RecordGroupRadarNotificationLink
 			{
 				RecordGroupRadarId = item.RecordGroupRadarId,
 				UserId = item.UserId,
 				Enabled = item.Enabled,
 			};
-
-			return result;
 		}
 
 		/// <inheritdoc/>
 		public override IRecordGroupRadarNotificationLinkDto CreateDataTransferObject(IRecordGroupRadarNotificationLink item)
 		{
-			var result = new RecordGroupRadarNotificationLinkDto
+			return new RecordGroupRadarNotificationLinkDto
 			{
 				RecordGroupRadarId = item.RecordGroupRadarId,
 				UserId = item.UserId,
 				Enabled = item.Enabled,
 			};
-
-			return result;
 		}
 
 		#endregion // implemented abstract members of CommonWorkspaceAdaptor

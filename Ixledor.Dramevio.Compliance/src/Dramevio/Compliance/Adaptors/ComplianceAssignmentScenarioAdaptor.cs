@@ -21,7 +21,7 @@ namespace Ixledor.Dramevio.Compliance.Adaptors
         {
             // A person image group and a company image group are always created, even when every
             // image field is null, so callers can read them without a null check.
-            var result = new ComplianceAssignmentScenario
+            return new ComplianceAssignmentScenario
             {
                 PersonId = item.PersonId,
                 AssignedUserId = item.AssignedUserId,
@@ -72,8 +72,6 @@ namespace Ixledor.Dramevio.Compliance.Adaptors
                 StartDate = item.StartDate,
                 EndDate = item.EndDate
             };
-
-            return result;
         }
 
         /// <summary>
@@ -84,7 +82,7 @@ namespace Ixledor.Dramevio.Compliance.Adaptors
         {
             // Priority is cast straight from the stored number, so a value outside the defined
             // enum members is kept unchanged.
-            var result = new ComplianceAssignmentScenario
+            return new ComplianceAssignmentScenario
             {
                 PersonId = item.PersonId,
                 AssignedUserId = item.AssignedUserId,
@@ -96,8 +94,6 @@ namespace Ixledor.Dramevio.Compliance.Adaptors
                 CompletedDateTime = item.CompletedDateTime,
                 Priority = (Priority)item.Priority
             };
-
-            return result;
         }
 
         /// <summary>
@@ -107,7 +103,7 @@ namespace Ixledor.Dramevio.Compliance.Adaptors
         public override IComplianceAssignmentScenarioDto CreateDataTransferObject(IComplianceAssignmentScenario item)
         {
             // Priority is cast to byte, so enum values above 255 would wrap around.
-            var result = new ComplianceAssignmentScenarioDto
+            return new ComplianceAssignmentScenarioDto
             {
                 PersonId = item.PersonId,
                 AssignedUserId = item.AssignedUserId,
@@ -119,8 +115,6 @@ namespace Ixledor.Dramevio.Compliance.Adaptors
                 CompletedDateTime = item.CompletedDateTime,
                 Priority = (byte)item.Priority
             };
-
-            return result;
         }
     }
 }

@@ -1708,9 +1708,8 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
 		private bool HasBaseEmploymentCriteria()
 		{
             // Payment is counted in the employment group, not in a pay group of its own.
-            var result = Sector.HasValue || IndustryTypeList.HasValue || BusinessTypeList.HasValue ||
+            return Sector.HasValue || IndustryTypeList.HasValue || BusinessTypeList.HasValue ||
                            CompanyName.HasValue || JobTitle.HasValue || JobFunctionList.HasValue || Payment.HasValue;
-            return result;
 		}
 
 		/// <summary>
