@@ -15,7 +15,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		Unassigned = 0, // no table: validators refuse it on a new record, whose table id is 0
 		Undefined = 0, // no table: validators refuse it on a new record, whose table id is 0
 		Unknown = 0, // no table: validators refuse it on a new record, whose table id is 0
-		Applicant = 1, // ApplicantManager TableId = 1; PeopleTableId.Applicant = 1
+		Applicant = 1, // ApplicantManager's table; PeopleTableId.Applicant = 1
 		Applicants = 1, // UserDataManagementManager: 1 for applicants
 		Companies = 2, // UserDataManagementManager: 2 for companies; CompanyManager's table
 		Company = 2, // UserDataManagementManager: 2 for companies; CompanyManager's table
@@ -26,11 +26,11 @@ namespace Ixledor.Dramevio.Lib.Common
 		Jobs = 4, // UserDataManagementManager: 4 for jobs; JobManager's table
 		Placement = 6, // UserDataManagementManager: 6 for placements; PlacementManager's table
 		Placements = 6, // UserDataManagementManager: 6 for placements; PlacementManager's table
-		PersonSubmissionPostingHistory = 24, // PersonSubmissionPostingHistoryManager TableId = 24
+		PersonSubmissionPostingHistory = 24, // PersonSubmissionPostingHistoryManager's table
 		User = 30, // PeopleTableId.User = 30; UserManager's table
 		AOC = 31,
-		Interview = 33, // InterviewManager TableId = 33 (both name the interview a record link targets)
-		Interviews = 33, // InterviewManager TableId = 33 (both name the interview a record link targets)
+		Interview = 33, // InterviewManager's table (both name the interview a record link targets)
+		Interviews = 33, // InterviewManager's table (both name the interview a record link targets)
 		Account = 35,
 		AccountingDetails = 36,
 		AccountingEntity = 37,
@@ -44,13 +44,13 @@ namespace Ixledor.Dramevio.Lib.Common
 		ApplicantHistory = 47,
 		ApplicantLicences = 48,
 		ApplicantRecord = 50,
-		PrePlacement = 52, // PrePlacementManager TableId = 52
+		PrePlacement = 52, // PrePlacementManager's table
 		ApplicantTypeLink = 54,
 		Appointment = 55,
 		Associate = 56,
 		BillingLevel = 57,
-		Keyword = 58, // KeywordManager TableId = 58, its cache is keyed by Keywords
-		Keywords = 58, // KeywordManager TableId = 58, its cache is keyed by Keywords
+		Keyword = 58, // KeywordManager's table, its cache is keyed by Keywords
+		Keywords = 58, // KeywordManager's table, its cache is keyed by Keywords
 		BusinessRecruitTypeLink = 60,
 		CVPeople = 61,
 		Client = 62,
@@ -85,7 +85,7 @@ namespace Ixledor.Dramevio.Lib.Common
 		EmployerList = 99,
 		Expert = 100,
 		FakeContact = 101,
-		JobDescription = 102, // JobDescriptionManager TableId = 102
+		JobDescription = 102, // JobDescriptionManager's table
 		FullTextBuzzWord = 103,
 		GeoLocation = 104,
 		Groups = 105,
@@ -166,8 +166,8 @@ namespace Ixledor.Dramevio.Lib.Common
 		BusinessTerms = 191,
 		ChangeTrackingLogs = 192,
 		Settings = 193,
-		CommunicationMethod = 211, // CommunicationMethodManager TableId = 211
-		JobOffer = 219, // JobOfferManager TableId = 219
-		ComplianceItem = 323, // ComplianceHelper: child compliance items have parent table id 323
+		CommunicationMethod = 211, // CommunicationMethodManager's table
+		JobOffer = 219, // JobOfferManager's table
+		ComplianceItem = 323, // ComplianceHelper: the parent table of child compliance items
 	}
 }
