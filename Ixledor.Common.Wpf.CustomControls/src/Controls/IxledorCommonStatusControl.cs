@@ -113,18 +113,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             set
             {
                 SetValue(IconSizeProperty, value);
-
-                // The "as" pattern skips the update when the field holds an element of another
-                // type.
-                if (_trueVisual as TrueVisualControl is { } trueControl)
-                {
-                    trueControl.IconSize = value;
-                }
-
-                if (_falseVisual as FalseVisualControl is { } falseControl)
-                {
-                    falseControl.IconSize = value;
-                }
+                ApplyIconSize(value);
             }
         }
 
@@ -342,15 +331,21 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
         /// </summary>
         private static void OnIconSizeChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var control = d as IxledorCommonStatusControl;
-            if (control._trueVisual as TrueVisualControl is { } trueControl)
+            (d as IxledorCommonStatusControl).ApplyIconSize((IxledorIconSize)e.NewValue);
+        }
+
+        private void ApplyIconSize(IxledorIconSize size)
+        {
+            // The "as" pattern skips the update when the field holds an element of another
+            // type.
+            if (_trueVisual as TrueVisualControl is { } trueControl)
             {
-                trueControl.IconSize = (IxledorIconSize)e.NewValue;
+                trueControl.IconSize = size;
             }
 
-            if (control._falseVisual as FalseVisualControl is { } falseControl)
+            if (_falseVisual as FalseVisualControl is { } falseControl)
             {
-                falseControl.IconSize = (IxledorIconSize)e.NewValue;
+                falseControl.IconSize = size;
             }
         }
     }
