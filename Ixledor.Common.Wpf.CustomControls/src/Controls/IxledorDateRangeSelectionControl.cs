@@ -210,10 +210,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             set
             {
                 SetValue(IsDateToRequiredProperty, value);
-                _checkBoxTo.IsEnabled = !value;
-
-                if (value && DateTo == null)
-                    DateTo = DateTime.Today;
+                ApplyIsDateToRequired(value);
             }
         }
 
@@ -223,10 +220,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             set
             {
                 SetValue(IsDateFromRequiredProperty, value);
-                _checkBoxFrom.IsEnabled = !value;
-
-                if (value && DateFrom == null)
-                    DateFrom = DateTime.Today;
+                ApplyIsDateFromRequired(value);
             }
         }
 
@@ -343,11 +337,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
             set
             {
                 SetValue(KeepFromLessThanToProperty, value);
-
-                // DateTo holds 23:59, so it only differs from DateFrom on the date. Moving From
-                // back to To's day sets From to 23:59 of that day.
-                if (value && DateFrom != null && DateTo != null && DateFrom > DateTo)
-                    DateFrom = DateTo;
+                ApplyKeepFromLessThanTo(value);
             }
         }
 
@@ -435,20 +425,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         private static void OnIsDateToRequiredChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var control = (IxledorDateRangeSelectionControl) d;
-            control._checkBoxTo.IsEnabled = !(bool)e.NewValue;
-
-            if ((bool)e.NewValue && control.DateTo == null)
-                control.DateTo = DateTime.Today;
+            ((IxledorDateRangeSelectionControl) d).ApplyIsDateToRequired((bool)e.NewValue);
         }
 
         private static void OnIsDateFromRequiredChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var control = (IxledorDateRangeSelectionControl) d;
-            control._checkBoxFrom.IsEnabled = !(bool)e.NewValue;
-
-            if ((bool)e.NewValue && control.DateFrom == null)
-                control.DateFrom = DateTime.Today;
+            ((IxledorDateRangeSelectionControl) d).ApplyIsDateFromRequired((bool)e.NewValue);
         }
 
         private static void OnDateFromChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -469,9 +451,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         private static void OnKeepFromLessThanToChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var control = (IxledorDateRangeSelectionControl)d;
-            if ((bool)e.NewValue && control.DateFrom != null && control.DateTo != null && control.DateFrom > control.DateTo)
-                control.DateFrom = control.DateTo;
+            ((IxledorDateRangeSelectionControl)d).ApplyKeepFromLessThanTo((bool)e.NewValue);
         }
 
         /// <summary>
@@ -489,6 +469,30 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         #endregion
         #region Extra Logic
+
+        private void ApplyIsDateToRequired(bool value)
+        {
+            _checkBoxTo.IsEnabled = !value;
+
+            if (value && DateTo == null)
+                DateTo = DateTime.Today;
+        }
+
+        private void ApplyIsDateFromRequired(bool value)
+        {
+            _checkBoxFrom.IsEnabled = !value;
+
+            if (value && DateFrom == null)
+                DateFrom = DateTime.Today;
+        }
+
+        private void ApplyKeepFromLessThanTo(bool value)
+        {
+            // DateTo holds 23:59, so it only differs from DateFrom on the date. Moving From
+            // back to To's day sets From to 23:59 of that day.
+            if (value && DateFrom != null && DateTo != null && DateFrom > DateTo)
+                DateFrom = DateTo;
+        }
 
         private void SetCheckedStates()
         {
