@@ -34,10 +34,7 @@ namespace Ixledor.Common.Wpf.Lib.Controls
         /// </summary>
         private static void OnIsActiveChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var button = (BespokeMenuButton)d;
-            button.LblCaption.Style = (Style)button.FindResource((bool)e.NewValue
-                ? "LabelPrimaryMenuSelectedStyle"
-                : "LabelPrimaryMenuStyle");
+            ((BespokeMenuButton)d).SetCaptionStyle((bool)e.NewValue);
         }
 
         public bool IsActive
@@ -46,15 +43,20 @@ namespace Ixledor.Common.Wpf.Lib.Controls
             set
             {
                 SetValue(IsActiveProperty, value);
-                if (value)
-                {
-                    // FindResource throws if this style key cannot be resolved from the control.
-                    LblCaption.Style = (Style)FindResource("LabelPrimaryMenuSelectedStyle");
-                }
-                else
-                {
-                    LblCaption.Style = (Style)FindResource("LabelPrimaryMenuStyle");
-                }
+                SetCaptionStyle(value);
+            }
+        }
+
+        private void SetCaptionStyle(bool isActive)
+        {
+            if (isActive)
+            {
+                // FindResource throws if this style key cannot be resolved from the control.
+                LblCaption.Style = (Style)FindResource("LabelPrimaryMenuSelectedStyle");
+            }
+            else
+            {
+                LblCaption.Style = (Style)FindResource("LabelPrimaryMenuStyle");
             }
         }
 
