@@ -42,8 +42,7 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
             set
             {
                 SetValue(TextProperty, value);
-                _textBlock.Text = value;
-                SetEllipseVisibility();
+                ApplyText(value);
             }
         }
 
@@ -53,23 +52,32 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls.SpecialControls
             set
             {
                 SetValue(TextBlockStyleProperty, value);
-                _ellipseTextBlock.Style = TextBlockStyle;
-                _textBlock.Style = TextBlockStyle;
+                ApplyTextBlockStyle(TextBlockStyle);
             }
         }
 
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (EllipseLabelControl) d;
-            control._textBlock.Text = (string) e.NewValue;
-            control.SetEllipseVisibility();
+            control.ApplyText((string) e.NewValue);
         }
 
         private static void OnTextBlockStyleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var control = (EllipseLabelControl) d;
-            control._ellipseTextBlock.Style = (Style) e.NewValue;
-            control._textBlock.Style = (Style) e.NewValue;
+            control.ApplyTextBlockStyle((Style) e.NewValue);
+        }
+
+        private void ApplyText(string text)
+        {
+            _textBlock.Text = text;
+            SetEllipseVisibility();
+        }
+
+        private void ApplyTextBlockStyle(Style style)
+        {
+            _ellipseTextBlock.Style = style;
+            _textBlock.Style = style;
         }
 
         private void OnSizeChanged(object sender, SizeChangedEventArgs sizeChangedEventArgs)
