@@ -238,8 +238,8 @@ namespace Ixledor.Common.Wpf.Resources.ResourceKeys
 			/// </summary>
 			public static Color Black
 			{
-				// The top byte is given explicitly as 0xFF, so this yields opaque black.
-				get { return GetColourFromUInt32(unchecked((int)0xFF000000)); }
+				// A code of zero bypasses the opaque promotion, so the opaque named colour is used.
+				get { return Colors.Black; }
 			}
 
 			/// <summary>
