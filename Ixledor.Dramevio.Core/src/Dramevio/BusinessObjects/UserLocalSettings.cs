@@ -540,19 +540,11 @@ namespace Ixledor.Dramevio.BusinessObjects
             // A user stored with a null path is treated like a missing user, and the assignment
             // below overwrites its existing entry.
             var oldFilePath = this._profilePaths.ContainsKey(userId) ? this._profilePaths[userId] : null;
-            if (oldFilePath != null)
+            // Paths differing only in letter case count as the same, so "C:\A.png" and
+            // "c:\a.png" report no change.
+            if (oldFilePath != null && string.Equals(oldFilePath, filePath, StringComparison.CurrentCultureIgnoreCase))
             {
-                // Paths differing only in letter case count as the same, so "C:\A.png" and
-                // "c:\a.png" report no change.
-                if (!string.Equals(oldFilePath, filePath, StringComparison.CurrentCultureIgnoreCase))
-                {
-                    // The old entry is removed first; the assignment below stores the new path.
-                    this._profilePaths.Remove(userId);
-                }
-                else
-                {
-                    return false;
-                }
+                return false;
             }
 
             this._profilePaths[userId] = filePath;
