@@ -772,6 +772,11 @@ namespace Ixledor.Dramevio.BusinessLogic
                 "<admin-login-application-id>",
                 15)));
 
+            // Rebuilds DataProxy from the current credential, on a failed open and at the end.
+            void RestoreCurrentProxy() => DataProxy = new DatabaseProxy(new ConnectionPoolSqlClient(currentCredential.GetConnectionString(true, true,
+                "<admin-login-application-id>",
+                15)));
+
             // On a failed open the method returns straight away, after DataProxy is rebuilt from
             // the current credential.
             try
@@ -781,9 +786,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             catch (Exception exception)
             {
                 errorMessage = exception.Message;
-                DataProxy = new DatabaseProxy(new ConnectionPoolSqlClient(currentCredential.GetConnectionString(true, true,
-                    "<admin-login-application-id>",
-                    15)));
+                RestoreCurrentProxy();
                 return false;
             }
 
@@ -803,9 +806,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
             // The proxy is rebuilt from the current credential whether or not creation succeeded,
             // returning later calls to the normal login.
-            DataProxy = new DatabaseProxy(new ConnectionPoolSqlClient(currentCredential.GetConnectionString(true, true,
-                "<admin-login-application-id>",
-                15)));
+            RestoreCurrentProxy();
             return success;
         }
 
