@@ -1044,15 +1044,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         public bool RecoveryModelRestore()
         {
             // The previous proxy is restored after the call, also when it throws.
-            var previousProxy = ElevatedAccountHelper.SwitchToElevatedAccount(_dao);
-            try
-            {
-                return _dao.RecoveryModelRestore();
-            }
-            finally
-            {
-                _dao.DataProxy = previousProxy;
-            }
+            return ElevatedAccountHelper.RunAsElevatedAccount(_dao, () => _dao.RecoveryModelRestore());
         }
 
         public bool TempUserDataDelete()

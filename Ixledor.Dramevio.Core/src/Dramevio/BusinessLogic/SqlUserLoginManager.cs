@@ -94,15 +94,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             // The previous proxy is restored after the call, so later calls on this manager run
             // under the default account again.
-            IDataProxy defaultDataProxy = ElevatedAccountHelper.SwitchToElevatedAccount(_dao);
-            try
-            {
-                return _dao.ChangePassword(userName, newPassword);
-            }
-            finally
-            {
-                _dao.DataProxy = defaultDataProxy;
-            }
+            return ElevatedAccountHelper.RunAsElevatedAccount(_dao, () => _dao.ChangePassword(userName, newPassword));
         }
 
         public bool ChangePasswordAsUser(string userName, string newPassword, string oldPassword)
@@ -113,15 +105,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         public bool ChangeUserName(int userId, string oldUserName, string newUserName)
         {
             // Uses the same switch-and-restore order as ChangePasswordAsElevatedUser.
-            IDataProxy defaultDataProxy = ElevatedAccountHelper.SwitchToElevatedAccount(_dao);
-            try
-            {
-                return _dao.ChangeUserName(userId, oldUserName, newUserName);
-            }
-            finally
-            {
-                _dao.DataProxy = defaultDataProxy;
-            }
+            return ElevatedAccountHelper.RunAsElevatedAccount(_dao, () => _dao.ChangeUserName(userId, oldUserName, newUserName));
         }
     }
 }

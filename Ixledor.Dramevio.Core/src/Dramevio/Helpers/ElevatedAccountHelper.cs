@@ -1,3 +1,4 @@
+using System;
 using Ixledor.Common.DataProxies.SqlClient;
 using Ixledor.Common.DataProxies.WebApi;
 using Ixledor.Common.Interfaces.BusinessObjects;
@@ -34,6 +35,23 @@ namespace Ixledor.Dramevio.Helpers
 
             // Return the current connection - so that we can switch back
             return currentDataProxy;
+        }
+
+        /// <summary>
+        /// Runs the call on the elevated account, then restores the previous proxy, also when the
+        /// call throws.
+        /// </summary>
+        public static T RunAsElevatedAccount<T>(IDataAccessObject dao, Func<T> call)
+        {
+            var previousProxy = SwitchToElevatedAccount(dao);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                dao.DataProxy = previousProxy;
+            }
         }
     }
 }
