@@ -383,7 +383,7 @@ namespace Ixledor.Dramevio.BusinessLogic
             communication.IsDefaultBaseType = true;
             foreach (ICommunication item in Items)
             {
-                if ((item.IsNew ? !ReferenceEquals(item, communication) : item.Id != communication.Id) && communication.RecordType == item.RecordType)
+                if (IsOtherOfSameType(item, communication))
                 {
                     item.IsDefaultBaseType = false;
                 }
@@ -402,11 +402,20 @@ namespace Ixledor.Dramevio.BusinessLogic
             }
             foreach (ICommunication item in Items)
             {
-                if ((item.IsNew ? !ReferenceEquals(item, communication) : item.Id != communication.Id) && communication.RecordType == item.RecordType)
+                if (IsOtherOfSameType(item, communication))
                 {
                     item.IsDefaultSms = false;
                 }
             }
+        }
+
+        /// <summary>
+        /// True for an item of the same record type that is not the given one: saved items are
+        /// matched by Id and new items by reference.
+        /// </summary>
+        private static bool IsOtherOfSameType(ICommunication item, ICommunication communication)
+        {
+            return (item.IsNew ? !ReferenceEquals(item, communication) : item.Id != communication.Id) && communication.RecordType == item.RecordType;
         }
 
         public ICommunication SelectFirstOrDefault(
