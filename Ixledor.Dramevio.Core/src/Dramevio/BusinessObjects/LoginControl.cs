@@ -129,18 +129,16 @@ namespace Ixledor.Dramevio.BusinessObjects
         /// </summary>
         public DateTime NextStartTime(DateTime startDateTime)
         {
-            // Only the date part is kept, so the result is that day plus StartTime.
-            var date = startDateTime.Date;
             if (this.EndDate.HasValue && this.EndDate.GetValueOrDefault() < startDateTime)
                 return DateTime.MaxValue;
 
             for (var index = 1; index <= 7; ++index)
             {
+                // Only the date part is kept, so the result is that day plus StartTime.
                 if (this.OccursOnDate(startDateTime))
-                    return date + this.StartTime.GetValueOrDefault();
+                    return startDateTime.Date + this.StartTime.GetValueOrDefault();
 
                 startDateTime = startDateTime.AddDays(1);
-                date = date.AddDays(1);
             }
 
             return DateTime.MaxValue;
