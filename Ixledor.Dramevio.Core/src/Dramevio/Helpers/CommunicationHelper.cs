@@ -294,33 +294,27 @@ namespace Ixledor.Dramevio.Helpers
         public static EmailNameFormat GetBestEmailFormatFromExisting(IEnumerable<ICommunicationLink> communications, out string separator)
         {
             separator = "";
-            var found = new List<EmailNameFormat>();
-            var separators = new Dictionary<EmailNameFormat, string>();
+            var found = new List<(EmailNameFormat Format, string Separator)>();
 
             foreach (var item in communications)
             {
-                // The separator of the first item found for each format is kept, so the value
-                // returned belongs to the winning format.
                 var properFormat = GetNameEmailFormatFromCommunication(item, out var itemSeparator);
                 if (properFormat != EmailNameFormat.None)
-                {
-                    found.Add(properFormat);
-                    if (!separators.ContainsKey(properFormat))
-                        separators[properFormat] = itemSeparator;
-                }
+                    found.Add((properFormat, itemSeparator));
             }
 
             // With no recognisable addresses, first name then last name is the default.
             if (found.Count == 0)
                 return EmailNameFormat.FirstNameLastName;
 
-            // Among formats with the same count, the one met first in the input wins.
-            var best = (from str in found
-                    group str by str into grp
+            // Among formats with the same count, the one met first in the input wins. The
+            // separator returned is that of the winning format's first item.
+            var best = (from pair in found
+                    group pair by pair.Format into grp
                     orderby grp.Count() descending
-                    select grp.Key).First();
-            separator = separators[best];
-            return best;
+                    select grp.First()).First();
+            separator = best.Separator;
+            return best.Format;
         }
 
         public static string GetDomainNameFromContent(string communicationContent)
