@@ -667,7 +667,7 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
                 && !WorkTypes.HasValue
                 && LiveOffers.GetValueOrDefault() == SearchValueType.NoDemands
                 && LiveSubmitted.GetValueOrDefault() == SearchValueType.NoDemands
-                && (LiveMarketed == null || LiveMarketed == SearchValueType.NoDemands)
+                && !ShouldSerializeLiveMarketed()
                 && LivePlacement.GetValueOrDefault() == SearchValueType.NoDemands
                 && LiveInterview.GetValueOrDefault() == SearchValueType.NoDemands
                 && AgencyApplicant.GetValueOrDefault() == SearchValueType.NoDemands
