@@ -104,19 +104,16 @@ namespace Ixledor.Dramevio.Searching.BusinessObjects
       // stored.
       get
       {
-        if (BirthMonth.HasValue && BirthDay.HasValue)
+        if (BirthMonth.HasValue && BirthDay.HasValue && BirthMonth.Value > 0 && BirthDay.Value > 0)
         {
-          if (BirthYear.HasValue && BirthMonth.Value > 0 && BirthDay.Value > 0)
+          if (BirthYear.HasValue)
           {
             return new DateTime(BirthYear.Value, BirthMonth.Value, BirthDay.Value);
           }
 
-          if (BirthMonth.Value > 0 && BirthDay.Value > 0)
-          {
-            // 2000 is a leap year, so a 29 February birthday without a year still builds; only day
-            // and month are meaningful then.
-            return new DateTime(2000, BirthMonth.Value, BirthDay.Value);
-          }
+          // 2000 is a leap year, so a 29 February birthday without a year still builds; only day
+          // and month are meaningful then.
+          return new DateTime(2000, BirthMonth.Value, BirthDay.Value);
         }
 
         return null;
