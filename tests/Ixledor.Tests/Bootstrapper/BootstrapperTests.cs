@@ -61,13 +61,22 @@ namespace Ixledor.Tests.Bootstrapper
             var database = StandInDatabase.Named(_credential.DatabaseName);
             if (database.Tables.Tables.Contains("Setting"))
                 database.Tables.Tables.Remove("Setting");
-            var table = LoggedOnDatabase.Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
-            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
-            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.SelfHosted);
-            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, databaseVersion);
+            StoreSettings(database, HostingEnvironmentType.SelfHosted, databaseVersion);
 
             var globalSettings = new GlobalSettingManager(new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString())), ManagerOptionMode.WriteThrough);
             return DramevioBootstrapperSelector.GetBootstrapper(null, globalSettings, _applicationData, null, false);
+        }
+
+        /// <summary>
+        /// The global settings that the bootstrapper's selection and update check read: the
+        /// company's GUID, the hosting type and the database's version.
+        /// </summary>
+        private static void StoreSettings(StandInDatabase database, HostingEnvironmentType hosting, string version)
+        {
+            var table = LoggedOnDatabase.Table(database, "Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)hosting);
+            table.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, version);
         }
 
         public void Dispose()
@@ -138,10 +147,7 @@ namespace Ixledor.Tests.Bootstrapper
             using (var database = new LoggedOnDatabase())
             {
                 StaticUserProxy.UserProxy.LoginCredentials = new Credential { ServerName = "sql01", DatabaseName = database.Name, UserName = "ann", Password = "s3cret" };
-                var settings = database.Table("Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("StringValue", typeof(string)), ("IntegerValue", typeof(int)));
-                settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorCompanyGuid, Guid.NewGuid().ToString());
-                settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.IxledorHostingEnvironmentType, null, (int)HostingEnvironmentType.IxledorHosted);
-                settings.Rows.Add(null, (byte)SettingType.Global, (int)GlobalSettingId.DramevioVersionNumber, ApplicationVersion);
+                StoreSettings(database.Database, HostingEnvironmentType.IxledorHosted, ApplicationVersion);
 
                 var applicationData = new ApplicationDataManager(DatabaseGuid, 1, null);
                 File.Delete(applicationData.DramevioApplicationFilePath);
