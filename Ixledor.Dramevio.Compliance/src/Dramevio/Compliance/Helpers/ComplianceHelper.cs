@@ -496,7 +496,7 @@ namespace Ixledor.Dramevio.Compliance.Helpers
                     foreach (var childItemStatus in items)
                     {
                         // Children are linked by parent table id 323 and the parent item's id.
-                        if ((int)childItemStatus.ComplianceItem.ParentTableId == (int)DramevioTableId.ComplianceItem && childItemStatus.ComplianceItem.ParentRecordId == itemStatus.ComplianceItem.Id)
+                        if (childItemStatus.ComplianceItem.ParentTableId == DramevioTableId.ComplianceItem && childItemStatus.ComplianceItem.ParentRecordId == itemStatus.ComplianceItem.Id)
                             itemStatus.GroupItems.Add(childItemStatus);
                     }
 
