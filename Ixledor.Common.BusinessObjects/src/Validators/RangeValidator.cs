@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using Ixledor.Common.Interfaces.Validators;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Helpers;
 
 namespace Ixledor.Common.BusinessObjects.Validators
 {
@@ -52,8 +53,7 @@ namespace Ixledor.Common.BusinessObjects.Validators
 
             // Only the built-in numeric types are converted; any other non-null type fails the decimal
             // cast below and throws.
-            if (value is int || value is decimal || value is byte || value is sbyte || value is short || value is ushort
-                || value is uint || value is long || value is ulong || value is double || value is float) value = Convert.ToDecimal(value);
+            if (ObjectHelper.IsNumber(value)) value = Convert.ToDecimal(value);
 
             // Both bounds are inclusive: with limits 1 and 10, both 1 and 10 pass and 10.5 fails.
             bool valid = _noLowerLimit || ((decimal) value >= _lowerValue);
