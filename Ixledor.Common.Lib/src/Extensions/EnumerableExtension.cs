@@ -78,11 +78,7 @@ namespace Ixledor.Common.Lib.Extensions
             var dictionary = new HashSet<TKey>();
             // The HashSet is created anew for each enumeration of the result, so every
             // enumeration yields the same items. The first item for each key wins.
-            foreach (var distinct in from item in source
-                   select new { item, key = getKey(item) }
-                       into a
-                       where dictionary.Add(a.key)
-                       select a.item)
+            foreach (var distinct in source.Where(candidate => dictionary.Add(getKey(candidate))))
                 yield return distinct;
         }
 
