@@ -499,13 +499,13 @@ namespace Ixledor.Common.Managers
       {
         // Remove the existing WS
         ws.Cancel();
-        // And create new WS (delete/markfordeletion)
-        return fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item);
       }
-      return ItemById(item.Id) != null
-        ? (fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item))
-        : null; // return null, no ws created;
-
+      else if (ItemById(item.Id) == null)
+      {
+        return null; // return null, no ws created;
+      }
+      // And create new WS (delete/markfordeletion)
+      return fullDelete ? CreateWorkSpaceForDelete(item) : CreateWorkSpaceForMarkToDelete(item);
     }
 
     /// <summary>
