@@ -345,7 +345,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 
         public string PlacementIdListText(ICollection<IPlacement> placements)
         {
-            return placements.Aggregate("", (current, item) => current + (String.IsNullOrEmpty(current) ? "" : ",") + item.Id.ToString());
+            return placements.Select(item => item.Id).ConvertIntListToCommaString() ?? string.Empty;
         }
 
         public ICollection<IPlacement> SelectByJobId(int jobId)
