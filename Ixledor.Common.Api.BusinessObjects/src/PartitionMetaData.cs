@@ -4,14 +4,11 @@ using System.IO;
 
 namespace Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects
 {
-    /// <summary>
-    /// The size fields are int, so any value above about 2 GB cannot be held in them.
-    /// </summary>
     [DataContract]
     public class PartitionMetaData : IPartitionMetaData
     {
         [DataMember(Name = "AvailableFreeSpace")]
-        public int AvailableFreeSpace { get; set; }
+        public long AvailableFreeSpace { get; set; }
 
         [DataMember(Name = "DriveFormat")]
         public string DriveFormat { get; set; }
@@ -29,10 +26,10 @@ namespace Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects
         public string Name { get; set; }
 
         [DataMember(Name = "TotalFreeSpaceBytes")]
-        public int TotalFreeSpaceBytes { get; set; }
+        public long TotalFreeSpaceBytes { get; set; }
 
         [DataMember(Name = "TotalSizeBytes")]
-        public int TotalSizeBytes { get; set; }
+        public long TotalSizeBytes { get; set; }
 
         [DataMember(Name = "VolumeLabel")]
         public string VolumeLabel { get; set; }

@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Transactions;
+using Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Helpers;
 using Ixledor.Common.BusinessObjects.Validators;
@@ -10,6 +11,7 @@ using Ixledor.Common.BusinessObjects.Workspace;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Common.Lib.Infrastructure.Serialisers;
 using Xunit;
 
 namespace Ixledor.Tests.BusinessObjects
@@ -181,6 +183,15 @@ namespace Ixledor.Tests.BusinessObjects
             item.Name = "Refused";
             Assert.False(workspace.Commit());
             Assert.Equal("New", source.Name);
+        }
+
+        [Fact]
+        public void PartitionMetaDataHoldsTheByteCountsOfAPartitionLargerThan2Gb()
+        {
+            var partition = "{\"Name\":\"C:\\\\\",\"TotalSizeBytes\":500107862016,\"TotalFreeSpaceBytes\":250053931008,\"AvailableFreeSpace\":249000000000}".Deserialise<PartitionMetaData>();
+
+            Assert.Equal(new long[] { 500107862016, 250053931008, 249000000000 }, new long[] { partition.TotalSizeBytes, partition.TotalFreeSpaceBytes, partition.AvailableFreeSpace });
+            Assert.Equal(500107862016, partition.Serialise().Deserialise<PartitionMetaData>().TotalSizeBytes);
         }
     }
 }
