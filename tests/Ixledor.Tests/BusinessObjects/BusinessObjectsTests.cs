@@ -2,6 +2,8 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Transactions;
 using Ixledor.Common.Api.BusinessObjects.IxledorApi.BusinessObjects;
 using Ixledor.Common.BusinessObjects;
@@ -192,6 +194,32 @@ namespace Ixledor.Tests.BusinessObjects
 
             Assert.Equal(new long[] { 500107862016, 250053931008, 249000000000 }, new long[] { partition.TotalSizeBytes, partition.TotalFreeSpaceBytes, partition.AvailableFreeSpace });
             Assert.Equal(500107862016, partition.Serialise().Deserialise<PartitionMetaData>().TotalSizeBytes);
+        }
+
+        [Fact]
+        public async Task ApplicationInstanceCounterTakesRemovesFromAnotherThreadWhileAddingToTheSameId()
+        {
+            var id = Guid.NewGuid().ToString();
+            var adding = true;
+            var finalizer = Task.Run(() =>
+            {
+                while (Volatile.Read(ref adding))
+                {
+                    ApplicationInstanceCounter.RemoveInstance(id, Guid.Empty);
+                }
+            });
+
+            for (var i = 0; i < 3000; i++)
+            {
+                var instanceId = Guid.NewGuid();
+                ApplicationInstanceCounter.AddInstance(id, instanceId);
+                ApplicationInstanceCounter.RemoveInstance(id, instanceId);
+            }
+            Volatile.Write(ref adding, false);
+            await finalizer;
+
+            var statistic = ApplicationInstanceCounter.GetCurrentData().Single(s => s.Id == id);
+            Assert.Equal(new[] { 3000, 3000, 0 }, new[] { statistic.Created, statistic.Destroyed, statistic.Active });
         }
     }
 }
