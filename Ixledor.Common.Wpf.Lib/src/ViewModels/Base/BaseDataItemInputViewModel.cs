@@ -585,12 +585,14 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 			IsSaving = true;
 			Task.Run(delegate
 			{
+				var isCommitted = false;
 				try
 				{
 					if (!Commit(Workspace))
 					{
 						return;
 					}
+					isCommitted = true;
 					BusinessObjectEvent operation = ConvertOperation(mode);
 					TInterface item = Manager.ItemById(_currentItem.Id);
 					AfterCommit(item, mode);
@@ -609,9 +611,12 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 				finally
 				{
 					IsSaving = false;
-					// Runs even after a failed or refused commit, so the item is marked Unchanged
-					// in every case.
-					Item.State = CommonObjectState.Unchanged;
+					// Only a committed item is marked Unchanged; after a failed or refused commit
+					// its pending changes stay marked as they were.
+					if (isCommitted)
+					{
+						Item.State = CommonObjectState.Unchanged;
+					}
 				}
 			});
 			return true;
