@@ -13,6 +13,7 @@ using Ixledor.Common.Wpf.Interfaces.Arguments;
 using Ixledor.Common.Wpf.Interfaces.Services.Dialog;
 using Ixledor.Common.Wpf.Lib.BusinessObjects;
 using Ixledor.Common.Wpf.Lib.ViewModels;
+using Ixledor.Common.Wpf.Lib.ViewModels.Base;
 using Ixledor.Common.Wpf.Lib.ViewModels.Dialog;
 using Xunit;
 
@@ -125,6 +126,20 @@ namespace Ixledor.Tests.WpfLib
             paging.PagerActionCommand.Execute(RecordActionMessageType.Deleted);
             paging.ReduceRecordCount(1);
             Assert.Equal(2, paging.SelectedPage);
+        }
+
+        [Fact]
+        public void AFeatureScreenIsActiveFromItsOpeningUntilItsClosing()
+        {
+            var screen = new FeatureScreen { LastClosed = new DateTime(2024, 5, 1, 9, 0, 0), LastOpened = new DateTime(2024, 5, 1, 10, 0, 0) };
+            Assert.True(screen.IsActive);
+
+            screen.LastClosed = new DateTime(2024, 5, 1, 11, 0, 0);
+            Assert.False(screen.IsActive);
+        }
+
+        private class FeatureScreen : BaseFeatureViewModel
+        {
         }
 
         private class MessageDialogs : IMessageDialogService

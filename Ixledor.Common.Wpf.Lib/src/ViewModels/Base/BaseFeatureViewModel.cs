@@ -16,13 +16,13 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
         public DateTime LastClosed { get; set; }
 
         /// <summary>
-        /// True only when the last close is later than the last open, despite the name.
+        /// True while the screen is open: its last open is later than its last close.
         /// </summary>
         public bool IsActive
         {
             get
             {
-                return this.LastOpened < this.LastClosed;
+                return this.LastOpened > this.LastClosed;
             }
         }
     }
