@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -54,6 +55,18 @@ namespace Ixledor.Tests.Word
 
             Assert.Equal("Dear Ann\r\nRegards", WordManager.ExtractPlainText(template));
             Assert.Empty(_wordManager.GetMailMergeFields(template));
+            File.Delete(template);
+        }
+
+        [Fact]
+        public void RenamingMergeFieldsByPathRenamesOnlyTheGivenFieldsInTheFile()
+        {
+            var template = Path.GetTempFileName();
+            File.WriteAllBytes(template, CreateDocument(MergeField("Dear ", "FirstName"), MergeField("of ", "Company")).ToArray());
+
+            Assert.Equal(new[] { "GivenName" }, _wordManager.RenameMailMergeFields(template, new Dictionary<string, string> { ["FirstName"] = "GivenName" }, false));
+
+            Assert.Equal(new[] { "GivenName", "Company" }, _wordManager.GetMailMergeFields(template).Select(i => i.Name));
             File.Delete(template);
         }
 
