@@ -1,13 +1,16 @@
 using System;
 using System.Linq;
+using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
+using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.BusinessObjects.MandatoryFields;
+using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
@@ -66,6 +69,26 @@ namespace Ixledor.Tests.Users
                 Assert.Equal(2, stored.Count);
                 Assert.Equal(PermissionSetLevel.Modify, stored.GetLevelForGroupId(4));
                 Assert.Equal(PermissionSetLevel.None, stored.GetLevelForGroupId(5));
+            }
+        }
+
+        [Fact]
+        public void APermissionGroupChangedByAnotherUserNamesThatUserAsItsModifier()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                // User 7, logged on, creates the group; user 8 renames it.
+                var groups = new PermissionGroupManager();
+                groups.Select(null);
+                groups.CreateWorkSpaceForInsert().Item.Name = "Recruiters";
+                Assert.True(groups.CommitAll());
+                var others = new PermissionGroupManager(new PermissionGroupDao(), new PermissionGroupAdaptor(), null, new InstanceUserProxy(new CommonUserObject { Id = 8 }));
+                others.Select(null);
+                others.CreateWorkSpaceForModification(others.Items.Single()).Item.Name = "Senior recruiters";
+                Assert.True(others.CommitAll());
+
+                var row = database.Database.Tables.Tables["PermissionGroup"].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(("Senior recruiters", 7, 8), ((string)row["Name"], Convert.ToInt32(row["CreatedUserId"]), Convert.ToInt32(row["ModifiedUserId"])));
             }
         }
 

@@ -111,12 +111,10 @@ namespace Ixledor.Dramevio.DataAccessObjects
         /// <returns>True if successful.</returns>
         public override bool Update(IPermissionGroupDto dto)
         {
-            // ModifiedUserId is filled from dto.CreatedUserId, so the creator's id is recorded as
-            // the modifier on every update.
             var parameters = new List<IDataParameter>(new[]
                 {
                     new DataParameter("Id", dto.Id, ParameterDirection.Input),
-                    new DataParameter("ModifiedUserId", dto.CreatedUserId, ParameterDirection.Input),
+                    new DataParameter("ModifiedUserId", dto.ModifiedUserId, ParameterDirection.Input),
                     new DataParameter("RecordStatus", dto.RecordStatus, ParameterDirection.Input),
                     new DataParameter("Name", dto.Name, ParameterDirection.Input),
                     new DataParameter("PermissionSetXmlData", dto.PermissionSetXmlData, ParameterDirection.Input),
