@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.BusinessObjects.UserPreferences;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
@@ -47,6 +49,20 @@ namespace Ixledor.Tests.Settings
                 userSettings.CreateWorkSpaceForInsert().Item.SettingId = (int)UserSettingId.LinkedInUrl;
                 Assert.ThrowsAny<Exception>(() => userSettings.CommitAll());
             }
+        }
+
+        [Fact]
+        public void AFeatureMovedForwardLandsRightAfterItsTargetFeature()
+        {
+            var features = new UserFeaturePreferences();
+            features.CheckAllFeaturesAssigned(DramevioTableId.Applicant, MainRecordFeatureLocation.Main, new[] { DramevioFeature.About, DramevioFeature.Education, DramevioFeature.PersonVisa });
+            DramevioFeature[] Order() => features.ApplicantMainRecord.Select(f => f.FeatureId).ToArray();
+
+            features.MoveFeature(DramevioTableId.Applicant, DramevioFeature.About, MainRecordFeatureLocation.Main, DramevioFeature.Education);
+            Assert.Equal(new[] { DramevioFeature.Education, DramevioFeature.About, DramevioFeature.PersonVisa }, Order());
+            // After the last feature, the moved one becomes last.
+            features.MoveFeature(DramevioTableId.Applicant, DramevioFeature.Education, MainRecordFeatureLocation.Main, DramevioFeature.PersonVisa);
+            Assert.Equal(new[] { DramevioFeature.About, DramevioFeature.PersonVisa, DramevioFeature.Education }, Order());
         }
 
         [Fact]

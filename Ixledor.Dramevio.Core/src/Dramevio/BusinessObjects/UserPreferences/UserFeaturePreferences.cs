@@ -222,9 +222,11 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPreferences
             if (sourceFeature == null)
                 return;
 
-            // A missing afterFeature puts the source at the front. The index is taken before
-            // removal, so if the source sat before afterFeature it lands one place further on.
+            // A missing afterFeature puts the source at the front. Removal shifts later indexes
+            // down by one, so a source that sat before afterFeature goes one place less far.
             var insertAt = afterFeature == null ? 0 : features.IndexOf(afterFeature) + 1;
+            if (features.IndexOf(sourceFeature) < insertAt)
+                insertAt--;
 
             sourceFeature.Location = toLocation;
             features.Remove(sourceFeature);
