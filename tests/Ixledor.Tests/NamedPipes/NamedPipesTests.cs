@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using Ixledor.Dramevio.BusinessObjects.NamedPipes;
 using Ixledor.Dramevio.Common.NamedPipes.Lib.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.NamedPipes.BusinessObjects;
 using Ixledor.Dramevio.Lib.NamedPipes;
 using Xunit;
 
@@ -29,6 +31,24 @@ namespace Ixledor.Tests.NamedPipes
                 Assert.Equal("Loading settings", message);
                 Assert.True(commands.TryTake(out var command, 5000));
                 Assert.Equal(ApplicationCommandType.DialogClosed, command);
+            }
+        }
+
+        [Fact]
+        public void ANewEmailNotificationReachesTheServersNewEmailHandler()
+        {
+            var userName = Guid.NewGuid().ToString("N");
+            var emails = new BlockingCollection<INewEmailIpcNotification>();
+
+            using (var server = new DramevioNamedPipeServer(DramevioNamedPipeTarget.Dramevio, userName, true))
+            using (var client = new DramevioNamedPipeClient(DramevioNamedPipeTarget.Dramevio, userName, false))
+            {
+                server.NewEmail += emails.Add;
+
+                Assert.True(client.SendNewEmailNotification(new NewEmailIpcNotification { Subject = "Interview on Monday", EntryId = "E1" }));
+
+                Assert.True(emails.TryTake(out var email, 5000));
+                Assert.Equal(("Interview on Monday", "E1"), (((NewEmailIpcNotification)email).Subject, ((NewEmailIpcNotification)email).EntryId));
             }
         }
 

@@ -39,7 +39,7 @@ namespace Ixledor.Dramevio.BusinessObjects.NamedPipes
         /// </summary>
         public NewEmailIpcNotification()
         {
-            NotificationType = DramevioIpcNotificationType.AppointmentSaved;
+            NotificationType = DramevioIpcNotificationType.NewEmail;
             AssociatedRecords = new List<TableRecordId>();
         }
     }
