@@ -48,6 +48,18 @@ namespace Ixledor.Tests.Managers
         }
 
         [Fact]
+        public void LanguageLevelsComeInTheirDisplayOrderAlsoPastNine()
+        {
+            var items = LoggedOnDatabase.Table(Database, "ListItem", ("RecordType", typeof(int)), ("Name", typeof(string)), ("DisplayOrder", typeof(int)));
+            items.Rows.Add(null, (int)DramevioListItemRecordType.LanguageLevels, "Fluent", 10);
+            items.Rows.Add(null, (int)DramevioListItemRecordType.LanguageLevels, "Intermediate", 2);
+            var listItems = new ListItemManager(null, new InstanceUserProxy(new CommonUserObject { Id = 7 }), new DatabaseProxy(new ConnectionPoolSqlClient(_credential.GetConnectionString())));
+            listItems.Select();
+
+            Assert.Equal(new[] { "Intermediate", "Fluent" }, listItems.ItemsByType(DramevioListItemRecordType.LanguageLevels).Select(i => i.Name));
+        }
+
+        [Fact]
         public void RecordTheValidatorRefusesSendsNothingToTheDatabase()
         {
             var languages = Languages();

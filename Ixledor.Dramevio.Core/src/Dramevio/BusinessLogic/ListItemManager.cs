@@ -103,14 +103,14 @@ namespace Ixledor.Dramevio.BusinessLogic
             // A null type is passed to the DAO as a null int, so every record type is loaded. Any
             // other value is cast to its underlying int.
             var items = _dao.Select(id == null ? null : (int?)id);
-            // Entries with a display order are sorted by DisplayOrder.ToString(), which is a
-            // string comparison. For example, 10 sorts before 2. RecordType and SystemType then
-            // break ties.
+            // Entries with a display order are sorted by DisplayOrder written with ten digits, so
+            // the text comparison follows the number: 2 sorts before 10. RecordType and SystemType
+            // then break ties.
             return RunToListAdaptor(() =>
                 (from obj in items
                  orderby
                      //display order is only for few list item record type
-                     ListItemHelper.HasDisplayOrder((DramevioListItemRecordType)obj.RecordType) ? obj.DisplayOrder.ToString() : obj.Name,
+                     ListItemHelper.HasDisplayOrder((DramevioListItemRecordType)obj.RecordType) ? obj.DisplayOrder.ToString("D10") : obj.Name,
                      obj.RecordType,
                      obj.SystemType
                  select obj).ToList(), false);
@@ -133,7 +133,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                         (!excludeArchived || obj.RecordStatus == RecordStatus.Active)
                     orderby
                         obj.SystemType == 0,
-                        obj.RecordType == DramevioListItemRecordType.LanguageLevels ? obj.DisplayOrder.ToString() : obj.Name
+                        obj.RecordType == DramevioListItemRecordType.LanguageLevels ? obj.DisplayOrder.ToString("D10") : obj.Name
                     select obj).ToList();
         }
 
