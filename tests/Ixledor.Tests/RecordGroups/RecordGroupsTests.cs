@@ -5,8 +5,10 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Dramevio.Adaptors;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.DataTransferObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Validators;
 using Xunit;
@@ -75,6 +77,15 @@ namespace Ixledor.Tests.RecordGroups
             Assert.True(validator.Validate(new RecordGroupUserLink { RecordGroupId = 1, UserId = 4 }, WorkspaceAction.New, true));
             Assert.False(validator.Validate(new RecordGroupUserLink { RecordGroupId = 0, UserId = 4 }, WorkspaceAction.New, true));
             Assert.False(validator.Validate(new RecordGroupUserLink { RecordGroupId = 1, UserId = 0 }, WorkspaceAction.New, true));
+        }
+
+        [Fact]
+        public void ACandidateSourcedByAPersonShowsThatPersonsNameAsItsSource()
+        {
+            var candidate = (RecordGroupLinkApplicant)new RecordGroupLinkApplicantAdaptor().CreateBusinessObject(new RecordGroupLinkApplicantSelectDto
+                { SourceTableId = (int)DramevioTableId.SourcingPerson, SourcePersonFirstName = "Ann", SourcePersonLastName = "Smith", MediaChannelName = "Referral" });
+
+            Assert.Equal(("Ann Smith", "Referral"), (candidate.PrimarySourceName, candidate.SubSourceName));
         }
     }
 }

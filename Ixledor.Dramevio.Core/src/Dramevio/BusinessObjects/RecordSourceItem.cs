@@ -31,8 +31,7 @@ namespace Ixledor.Dramevio.BusinessObjects
         }
         else if (SourceTableId == DramevioTableId.SourcingPerson)
         {
-          // Sourcing people return MediaName, not the person's name fields.
-          return MediaName;
+          return PersonNameHelper.FullName(SourcePersonFirstName, SourcePersonLastName);
         }
         else
         {
