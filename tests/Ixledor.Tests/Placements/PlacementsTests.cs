@@ -169,5 +169,17 @@ namespace Ixledor.Tests.Placements
             Assert.True(validator.Validate(Fee(DramevioTableId.Company), WorkspaceAction.New, true));
             Assert.False(validator.Validate(Fee(DramevioTableId.Job), WorkspaceAction.New, true));
         }
+
+        [Fact]
+        public void ARebateStageOfAFixedAmountIsValidAndOnlyAPercentageIsLimitedTo100()
+        {
+            var validator = new RebateStageValidator(null);
+            RebateStage Stage(DramevioValuePercentageType type, decimal value) => new RebateStage { TableId = DramevioTableId.Placement, RecordId = 5, RebateValue = value, RebateValueType = type, RebateIncrement = 2 };
+
+            Assert.True(validator.Validate(Stage(DramevioValuePercentageType.Value, 250M), WorkspaceAction.New, true));
+            Assert.True(validator.Validate(Stage(DramevioValuePercentageType.Percentage, 100M), WorkspaceAction.New, true));
+            Assert.False(validator.Validate(Stage(DramevioValuePercentageType.Percentage, 100.01M), WorkspaceAction.New, true));
+            Assert.False(validator.Validate(Stage(DramevioValuePercentageType.Value, -1M), WorkspaceAction.New, true));
+        }
     }
 }

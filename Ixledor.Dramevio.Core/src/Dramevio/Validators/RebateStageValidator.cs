@@ -49,11 +49,10 @@ namespace Ixledor.Dramevio.Validators
                 return false;
             }
 
-            // Only the Percentage value type is accepted, which is why the 0–100 range check comes
-            // after it.
+            // Only a percentage is range checked; a fixed value passes once it is not negative.
             if (item.RebateValueType != DramevioValuePercentageType.Percentage)
             {
-                return false;
+                return true;
             }
 
             // For example a RebateValue of 100 passes and 100.01 fails.
