@@ -71,5 +71,19 @@ namespace Ixledor.Tests.Compliance
             Assert.Equal(ComplianceItemDuplicationStatus.FieldHasDuplicates, stored.GetDuplicationState(new ComplianceItem { ParentTableId = DramevioTableId.Placement, ParentRecordId = 4, ComplianceItemType = ComplianceRequiredOption.Reference }));
             Assert.Equal(ComplianceItemDuplicationStatus.NoDuplicates, stored.GetDuplicationState(new ComplianceItem { ParentTableId = DramevioTableId.Placement, ParentRecordId = 5, ComplianceItemType = ComplianceRequiredOption.Reference }));
         }
+
+        [Fact]
+        public void ARetentionPolicyFromAWebFormNeedsNoDocumentAndOneFromAnotherSourceDoes()
+        {
+            var validator = new Ixledor.Dramevio.Validators.RecordRetentionPolicyValidator(null);
+            Ixledor.Dramevio.BusinessObjects.RecordRetentionPolicy Policy(PersonConsentRecordSource source, int? documentId) => new Ixledor.Dramevio.BusinessObjects.RecordRetentionPolicy
+                { TableId = DramevioTableId.Person, RecordId = 8, RetentionPolicy = (PersonConsentOption)1, PolicySource = source, DocumentId = documentId };
+
+            Assert.True(validator.Validate(Policy(PersonConsentRecordSource.WebForm, null), WorkspaceAction.New, true));
+            Assert.True(validator.Validate(Policy((PersonConsentRecordSource)2, 12), WorkspaceAction.New, true));
+            Assert.False(validator.Validate(Policy((PersonConsentRecordSource)2, null), WorkspaceAction.New, true));
+            Assert.Equal("DocumentId", validator.FirstExceptionPropertyName());
+            Assert.False(validator.Validate(Policy((PersonConsentRecordSource)2, 0), WorkspaceAction.New, true));
+        }
     }
 }

@@ -22,10 +22,9 @@ namespace Ixledor.Dramevio.Validators
 			Add(new EqualsValidator("RetentionPolicy", PersonConsentOption.None));
 			Add(new EqualsValidator("PolicySource", PersonConsentRecordSource.None));
 			Add(new EqualsValidator("TableId", DramevioTableId.None));
-			// RecordId and DocumentId are required fields here, and ValidateGroup adds a
-			// DocumentId check that depends on the source of the policy.
+			// RecordId is a required field here; DocumentId is checked in ValidateGroup, as it
+			// depends on the source of the policy.
 			Add(new RequiredValidator("RecordId"));
-			Add(new RequiredValidator("DocumentId"));
 		}
 		#endregion
 
@@ -42,10 +41,10 @@ namespace Ixledor.Dramevio.Validators
 		{
 			bool isValid = true;
 			// A policy that comes from a web form may have no document; for every other source, a
-			// DocumentId of zero is an error.
+			// DocumentId that is null or not above zero is an error.
 			if (item.PolicySource != PersonConsentRecordSource.WebForm)
 			{
-				if (item.DocumentId == 0)
+				if (item.DocumentId.GetValueOrDefault() <= 0)
 				{
 					AddCustomExceptionMessage("DocumentId");
 					isValid = false;
