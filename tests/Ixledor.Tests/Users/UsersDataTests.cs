@@ -183,5 +183,21 @@ namespace Ixledor.Tests.Users
                 Assert.Equal(LoginControlActionType.NoControl, logins.GetCurrentLoginStatus(DateTime.Now, "OFFICE", "10.0.0.5"));
             }
         }
+
+        [Fact]
+        public void DataGroupsOfEmailMergeTemplatesAreListedApartFromThoseOfCustomFields()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                var groups = database.Table("DataGroup", ("Name", typeof(string)), ("RecordType", typeof(byte)));
+                groups.Rows.Add(null, "Custom fields", (byte)DataGroupRecordType.CustomField);
+                groups.Rows.Add(null, "Email templates", (byte)DataGroupRecordType.EmailMergeTemplate);
+
+                var listed = new DataGroupManager((IUserProxy)null, null).Select(DataGroupRecordType.EmailMergeTemplate);
+
+                Assert.Equal(new[] { "Email templates" }, listed.Select(group => group.Name));
+                Assert.Equal(DataGroupRecordType.EmailMergeTemplate, listed.Single().RecordType);
+            }
+        }
     }
 }

@@ -13,7 +13,8 @@ namespace Ixledor.Dramevio.Lib.Common
 		Keyword = 2,
 		KeywordCategory = 3,
 		CustomField = 4,
-		EmailMergeTemplate = 4,
+		// Stored, so 4 stays CustomField's and this takes the next free number.
+		EmailMergeTemplate = 7,
 		WordMergeTemplates = 5,
 		Analysis = 6
 	}
