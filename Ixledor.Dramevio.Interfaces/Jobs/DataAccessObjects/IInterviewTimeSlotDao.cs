@@ -13,7 +13,7 @@ namespace Ixledor.Dramevio.Interfaces.Jobs.DataAccessObjects
         /// </summary>
         IInterviewTimeSlotSelectDto SelectFirst(int id);
         /// <summary>
-        /// Lists the slots for one job by sending only JobId to the shared select procedure.
+        /// Lists the slots for one job by sending JobId and FromDateTime to the shared select procedure.
         /// </summary>
         ICollection<IInterviewTimeSlotSelectDto> Select(int jobId, DateTime? fromDateTime);
 }

@@ -354,6 +354,17 @@ namespace Ixledor.Tests.Jobs
         }
 
         [Fact]
+        public void AJobsSlotsAreAskedForFromTheDateTheCallerGives()
+        {
+            var from = DateTime.Today.AddHours(9);
+
+            new InterviewTimeSlotManager(User, Proxy, ManagerOptionMode.WriteThrough).Select(2, from);
+
+            var call = _database.Database.Calls.Single(c => c.Text == "ip_InterviewTimeSlotSelect");
+            Assert.Equal(new object[] { 2, from }, new[] { call.Parameters["JobId"], call.Parameters.TryGetValue("FromDateTime", out var sent) ? sent : null });
+        }
+
+        [Fact]
         public void JobDescriptionKeepsItsLanguageAndSignOffOnTheWayToTheDatabase()
         {
             var dto = new JobDescriptionAdaptor().CreateDataTransferObject(new JobDescription { JobId = 2, Title = "Welder", LanguageId = 3, SignedOffByUserId = 7 });

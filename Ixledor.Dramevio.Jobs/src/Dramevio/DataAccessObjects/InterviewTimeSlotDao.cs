@@ -33,12 +33,13 @@ namespace Ixledor.Dramevio.DataAccessObjects
         }
 
         /// <summary>
-        /// Lists the slots for one job by sending only JobId to the shared select procedure.
+        /// Lists the slots for one job by sending JobId and FromDateTime to the shared select procedure.
         /// </summary>
         public ICollection<IInterviewTimeSlotSelectDto> Select(int jobId, DateTime? fromDateTime)
         {
             IList<IDataParameter> parameters = new List<IDataParameter>();
             parameters.Add(new DataParameter("JobId", jobId, ParameterDirection.Input));
+            parameters.Add(new DataParameter("FromDateTime", fromDateTime, ParameterDirection.Input));
             
             return Execute<IInterviewTimeSlotSelectDto, InterviewTimeSlotSelectDto>("ip_InterviewTimeSlotSelect", parameters, CommandType.StoredProcedure, null, null);
         }
