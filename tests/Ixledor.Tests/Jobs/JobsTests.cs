@@ -365,6 +365,15 @@ namespace Ixledor.Tests.Jobs
         }
 
         [Fact]
+        public void AJobsBasicStagesAreAskedForFromTheBasicSelectWithTheirLowestLevelAndActiveFilter()
+        {
+            new PersonSubmissionLevelManager(User, Proxy, ManagerOptionMode.WriteThrough).SelectBasicByJobId(2, PersonSubmissionLevelRecordType.ShortListed, true);
+
+            var call = _database.Database.Calls.Last();
+            Assert.Equal(("ip_PersonSubmissionLevelBasicSelect", 2, 3, true), (call.Text, call.Parameters["JobId"], call.Parameters["FromLevel"], call.Parameters["ExcludeInactive"]));
+        }
+
+        [Fact]
         public void JobDescriptionKeepsItsLanguageAndSignOffOnTheWayToTheDatabase()
         {
             var dto = new JobDescriptionAdaptor().CreateDataTransferObject(new JobDescription { JobId = 2, Title = "Welder", LanguageId = 3, SignedOffByUserId = 7 });

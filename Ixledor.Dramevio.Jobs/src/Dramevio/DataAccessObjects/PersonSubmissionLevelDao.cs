@@ -330,10 +330,9 @@ namespace Ixledor.Dramevio.DataAccessObjects
                                                   new DataParameter("FromLevel", minimumLevel, ParameterDirection.Input),
                                                   new DataParameter("ExcludeInactive", isActiveOnly, ParameterDirection.Input)
                                               };
-            // This reuses the existence-check procedure but reads rows from it rather than a
-            // scalar. minimumLevel is sent as FromLevel and isActiveOnly as ExcludeInactive, so
-            // renaming either side means changing both.
-            return Execute<IPersonSubmissionLevelSelectDto, PersonSubmissionLevelSelectDto>("ip_PersonSubmissionLevelExistsSelect", parms,
+            // minimumLevel is sent as FromLevel and isActiveOnly as ExcludeInactive, so renaming
+            // either side means changing both.
+            return Execute<IPersonSubmissionLevelSelectDto, PersonSubmissionLevelSelectDto>("ip_PersonSubmissionLevelBasicSelect", parms,
                                                        CommandType.StoredProcedure);
         }
 
