@@ -12,6 +12,7 @@ using Xunit;
 
 namespace Ixledor.Tests.Keywords
 {
+    [Collection("The program's static proxy and container")]
     public class KeywordsTests
     {
         private readonly string _databaseName = "Keywords" + Guid.NewGuid().ToString("N");
@@ -21,7 +22,7 @@ namespace Ixledor.Tests.Keywords
         private System.Data.DataTable Table(string name) => LoggedOnDatabase.Table(StandInDatabase.Named(_databaseName), name, ("Name", typeof(string)));
 
         [Fact]
-        public void TheSuperManagerAddsKeywordsAndListsTheCategoriesOfTheirAreaWithTheirParents()
+        public void TheSuperManagerAddsKeywordsAndTheirRelationshipsAndListsTheCategoriesOfTheirAreaWithTheirParents()
         {
             var categories = Table("KeywordCategory");
             categories.Columns.Add("ParentKeywordCategoryId", typeof(int));
@@ -38,6 +39,9 @@ namespace Ixledor.Tests.Keywords
             Assert.Contains("failed validation", Assert.ThrowsAny<Exception>(() => keywords.AddNewKeyword("Java", 3)).Message);
             Assert.True(keywords.AddTableAssociation(java.Id, DramevioTableId.Applicant, 4));
             Assert.True(keywords.AddTableAssociation(listening.Id, DramevioTableId.Contact, 4));
+            using (new LoggedOnDatabase(4))
+                Assert.True(keywords.AddKeywordRelationship(listening, java));
+            Assert.Equal((2, 1), StandInDatabase.Named(_databaseName).Tables.Tables["KeywordRelationship"].Rows.Cast<System.Data.DataRow>().Select(r => ((int)r["ChildKeywordId"], (int)r["ParentKeywordId"])).Single());
 
             Assert.Equal(new[] { "Languages", "Technology" }, keywords.GetCategoriesForArea(DramevioTableId.Applicant).Select(c => c.Name));
             Assert.Equal(new[] { "Java" }, keywords.FilterKeywords(DramevioTableId.Applicant, "AV").Select(k => k.Name));

@@ -138,17 +138,16 @@ namespace Ixledor.Dramevio.BusinessLogic
             Check.Argument.IsNotNull(keyword, "keyword");
 
             // The insert runs inside a ReadCommitted transaction that joins any ambient one. The
-            // lambda always returns false, whatever Commit reports.
+            // lambda returns what Commit reports, so a failed insert rolls the transaction back.
             return ExecuteIntoTransaction(() =>
             {
-                KeywordRelationshipManager.CreateWorkSpaceForInsert(new KeywordRelationship
+                return KeywordRelationshipManager.CreateWorkSpaceForInsert(new KeywordRelationship
                 {
                     Id = 0,
                     ChildKeywordId = keyword.Id,
                     ParentKeywordId = parentKeyword.Id,
                     CreatedUserId = UserProxy.User.Id
                 }).Commit(true);
-                return false;
             }, TransactionScopeOption.Required, IsolationLevel.ReadCommitted, "AddKeywordRelationship");
         }
         
