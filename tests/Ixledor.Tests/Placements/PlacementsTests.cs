@@ -76,6 +76,15 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void ASuperManagerBuiltOnTheProxiesExtendsAContractThroughItsOwnManagers()
+        {
+            var contracts = new ContractPeriodSuperManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            Assert.True(contracts.AddExtension(5, ContractPeriodContractOption.ClientContract, new DateTime(2024, 7, 1), new DateTime(2024, 9, 30), "Extended", 6, 8));
+            Assert.Equal(new[] { ((int)DramevioTableId.Contact, 6) },
+                _database.Database.Tables.Tables["ContractPeriodActivity"].Rows.Cast<System.Data.DataRow>().Select(a => (Convert.ToInt32(a["RecipientTableId"]), Convert.ToInt32(a["RecipientRecordId"]))));
+        }
+
+        [Fact]
         public void AContractIsSentBeforeItIsReceivedAndNeitherLiesInTheFuture()
         {
             var validator = new ContractPeriodActivityValidator(new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.ContentList));

@@ -20,6 +20,8 @@ namespace Ixledor.Dramevio.BusinessLogic
     {
         public ContractPeriodSuperManager(IUserProxy userProxy, IDataProxy dataProxy, ManagerOptionMode? managerOptionMode = null) : base(userProxy, dataProxy, managerOptionMode)
         {
+            ContractPeriodManager = new ContractPeriodManager(userProxy, dataProxy, managerOptionMode);
+            ContractPeriodActivityManager = new ContractPeriodActivityManager(userProxy, dataProxy, managerOptionMode);
         }
 
         /// <summary>
