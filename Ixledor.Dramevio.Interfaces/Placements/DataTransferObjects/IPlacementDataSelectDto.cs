@@ -15,6 +15,7 @@ namespace Ixledor.Dramevio.Interfaces.Placements.DataTransferObjects
         string PersonData { get; set; }
         string CompanyDepartmentData { get; set; }
         string PlacementData { get; set; }
+        string AgencyCompanyData { get; set; }
         string BookingRateData { get; set; }
         string WorkShiftData { get; set; }
         string JobOfferData { get; set; }

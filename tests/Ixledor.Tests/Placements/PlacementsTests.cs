@@ -85,6 +85,16 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void ThePlacementDataOfAJobCarriesTheJobsAgencyCompanies()
+        {
+            XmlDataHelper.RegisterObjectType(typeof(Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects.IJobAgencyCompanyLink), typeof(JobAgencyCompanyLink));
+            _database.Table("PlacementData", ("JobId", typeof(int)), ("AgencyCompanyData", typeof(string))).Rows.Add(1, 4, "<a Id=\"2\" JobId=\"4\" AgencyCompanyId=\"9\" TierLevel=\"1\"/>");
+
+            var data = (PlacementData)new PlacementManager(User, Proxy, ManagerOptionMode.ContentList).SelectDataUsingJob(4, null);
+            Assert.Equal(new[] { (4, 9) }, data.AgencyCompanies.Select(a => (a.JobId, a.AgencyCompanyId)));
+        }
+
+        [Fact]
         public void AContractIsSentBeforeItIsReceivedAndNeitherLiesInTheFuture()
         {
             var validator = new ContractPeriodActivityValidator(new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.ContentList));

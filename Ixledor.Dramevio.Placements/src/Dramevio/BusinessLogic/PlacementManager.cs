@@ -972,7 +972,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 People = data.PersonData.MapXmlData<IJobPerson>(),
                 CompanyDepartments = data.CompanyDepartmentData.MapXmlData<Interfaces.Companies.BusinessObjects.ICompanyDepartment>(),
                 Placements = data.PlacementData.MapXmlData<IPlacement>(),
-                AgencyCompanies = data.CompanyDepartmentData.MapXmlData<IJobAgencyCompanyLink>(),
+                AgencyCompanies = data.AgencyCompanyData.MapXmlData<IJobAgencyCompanyLink>(),
                 BookingRates = data.BookingRateData.MapXmlData<IBookingRate>(),
                 WorkShifts = data.WorkShiftData.MapXmlData<IWorkShift>(),
                 JobOffers = data.JobOfferData.MapXmlData<IJobOffer>(),
