@@ -95,6 +95,17 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void ClosingAPlacementSendsTheCallersChoiceOfRecalculatingItsEstimatedValue()
+        {
+            var placements = new PlacementManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            placements.UpdateStatusAndEndDate(new Placement { Id = 5 }, PlacementStatus.Closed, new DateTime(2024, 6, 30), true, 3, false);
+            placements.IsEstimatedValueUpdated = false;
+            placements.UpdateStatusAndEndDate(new Placement { Id = 5 }, PlacementStatus.Closed, new DateTime(2024, 6, 30), true, 3, true);
+
+            Assert.Equal(new object[] { false, true }, _database.Database.Calls.Where(c => c.Text == "ip_PlacementCloseUpdate").Select(c => c.Parameters["UpdateValue"]));
+        }
+
+        [Fact]
         public void AContractIsSentBeforeItIsReceivedAndNeitherLiesInTheFuture()
         {
             var validator = new ContractPeriodActivityValidator(new ContractPeriodActivityManager(User, Proxy, ManagerOptionMode.ContentList));

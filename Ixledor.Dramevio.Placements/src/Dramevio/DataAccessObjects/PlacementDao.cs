@@ -651,13 +651,12 @@ namespace Ixledor.Dramevio.DataAccessObjects
                 new DataParameter("EndDate", endDate, ParameterDirection.Input),
                 new DataParameter("IsEndDateUpdated", isEndDateUpdated, ParameterDirection.Input),
                 new DataParameter("ModifiedUserId", modifiedUserId, ParameterDirection.Input),
-                new DataParameter("UpdateValue", IsEstimatedValueUpdated, ParameterDirection.Input)
+                new DataParameter("UpdateValue", isEstimatedValueUpdated, ParameterDirection.Input)
             };
             #endregion
 
-            // UpdateValue is taken from the IsEstimatedValueUpdated property, which defaults to
-            // true. A caller that wants the estimated value left alone sets that property to false
-            // before calling.
+            // UpdateValue is taken from the isEstimatedValueUpdated argument, not from the
+            // IsEstimatedValueUpdated property; false leaves the estimated value alone.
             return this.ExecuteNonQuery("ip_PlacementCloseUpdate", parameters, CommandType.StoredProcedure);
         }
 
