@@ -195,5 +195,17 @@ namespace Ixledor.Tests.Companies
             Assert.Single(System.Xml.Linq.XElement.Parse((string)contacts[1]["AddressLinkXmlData"]).Elements(), a => (string)a.Attribute("AddressId") == "6" && (string)a.Attribute("TableId") == "3");
             Assert.Contains("Content=\"eve@acme.test\"", (string)contacts[1]["CommunicationXmlData"]);
         }
+
+        [Fact]
+        public void ACompanyPostingsImageIsCachedWithTheCompanyImagesAndLeavesTheApplicantOfTheSameIdAlone()
+        {
+            IoC.Register<IApplicationDataManager>(new ApplicationDataManager(Guid.NewGuid(), 3, null));
+            var images = new ImageFileManager();
+            images.SaveImageToCache(new byte[] { 1, 2 }, DramevioTableId.Applicant, 5);
+            images.SaveImageToCache(new byte[] { 3, 4 }, DramevioTableId.CompanyPosting, 5);
+
+            Assert.Equal(new byte[] { 1, 2 }, images.LoadImageFromCache(DramevioTableId.Applicant, 5));
+            Assert.Equal(new byte[] { 3, 4 }, images.LoadImageFromCache(DramevioTableId.Company, 5));
+        }
     }
 }

@@ -194,11 +194,11 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 case DramevioTableId.Applicant:
                 case DramevioTableId.ApplicantHistory:
-                case DramevioTableId.CompanyPosting:
                     return _applicationDataManager.GlobalCacheApplicantImageFolderPath;
 
                 case DramevioTableId.Company:
                 case DramevioTableId.CompanyHistory:
+                case DramevioTableId.CompanyPosting:
                     return _applicationDataManager.GlobalCacheCompanyImageFolderPath;
 
                 case DramevioTableId.ThirdPartyIntegration:
