@@ -156,5 +156,25 @@ namespace Ixledor.Tests.Documents
             Assert.Equal("P<GBRLEE<<ANN", Encoding.UTF8.GetString(Documents().LoadDocumentFileContent(passport.Id)));
             Assert.NotEqual(Encoding.UTF8.GetBytes("P<GBRLEE<<ANN"), (byte[])Table("DocumentFile").Rows[1]["FileContent"]);
         }
+
+        [Fact]
+        public void AfterALogOnToAnotherDatabaseOrAsAnotherUserTheFoldersAreThatDatabasesAndUsers()
+        {
+            var applicationData = new ApplicationDataManager(Guid.NewGuid(), 3, null);
+            string[] UserFolders() => new[] { applicationData.UserCacheRootFolderPath, applicationData.UserDocumentRootFolderPath, applicationData.DocumentCheckoutFolderPath, applicationData.DocumentDownloadPath, applicationData.NewRecordCacheRootFolder };
+            string[] Folders() => UserFolders().Concat(new[] { applicationData.GlobalCacheCommunityPostImageFolderPath, applicationData.OutlookRootFolderPath, applicationData.OutlookSpoolFolder, applicationData.OutlookCacheFolderPath, applicationData.OutlookTempFolderPath,
+                applicationData.OutlookIncomingFolderPath, applicationData.OutlookOutgoingFolderPath, applicationData.OutlookSentItemsFolderPath, applicationData.DramevioApplicationFolderPath, applicationData.TempFolderPath }).ToArray();
+            Folders();
+
+            applicationData.UpdateCredential(new Credential { DatabaseGuid = Guid.NewGuid(), UserId = 4 });
+            Assert.All(Folders(), folder => Assert.StartsWith(applicationData.Dramevio9Folder, folder));
+            Assert.All(UserFolders(), folder => Assert.StartsWith(applicationData.UserRootFolderPath, folder));
+            Assert.EndsWith("0004", applicationData.OutlookOutgoingFolderPath);
+
+            applicationData.SetNewUserId(5);
+            Assert.All(UserFolders(), folder => Assert.StartsWith(applicationData.UserRootFolderPath, folder));
+            Assert.EndsWith("0005", applicationData.OutlookOutgoingFolderPath);
+            Assert.EndsWith("0005", applicationData.OutlookSentItemsFolderPath);
+        }
     }
 }

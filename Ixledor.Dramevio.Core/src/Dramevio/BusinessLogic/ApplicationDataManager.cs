@@ -775,12 +775,27 @@ namespace Ixledor.Dramevio.BusinessLogic
             _globalCacheMetaDataFolderPath = default(string);
             _globalCacheImageFolderPath = default(string);
             _globalCacheApplicantImageFolderPath = default(string);
+            _globalCacheCommunityPostImageFolderPath = default(string);
             _globalCacheCompanyImageFolderPath = default(string);
             _globalCacheIntegrationImageFolderPath = default(string);
             _globalCacheUserCoverImageFolderPath  = default(string);
             _globalGeoLocationCacheFolderPath = default(string);
             _localSettingsFilePath = default(string);
             _userRootFolderPath = default(string);
+            _userCacheRootFolderPath = default(string);
+            _userDocumentRootFolderPath = default(string);
+            _documentCheckoutFolderPath = default(string);
+            _documentDownloadPath = default(string);
+            _newRecordCacheRootFolderPath = default(string);
+            _outlookRootFolderPath = default(string);
+            _outlookSpoolFolderPath = default(string);
+            _outlookCacheFolderPath = default(string);
+            _outlookTempFolderPath = default(string);
+            _outlookIncomingFolderPath = default(string);
+            _outlookOutgoingFolderPath = default(string);
+            _outlookSentItemsFolderPath = default(string);
+            _dramevioApplicationFolderPath = default(string);
+            _tempFolderPath = default(string);
             _dramevio9Folder = default(string);
 
             // Reloads from the new settings path, replacing the previous object and its change
@@ -850,14 +865,19 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="userId"></param>
         public void SetNewUserId(int userId)
         {
-            // Only the user root, user cache and user document folders are reset here. Settings
-            // are not reloaded for the new user.
+            // The user folders and the user's Outlook folders are reset here. Settings are not
+            // reloaded for the new user, so the settings file path stays the previous user's.
             UserIdentifier = userId;
 
             //As the user identifier changed, any user folder will need to update.
             _userRootFolderPath = default(string);
             _userCacheRootFolderPath = default(string);
             _userDocumentRootFolderPath = default(string);
+            _documentCheckoutFolderPath = default(string);
+            _documentDownloadPath = default(string);
+            _newRecordCacheRootFolderPath = default(string);
+            _outlookOutgoingFolderPath = default(string);
+            _outlookSentItemsFolderPath = default(string);
         }
 
         /// <summary>
