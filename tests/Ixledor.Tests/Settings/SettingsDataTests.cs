@@ -4,6 +4,7 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects.IntegrationSettings;
+using Ixledor.Dramevio.BusinessObjects.UserPermissions;
 using Ixledor.Dramevio.BusinessObjects.UserPreferences;
 using Ixledor.Dramevio.Interfaces.Settings.BusinessLogic;
 using Ixledor.Dramevio.Lib.Common;
@@ -71,6 +72,24 @@ namespace Ixledor.Tests.Settings
             using (new LoggedOnDatabase())
             {
                 Assert.Null(new UserSettingManager(7, (IUserProxy)null, null).UserComplianceOverride.Password);
+            }
+        }
+
+        [Fact]
+        public void TheTemplatePermissionsGrantedToAUserAreStoredAndReadBack()
+        {
+            using (var database = new LoggedOnDatabase())
+            {
+                database.Table("Setting", ("SettingType", typeof(byte)), ("SettingId", typeof(int)), ("RecordId", typeof(int)), ("TableId", typeof(int)), ("StringValue", typeof(string)));
+                var userSettings = new UserSettingManager(7, (IUserProxy)null, null);
+                var documents = ((UserPermissionCollection)userSettings.Permissions).Documents;
+                documents.CanManageGlobalTemplates = true;
+                documents.CanCreatePersonalTemplates = true;
+                Assert.True(userSettings.CommitAll());
+
+                var stored = ((UserPermissionCollection)new UserSettingManager(7, (IUserProxy)null, null).Permissions).Documents;
+                Assert.True(stored.CanManageGlobalTemplates);
+                Assert.True(stored.CanCreatePersonalTemplates);
             }
         }
     }

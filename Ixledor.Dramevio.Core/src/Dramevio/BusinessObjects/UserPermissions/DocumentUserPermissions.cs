@@ -96,11 +96,8 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions {
             }
         }
 
-        /// <summary>
-        /// This property has no DataMember attribute, so it is not written or read under the
-        /// DataContract. It keeps whatever the local object holds.
-        /// </summary>
         private bool _canManageGlobalTemplates;
+        [DataMember(Name = "CanManageGlobalTemplates")]
         public bool CanManageGlobalTemplates {
             get { return _canManageGlobalTemplates; }
             set {
@@ -110,11 +107,8 @@ namespace Ixledor.Dramevio.BusinessObjects.UserPermissions {
             }
         }
 
-        /// <summary>
-        /// Like CanManageGlobalTemplates, this property has no DataMember, so its value does not
-        /// travel with the serialized permissions.
-        /// </summary>
         private bool _canCreatePersonalTemplates;
+        [DataMember(Name = "CanCreatePersonalTemplates")]
         public bool CanCreatePersonalTemplates {
             get { return _canCreatePersonalTemplates; }
             set {
