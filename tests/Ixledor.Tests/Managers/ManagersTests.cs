@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Dramevio.BusinessLogic;
+using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Reports.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using SqlServer.StandIn;
 using Xunit;
@@ -67,6 +71,22 @@ namespace Ixledor.Tests.Managers
 
             Assert.ThrowsAny<Exception>(() => languages.CommitAll());
             Assert.Empty(ProceduresCalled());
+        }
+
+        private sealed class YearlyDashboardManager : BaseDashboardManager
+        {
+            public YearlyDashboardManager() : base((IDataProxy)null, ManagerOptionMode.Select) { }
+
+            public ICollection<IBaseDashboard> FillYears(ICollection<IBaseDashboard> items) => InterpolateByYears(items, item => 0, null);
+        }
+
+        [Fact]
+        public void AYearlyDashboardSeriesIsFilledWithOneRowAYear()
+        {
+            var filled = new YearlyDashboardManager().FillYears(new IBaseDashboard[] { new BaseDashboard { Year = 2020, Month = 1, Count1 = 4 }, new BaseDashboard { Year = 2022, Month = 1, Count1 = 6 } });
+
+            Assert.Equal(new int?[] { 2020, 2021, 2022 }, filled.Select(item => item.Year));
+            Assert.Equal(new int?[] { 4, null, 6 }, filled.Select(item => item.Count1));
         }
     }
 }

@@ -18,8 +18,8 @@ using Ixledor.Dramevio.Interfaces.Reports.DataTransferObjects;
 namespace Ixledor.Dramevio.BusinessLogic
 {
     /// <summary>
-    /// Base for dashboard report managers: fills monthly gaps in grouped series, numbers rows and
-    /// reduces two counts to one rounded ratio.
+    /// Base for dashboard report managers: fills daily, monthly or yearly gaps in grouped series,
+    /// numbers rows and reduces two counts to one rounded ratio.
     /// </summary>
     public abstract class BaseDashboardManager : BaseBusinessObjectManager<IBaseDashboard, BaseDashboard, IBaseDashboardSelectDto>, IBaseDashboardManager
     {
@@ -49,11 +49,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                 if (start.Date != null && end.Date != null)
                 {
                     var rangeDates = new RangeDates(start.Date, end.Date);
-                    // Gaps are always filled per month; the increment argument is never used, so
-                    // the day and year variants also produce monthly slots.
-                    var dates = rangeDates.SplitByMonth();
+                    // One slot per step of the increment: a day, a month or a year.
+                    var dates = rangeDates.SplitBy(increment);
                     // Every group is expanded over the same overall range, so a group with data
-                    // only in March still gets a row for every month from start to end.
+                    // only in March still gets a row for every slot from start to end.
                     foreach (var grouping in items.GroupBy(groupping))
                     {
                         foreach (var date in dates)
