@@ -35,6 +35,7 @@ namespace Ixledor.Common.Lib.Enums
     Cancel,
     View,
     Merged,
-    PendingDeletion
+    PendingDeletion,
+    Calculate
   };
 }

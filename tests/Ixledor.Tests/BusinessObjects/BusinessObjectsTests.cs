@@ -14,6 +14,7 @@ using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Serialisers;
+using Ixledor.Dramevio.Helpers;
 using Xunit;
 
 namespace Ixledor.Tests.BusinessObjects
@@ -220,6 +221,12 @@ namespace Ixledor.Tests.BusinessObjects
 
             var statistic = ApplicationInstanceCounter.GetCurrentData().Single(s => s.Id == id);
             Assert.Equal(new[] { 3000, 3000, 0 }, new[] { statistic.Created, statistic.Destroyed, statistic.Active });
+        }
+
+        [Fact]
+        public void ACalculateWorkspaceActionGivesACalculateEventNotACancel()
+        {
+            Assert.Equal(BusinessObjectEvent.Calculate, DramevioEnumHelper.WorkspaceActionToBusinessObjectEvent(WorkspaceAction.Calculate));
         }
     }
 }

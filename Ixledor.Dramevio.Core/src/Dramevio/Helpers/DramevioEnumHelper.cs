@@ -173,7 +173,7 @@ namespace Ixledor.Dramevio.Helpers
                 WorkspaceAction.Add => BusinessObjectEvent.Add,
                 WorkspaceAction.Edit => BusinessObjectEvent.Update,
                 WorkspaceAction.Delete => BusinessObjectEvent.Delete,
-                WorkspaceAction.Calculate => BusinessObjectEvent.Cancel,
+                WorkspaceAction.Calculate => BusinessObjectEvent.Calculate,
                 WorkspaceAction.View => BusinessObjectEvent.View,
                 _ => throw new ArgumentOutOfRangeException(nameof(action), action, null)
             };
