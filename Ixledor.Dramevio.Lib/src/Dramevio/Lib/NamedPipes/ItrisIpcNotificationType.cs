@@ -22,7 +22,6 @@ namespace Ixledor.Dramevio.Lib.NamedPipes
         NewEmail = NewEmailRecieved,
         LoginProgress = LoginProgressMessageRecieved,
         LoginProcessProgressUpdate = LoginProgressMessageRecieved,
-        ApplicationCommand = ApplicationCommandRecieved,
-        AppointmentSaved = 3
+        ApplicationCommand = ApplicationCommandRecieved
     }
 }
