@@ -27,7 +27,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <summary>
         /// Constructs with null proxies; everything is done through the two injected managers.
         /// </summary>
-        public ContractPeriodSuperManager(IContractPeriodManager contractPeriodManager, IContractPeriodActivityManager contractPeriodActivityManager) : this (null, (IDataProxy)null)
+        public ContractPeriodSuperManager(IContractPeriodManager contractPeriodManager, IContractPeriodActivityManager contractPeriodActivityManager) : base (null, (IDataProxy)null)
         {
             ContractPeriodManager = contractPeriodManager;
             ContractPeriodActivityManager = contractPeriodActivityManager;
