@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure.TemplateMerge;
 using Ixledor.Integrations.Microsoft.Word;
+using Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes;
 using Xunit;
 
 namespace Ixledor.Tests.Word
@@ -176,6 +178,28 @@ namespace Ixledor.Tests.Word
             }
 
             Assert.Equal("Visit us", WordManager.ExtractPlainText(broken.ToArray()));
+        }
+
+        // Takes the place of the word processor's application object, which isn't on this machine;
+        // it counts the quits it is asked for.
+        public class QuitCounter
+        {
+            public int Quits;
+
+            public void Quit(ref object saveChanges, ref object originalFormat, ref object routeDocument) => Quits++;
+        }
+
+        [Fact]
+        public void AQuitApplicationCountsAsDisposedAndQuitsOnlyOnce()
+        {
+            var wordApplication = new QuitCounter();
+            var application = (Application)Activator.CreateInstance(typeof(Application), BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { wordApplication }, null);
+
+            application.Quit();
+            application.Dispose();
+
+            Assert.True(application.IsDisposed);
+            Assert.Equal(1, wordApplication.Quits);
         }
     }
 }

@@ -16,7 +16,6 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
         /// </summary>
         private readonly InternalDocumentChangedEventHandler _internalDocumentChangedEventHandler;
         private readonly InternalExitedEventHandler _internalExitedEventHandler;
-        private bool _isDisposed;
         private IDocuments _documents;
 
         internal event EventHandler InternalDocumentChanged;
@@ -78,7 +77,7 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
             // After the application has exited, the instance counts as disposed, so Dispose and
             // the finalizer will not call Quit on it.
             _documents = null;
-            _isDisposed = true;
+            IsDisposed = true;
             GC.SuppressFinalize(this);
         }
 
@@ -146,7 +145,7 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
         public void Quit(WdSaveOptions? saveChanges = null)
         {
             // Repeated calls, and calls after Exited, do nothing.
-            if (_isDisposed)
+            if (IsDisposed)
                 return;
 
             // The sinks are detached before quitting.
@@ -165,7 +164,7 @@ namespace Ixledor.Integrations.Microsoft.Word.InteropWrapper.Classes
 
             ComObject.Quit(ref voidSaveChanges, ref original, ref routeDocument);
             _documents = null;
-            _isDisposed = true;
+            IsDisposed = true;
             GC.SuppressFinalize(this);
         }
 
