@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Threading.Tasks;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.DataProxies.SqlClient;
+using Ixledor.Common.Deployment.BusinessObjects;
 using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Enums.Customer;
+using Ixledor.Common.Lib.Enums.Deployment;
 using Ixledor.Common.Lib.Infrastructure.BinaryData;
 using Ixledor.Common.Lib.Infrastructure.Manager;
 using Ixledor.Common.Lib.Infrastructure.Net;
@@ -106,6 +110,27 @@ namespace Ixledor.Tests.Bootstrapper
 
             Assert.Null(bootstrapper.GetWordAddIn());
             Assert.Null(bootstrapper.GetOutlookAddIn());
+        }
+
+        [Fact]
+        public void AnAddInOrExecutableNotYetInTheFolderNeedsItsUpdate()
+        {
+            var bootstrapper = Bootstrapper("9.0.0.0");
+            var indexFile = Path.Combine(_applicationData.DramevioApplicationFolderPath, "index.json");
+            File.WriteAllText(indexFile, JsonConvert.SerializeObject(new Release { Applications = new List<ApplicationItem>
+            {
+                new ApplicationItem { FileName = "Missing.WordAddin.vsto", DeploymentFileType = DeploymentFileType.WordAddInManifestBootstrapper },
+                new ApplicationItem { FileName = "MissingManagementUtility.exe", DeploymentFileType = DeploymentFileType.ManagementExecutable }
+            } }));
+            try
+            {
+                Assert.True(bootstrapper.GetWordAddIn().IsUpdateRequired);
+                Assert.True(bootstrapper.GetApplicationExecutables().Single().IsUpdateRequired);
+            }
+            finally
+            {
+                File.Delete(indexFile);
+            }
         }
 
         /// <summary>

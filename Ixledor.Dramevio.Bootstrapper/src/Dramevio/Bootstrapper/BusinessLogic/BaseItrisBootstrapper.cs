@@ -393,13 +393,17 @@ namespace Ixledor.Dramevio.Bootstrapper.BusinessLogic
             return JsonConvertHelper.Deserialise<Release>(Encoding.UTF8.GetString(FileIoHelper.GetBytesFromFile(releaseFilePath)), false);
         }
         
+        /// <summary>
+        /// A missing file gives null, which every version is greater than, so it counts as
+        /// needing an update.
+        /// </summary>
         private static IxledorVersion GetCurrentIxledorVersion(string filePath)
         {
             if (File.Exists(filePath))
             {
                 return AssemblyInfo.GetIxledorVersionForAssembly(filePath);
             }
-            return new IxledorVersion(9, 0, 0, 0);
+            return null;
         }
     }
 }
