@@ -292,12 +292,12 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         public DateTime? DateTo
         {
-            // The getter always returns the end of the chosen day, e.g. 2024-03-05 becomes 23:59,
-            // whatever EndDateToLastMinute is. The stored value keeps the picker's midnight time.
+            // While EndDateToLastMinute is set (the default) the getter returns the end of the chosen
+            // day, e.g. 2024-03-05 becomes 23:59. The stored value keeps the picker's midnight time.
             get
             {
                 var selectedDateTo = (DateTime?)GetValue(DateToProperty);
-                if (selectedDateTo != null)
+                if (selectedDateTo != null && EndDateToLastMinute)
                     return selectedDateTo.Value.Date.AddHours(23).AddMinutes(59);
                 return selectedDateTo;
             }
@@ -488,8 +488,8 @@ namespace Ixledor.Common.Wpf.CustomControls.Controls
 
         private void ApplyKeepFromLessThanTo(bool value)
         {
-            // DateTo holds 23:59, so it only differs from DateFrom on the date. Moving From
-            // back to To's day sets From to 23:59 of that day.
+            // DateTo holds 23:59 (unless EndDateToLastMinute is off), so it only differs from
+            // DateFrom on the date. Moving From back to To's day sets From to DateTo's time.
             if (value && DateFrom != null && DateTo != null && DateFrom > DateTo)
                 DateFrom = DateTo;
         }
