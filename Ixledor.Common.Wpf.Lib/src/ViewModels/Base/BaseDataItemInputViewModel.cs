@@ -681,10 +681,6 @@ namespace Ixledor.Common.Wpf.Lib.ViewModels.Base
 				return true;
 			}
 			bool result = Manager.CommitNonSave(Workspace);
-			if (result)
-			{
-				AfterCommit(Workspace.Item, Workspace.Mode);
-			}
 			return result;
 		}
 		protected void RefreshItem()
