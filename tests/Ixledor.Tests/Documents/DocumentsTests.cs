@@ -100,6 +100,15 @@ namespace Ixledor.Tests.Documents
         }
 
         [Fact]
+        public void DocumentsOfATypeSelectedByACategoryAskForThatCategory()
+        {
+            new DocumentManager(_binaryDataHelper, new InstanceUserProxy(new CommonUserObject { Id = 3 }), Proxy, ManagerOptionMode.Select).SelectDocumentOfType(DramevioTableId.Applicant, 12, DocumentType.Image, 7);
+
+            var sent = StandInDatabase.Named(_databaseName).Calls.Single(c => c.Text == "ip_DocumentOfTypeBasicSelect").Parameters;
+            Assert.Equal((12, (int)DocumentType.Image, 7), (sent["RecordId"], sent["DocumentType"], sent["CategoryListItemId"]));
+        }
+
+        [Fact]
         public void ADocumentNeedsANameAShortDescriptionAndACategory()
         {
             var validator = new DocumentValidator(Documents().DocumentManager);

@@ -217,7 +217,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
         }
 
         /// <summary>
-        /// Returns the documents of the given type for one table/record pair.
+        /// Returns the documents of the given type for one table/record pair, of one category when
+        /// categoryListItemId is given.
         /// </summary>
         public ICollection<IDocumentSelectDto> SelectDocumentOfType(int tableId, int recordId, int documentType, int? categoryListItemId)
         {
@@ -225,7 +226,8 @@ namespace Ixledor.Dramevio.DataAccessObjects
             {
                 new DataParameter("TableId", tableId),
                 new DataParameter("RecordId", recordId),
-                new DataParameter("DocumentType", documentType)
+                new DataParameter("DocumentType", documentType),
+                new DataParameter("CategoryListItemId", categoryListItemId)
             };
 
             return Execute<IDocumentSelectDto, DocumentSelectDto>("ip_DocumentOfTypeBasicSelect", dataParameters);
