@@ -76,6 +76,21 @@ namespace Ixledor.Tests.Placements
         }
 
         [Fact]
+        public void APeriodInsideANeighbourEndsTheNeighbourAtItsStart()
+        {
+            var table = _database.Table("ContractPeriod", ("PlacementId", typeof(int)), ("StartDate", typeof(DateTime)), ("EndDate", typeof(DateTime)), ("ContractOption", typeof(byte)));
+            table.Rows.Add(null, 5, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), ContractPeriodContractOption.WorkerContract);
+            table.Rows.Add(null, 5, new DateTime(2024, 3, 1), new DateTime(2024, 4, 30), ContractPeriodContractOption.WorkerContract);
+            var periods = new ContractPeriodManager(User, Proxy, ManagerOptionMode.WriteThrough);
+            periods.Select(5, false);
+
+            periods.UpdateSurroundingPeriodEntries(periods.Items.Single(p => p.StartDate == new DateTime(2024, 3, 1)));
+
+            var neighbour = periods.WorkspaceById(1).Item;
+            Assert.Equal(((DateTime?)new DateTime(2024, 1, 1), (DateTime?)new DateTime(2024, 3, 1)), (neighbour.StartDate, neighbour.EndDate));
+        }
+
+        [Fact]
         public void ASuperManagerBuiltOnTheProxiesExtendsAContractThroughItsOwnManagers()
         {
             var contracts = new ContractPeriodSuperManager(User, Proxy, ManagerOptionMode.WriteThrough);

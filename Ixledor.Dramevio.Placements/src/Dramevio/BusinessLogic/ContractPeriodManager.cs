@@ -95,15 +95,15 @@ namespace Ixledor.Dramevio.BusinessLogic
             {
                 if (item.Id != period.Id)
                 {
-                    // Both checks run independently, so a period that sits inside a neighbour
-                    // shortens both its end and its start; the changes stay in open workspaces and
-                    // are not committed here.
+                    // A period that sits inside a neighbour only ends that neighbour at its start,
+                    // so the neighbour's start never passes its end; the changes stay in open
+                    // workspaces and are not committed here.
                     if (period.ActualStartDate.IsBetween(item.ActualStartDate, item.ActualEndDate))
                     {
                         var workspace = CreateWorkSpaceForModification(item);
                         workspace.Item.EndDate = period.ActualStartDate;
                     }
-                    if (period.ActualEndDate.IsBetween(item.ActualStartDate, item.ActualEndDate))
+                    else if (period.ActualEndDate.IsBetween(item.ActualStartDate, item.ActualEndDate))
                     {
                         var workspace = CreateWorkSpaceForModification(item);
                         workspace.Item.StartDate = period.ActualEndDate;
