@@ -551,8 +551,6 @@ namespace Ixledor.Common.Managers
               existingWs.Mode = mode;
 
             _currentWorkspace = existingWs;
-            // Remove item, if any, from list ..
-            RemoveItem(sourceItem);
             return existingWs;
           }
         }

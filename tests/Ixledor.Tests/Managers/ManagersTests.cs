@@ -52,6 +52,26 @@ namespace Ixledor.Tests.Managers
         }
 
         [Fact]
+        public void ReopeningAnEditOfTheSameRecordKeepsItsWorkspaceAndListItem()
+        {
+            var languages = Languages();
+            var welsh = languages.CreateWorkSpaceForInsert().Item;
+            (welsh.Name, welsh.LanguageType, welsh.Code) = ("Welsh", LanguageType.Business, "cy-GB");
+            Assert.True(languages.CommitAll());
+            var stored = languages.ItemById(languages.LastCommittedId);
+
+            var first = languages.CreateWorkSpaceForModification(stored);
+            var reopened = languages.CreateWorkSpaceForModification(stored);
+            reopened.Item.Name = "Cymraeg";
+
+            Assert.Same(first, reopened);
+            Assert.Equal(new[] { reopened }, languages.WorkSpaces);
+            Assert.Contains(stored, languages.Items);
+            Assert.True(languages.CommitAll());
+            Assert.Equal("Cymraeg", languages.SelectFirst(stored.Id).Name);
+        }
+
+        [Fact]
         public void LanguageLevelsComeInTheirDisplayOrderAlsoPastNine()
         {
             var items = LoggedOnDatabase.Table(Database, "ListItem", ("RecordType", typeof(int)), ("Name", typeof(string)), ("DisplayOrder", typeof(int)));
