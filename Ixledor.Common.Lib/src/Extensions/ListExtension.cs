@@ -255,9 +255,9 @@ namespace Ixledor.Common.Lib.Extensions
 
                     try
                     {
-                        // Any missing property or null value ends the whole call, returning only
-                        // the rows built so far.
-                        informationString = (list[i]).GetType().GetProperty(properties[j]).GetValue(list[i], null).ToString();
+                        // A missing property or a null value gives an empty text, so every item
+                        // keeps its row.
+                        informationString = Convert.ToString((list[i]).GetType().GetProperty(properties[j])?.GetValue(list[i], null));
                     }
                     catch
                     {
