@@ -36,5 +36,14 @@ namespace Ixledor.Tests.Syntaxer
             Assert.EndsWith(@"{\cf1x }}", rtf);
             Assert.Equal(rtf, highlighter.RichText);
         }
+
+        [Fact]
+        public void BlockCommentFoundByTheSlashCheckIsNotAddedAgainAsAWord()
+        {
+            var parser = new PlainTextWordParserManager("a /* c */ b", null, null);
+
+            Assert.Equal(new[] { "a", "b" }, parser.WordItems.Where(w => !w.IsComment).Select(w => w.Word));
+            Assert.Equal(1, parser.WordItems.Count(w => w.IsComment));
+        }
     }
 }

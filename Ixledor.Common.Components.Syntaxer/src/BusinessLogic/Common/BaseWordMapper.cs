@@ -66,6 +66,7 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                         if (NextChar() == '*')
                         {
                             ExtractBlockComment();
+                            startIndex = _index + 1;
                         }
                         else if (NextChar() == '/')
                         {
