@@ -45,5 +45,13 @@ namespace Ixledor.Tests.Syntaxer
             Assert.Equal(new[] { "a", "b" }, parser.WordItems.Where(w => !w.IsComment).Select(w => w.Word));
             Assert.Equal(1, parser.WordItems.Count(w => w.IsComment));
         }
+
+        [Fact]
+        public void SlashAndLessThanThatStartNoCommentSplitWords()
+        {
+            var parser = new CSharpWordParserManager("x = a/b; if (a<b) y");
+
+            Assert.Equal(new[] { "x", "a", "b", "if", "a", "b", "y" }, parser.WordItems.Select(w => w.Word));
+        }
     }
 }

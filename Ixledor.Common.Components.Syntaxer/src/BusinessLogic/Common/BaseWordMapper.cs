@@ -75,6 +75,10 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                             // a word.
                             startIndex = _index + 1;
                         }
+                        else
+                        {
+                            goto default;
+                        }
                         break;
 
                     case '<':
@@ -82,6 +86,10 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                         {
                             ExtractXamlComment();
                             startIndex = _index + 1;
+                        }
+                        else
+                        {
+                            goto default;
                         }
                         break;
                     default:
