@@ -47,6 +47,14 @@ namespace Ixledor.Tests.Syntaxer
         }
 
         [Fact]
+        public void CommentsFoundByTheSlashAndLessThanChecksKeepTheirEnd()
+        {
+            var parser = new PlainTextWordParserManager("a /* c */ b <!-- d --> e /* f", null, null);
+
+            Assert.Equal(new[] { "/* c */", "<!-- d -->", "/* f" }, parser.WordItems.Where(w => w.IsComment).Select(w => w.Word));
+        }
+
+        [Fact]
         public void SlashAndLessThanThatStartNoCommentSplitWords()
         {
             var parser = new CSharpWordParserManager("x = a/b; if (a<b) y");

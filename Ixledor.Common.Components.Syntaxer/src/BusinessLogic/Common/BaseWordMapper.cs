@@ -216,9 +216,9 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                 _index++;
             }
 
-            // _index stops on the final '>', so the item leaves out that character. An unclosed
-            // comment runs to the end of the text.
-            var item = new WordItem<TTypes>(_text.Substring(index, _index - index), true);
+            // _index stops on the final '>', which the item keeps. An unclosed comment runs to the
+            // end of the text.
+            var item = new WordItem<TTypes>(_text.Substring(index, Math.Min(_index + 1, _length) - index), true);
             AddWordItem(item);
         }
 
@@ -251,8 +251,8 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
 
             if (_index >= _length)
             {
-                // An unclosed comment keeps _index on the last character, so the item leaves that
-                // character out.
+                // An unclosed comment runs to the end of the text, with _index on its last
+                // character.
                 _index = _length - 1;
             }
             else
@@ -260,7 +260,7 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                 _index++;
             }
 
-            var item = new WordItem<TTypes>(_text.Substring(index, _index - index), true);
+            var item = new WordItem<TTypes>(_text.Substring(index, _index + 1 - index), true);
             AddWordItem(item);
         }
 
