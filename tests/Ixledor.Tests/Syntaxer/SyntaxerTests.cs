@@ -47,11 +47,13 @@ namespace Ixledor.Tests.Syntaxer
         }
 
         [Fact]
-        public void CommentsFoundByTheSlashAndLessThanChecksKeepTheirEnd()
+        public void CommentsFoundByTheSlashAndLessThanChecksKeepTheirEndAndPlace()
         {
-            var parser = new PlainTextWordParserManager("a /* c */ b <!-- d --> e /* f", null, null);
+            var parser = new PlainTextWordParserManager("a /* c */ b <!-- d --> e // f\ng /* h", null, null);
 
-            Assert.Equal(new[] { "/* c */", "<!-- d -->", "/* f" }, parser.WordItems.Where(w => w.IsComment).Select(w => w.Word));
+            var comments = parser.WordItems.Where(w => w.IsComment).ToList();
+            Assert.Equal(new[] { "/* c */", "<!-- d -->", "// f", "/* h" }, comments.Select(w => w.Word));
+            Assert.Equal(new[] { 2, 12, 25, 32 }, comments.Select(w => w.Index));
         }
 
         [Fact]

@@ -218,7 +218,7 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
 
             // _index stops on the final '>', which the item keeps. An unclosed comment runs to the
             // end of the text.
-            var item = new WordItem<TTypes>(_text.Substring(index, Math.Min(_index + 1, _length) - index), true);
+            var item = new WordItem<TTypes>(_text.Substring(index, Math.Min(_index + 1, _length) - index), true) { Index = index };
             AddWordItem(item);
         }
 
@@ -236,7 +236,7 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                 _index++;
             }
 
-            var item = new WordItem<TTypes>(_text.Substring(index, _index - index), true);
+            var item = new WordItem<TTypes>(_text.Substring(index, _index - index), true) { Index = index };
             AddWordItem(item);
 
         }
@@ -260,7 +260,7 @@ namespace Ixledor.Common.Components.Syntaxer.BusinessLogic.Common
                 _index++;
             }
 
-            var item = new WordItem<TTypes>(_text.Substring(index, _index + 1 - index), true);
+            var item = new WordItem<TTypes>(_text.Substring(index, _index + 1 - index), true) { Index = index };
             AddWordItem(item);
         }
 
