@@ -21,11 +21,7 @@ namespace Ixledor.Dramevio.BusinessLogic
 {
     public class UserFieldSuperManager : BaseSuperManager, IUserFieldSuperManager
     {
-        /// <summary>
-        /// Static, so a manager passed to one instance, or resolved lazily by one, is shared by
-        /// every instance of this class in the process.
-        /// </summary>
-        private static IUserFieldManager _userFieldManager;
+        private IUserFieldManager _userFieldManager;
         private IPermissionSetManager _permissionSetManager;
         private IUserFieldListValueManager _userFieldListValueManager;
         private IRecordTableAssociationManager _recordTableAssociationManager;
@@ -40,8 +36,6 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="managerOptionMode"></param>
         public UserFieldSuperManager(IUserFieldManager userFieldManager, IRecordTableAssociationManager recordTableAssociationManager, IUserFieldListValueManager userFieldListValueManager = null, IPermissionSetManager permissionSetManager = null, ManagerOptionMode? managerOptionMode = null) : this(null, null, managerOptionMode)
         {
-            // Assigning here overwrites the shared static field for all instances, not only this
-            // one.
             _userFieldManager = userFieldManager;
             _recordTableAssociationManager = recordTableAssociationManager;
             _userFieldListValueManager = userFieldListValueManager;

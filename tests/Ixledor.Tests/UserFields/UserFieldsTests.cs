@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
@@ -52,6 +53,23 @@ namespace Ixledor.Tests.UserFields
             Assert.False(fields.ContainsListItems(shoeSize.Id));
             var record = fields.GetValuesForRecord(new UserFieldValueManager(user, Proxy, ManagerOptionMode.ContentList), DramevioTableId.Applicant, 11, 7);
             Assert.Equal(new[] { ("Grade", "Gold"), ("Shoe size", null) }, record.Cast<UserFieldRecordValue>().Select(v => (v.UserField.Name, v.Value?.StringValue)).OrderBy(v => v.Name));
+        }
+
+        [Fact]
+        public void EachSuperManagerKeepsTheFieldsOfTheManagerItWasGiven()
+        {
+            var user = new InstanceUserProxy(new CommonUserObject { Id = 7 });
+            UserFieldSuperManager Fields(string name)
+            {
+                var manager = new UserFieldManager(user, Proxy, ManagerOptionMode.ContentList);
+                manager.AddItems(new List<IUserField> { new UserField { Id = 1, Name = name } });
+                return new UserFieldSuperManager(manager, new RecordTableAssociationManager(user, Proxy, ManagerOptionMode.ContentList));
+            }
+
+            var grades = Fields("Grade");
+            Fields("Shoe size");
+
+            Assert.Equal(new[] { "Grade" }, grades.UserFieldsForArea(DramevioTableId.TableZero, 7).Select(f => f.Name));
         }
 
         [Fact]
