@@ -34,7 +34,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         /// <param name="recordTableAssociationManager"></param>
         /// <param name="permissionSetManager"></param>
         /// <param name="managerOptionMode"></param>
-        public UserFieldSuperManager(IUserFieldManager userFieldManager, IRecordTableAssociationManager recordTableAssociationManager, IUserFieldListValueManager userFieldListValueManager = null, IPermissionSetManager permissionSetManager = null, ManagerOptionMode? managerOptionMode = null) : this(null, null, managerOptionMode)
+        public UserFieldSuperManager(IUserFieldManager userFieldManager, IRecordTableAssociationManager recordTableAssociationManager, IUserFieldListValueManager userFieldListValueManager = null, IPermissionSetManager permissionSetManager = null, ManagerOptionMode? managerOptionMode = null) : base(null, null, managerOptionMode)
         {
             _userFieldManager = userFieldManager;
             _recordTableAssociationManager = recordTableAssociationManager;
@@ -54,6 +54,8 @@ namespace Ixledor.Dramevio.BusinessLogic
         public UserFieldSuperManager(IUserProxy userProxy, IDataProxy dataProxy,
             ManagerOptionMode? managerOptionMode = null) : base(userProxy, dataProxy, managerOptionMode)
         {
+            _permissionSetManager = IoC.Resolve<IPermissionSetManager>();
+            HasAnyPermissions = _permissionSetManager.Count > 0;
         }
 
         public bool IsCurrentUserFieldWorkspaceValid
@@ -132,8 +134,8 @@ namespace Ixledor.Dramevio.BusinessLogic
             if (!userField.PermissionGroupId.HasValue)
                 return true;
 
-            // Reached only for fields with a permission group; this needs a permission set manager
-            // from the first constructor, since the field is never set otherwise.
+            // Reached only for fields with a permission group; this needs a permission set manager,
+            // passed to the first constructor or resolved by the second.
             var permission = _permissionSetManager.GetPermissionSetForGroupId(userField.PermissionGroupId.Value);
             if (permission != null && permission.CanView)
                 return true;

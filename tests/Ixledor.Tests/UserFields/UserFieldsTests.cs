@@ -5,10 +5,14 @@ using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.DataProxies;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Lib.Enums;
+using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Compliance;
@@ -70,6 +74,22 @@ namespace Ixledor.Tests.UserFields
             Fields("Shoe size");
 
             Assert.Equal(new[] { "Grade" }, grades.UserFieldsForArea(DramevioTableId.TableZero, 7).Select(f => f.Name));
+        }
+
+        [Fact]
+        public void ASuperManagerMadeFromTheProxiesChecksAFieldsPermissionGroupWithTheUsersPermissionSets()
+        {
+            var permissions = new PermissionSetManager();
+            permissions.AddItems(new List<IPermissionSet> { new PermissionSet { PermissionGroupId = 3, PermissionLevel = PermissionSetLevel.View } });
+            IoC.Register<IPermissionSetManager>(permissions);
+            var userFields = new UserFieldManager(Proxy, ManagerOptionMode.ContentList);
+            userFields.AddItems(new List<IUserField> { new UserField { Id = 4, Name = "Salary", PermissionGroupId = 3, CanView = false }, new UserField { Id = 5, Name = "Bonus", PermissionGroupId = 8, CanView = false } });
+            IoC.Register<IUserFieldManager>(userFields);
+            var fields = new UserFieldSuperManager(new InstanceUserProxy(new CommonUserObject { Id = 7 }), Proxy);
+
+            Assert.True(fields.CanViewUserField(4, 7));
+            Assert.False(fields.CanViewUserField(5, 7));
+            Assert.False(fields.CanRemoveUserFieldValue(userFields.ItemById(4)));
         }
 
         [Fact]
