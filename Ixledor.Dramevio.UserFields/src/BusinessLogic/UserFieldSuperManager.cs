@@ -1,4 +1,5 @@
 using Ixledor.Common.BusinessObjects;
+using Ixledor.Common.BusinessObjects.EventArguments;
 using Ixledor.Common.Interfaces.BusinessObjects;
 using Ixledor.Common.Interfaces.DataAccessObjects;
 using Ixledor.Common.Interfaces.Managers;
@@ -14,6 +15,7 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.UserFields.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -158,9 +160,7 @@ namespace Ixledor.Dramevio.BusinessLogic
         public IUserField SaveUserField(IRecordTableAssociationPair[] associations)
         {
             IUserField userField = null;
-            // The handler is added on each call and never removed, so after N saves a single
-            // commit runs N handlers, each with the associations captured by its own call.
-            UserFieldManager.AfterDataAction += (sender, args) =>
+            EventHandler<DataActionEventArgs<IUserField>> afterDataAction = (sender, args) =>
             {
                 // Associations are written only when the commit raises AfterDataAction; if nothing
                 // is committed, no association is written and null is returned.
@@ -170,8 +170,16 @@ namespace Ixledor.Dramevio.BusinessLogic
                 userField = args.Item;
             };
             // The handler must be attached before CommitAll, or the associations of the saved
-            // field are never written.
-            UserFieldManager.CommitAll(true);
+            // field are never written; it is removed afterwards, so a later save runs only its own.
+            UserFieldManager.AfterDataAction += afterDataAction;
+            try
+            {
+                UserFieldManager.CommitAll(true);
+            }
+            finally
+            {
+                UserFieldManager.AfterDataAction -= afterDataAction;
+            }
             return userField;
         }
 

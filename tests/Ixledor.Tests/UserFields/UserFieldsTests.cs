@@ -60,6 +60,20 @@ namespace Ixledor.Tests.UserFields
         }
 
         [Fact]
+        public void ALaterSaveWritesOnlyTheAreasOfTheFieldItSaves()
+        {
+            var user = new InstanceUserProxy(new CommonUserObject { Id = 7 });
+            var fields = new UserFieldSuperManager(new UserFieldManager(user, Proxy, ManagerOptionMode.ContentList), new RecordTableAssociationManager(user, Proxy, ManagerOptionMode.ContentList));
+            foreach (var (name, area) in new[] { ("Grade", DramevioTableId.Applicant), ("Shoe size", DramevioTableId.Contact) })
+            {
+                fields.CreateUserFieldWorkspace(new UserField { Name = name, DataType = DramevioDataType.ShortText });
+                fields.SaveUserField(new IRecordTableAssociationPair[] { new RecordTableAssociationPair { TableId = area } });
+            }
+
+            Assert.Equal(new[] { (int)DramevioTableId.Applicant, (int)DramevioTableId.Contact }, _database.Database.Calls.Where(c => c.Text == "ip_RecordTableAssociationInsert").Select(c => Convert.ToInt32(c.Parameters["AssociatedTableId"])));
+        }
+
+        [Fact]
         public void EachSuperManagerKeepsTheFieldsOfTheManagerItWasGiven()
         {
             var user = new InstanceUserProxy(new CommonUserObject { Id = 7 });
