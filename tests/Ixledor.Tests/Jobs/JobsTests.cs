@@ -17,7 +17,9 @@ using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
 using Ixledor.Dramevio.DataAccessObjects;
 using Ixledor.Dramevio.Helpers;
+using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
@@ -100,6 +102,22 @@ namespace Ixledor.Tests.Jobs
 
             Assert.True(saving.Wait(10000) && saving.Result);
             Assert.Equal(new[] { 8, 9 }, Tables["DocumentRecordLink"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RecordId"])));
+        }
+
+        [Fact]
+        public void ASubmissionSaveLinksEachRecipientOnceAndASecondSaveOfTheSameLogDoesNotLinkThemAgain()
+        {
+            IoC.Register<IPersonSubmissionPostingHistoryManager>(new PersonSubmissionPostingHistoryManager((IUserProxy)null, null));
+            IoC.Register<IRecordLinkManager>(new RecordLinkManager((IUserProxy)null, null));
+            var cache = new PersonSubmissionCacheLog(false) { PersonSubmissionId = 40 };
+            foreach (var contactId in new[] { 6, 9 })
+                cache.AddRecipientLink(new RecordLink { LinkedTableId = DramevioTableId.CompanyContact, LinkedRecordId = contactId, TargetTableId = DramevioTableId.PersonSubmissionPostingHistory, TargetRecordId = 12, RecordType = RecordLinkRecordType.Option1 });
+            var path = Path.GetTempFileName();
+
+            Assert.True(new PersonSubmissionDataSaveManager(cache, path).Save(cache));
+            Assert.True(new PersonSubmissionDataSaveManager(cache, path).Save(cache));
+
+            Assert.Equal(new[] { 6, 9 }, Tables["RecordLink"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LinkedRecordId"])));
         }
 
         [Fact]

@@ -357,25 +357,24 @@ namespace Ixledor.Dramevio.BusinessLogic
         {
             if (SubmissionCacheLog.Recipients !=  null)
             {
-                foreach (var recipient in SubmissionCacheLog.Recipients)
+                foreach (var recipient in SubmissionCacheLog.Recipients.ToArray())
                 {
                     var ws = recipient.RecordStatus == RecordStatus.Deleted ? 
                         RecordLinkManager.CreateWorkSpaceForDelete(recipient) : 
                         RecordLinkManager.CreateWorkSpaceForInsert(recipient);
-                    // The id is read before Commit so the cached recipient can be matched after
-                    // the commit changes ws.Item.Id.
-                    var actualId = ws.Item.Id;
 
                     try
                     {
-                        // The recipient is marked committed and checkpointed only when Commit
-                        // returns false. A true result leaves the cache entry unchanged and
-                        // returns no failure.
-                        if (!ws.Commit())
+                        // The commit gives the cached recipient its database id, so it is
+                        // matched by that id; the workspace item had a temporary one before.
+                        if (ws.Commit())
                         {
-                            // Looks like the record link didn't commit so update
-                            SubmissionCacheLog.UpdateRecipientAsCommitted(actualId, ws.Item.Id);
+                            SubmissionCacheLog.UpdateRecipientAsCommitted(recipient.Id, ws.Item.Id);
                             UpdateCache();
+                        }
+                        else
+                        {
+                            return false;
                         }
                     }
                     catch (Exception ex)
