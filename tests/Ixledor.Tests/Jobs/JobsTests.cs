@@ -72,6 +72,18 @@ namespace Ixledor.Tests.Jobs
         }
 
         [Fact]
+        public void ASubmissionWhoseFirstLevelIsRefusedIsNotLeftSaved()
+        {
+            var submission = new PersonSubmission { PersonId = 8, JobId = 2, RecordType = PersonSubmissionLevelRecordType.Submission, OriginalRecordType = PersonSubmissionLevelRecordType.Submission };
+
+            // A level with no status, which its validator refuses.
+            Assert.ThrowsAny<Exception>(() => Submissions().AddNewSubmission(submission, 0, "Sent", PersonSubmissionLevelMethod.Email));
+
+            // The submission's insert is rolled back with the level's, so the caller's record is not shown as saved.
+            Assert.Equal(0, submission.Id);
+        }
+
+        [Fact]
         public void MarketingSubmissionToAContactIsSavedWithItsLevelAndPosting()
         {
             var postingId = Submissions().CreateMarketingSubmission(9, 6, 7, null, 3, "Marketed");

@@ -48,26 +48,29 @@ namespace Ixledor.Dramevio.BusinessLogic
 
     public bool AddNewSubmission(IPersonSubmission personSubmission, int levelStatusId, string levelNotes, PersonSubmissionLevelMethod submissionMethod)
     {
-      //Create personSubmission work space
-      var submissionWorkspace = this.PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
-
-      //attempt commit personSubmission work space, only commit people submission level work space if succeed
-      if (submissionWorkspace.Commit())
+      // Runs inside a ReadCommitted transaction so the submission and its level are saved together
+      // or not at all.
+      return ExecuteIntoTransaction(() =>
       {
-        // LastCommittedId is read right after the commit so the new level links to the submission
-        // just inserted; another commit on this manager in between would change it.
-        var personSubmissionId = this.PersonSubmissionManager.LastCommittedId;
-        var submissionLevelWorkspace = this.PersonSubmissionLevelManager.CreateWorkSpaceForInsert();
-        //populate person submission level work space
-        submissionLevelWorkspace.Item.PersonSubmissionId = personSubmissionId;
-        submissionLevelWorkspace.Item.RecordType = personSubmission.RecordType;
-        submissionLevelWorkspace.Item.StatusListItemId = levelStatusId;
-        submissionLevelWorkspace.Item.Notes = levelNotes;
-        return submissionLevelWorkspace.Commit(); //commit person submission level work space
-      }
-      // This path runs outside any transaction, so a failed level commit leaves the submission row
-      // already saved.
-      return false;
+        //Create personSubmission work space
+        var submissionWorkspace = this.PersonSubmissionManager.CreateWorkSpaceForInsert(personSubmission);
+
+        //attempt commit personSubmission work space, only commit people submission level work space if succeed
+        if (submissionWorkspace.Commit())
+        {
+          // LastCommittedId is read right after the commit so the new level links to the submission
+          // just inserted; another commit on this manager in between would change it.
+          var personSubmissionId = this.PersonSubmissionManager.LastCommittedId;
+          var submissionLevelWorkspace = this.PersonSubmissionLevelManager.CreateWorkSpaceForInsert();
+          //populate person submission level work space
+          submissionLevelWorkspace.Item.PersonSubmissionId = personSubmissionId;
+          submissionLevelWorkspace.Item.RecordType = personSubmission.RecordType;
+          submissionLevelWorkspace.Item.StatusListItemId = levelStatusId;
+          submissionLevelWorkspace.Item.Notes = levelNotes;
+          return submissionLevelWorkspace.Commit(); //commit person submission level work space
+        }
+        return false;
+      }, TransactionScopeOption.Required, System.Transactions.IsolationLevel.ReadCommitted, "AddNewSubmission");
     }
 
     /// <summary>
