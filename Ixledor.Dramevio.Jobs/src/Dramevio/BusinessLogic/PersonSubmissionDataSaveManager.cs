@@ -309,16 +309,14 @@ namespace Ixledor.Dramevio.BusinessLogic
                                 AfterReminderId = ReminderManager.LastCommittedId;
                             }
 
-                            // The temporary id is mapped to ReminderId, not LastCommittedId. For
-                            // the second reminder this is the first reminder's id.
-                            SubmissionCacheLog.UpdateReminderAsCommitted(originalId, ReminderId.GetValueOrDefault());
+                            SubmissionCacheLog.UpdateReminderAsCommitted(originalId, ReminderManager.LastCommittedId);
                             SendReminderMediatorMessage(reminder, ReminderManager.LastCommittedId);
                             UpdateCache();
                         }
 
                         // This runs after the branch above has already called
                         // UpdateReminderAsCommitted for the same reminder.
-                        SubmissionCacheLog.UpdateReminderAsCommitted(reminder.Id, ReminderId.GetValueOrDefault());
+                        SubmissionCacheLog.UpdateReminderAsCommitted(reminder.Id, reminder.Id);
                     }
                     catch (Exception ex)
                     {
