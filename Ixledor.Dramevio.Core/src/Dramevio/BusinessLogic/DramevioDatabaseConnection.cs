@@ -335,9 +335,9 @@ namespace Ixledor.Dramevio.BusinessLogic
         }
 
         /// <summary>
-        /// Minutes read from tz.txt in the working directory are added to the current local time. A
-        /// successfully retrieved server time is used when the file is absent, and local time is
-        /// used as the fallback when neither is available or parsing fails.
+        /// Minutes read from tz.txt in the working directory are added to the current local time. The
+        /// offset to a successfully retrieved server time is added when the file is absent, and local
+        /// time is used as the fallback when neither is available or parsing fails.
         /// </summary>
         private DateTime GetLocalDateTime()
         {
@@ -351,7 +351,7 @@ namespace Ixledor.Dramevio.BusinessLogic
                 }
                 else
                 {
-                    return (TimeZoneHelper.RetrievalStatus == TimeRetrievalStatus.Success ? TimeZoneHelper.ServerDateTime : null) ?? DateTime.Now;
+                    return TimeZoneHelper.RetrievalStatus == TimeRetrievalStatus.Success ? TimeZoneHelper.GetLocalDateTime() : DateTime.Now;
                 }
             }
             catch

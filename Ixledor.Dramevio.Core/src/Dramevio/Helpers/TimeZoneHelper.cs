@@ -171,14 +171,14 @@ namespace Ixledor.Dramevio.Helpers
         }
 
         /// <summary>
-        /// Returns the time given by the time server when it was reached,
-        /// otherwise the local computer's time adjusted by the saved offset.
+        /// Returns the local computer's time adjusted by the offset to the time server when it was
+        /// reached, otherwise adjusted by the saved offset.
         /// </summary>
         /// <returns></returns>
         public static DateTime GetLocalDateTime()
         {
             if (ServerDateTime.HasValue)
-                return ServerDateTime.Value;
+                return DateTime.Now.AddMinutes(MinutesDifference);
 
             RecheckTimeZone();
 
