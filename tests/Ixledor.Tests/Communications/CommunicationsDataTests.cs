@@ -8,6 +8,7 @@ using Ixledor.Common.Lib.Enums;
 using Ixledor.Common.Lib.Infrastructure;
 using Ixledor.Dramevio.BusinessLogic;
 using Ixledor.Dramevio.BusinessObjects;
+using Ixledor.Dramevio.Helpers;
 using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
@@ -58,6 +59,21 @@ namespace Ixledor.Tests.Communications
                 Assert.Equal(new[] { "01234 567890", "sales@acme.test" }, readBack.Select(DramevioTableId.Company, 5).Select(c => c.Content));
                 Assert.Equal(new[] { "info@globex.test" }, readBack.Select(DramevioTableId.Company, 6).Select(c => c.Content));
             }
+        }
+
+        [Fact]
+        public void AnAddressMatchesItselfAndAWebAddressItsSubDomainButNoLongerAddress()
+        {
+            var items = new ICommunication[]
+            {
+                new Communication { RecordType = CommunicationMethodRecordType.Email, Content = "ajohn@acme.test" },
+                new Communication { RecordType = CommunicationMethodRecordType.Email, Content = "John@acme.test" },
+                new Communication { RecordType = CommunicationMethodRecordType.WebAddress, Content = "https://www.myacme.test" },
+                new Communication { RecordType = CommunicationMethodRecordType.WebAddress, Content = "https://www.acme.test/jobs" }
+            };
+
+            Assert.Same(items[1], CommunicationHelper.GetFirstMatchingItem(items, "john@acme.test"));
+            Assert.Same(items[3], CommunicationHelper.GetFirstMatchingItem(items, "acme.test"));
         }
 
         [Fact]

@@ -488,9 +488,11 @@ namespace Ixledor.Dramevio.Helpers
                 if (item.RecordType == CommunicationMethodRecordType.WebAddress)
                     itemContent = UrlHelper.TrimUrlToBase(itemContent);
 
-                // The match is a case-insensitive suffix match, so "smith.com" also matches
-                // "jsmith.com". The first match wins.
-                if (itemContent?.ToLower().EndsWith(content) == true)
+                // The match is case-insensitive and whole: "smith.com" does not match "jsmith.com".
+                // A web address also matches under a sub-domain, so "smith.com" matches
+                // "www.smith.com". The first match wins.
+                itemContent = itemContent?.ToLower();
+                if (itemContent == content || (item.RecordType == CommunicationMethodRecordType.WebAddress && itemContent?.EndsWith("." + content) == true))
                     return item;
             }
 
