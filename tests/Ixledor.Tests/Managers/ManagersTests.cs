@@ -108,5 +108,15 @@ namespace Ixledor.Tests.Managers
             Assert.Equal(new int?[] { 2020, 2021, 2022 }, filled.Select(item => item.Year));
             Assert.Equal(new int?[] { 4, null, 6 }, filled.Select(item => item.Count1));
         }
+
+        [Fact]
+        public void ADashboardSeriesOfOneRowOrWithoutDatesKeepsItsRows()
+        {
+            var single = new IBaseDashboard[] { new BaseDashboard { Year = 2021, Month = 1, Count1 = 5 } };
+            Assert.Equal(single, new YearlyDashboardManager().FillYears(single));
+
+            var undated = new IBaseDashboard[] { new BaseDashboard { Count1 = 3 }, new BaseDashboard { Year = 2022, Month = 1, Count1 = 6 } };
+            Assert.Equal(undated, new YearlyDashboardManager().FillYears(undated));
+        }
     }
 }

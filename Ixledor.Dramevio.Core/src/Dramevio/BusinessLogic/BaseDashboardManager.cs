@@ -38,9 +38,8 @@ namespace Ixledor.Dramevio.BusinessLogic
         protected ICollection<IBaseDashboard> InterpolateBy<TGroup>(ICollection<IBaseDashboard> items, Func<IBaseDashboard, TGroup> groupping, Action<IBaseDashboard, TGroup> postAction, Func<DateTime, DateTime> increment)
         {
             var results = new List<IBaseDashboard>();
-            // Fewer than two items gives an empty list, not the input, because the range comes
-            // from the first and last item.
-            if (items.Count >= 2)
+            // The range comes from the first and last item; a single item is a range of one slot.
+            if (items.Count > 0)
             {
                 // The range runs from the first to the last item in collection order, so items are
                 // expected to be sorted by date already.
@@ -77,6 +76,12 @@ namespace Ixledor.Dramevio.BusinessLogic
                             results.Add(item);
                         }
                     }
+                }
+                else
+                {
+                    // Without a first and last date there is no range to fill, so the rows are
+                    // passed through as they are.
+                    results.AddRange(items);
                 }
             }
             return results;
