@@ -98,6 +98,8 @@ namespace Ixledor.Tests.Managers
             public YearlyDashboardManager() : base((IDataProxy)null, ManagerOptionMode.Select) { }
 
             public ICollection<IBaseDashboard> FillYears(ICollection<IBaseDashboard> items) => InterpolateByYears(items, item => 0, null);
+
+            public IBaseDashboard Ratio(IBaseDashboard item) => NormaliseToRoundedFraction(item);
         }
 
         [Fact]
@@ -117,6 +119,14 @@ namespace Ixledor.Tests.Managers
 
             var undated = new IBaseDashboard[] { new BaseDashboard { Count1 = 3 }, new BaseDashboard { Year = 2022, Month = 1, Count1 = 6 } };
             Assert.Equal(undated, new YearlyDashboardManager().FillYears(undated));
+        }
+
+        [Fact]
+        public void ADashboardRatioOverAZeroCountIsLeftAsItIs()
+        {
+            var item = new YearlyDashboardManager().Ratio(new BaseDashboard { Count1 = 5, Count2 = 0 });
+
+            Assert.Equal<(int?, int?)>((5, 0), (item.Count1, item.Count2));
         }
     }
 }

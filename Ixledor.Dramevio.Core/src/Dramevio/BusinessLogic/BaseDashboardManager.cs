@@ -94,11 +94,10 @@ namespace Ixledor.Dramevio.BusinessLogic
             InterpolateBy(items, groupping, postAction, d => d.AddYears(1));
         protected IBaseDashboard NormaliseToRoundedFraction(IBaseDashboard item)
         {
-            if (item.Count1 == null || item.Count2 == null) return item;
+            // A zero Count2 has no ratio, so the item is left as it is.
+            if (item.Count1 == null || item.Count2 == null || item.Count2 == 0) return item;
             // Example: Count1 7 and Count2 2 gives 3.5, which Math.Round turns into 4 because it
-            // rounds halves to the nearest even number; 5/2 becomes 2. When Count2 is zero, the
-            // division is done in double, so it does not throw; the int cast of the infinity or
-            // NaN result gives an unspecified value.
+            // rounds halves to the nearest even number; 5/2 becomes 2.
             item.Count1 = (int) Math.Round((double) item.Count1.Value / item.Count2.Value);
             // Count2 becomes 1 so that Count1/Count2 still reads as the same ratio afterwards.
             item.Count2 = 1;
