@@ -3,7 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Ixledor.Common.BusinessObjects;
 using Ixledor.Common.BusinessObjects.Validators;
 using Ixledor.Common.Interfaces.BusinessObjects;
@@ -21,6 +25,8 @@ using Ixledor.Dramevio.Interfaces.Common.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Common.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessLogic;
 using Ixledor.Dramevio.Interfaces.Jobs.BusinessObjects;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessLogic;
+using Ixledor.Dramevio.Interfaces.MediaAdvertising.BusinessObjects;
 using Ixledor.Dramevio.Interfaces.People.BusinessObjects;
 using Ixledor.Dramevio.Lib.Common;
 using Ixledor.Dramevio.Lib.Jobs;
@@ -130,6 +136,20 @@ namespace Ixledor.Tests.Jobs
             Assert.True(new PersonSubmissionDataSaveManager(cache, path).Save(cache));
 
             Assert.Equal(new[] { 6, 9 }, Tables["RecordLink"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["LinkedRecordId"])));
+        }
+
+        [Fact]
+        public void ASubmissionSaveWhoseRecordSourceIsRefusedFailsAndKeepsTheSourceInItsCache()
+        {
+            IoC.Register<IPersonSubmissionPostingHistoryManager>(new PersonSubmissionPostingHistoryManager((IUserProxy)null, null));
+            var refused = Answering<IWorkspace<IRecordSource>>.With(member => member == "Commit" ? (object)false : null);
+            IoC.Register(Answering<IRecordSourceManager>.With(member => member == "CreateWorkSpace" ? refused : null));
+            var cache = new PersonSubmissionCacheLog(false) { PersonSubmissionId = 40, RecordSource = new CachedRecordSource() };
+            var path = Path.GetTempFileName();
+
+            Assert.False(new PersonSubmissionDataSaveManager(cache, path).Save(cache));
+
+            Assert.Contains("\"RecordSource\":{", File.ReadAllText(path));
         }
 
         [Fact]
@@ -409,6 +429,42 @@ namespace Ixledor.Tests.Jobs
             var dto = new JobDescriptionAdaptor().CreateDataTransferObject(new JobDescription { JobId = 2, Title = "Welder", LanguageId = 3, SignedOffByUserId = 7 });
 
             Assert.Equal((3, 7), (dto.LanguageId, dto.SignedOffByUserId));
+        }
+
+        /// <summary>
+        /// A record source as the submission screens cache it; the program holds no class of its own for one.
+        /// </summary>
+        private sealed class CachedRecordSource : CommonBusinessObject, IRecordSource
+        {
+            public DramevioTableId TableId { get; set; }
+            public int RecordId { get; set; }
+            public DramevioTableId SourceTableId { get; set; }
+            public int SourceRecordId { get; set; }
+            public int? MediaChannelListItemId { get; set; }
+            public string Notes { get; set; }
+            public DateTime? LinkedOnDate { get; set; }
+            public int AssignedByUserId { get; set; }
+            public XElement GetXElementRow() => null;
+        }
+
+        /// <summary>
+        /// Answers each call on T with what the given function gives for the member's name, or the member's default.
+        /// </summary>
+        private sealed class Answering<T> : RealProxy
+        {
+            private readonly Func<string, object> _answer;
+
+            private Answering(Func<string, object> answer) : base(typeof(T)) => _answer = answer;
+
+            public static T With(Func<string, object> answer) => (T)new Answering<T>(answer).GetTransparentProxy();
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                var type = ((MethodInfo)call.MethodBase).ReturnType;
+                var answer = _answer(call.MethodName) ?? (type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null);
+                return new ReturnMessage(answer, null, 0, call.LogicalCallContext, call);
+            }
         }
     }
 }

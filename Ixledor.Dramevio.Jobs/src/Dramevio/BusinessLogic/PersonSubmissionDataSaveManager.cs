@@ -202,6 +202,10 @@ namespace Ixledor.Dramevio.BusinessLogic
                         SubmissionCacheLog.UpdateRecordSourceAsCommitted();
                         UpdateCache();
                     }
+                    else
+                    {
+                        return false;
+                    }
                 }
                 catch (Exception ex)
                 {
